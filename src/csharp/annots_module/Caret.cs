@@ -1,0 +1,349 @@
+using System;
+using System.Runtime.CompilerServices;
+using Windows.Foundation;
+using Windows.Foundation.Collections;
+
+namespace evviria.pdf.annots
+{
+using System;
+
+/**
+ * Represents a caret annotation.
+ * <p>
+ * The Caret annotation displays an editing symbol in the document used to indicate where text is to be inserted.
+ * </p>
+ */
+internal sealed partial class Caret2 : IMarkup, IAnnot, ICaretClass {
+  private IntPtr swigCPtr;
+  private bool swigCMemOwn;
+
+  internal Caret2(IntPtr cPtr, bool cMemoryOwn) {
+    swigCPtr = cPtr;
+    swigCMemOwn = cMemoryOwn;
+  }
+
+  internal static IntPtr getCPtr(Caret2 obj) {
+    return (obj == null) ? IntPtr.Zero : obj.swigCPtr;
+  }
+
+  ~Caret2() {
+    Dispose();
+  }
+
+  /**
+   * Constructor.
+   */
+  public Caret2() : this(AnnotsModulePINVOKE.new_Caret__SWIG_0(), true) {
+  }
+
+  /**
+   * Constructs a caret annotation object from a specified Annot2 object.
+   *
+   * @param annot [in]	An Annot2 object representing a caret annotation.
+   * @exception evviria.common.Exception Standard exception.
+   */
+  public Caret2(Annot2 annot) : this(AnnotsModulePINVOKE.new_Caret__SWIG_1(Annot2.getCPtr(annot)), true) {
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /**
+   * Get the inner rectangle of the Caret annotation.
+   *
+   * @return The inner-rectangle.
+   * @exception evviria.common.Exception Standard exception.
+   */
+  public evviria.common.fxcrt.Rect GetInnerRect() {
+    evviria.common.fxcrt.Rect ret = new evviria.common.fxcrt.Rect(AnnotsModulePINVOKE.Caret_GetInnerRect(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  /**
+   * Sets the inner-rect of annotation.
+   *
+   * @param inner_rect [in] New inner rect.
+   * @exception evviria.common.Exception Standard exception.
+   */
+  public void SetInnerRect(evviria.common.fxcrt.Rect inner_rect) {
+    AnnotsModulePINVOKE.Caret_SetInnerRect(swigCPtr, evviria.common.fxcrt.Rect.getCPtr(inner_rect));
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public Popup2 GetPopup() {
+    Popup2 ret = new Popup2(AnnotsModulePINVOKE.Markup_GetPopup(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void SetPopup(Popup2 popup) {
+    AnnotsModulePINVOKE.Markup_SetPopup(swigCPtr, Popup2.getCPtr(popup));
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public string GetTitle() {
+    return AnnotsModulePINVOKE.Markup_GetTitle(swigCPtr);
+  }
+
+  public void SetTitle(string title) {
+    AnnotsModulePINVOKE.Markup_SetTitle(swigCPtr, title);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public string GetSubject() {
+    return AnnotsModulePINVOKE.Markup_GetSubject(swigCPtr);
+  }
+
+  public void SetSubject(string subject) {
+    AnnotsModulePINVOKE.Markup_SetSubject(swigCPtr, subject);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public float GetOpacity() {
+    float ret = AnnotsModulePINVOKE.Markup_GetOpacity(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void SetOpacity(float opacity) {
+    AnnotsModulePINVOKE.Markup_SetOpacity(swigCPtr, opacity);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public string GetIntent() {
+    return AnnotsModulePINVOKE.Markup_GetIntent(swigCPtr);
+  }
+
+  public void SetIntent(string intent) {
+    AnnotsModulePINVOKE.Markup_SetIntent(swigCPtr, intent);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public evviria.common.PdfDateTime GetCreationDateTime() {
+    evviria.common.PdfDateTime ret = new evviria.common.PdfDateTime(AnnotsModulePINVOKE.Markup_GetCreationDateTime(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void SetCreationDateTime(evviria.common.PdfDateTime date_time) {
+    AnnotsModulePINVOKE.Markup_SetCreationDateTime(swigCPtr, evviria.common.PdfDateTime.getCPtr(date_time));
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public int GetReplyCount() {
+    int ret = AnnotsModulePINVOKE.Markup_GetReplyCount(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Note2 GetReply(int index) {
+    Note2 ret = new Note2(AnnotsModulePINVOKE.Markup_GetReply(swigCPtr, index), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Note2 AddReply() {
+    Note2 ret = new Note2(AnnotsModulePINVOKE.Markup_AddReply(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool RemoveReply(int index) {
+    bool ret = AnnotsModulePINVOKE.Markup_RemoveReply(swigCPtr, index);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool RemoveAllReplies() {
+    bool ret = AnnotsModulePINVOKE.Markup_RemoveAllReplies(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool IsGrouped() {
+    bool ret = AnnotsModulePINVOKE.Markup_IsGrouped(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public MarkupAnnot GetGroupHeader() {
+    MarkupAnnot ret = new MarkupAnnot(AnnotsModulePINVOKE.Markup_GetGroupHeader(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public MarkupArray2 GetGroupElements() {
+    MarkupArray2 ret = new MarkupArray2(AnnotsModulePINVOKE.Markup_GetGroupElements(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool Ungroup() {
+    bool ret = AnnotsModulePINVOKE.Markup_Ungroup(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public int GetStateAnnotCount(ReviewStateModel model) {
+    int ret = AnnotsModulePINVOKE.Markup_GetStateAnnotCount(swigCPtr, (int)model);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Note2 GetStateAnnot(ReviewStateModel model, int index) {
+    Note2 ret = new Note2(AnnotsModulePINVOKE.Markup_GetStateAnnot(swigCPtr, (int)model, index), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Note2 AddStateAnnot(ReviewStateModel model, ReviewState state) {
+    Note2 ret = new Note2(AnnotsModulePINVOKE.Markup_AddStateAnnot(swigCPtr, (int)model, (int)state), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool RemoveAllStateAnnots() {
+    bool ret = AnnotsModulePINVOKE.Markup_RemoveAllStateAnnots(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool IsEmpty() {
+    return AnnotsModulePINVOKE.Annot_IsEmpty(swigCPtr);
+  }
+
+  public Page GetPage() {
+    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool IsMarkup() {
+    bool ret = AnnotsModulePINVOKE.Annot_IsMarkup(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  new public AnnotSubtype GetType() {
+    int ret = AnnotsModulePINVOKE.Annot_GetType(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return (AnnotSubtype)ret;
+  }
+
+  public int GetIndex() {
+    int ret = AnnotsModulePINVOKE.Annot_GetIndex(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public string GetContent() {
+    return AnnotsModulePINVOKE.Annot_GetContent(swigCPtr);
+  }
+
+  public void SetContent(string content) {
+    AnnotsModulePINVOKE.Annot_SetContent(swigCPtr, content);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public evviria.common.PdfDateTime GetModifiedDateTime() {
+    evviria.common.PdfDateTime ret = new evviria.common.PdfDateTime(AnnotsModulePINVOKE.Annot_GetModifiedDateTime(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void SetModifiedDateTime(evviria.common.PdfDateTime date_time) {
+    AnnotsModulePINVOKE.Annot_SetModifiedDateTime(swigCPtr, evviria.common.PdfDateTime.getCPtr(date_time));
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public int GetFlags() {
+    return AnnotsModulePINVOKE.Annot_GetFlags(swigCPtr);
+  }
+
+  public void SetFlags(int flags) {
+    AnnotsModulePINVOKE.Annot_SetFlags(swigCPtr, flags);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public string GetUniqueID() {
+    return AnnotsModulePINVOKE.Annot_GetUniqueID(swigCPtr);
+  }
+
+  public void SetUniqueID(string unique_id) {
+    AnnotsModulePINVOKE.Annot_SetUniqueID(swigCPtr, unique_id);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public evviria.common.fxcrt.Rect GetRect() {
+    evviria.common.fxcrt.Rect ret = new evviria.common.fxcrt.Rect(AnnotsModulePINVOKE.Annot_GetRect(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool Move(evviria.common.fxcrt.Rect rect) {
+    bool ret = AnnotsModulePINVOKE.Annot_Move(swigCPtr, evviria.common.fxcrt.Rect.getCPtr(rect));
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public BorderInfo2 GetBorderInfo() {
+    BorderInfo2 ret = new BorderInfo2(AnnotsModulePINVOKE.Annot_GetBorderInfo(swigCPtr), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void SetBorderInfo(BorderInfo2 border) {
+    AnnotsModulePINVOKE.Annot_SetBorderInfo(swigCPtr, BorderInfo2.getCPtr(border));
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public int GetBorderColor() {
+    return AnnotsModulePINVOKE.Annot_GetBorderColor(swigCPtr);
+  }
+
+  public void SetBorderColor(int color) {
+    AnnotsModulePINVOKE.Annot_SetBorderColor(swigCPtr, color);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public bool ResetAppearanceStream() {
+    bool ret = AnnotsModulePINVOKE.Annot_ResetAppearanceStream(swigCPtr);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public evviria.common.fxcrt.DeviceRect GetDeviceRect(evviria.common.fxcrt.Matrix2D2 matrix) {
+    evviria.common.fxcrt.DeviceRect ret = new evviria.common.fxcrt.DeviceRect(AnnotsModulePINVOKE.Annot_GetDeviceRect(swigCPtr, evviria.common.fxcrt.Matrix2D2.getCPtr(matrix)), true);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public evviria.pdf.objects.PdfDictionary GetDict() {
+    IntPtr cPtr = AnnotsModulePINVOKE.Annot_GetDict(swigCPtr);
+    evviria.pdf.objects.PdfDictionary ret = (cPtr == IntPtr.Zero) ? null : new evviria.pdf.objects.PdfDictionary(cPtr, false);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool RemoveProperty(AnnotProperty property) {
+    bool ret = AnnotsModulePINVOKE.Annot_RemoveProperty(swigCPtr, (int)property);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public evviria.pdf.objects.PdfDictionary GetOptionalContent() {
+    IntPtr cPtr = AnnotsModulePINVOKE.Annot_GetOptionalContent(swigCPtr);
+    evviria.pdf.objects.PdfDictionary ret = (cPtr == IntPtr.Zero) ? null : new evviria.pdf.objects.PdfDictionary(cPtr, false);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public evviria.pdf.objects.PdfStream GetAppearanceStream(AppearanceMode type, string appearance_state) {
+    IntPtr cPtr = AnnotsModulePINVOKE.Annot_GetAppearanceStream(swigCPtr, (int)type, appearance_state);
+    evviria.pdf.objects.PdfStream ret = (cPtr == IntPtr.Zero) ? null : new evviria.pdf.objects.PdfStream(cPtr, false);
+    if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+}
+
+}

@@ -1,0 +1,14 @@
+namespace evviria.pdf.annots
+{
+    [Windows.Foundation.Metadata.Version(16777216u)]
+    internal enum ReviewState
+    {
+        e_StateMarked = 1,
+        e_StateUnmarked = 2,
+        e_StateAccepted = 3,
+        e_StateRejected = 4,
+        e_StateCancelled = 5,
+        e_StateCompleted = 6,
+        e_StateNone = 7,
+    };
+}
