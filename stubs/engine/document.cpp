@@ -1,0 +1,470 @@
+// Stand-in for the Evviria SDK's native engine: evviria::pdf::PDFDoc. A document is the
+// PDF qpdf reads (from a path, a memory buffer or the host's FileReaderCallback) or a new
+// empty one; pages are inserted, removed, moved and imported in its page tree, and it is
+// saved through QPDFWriter (to a path or the host's FileWriterCallback). Save flags are
+// taken and not interpreted: the sources define no values for them, a full rewrite is
+// always written. Import flags and the layer name are taken and not interpreted.
+
+#include "engine.h"
+
+#include <qpdf/Buffer.hh>
+#include <qpdf/QPDFWriter.hh>
+
+#include <algorithm>
+#include <cstdio>
+#include <fstream>
+
+namespace ev {
+
+// ---------------------------------------------------------------- shared helpers
+
+QPDF& DocCore::q()
+{
+    if (!pdf) fail(e_ErrNotLoaded, "the document is not loaded");
+    return *pdf;
+}
+
+DocCore::~DocCore()
+{
+    foreign.clear();
+    pdf.reset();  // the reader input goes with it
+    if (reader) reader->release_once();
+}
+
+DocCore& doc_of(void* pdfdoc, const char* param) { return *as<DocHandle>(pdfdoc, param)->doc; }
+
+std::shared_ptr<QPDF> open_pdf_file(const std::string& path, const std::string& password)
+{
+    auto q = std::make_shared<QPDF>();
+    q->setSuppressWarnings(true);
+    q->processFile(path.c_str(), password.c_str());
+    q->getAllPages();  // reads the page tree: a broken one fails here
+    return q;
+}
+
+int load_document(DocCore& d, const std::string& password)
+{
+    if (d.loaded()) return e_ErrSuccess;
+    try {
+        auto q = std::make_shared<QPDF>();
+        q->setSuppressWarnings(true);
+        switch (d.source) {
+        case DocCore::Source::New:
+            q->emptyPDF();
+            break;
+        case DocCore::Source::Path:
+            q->processFile(d.path.c_str(), password.c_str());
+            break;
+        case DocCore::Source::Memory:
+            q->processMemoryFile("memory buffer", d.memory->data(), d.memory->size(), password.c_str());
+            break;
+        case DocCore::Source::Reader:
+            q->processInputSource(reader_input(d.reader), password.c_str());
+            break;
+        }
+        q->getAllPages();
+        d.pdf = q;
+        log("document loaded: " + std::to_string(q->getAllPages().size()) + " page(s)");
+        return e_ErrSuccess;
+    } catch (...) {
+        std::string message;
+        int code = current_error_code(&message);
+        log(std::string("document load failed: ") + error_name(code) + ": " + message);
+        return code;
+    }
+}
+
+std::string write_pdf(QPDF& q, int /*save_flags*/)
+{
+    QPDFWriter w(q);
+    w.setOutputMemory();
+    w.write();
+    std::shared_ptr<Buffer> b = w.getBufferSharedPointer();
+    return std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+}
+
+std::vector<QPDFObjectHandle> pages_of(QPDF& q) { return q.getAllPages(); }
+
+int page_index(QPDF& q, QPDFObjectHandle page)
+{
+    if (!page.isIndirect()) return -1;
+    const std::vector<QPDFObjectHandle>& pages = q.getAllPages();
+    QPDFObjGen og = page.getObjGen();
+    for (size_t i = 0; i < pages.size(); ++i)
+        if (pages[i].getObjGen() == og) return int(i);
+    return -1;
+}
+
+QPDFObjectHandle page_at(QPDF& q, int index, const char* param)
+{
+    const std::vector<QPDFObjectHandle>& pages = q.getAllPages();
+    if (index < 0 || size_t(index) >= pages.size())
+        fail_range(param, "page index " + std::to_string(index) + " is out of range (page count " +
+                              std::to_string(pages.size()) + ")");
+    return pages[size_t(index)];
+}
+
+namespace {
+
+// Insert `page` so that it ends up at `index` (clamped to 0..count).
+void insert_page_at(QPDF& q, QPDFObjectHandle page, int index)
+{
+    std::vector<QPDFObjectHandle> pages = q.getAllPages();
+    if (index < 0) index = 0;
+    if (size_t(index) >= pages.size())
+        q.addPage(page, false);
+    else
+        q.addPageAt(page, true, pages[size_t(index)]);
+}
+
+void* new_page(const DocPtr& doc, QPDFObjectHandle page) { return out(new PageHandle(doc, page)); }
+
+void* insert_new_page(void* self, int index, float width, float height)
+{
+    DocHandle* h = as<DocHandle>(self);
+    QPDF& q = h->doc->q();
+    if (!(width > 0) || !(height > 0))
+        fail_arg("width", "page width and height must be positive");
+    QPDFObjectHandle page = QPDFObjectHandle::newDictionary();
+    page.replaceKey("/Type", QPDFObjectHandle::newName("/Page"));
+    page.replaceKey("/MediaBox", QPDFObjectHandle::newFromRectangle(QPDFObjectHandle::Rectangle(0, 0, width, height)));
+    page.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
+    page = q.makeIndirectObject(page);
+    insert_page_at(q, page, index);
+    return new_page(h->doc, page);
+}
+
+// Save progressive: serialise, then hand the bytes to `sink` in blocks.
+struct SaveJob {
+    DocPtr doc;
+    int flags = 0;
+    bool serialised = false;
+    std::string bytes;
+    size_t written = 0;
+};
+
+const size_t k_write_block = 64 * 1024;
+
+std::unique_ptr<Progressive> import_job(DocPtr doc, int dest_index, std::function<std::shared_ptr<QPDF>()> open_source,
+                                        std::vector<RangeHandle::Segment> segments, std::shared_ptr<PauseFns> pause)
+{
+    struct Job {
+        DocPtr doc;
+        int dest;
+        std::function<std::shared_ptr<QPDF>()> open;
+        RangeHandle range;
+        std::shared_ptr<QPDF> src;
+        std::vector<int> indexes;
+        size_t next = 0;
+    };
+    auto job = std::make_shared<Job>();
+    job->doc = std::move(doc);
+    job->open = std::move(open_source);
+    job->range.segments = std::move(segments);
+    QPDF& q = job->doc->q();
+    int count = int(q.getAllPages().size());
+    job->dest = std::max(0, std::min(dest_index, count));
+
+    auto p = std::make_unique<Progressive>();
+    p->pause = std::move(pause);
+    p->step = [job](Progressive& self) {
+        if (!job->src) {
+            job->src = job->open();
+            job->src->pushInheritedAttributesToPage();
+            job->indexes = job->range.indexes(int(job->src->getAllPages().size()));
+            if (job->src.get() != job->doc->pdf.get()) job->doc->foreign.push_back(job->src);
+            return job->indexes.empty();
+        }
+        QPDF& dst = job->doc->q();
+        QPDFObjectHandle src_page = job->src->getAllPages()[size_t(job->indexes[job->next])];
+        if (job->src.get() == &dst) src_page = dst.makeIndirectObject(src_page.shallowCopy());
+        insert_page_at(dst, src_page, job->dest + int(job->next));
+        ++job->next;
+        self.rate = int(job->next * 100 / job->indexes.size());
+        return job->next >= job->indexes.size();
+    };
+    return p;
+}
+
+std::shared_ptr<PauseFns> pause_of(void* pause)
+{
+    PauseHandle* h = as_opt<PauseHandle>(pause, "pause");
+    return h ? h->fns : nullptr;
+}
+
+}  // namespace
+
+}  // namespace ev
+
+using namespace ev;
+
+// ---------------------------------------------------------------- construction
+
+EV_API void* new_PDFDoc__SWIG_0()
+{
+    return guard<void*>(M_PDF, nullptr, [] {
+        auto d = std::make_shared<DocCore>();
+        d->source = DocCore::Source::New;
+        load_document(*d, "");
+        if (!d->loaded()) fail(e_ErrUnknown, "could not create an empty document");
+        return out(new DocHandle(d));
+    });
+}
+
+EV_API void* new_PDFDoc__SWIG_1(const char16_t* path)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        if (!path) fail_null("path");
+        auto d = std::make_shared<DocCore>();
+        d->source = DocCore::Source::Path;
+        d->path = utf8(path);
+        return out(new DocHandle(d));
+    });
+}
+
+EV_API void* new_PDFDoc__SWIG_2(const void* buffer, uint32_t size)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        if (!buffer) fail_null("buffer");
+        auto d = std::make_shared<DocCore>();
+        d->source = DocCore::Source::Memory;
+        d->memory = std::make_shared<std::string>(static_cast<const char*>(buffer), size);
+        return out(new DocHandle(d));
+    });
+}
+
+EV_API void* new_PDFDoc__SWIG_3(void* file_read, int32_t is_async)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        ReaderHandle* r = as<ReaderHandle>(file_read, "file_read");
+        auto d = std::make_shared<DocCore>();
+        d->source = DocCore::Source::Reader;
+        d->reader = r->fns;
+        return out(new DocHandle(d));
+    });
+}
+
+EV_API void delete_PDFDoc(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- loading
+
+EV_API int32_t PDFDoc_LoadW(void* self, const char16_t* password)
+{
+    return guard<int32_t>(M_PDF, e_ErrHandle, [&] { return load_document(doc_of(self), utf8(password)); });
+}
+
+EV_API void* PDFDoc_StartLoadW(void* self, const char16_t* password, int32_t is_cache_stream, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        auto p = std::make_unique<Progressive>();
+        p->pause = pause_of(pause);
+        DocPtr doc = h->doc;
+        std::string pw = utf8(password);
+        p->step = [doc, pw](Progressive&) {
+            int code = load_document(*doc, pw);
+            if (code != e_ErrSuccess) fail(code, "the document could not be loaded");
+            return true;
+        };
+        return start_progressive(std::move(p));
+    });
+}
+
+// ---------------------------------------------------------------- pages
+
+EV_API int32_t PDFDoc_GetPageCount(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return int32_t(doc_of(self).q().getAllPages().size()); });
+}
+
+EV_API void* PDFDoc_GetPage(void* self, int32_t index)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        return new_page(h->doc, page_at(h->doc->q(), index));
+    });
+}
+
+EV_API void* PDFDoc_GetPageBasicInfo(void* self, int32_t index)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        return new_page_basic_info(page_geometry(page_at(doc_of(self).q(), index)));
+    });
+}
+
+EV_API void* PDFDoc_InsertPage__SWIG_0(void* self, int32_t index, float width, float height)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return insert_new_page(self, index, width, height); });
+}
+
+EV_API void* PDFDoc_InsertPage__SWIG_1(void* self, int32_t index, int32_t size)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        float w, h;
+        if (!paper_size(size, w, h)) fail_range("size", "unknown paper size " + std::to_string(size));
+        return insert_new_page(self, index, w, h);
+    });
+}
+
+EV_API int32_t PDFDoc_RemovePage__SWIG_0(void* self, int32_t index)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDF& q = doc_of(self).q();
+        const std::vector<QPDFObjectHandle>& pages = q.getAllPages();
+        if (index < 0 || size_t(index) >= pages.size()) return 0;
+        q.removePage(pages[size_t(index)]);
+        return 1;
+    });
+}
+
+EV_API int32_t PDFDoc_RemovePage__SWIG_1(void* self, void* page)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        PageHandle* p = as<PageHandle>(page, "page");
+        QPDF& q = h->doc->q();
+        if (p->doc != h->doc || page_index(q, p->obj) < 0) return 0;
+        q.removePage(p->obj);
+        return 1;
+    });
+}
+
+EV_API int32_t PDFDoc_MovePageTo(void* self, void* page, int32_t dest_index)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        PageHandle* p = as<PageHandle>(page, "page");
+        QPDF& q = h->doc->q();
+        int from = p->doc == h->doc ? page_index(q, p->obj) : -1;
+        int count = int(q.getAllPages().size());
+        if (from < 0 || dest_index < 0 || dest_index >= count) return 0;
+        if (from == dest_index) return 1;
+        q.removePage(p->obj);
+        insert_page_at(q, p->obj, dest_index);
+        return 1;
+    });
+}
+
+EV_API void* PDFDoc_StartImportPagesFromFilePath(void* self, int32_t dest_index, const char16_t* src_file_path,
+                                                 const char* password, int32_t flags, const char16_t* layer_name,
+                                                 void* page_range, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        if (!src_file_path) fail_null("src_file_path");
+        RangeHandle* r = as_opt<RangeHandle>(page_range, "page_range");
+        std::string path = utf8(src_file_path), pw = narrow(password);
+        auto open = [path, pw] {
+            try {
+                return open_pdf_file(path, pw);
+            } catch (const Error&) {
+                throw;
+            } catch (...) {
+                std::string message;
+                int code = current_error_code(&message);
+                fail(code, "cannot import from '" + path + "': " + message);
+            }
+        };
+        return start_progressive(import_job(h->doc, dest_index, open,
+                                            r ? r->segments : std::vector<RangeHandle::Segment>{}, pause_of(pause)));
+    });
+}
+
+EV_API void* PDFDoc_StartImportPages(void* self, int32_t dest_index, void* src_doc, int32_t flags,
+                                     const char16_t* layer_name, void* page_range, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        DocPtr src = as<DocHandle>(src_doc, "src_doc")->doc;
+        src->q();
+        RangeHandle* r = as_opt<RangeHandle>(page_range, "page_range");
+        auto open = [src] { return src->pdf; };
+        return start_progressive(import_job(h->doc, dest_index, open,
+                                            r ? r->segments : std::vector<RangeHandle::Segment>{}, pause_of(pause)));
+    });
+}
+
+// ---------------------------------------------------------------- saving
+
+EV_API int32_t PDFDoc_SaveAs(void* self, const char16_t* file_path, int32_t save_flags)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        DocCore& d = doc_of(self);
+        if (!file_path) fail_null("file_path");
+        std::string bytes = write_pdf(d.q(), save_flags);
+        std::string path = utf8(file_path);
+        std::ofstream f(path, std::ios::binary | std::ios::trunc);
+        if (!f) {
+            log("SaveAs: cannot open " + path);
+            return 0;
+        }
+        f.write(bytes.data(), std::streamsize(bytes.size()));
+        f.close();
+        if (!f) return 0;
+        log("saved " + std::to_string(bytes.size()) + " bytes to " + path);
+        return 1;
+    });
+}
+
+EV_API void* PDFDoc_StartSaveAs__SWIG_0(void* self, const char16_t* file_path, int32_t save_flags, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        if (!file_path) fail_null("file_path");
+        h->doc->q();
+        auto job = std::make_shared<SaveJob>();
+        job->doc = h->doc;
+        job->flags = save_flags;
+        std::string path = utf8(file_path);
+        auto p = std::make_unique<Progressive>();
+        p->pause = pause_of(pause);
+        p->step = [job, path](Progressive& self) {
+            if (!job->serialised) {
+                job->bytes = write_pdf(job->doc->q(), job->flags);
+                job->serialised = true;
+                self.rate = 50;
+                return false;
+            }
+            std::ofstream f(path, std::ios::binary | std::ios::trunc);
+            f.write(job->bytes.data(), std::streamsize(job->bytes.size()));
+            f.close();
+            if (!f) fail(e_ErrFile, "cannot write " + path);
+            return true;
+        };
+        return start_progressive(std::move(p));
+    });
+}
+
+EV_API void* PDFDoc_StartSaveAs__SWIG_1(void* self, void* file, int32_t save_flags, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        std::shared_ptr<WriterFns> writer = as<WriterHandle>(file, "file")->fns;
+        if (!writer->write_block) fail(e_ErrHandle, "file writer callback is not connected");
+        h->doc->q();
+        auto job = std::make_shared<SaveJob>();
+        job->doc = h->doc;
+        job->flags = save_flags;
+        auto p = std::make_unique<Progressive>();
+        p->pause = pause_of(pause);
+        p->on_done = [writer] { writer->release_once(); };
+        p->step = [job, writer](Progressive& self) {
+            if (!job->serialised) {
+                job->bytes = write_pdf(job->doc->q(), job->flags);
+                job->serialised = true;
+                return false;
+            }
+            if (job->written < job->bytes.size()) {
+                size_t n = std::min(k_write_block, job->bytes.size() - job->written);
+                if (!writer->write_block(job->bytes.data() + job->written, int32_t(job->written), uint32_t(n)))
+                    fail(e_ErrFile, "the host writer failed at offset " + std::to_string(job->written));
+                job->written += n;
+                self.rate = int(job->written * 100 / job->bytes.size());
+                if (job->written < job->bytes.size()) return false;
+            }
+            if (writer->flush && !writer->flush()) fail(e_ErrFile, "the host writer could not flush");
+            return true;
+        };
+        return start_progressive(std::move(p));
+    });
+}

@@ -1,0 +1,201 @@
+// Stand-in for the Evviria SDK's native engine: the host I/O directors of
+// evviria::common::fxcrt (PauseCallback, FileReaderCallback, FileWriterCallback,
+// FileStreamCallback). The C# director objects hand their delegates to
+// <X>Callback_director_connect; the engine calls them where the SDK would: the
+// reader's GetSize/ReadBlock while a document loads, the writer's WriteBlock/Flush
+// while a document is saved, the pause's NeedToPauseNow between progressive steps.
+
+#include "engine.h"
+
+#include <qpdf/InputSource.hh>
+
+#include <algorithm>
+#include <cstdio>
+#include <cstring>
+
+namespace ev {
+
+bool ask_pause(const std::shared_ptr<PauseFns>& pause)
+{
+    return pause && pause->need_to_pause_now && pause->need_to_pause_now() != 0;
+}
+
+void ReaderFns::release_once()
+{
+    if (released) return;
+    released = true;
+    if (release) release();
+}
+
+void WriterFns::release_once()
+{
+    if (released) return;
+    released = true;
+    if (release) release();
+}
+
+namespace {
+
+// qpdf input over the host reader: GetSize once, then ReadBlock per 64 KiB block.
+class ReaderInput : public InputSource {
+  public:
+    explicit ReaderInput(std::shared_ptr<ReaderFns> r) : reader_(std::move(r))
+    {
+        if (!reader_->get_size || !reader_->read_block) fail(e_ErrHandle, "file reader callback is not connected");
+        int32_t n = reader_->get_size();
+        size_ = n > 0 ? n : 0;
+    }
+
+    qpdf_offset_t findAndSkipNextEOL() override
+    {
+        char c;
+        // find the next end of line
+        for (;;) {
+            if (!getc(c)) return pos_;
+            if (c == '\r' || c == '\n') break;
+        }
+        qpdf_offset_t eol = pos_ - 1;
+        // skip all end-of-line characters
+        for (;;) {
+            if (!getc(c)) break;
+            if (c != '\r' && c != '\n') {
+                --pos_;
+                break;
+            }
+        }
+        return eol;
+    }
+
+    std::string const& getName() const override { return name_; }
+    qpdf_offset_t tell() override { return pos_; }
+
+    void seek(qpdf_offset_t offset, int whence) override
+    {
+        qpdf_offset_t p = offset;
+        if (whence == SEEK_CUR) p += pos_;
+        else if (whence == SEEK_END) p += size_;
+        if (p < 0) throw std::runtime_error("host reader: seek before the start of the file");
+        pos_ = p;
+    }
+
+    void rewind() override { pos_ = 0; }
+
+    size_t read(char* buffer, size_t length) override
+    {
+        last_offset = pos_;
+        size_t done = 0;
+        while (done < length && pos_ < size_) {
+            load(pos_);
+            size_t in_block = size_t(pos_ - block_start_);
+            size_t n = std::min(length - done, block_.size() - in_block);
+            std::memcpy(buffer + done, block_.data() + in_block, n);
+            done += n;
+            pos_ += qpdf_offset_t(n);
+        }
+        return done;
+    }
+
+    void unreadCh(char) override
+    {
+        if (pos_ > 0) --pos_;
+    }
+
+  private:
+    static constexpr qpdf_offset_t k_block = 64 * 1024;
+
+    bool getc(char& c)
+    {
+        if (pos_ >= size_) return false;
+        load(pos_);
+        c = block_[size_t(pos_ - block_start_)];
+        ++pos_;
+        return true;
+    }
+
+    void load(qpdf_offset_t at)
+    {
+        if (!block_.empty() && at >= block_start_ && at < block_start_ + qpdf_offset_t(block_.size())) return;
+        qpdf_offset_t start = (at / k_block) * k_block;
+        size_t n = size_t(std::min(k_block, size_ - start));
+        std::vector<char> data(n);
+        if (!reader_->read_block(data.data(), int32_t(start), uint32_t(n)))
+            fail(e_ErrFile, "the host reader could not read " + std::to_string(n) + " bytes at offset " +
+                                std::to_string(start));
+        block_.swap(data);
+        block_start_ = start;
+    }
+
+    std::shared_ptr<ReaderFns> reader_;
+    std::string name_ = "host file reader";
+    qpdf_offset_t size_ = 0;
+    qpdf_offset_t pos_ = 0;
+    std::vector<char> block_;
+    qpdf_offset_t block_start_ = 0;
+};
+
+}  // namespace
+
+std::shared_ptr<InputSource> reader_input(std::shared_ptr<ReaderFns> reader)
+{
+    return std::make_shared<ReaderInput>(std::move(reader));
+}
+
+}  // namespace ev
+
+using namespace ev;
+
+// ---------------------------------------------------------------- PauseCallback
+
+EV_API void* new_PauseCallback()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new PauseHandle); });
+}
+
+EV_API void PauseCallback_director_connect(void* self, int32_t (*need_to_pause_now)())
+{
+    guard_void(M_FXCRT, [&] { as<PauseHandle>(self)->fns->need_to_pause_now = need_to_pause_now; });
+}
+
+EV_API void delete_PauseCallback(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- FileReaderCallback
+
+EV_API void* new_FileReaderCallback()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new ReaderHandle); });
+}
+
+EV_API void FileReaderCallback_director_connect(void* self, void (*release)(), int32_t (*get_size)(),
+                                                int32_t (*read_block)(void*, int32_t, uint32_t))
+{
+    guard_void(M_FXCRT, [&] {
+        ReaderFns& f = *as<ReaderHandle>(self)->fns;
+        f.release = release;
+        f.get_size = get_size;
+        f.read_block = read_block;
+    });
+}
+
+EV_API void delete_FileReaderCallback(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- FileWriterCallback
+
+EV_API void* new_FileWriterCallback()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new WriterHandle); });
+}
+
+EV_API void FileWriterCallback_director_connect(void* self, void (*release)(), int32_t (*get_size)(),
+                                                int32_t (*flush)(),
+                                                int32_t (*write_block)(const void*, int32_t, uint32_t))
+{
+    guard_void(M_FXCRT, [&] {
+        WriterFns& f = *as<WriterHandle>(self)->fns;
+        f.release = release;
+        f.get_size = get_size;
+        f.flush = flush;
+        f.write_block = write_block;
+    });
+}
+
+EV_API void delete_FileWriterCallback(void* p) { destroy(p); }
