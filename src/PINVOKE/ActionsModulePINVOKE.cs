@@ -501,6 +501,63 @@ class ActionsModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ResetFormAction_SetFlags")]
   public static extern void ResetFormAction_SetFlags(global::System.IntPtr jarg1, int jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Action")]
+  public static extern void delete_Action(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ActionCallback")]
+  public static extern void delete_ActionCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_AdditionalAction")]
+  public static extern void delete_AdditionalAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Destination")]
+  public static extern void delete_Destination(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_EmbeddedGotoAction")]
+  public static extern void delete_EmbeddedGotoAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_EmbeddedGotoTarget")]
+  public static extern void delete_EmbeddedGotoTarget(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_GotoAction")]
+  public static extern void delete_GotoAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_HideAction")]
+  public static extern void delete_HideAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_IdentityProperties")]
+  public static extern void delete_IdentityProperties(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ImportDataAction")]
+  public static extern void delete_ImportDataAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_JavaScriptAction")]
+  public static extern void delete_JavaScriptAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_LaunchAction")]
+  public static extern void delete_LaunchAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_MenuList")]
+  public static extern void delete_MenuList(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_MenuListArray")]
+  public static extern void delete_MenuListArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_NamedAction")]
+  public static extern void delete_NamedAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RemoteGotoAction")]
+  public static extern void delete_RemoteGotoAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RenditionAction")]
+  public static extern void delete_RenditionAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ResetFormAction")]
+  public static extern void delete_ResetFormAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_ActionCallback")]
+  public static extern global::System.IntPtr new_ActionCallback();
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Action__SWIG_0")]
   public static extern global::System.IntPtr new_Action__SWIG_0(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
 

@@ -1019,6 +1019,105 @@ class AnnotsModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Widget_SetMKRotation")]
   public static extern void Widget_SetMKRotation(global::System.IntPtr jarg1, int jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Annot")]
+  public static extern void delete_Annot(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_AnnotArray")]
+  public static extern void delete_AnnotArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_BorderInfo")]
+  public static extern void delete_BorderInfo(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Caret")]
+  public static extern void delete_Caret(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Circle")]
+  public static extern void delete_Circle(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_DefaultAppearance")]
+  public static extern void delete_DefaultAppearance(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FileAttachment")]
+  public static extern void delete_FileAttachment(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FreeText")]
+  public static extern void delete_FreeText(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Highlight")]
+  public static extern void delete_Highlight(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_IconFit")]
+  public static extern void delete_IconFit(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_IconProviderCallback")]
+  public static extern void delete_IconProviderCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Ink")]
+  public static extern void delete_Ink(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Line")]
+  public static extern void delete_Line(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Link")]
+  public static extern void delete_Link(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Markup")]
+  public static extern void delete_Markup(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_MarkupArray")]
+  public static extern void delete_MarkupArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Note")]
+  public static extern void delete_Note(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PSInk")]
+  public static extern void delete_PSInk(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PolyLine")]
+  public static extern void delete_PolyLine(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Polygon")]
+  public static extern void delete_Polygon(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Popup")]
+  public static extern void delete_Popup(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_QuadPoints")]
+  public static extern void delete_QuadPoints(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_QuadPointsArray")]
+  public static extern void delete_QuadPointsArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Redact")]
+  public static extern void delete_Redact(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Screen")]
+  public static extern void delete_Screen(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ShadingColor")]
+  public static extern void delete_ShadingColor(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Square")]
+  public static extern void delete_Square(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Squiggly")]
+  public static extern void delete_Squiggly(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Stamp")]
+  public static extern void delete_Stamp(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_StrikeOut")]
+  public static extern void delete_StrikeOut(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TextMarkup")]
+  public static extern void delete_TextMarkup(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Underline")]
+  public static extern void delete_Underline(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Widget")]
+  public static extern void delete_Widget(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_AnnotArray__SWIG_0")]
   public static extern global::System.IntPtr new_AnnotArray__SWIG_0();
 

@@ -135,6 +135,9 @@ class BasicTypesModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="WStringArray_RemoveAt")]
   public static extern void WStringArray_RemoveAt(global::System.IntPtr jarg1, uint jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_WStringArray")]
+  public static extern void delete_WStringArray(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_WStringArray__SWIG_0")]
   public static extern global::System.IntPtr new_WStringArray__SWIG_0();
 

@@ -116,6 +116,24 @@ class CommonModulePINVOKE {
   static CommonModulePINVOKE() {
   }
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Bitmap_GetBpp")]
+  public static extern int Bitmap_GetBpp(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Bitmap_GetBuffer")]
+  public static extern global::System.IntPtr Bitmap_GetBuffer(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Bitmap_GetHeight")]
+  public static extern int Bitmap_GetHeight(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Bitmap_GetPitch")]
+  public static extern int Bitmap_GetPitch(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Bitmap_GetWidth")]
+  public static extern int Bitmap_GetWidth(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Bitmap_IsEmpty")]
+  public static extern bool Bitmap_IsEmpty(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Image_AddFrame")]
   public static extern bool Image_AddFrame(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
 
@@ -353,6 +371,51 @@ class CommonModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Renderer_StartRenderReflowPage")]
   public static extern global::System.IntPtr Renderer_StartRenderReflowPage(global::System.IntPtr jarg1, global::System.IntPtr jarg2, global::System.IntPtr jarg3, global::System.IntPtr jarg4);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Bitmap")]
+  public static extern void delete_Bitmap(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_DateTime")]
+  public static extern void delete_DateTime(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_DocEventCallback")]
+  public static extern void delete_DocEventCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Font")]
+  public static extern void delete_Font(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_GraphState")]
+  public static extern void delete_GraphState(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Image")]
+  public static extern void delete_Image(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Library")]
+  public static extern void delete_Library(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_NotifierCallback")]
+  public static extern void delete_NotifierCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Path")]
+  public static extern void delete_Path(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Progressive")]
+  public static extern void delete_Progressive(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Range")]
+  public static extern void delete_Range(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Renderer")]
+  public static extern void delete_Renderer(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Bitmap__SWIG_0")]
+  public static extern global::System.IntPtr new_Bitmap__SWIG_0(int jarg1, int jarg2, int jarg3, global::System.IntPtr jarg4, int jarg5);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Bitmap__SWIG_1")]
+  public static extern global::System.IntPtr new_Bitmap__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DocEventCallback")]
+  public static extern global::System.IntPtr new_DocEventCallback();
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Image__SWIG_0")]
   public static extern global::System.IntPtr new_Image__SWIG_0();

@@ -473,6 +473,63 @@ class FXCRTModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Point_y_set")]
   public static extern void Point_y_set(global::System.IntPtr jarg1, int jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectF_bottom_get")]
+  public static extern float RectF_bottom_get(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectF_left_get")]
+  public static extern float RectF_left_get(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectF_right_get")]
+  public static extern float RectF_right_get(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectF_top_get")]
+  public static extern float RectF_top_get(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_AsyncReaderCallback")]
+  public static extern void delete_AsyncReaderCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FileReaderCallback")]
+  public static extern void delete_FileReaderCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FileStreamCallback")]
+  public static extern void delete_FileStreamCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FileWriterCallback")]
+  public static extern void delete_FileWriterCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FloatArray")]
+  public static extern void delete_FloatArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Int32Array")]
+  public static extern void delete_Int32Array(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Matrix2D")]
+  public static extern void delete_Matrix2D(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PauseCallback")]
+  public static extern void delete_PauseCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Point")]
+  public static extern void delete_Point(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PointF")]
+  public static extern void delete_PointF(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PointFArray")]
+  public static extern void delete_PointFArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RectF")]
+  public static extern void delete_RectF(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RectFArray")]
+  public static extern void delete_RectFArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RectI")]
+  public static extern void delete_RectI(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_AsyncReaderCallback")]
+  public static extern global::System.IntPtr new_AsyncReaderCallback();
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_FileReaderCallback")]
   public static extern global::System.IntPtr new_FileReaderCallback();
 
@@ -526,6 +583,12 @@ class FXCRTModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Point__SWIG_2")]
   public static extern global::System.IntPtr new_Point__SWIG_2(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_RectF__SWIG_0")]
+  public static extern global::System.IntPtr new_RectF__SWIG_0();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_RectF__SWIG_1")]
+  public static extern global::System.IntPtr new_RectF__SWIG_1(float jarg1, float jarg2, float jarg3, float jarg4);
 
 }
 

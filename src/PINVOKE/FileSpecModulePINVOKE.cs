@@ -231,6 +231,12 @@ class FileSpecModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FileSpec_SetSubtype")]
   public static extern void FileSpec_SetSubtype(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_AssociatedFiles")]
+  public static extern void delete_AssociatedFiles(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FileSpec")]
+  public static extern void delete_FileSpec(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_AssociatedFiles__SWIG_1")]
   public static extern global::System.IntPtr new_AssociatedFiles__SWIG_1(global::System.IntPtr jarg1);
 

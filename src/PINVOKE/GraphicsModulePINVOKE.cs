@@ -375,6 +375,24 @@ class GraphicsModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="TextState_wordspace_set")]
   public static extern void TextState_wordspace_set(global::System.IntPtr jarg1, float jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_GraphicsObject")]
+  public static extern void delete_GraphicsObject(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_GraphicsObjectArray")]
+  public static extern void delete_GraphicsObjectArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_MarkedContent")]
+  public static extern void delete_MarkedContent(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PathObject")]
+  public static extern void delete_PathObject(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ShadingObject")]
+  public static extern void delete_ShadingObject(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TextState")]
+  public static extern void delete_TextState(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_GraphicsObjectArray__SWIG_0")]
   public static extern global::System.IntPtr new_GraphicsObjectArray__SWIG_0();
 

@@ -310,6 +310,30 @@ class InterFormModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="TimerCallback_director_connect")]
   public static extern void TimerCallback_director_connect(global::System.IntPtr jarg1, TimerCallback.TimerCallbackDelegate jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ChoiceOptionArray")]
+  public static extern void delete_ChoiceOptionArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Control")]
+  public static extern void delete_Control(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Field")]
+  public static extern void delete_Field(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FieldArray")]
+  public static extern void delete_FieldArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Filler")]
+  public static extern void delete_Filler(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FillerAssistCallback")]
+  public static extern void delete_FillerAssistCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Form")]
+  public static extern void delete_Form(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TimerCallback")]
+  public static extern void delete_TimerCallback(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_FieldArray__SWIG_0")]
   public static extern global::System.IntPtr new_FieldArray__SWIG_0();
 
@@ -321,6 +345,9 @@ class InterFormModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Field__SWIG_1")]
   public static extern global::System.IntPtr new_Field__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_FillerAssistCallback")]
+  public static extern global::System.IntPtr new_FillerAssistCallback();
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Filler__SWIG_0")]
   public static extern global::System.IntPtr new_Filler__SWIG_0(global::System.IntPtr jarg1, global::System.IntPtr jarg2);

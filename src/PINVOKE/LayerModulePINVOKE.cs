@@ -280,6 +280,24 @@ class LayerModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="LayerZoomData_min_factor_set")]
   public static extern void LayerZoomData_min_factor_set(global::System.IntPtr jarg1, float jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_LayerContext")]
+  public static extern void delete_LayerContext(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_LayerNode")]
+  public static extern void delete_LayerNode(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_LayerNodeArray")]
+  public static extern void delete_LayerNodeArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_LayerPrintData")]
+  public static extern void delete_LayerPrintData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_LayerTree")]
+  public static extern void delete_LayerTree(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_LayerZoomData")]
+  public static extern void delete_LayerZoomData(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_LayerContext__SWIG_0")]
   public static extern global::System.IntPtr new_LayerContext__SWIG_0(global::System.IntPtr jarg1, int jarg2);
 

@@ -373,6 +373,21 @@ class ObjectsModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PDFStream_SetData")]
   public static extern void PDFStream_SetData(global::System.IntPtr jarg1, global::System.IntPtr jarg2, uint jarg3);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PDFArray")]
+  public static extern void delete_PDFArray(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PDFDictionary")]
+  public static extern void delete_PDFDictionary(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PDFNameTree")]
+  public static extern void delete_PDFNameTree(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PDFNumberTree")]
+  public static extern void delete_PDFNumberTree(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PDFObject")]
+  public static extern void delete_PDFObject(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_PDFNameTree__SWIG_0")]
   public static extern global::System.IntPtr new_PDFNameTree__SWIG_0(global::System.IntPtr jarg1, int jarg2);
 

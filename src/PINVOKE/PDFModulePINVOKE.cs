@@ -1316,6 +1316,72 @@ class PDFModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="WrapperData_version_set")]
   public static extern void WrapperData_version_set(global::System.IntPtr jarg1, int jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Attachments")]
+  public static extern void delete_Attachments(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Bookmark")]
+  public static extern void delete_Bookmark(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_DocViewerPrefs")]
+  public static extern void delete_DocViewerPrefs(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_FDFDoc")]
+  public static extern void delete_FDFDoc(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_GraphicsObjects")]
+  public static extern void delete_GraphicsObjects(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_MediaPlayer")]
+  public static extern void delete_MediaPlayer(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Metadata")]
+  public static extern void delete_Metadata(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PDFDoc")]
+  public static extern void delete_PDFDoc(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PDFPage")]
+  public static extern void delete_PDFPage(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PageBasicInfo")]
+  public static extern void delete_PageBasicInfo(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PageLabels")]
+  public static extern void delete_PageLabels(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PageTextLinks")]
+  public static extern void delete_PageTextLinks(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PayLoadData")]
+  public static extern void delete_PayLoadData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ReadingBookmark")]
+  public static extern void delete_ReadingBookmark(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ReflowPage")]
+  public static extern void delete_ReflowPage(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Rendition")]
+  public static extern void delete_Rendition(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_SearchCancelCallback")]
+  public static extern void delete_SearchCancelCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TabOrderMgr")]
+  public static extern void delete_TabOrderMgr(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TextLink")]
+  public static extern void delete_TextLink(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TextPage")]
+  public static extern void delete_TextPage(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TextSearch")]
+  public static extern void delete_TextSearch(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_WrapperData")]
+  public static extern void delete_WrapperData(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Attachments__SWIG_0")]
   public static extern global::System.IntPtr new_Attachments__SWIG_0(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
 

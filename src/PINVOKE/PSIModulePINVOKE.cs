@@ -152,6 +152,12 @@ class PSIModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PSI_SetOpacity")]
   public static extern void PSI_SetOpacity(global::System.IntPtr jarg1, float jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PSI")]
+  public static extern void delete_PSI(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_PSICallback")]
+  public static extern void delete_PSICallback(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_PSICallback")]
   public static extern global::System.IntPtr new_PSICallback();
 

@@ -183,6 +183,12 @@ class SecurityModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="CustomEncryptData_sub_filter_set")]
   public static extern void CustomEncryptData_sub_filter_set(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="CustomSecurityCallback_SWIGUpcast")]
+  public static extern global::System.IntPtr CustomSecurityCallback_SWIGUpcast(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DRMSecurityCallback_SWIGUpcast")]
+  public static extern global::System.IntPtr DRMSecurityCallback_SWIGUpcast(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DRMSecurityHandler_GetDRMValue")]
   [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
   public static extern string DRMSecurityHandler_GetDRMValue(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
@@ -285,6 +291,39 @@ class SecurityModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="StdSecurityHandler_SetAES256ModifyFlags")]
   public static extern void StdSecurityHandler_SetAES256ModifyFlags(global::System.IntPtr jarg1, int jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_CertificateEncryptData")]
+  public static extern void delete_CertificateEncryptData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_CertificateSecurityHandler")]
+  public static extern void delete_CertificateSecurityHandler(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_CustomEncryptData")]
+  public static extern void delete_CustomEncryptData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_DRMEncryptData")]
+  public static extern void delete_DRMEncryptData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_DRMSecurityHandler")]
+  public static extern void delete_DRMSecurityHandler(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RMSEncryptData")]
+  public static extern void delete_RMSEncryptData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RMSSecurityHandler")]
+  public static extern void delete_RMSSecurityHandler(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_SecurityCallback")]
+  public static extern void delete_SecurityCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_SecurityHandler")]
+  public static extern void delete_SecurityHandler(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_StdEncryptData")]
+  public static extern void delete_StdEncryptData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_StdSecurityHandler")]
+  public static extern void delete_StdSecurityHandler(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_CertificateEncryptData__SWIG_0")]
   public static extern global::System.IntPtr new_CertificateEncryptData__SWIG_0(bool jarg1, int jarg2, global::System.IntPtr[] jarg3, int[] jarg4);
 
@@ -311,6 +350,12 @@ class SecurityModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_CustomEncryptData__SWIG_2")]
   public static extern global::System.IntPtr new_CustomEncryptData__SWIG_2(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_CustomSecurityCallback")]
+  public static extern global::System.IntPtr new_CustomSecurityCallback();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DRMSecurityCallback")]
+  public static extern global::System.IntPtr new_DRMSecurityCallback();
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DRMSecurityHandler__SWIG_0")]
   public static extern global::System.IntPtr new_DRMSecurityHandler__SWIG_0();
@@ -361,6 +406,41 @@ class SecurityModulePINVOKE {
     byte[] terminated = new byte[bytes.Length + 1];
     global::System.Array.Copy(bytes, terminated, bytes.Length);
     return terminated;
+  }
+
+  internal class SafeArray_StringArray {
+    public global::System.IntPtr[] value_array;
+    public int[] length_array;
+
+    public SafeArray_StringArray() {
+    }
+
+    // The engine's array: { int count; char** values; int* lengths; }; it stays the engine's.
+    public SafeArray_StringArray(global::System.IntPtr cPtr, bool cMemoryOwn) {
+      int count = (cPtr == global::System.IntPtr.Zero) ? 0 : global::System.Runtime.InteropServices.Marshal.ReadInt32(cPtr);
+      value_array = new global::System.IntPtr[count];
+      length_array = new int[count];
+      if (count > 0) {
+        global::System.Runtime.InteropServices.Marshal.Copy(global::System.Runtime.InteropServices.Marshal.ReadIntPtr(cPtr, global::System.IntPtr.Size), value_array, 0, count);
+        global::System.Runtime.InteropServices.Marshal.Copy(global::System.Runtime.InteropServices.Marshal.ReadIntPtr(cPtr, 2 * global::System.IntPtr.Size), length_array, 0, count);
+      }
+    }
+
+    internal static global::System.IntPtr getCPtr(SafeArray_StringArray obj) {
+      if (obj == null) return global::System.IntPtr.Zero;
+      int count = obj.value_array.Length;
+      global::System.IntPtr cPtr = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(3 * global::System.IntPtr.Size);
+      global::System.IntPtr values = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(global::System.Math.Max(count, 1) * global::System.IntPtr.Size);
+      global::System.IntPtr lengths = global::System.Runtime.InteropServices.Marshal.AllocHGlobal(global::System.Math.Max(count, 1) * sizeof(int));
+      global::System.Runtime.InteropServices.Marshal.WriteInt32(cPtr, count);
+      global::System.Runtime.InteropServices.Marshal.WriteIntPtr(cPtr, global::System.IntPtr.Size, values);
+      global::System.Runtime.InteropServices.Marshal.WriteIntPtr(cPtr, 2 * global::System.IntPtr.Size, lengths);
+      if (count > 0) {
+        global::System.Runtime.InteropServices.Marshal.Copy(obj.value_array, 0, values, count);
+        global::System.Runtime.InteropServices.Marshal.Copy(obj.length_array, 0, lengths, count);
+      }
+      return cPtr;
+    }
   }
 
 }

@@ -275,6 +275,21 @@ class SignatureModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="TimeStampServer_SendTimeStampRequest")]
   public static extern int TimeStampServer_SendTimeStampRequest(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Signature")]
+  public static extern void delete_Signature(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_SignatureCallback")]
+  public static extern void delete_SignatureCallback(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TimeStampServer")]
+  public static extern void delete_TimeStampServer(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_TimeStampServerMgr")]
+  public static extern void delete_TimeStampServerMgr(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_SignatureCallback")]
+  public static extern global::System.IntPtr new_SignatureCallback();
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Signature__SWIG_0")]
   public static extern global::System.IntPtr new_Signature__SWIG_0(global::System.IntPtr jarg1);
 

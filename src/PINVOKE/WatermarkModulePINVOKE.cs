@@ -218,6 +218,15 @@ class WatermarkModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Watermark_IsEmpty")]
   public static extern bool Watermark_IsEmpty(global::System.IntPtr jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Watermark")]
+  public static extern void delete_Watermark(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_WatermarkSettings")]
+  public static extern void delete_WatermarkSettings(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_WatermarkTextProperties")]
+  public static extern void delete_WatermarkTextProperties(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_WatermarkSettings__SWIG_0")]
   public static extern global::System.IntPtr new_WatermarkSettings__SWIG_0(int jarg1, float jarg2, float jarg3, int jarg4, float jarg5, float jarg6, float jarg7, int jarg8);
 

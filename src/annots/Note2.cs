@@ -219,8 +219,8 @@ internal sealed partial class Note2 : IMarkup, IAnnot {
     return ret;
   }
 
-  public Page GetPage() {
-    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

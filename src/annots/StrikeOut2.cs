@@ -179,8 +179,8 @@ internal sealed partial class StrikeOut2 : ITextMarkup, IMarkup, IAnnot, IStrike
     return AnnotsModulePINVOKE.Annot_IsEmpty(swigCPtr);
   }
 
-  public Page GetPage() {
-    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -111,12 +111,12 @@ internal sealed partial class Image2 : IDisposable {
     return ret;
   }
 
-  public Image2([In]Windows.Storage.StorageFile file, [In]int unused1, [In]int unused2, [In]int unused3) : this(new evviria.pdf.CFileReaderCallback(file), 0, 0) {
+  public Image2([In]Windows.Storage.StorageFile file, [In]int unused1, [In]int unused2, [In]int unused3) : this(new evviria.pdf.CFileReaderCallback(file, 0ul), 0, 0) {
   }
 
   [Windows.Foundation.Metadata.DefaultOverloadAttribute]
   public bool SaveAs(Windows.Storage.StorageFile file, string file_extension) {
-    return SaveAs(new evviria.pdf.CFileStreamCallback(file), file_extension);
+    return SaveAs(new evviria.pdf.CFileStreamCallback(file, 0ul), file_extension);
   }
 
 }

@@ -21,13 +21,13 @@ internal sealed partial class Library2 : IDisposable {
     Dispose();
   }
 
-  public static ErrorCode2 Initialize([In]string sn, [In]string key) {
-    ErrorCode2 ret = (ErrorCode2)CommonModulePINVOKE.Library_Initialize(sn, key);
+  public static ErrorCode Initialize([In]string sn, [In]string key) {
+    ErrorCode ret = (ErrorCode)CommonModulePINVOKE.Library_Initialize(sn, key);
     return ret;
   }
 
-  public static ErrorCode2 Reinitialize() {
-    ErrorCode2 ret = (ErrorCode2)CommonModulePINVOKE.Library_Reinitialize();
+  public static ErrorCode Reinitialize() {
+    ErrorCode ret = (ErrorCode)CommonModulePINVOKE.Library_Reinitialize();
     return ret;
   }
 
@@ -80,7 +80,7 @@ internal sealed partial class Library2 : IDisposable {
     if (callback == null) {
       return false;
     }
-    evviria.pdf.EncryptionMethod type = callback.GetSecurityType();
+    evviria.pdf.EncryptionMethod type = (evviria.pdf.EncryptionMethod)callback.GetSecurityType();
     IntPtr securityCallback = IntPtr.Zero;
     switch (type) {
       case evviria.pdf.EncryptionMethod.e_EncryptCertificate:

@@ -25,8 +25,8 @@ internal sealed partial class Progressive2 : IDisposable {
     if (CommonModulePINVOKE.SWIGPendingException.Pending) throw CommonModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public ProgressState Continue() {
-    ProgressState ret = (ProgressState)CommonModulePINVOKE.Progressive_Continue(swigCPtr);
+  public State Continue() {
+    State ret = (State)CommonModulePINVOKE.Progressive_Continue(swigCPtr);
     if (CommonModulePINVOKE.SWIGPendingException.Pending) throw CommonModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

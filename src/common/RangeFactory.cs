@@ -27,7 +27,7 @@ internal sealed partial class Range2 : IDisposable {
   public Range2([In]int index) : this(CommonModulePINVOKE.new_Range__SWIG_1(index), true) {
   }
 
-  public Range2([In]int start_index, [In]int end_index, [In]PageSelection filter) : this(CommonModulePINVOKE.new_Range__SWIG_2(start_index, end_index, (int)filter), true) {
+  public Range2([In]int start_index, [In]int end_index, [In]Filter filter) : this(CommonModulePINVOKE.new_Range__SWIG_2(start_index, end_index, (int)filter), true) {
   }
 
   public Range2([In]Range2 other, [In]int unused1, [In]int unused2, [In]int unused3) : this(CommonModulePINVOKE.new_Range__SWIG_3(getCPtr(other)), true) {
@@ -43,7 +43,7 @@ internal sealed partial class Range2 : IDisposable {
     CommonModulePINVOKE.Range_AddSingle(swigCPtr, index);
   }
 
-  public void AddSegment(int start_index, int end_index, PageSelection filter) {
+  public void AddSegment(int start_index, int end_index, Filter filter) {
     CommonModulePINVOKE.Range_AddSegment(swigCPtr, start_index, end_index, (int)filter);
   }
 

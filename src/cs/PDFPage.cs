@@ -76,8 +76,8 @@ sealed internal partial class PdfPage : evviria.pdf.IGraphicsObjects, evviria.pd
     return ret;
   }
 
-  public global::evviria.common.Rotation2 GetRotation() {
-    global::evviria.common.Rotation2 ret = (global::evviria.common.Rotation2)PDFModulePINVOKE.PDFPage_GetRotation(swigCPtr);
+  public global::evviria.common.Rotation GetRotation() {
+    global::evviria.common.Rotation ret = (global::evviria.common.Rotation)PDFModulePINVOKE.PDFPage_GetRotation(swigCPtr);
     if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -88,7 +88,7 @@ sealed internal partial class PdfPage : evviria.pdf.IGraphicsObjects, evviria.pd
     return ret;
   }
 
-  public global::evviria.common.fxcrt.Matrix2D2 GetDisplayMatrix(int left, int top, int width, int height, global::evviria.common.Rotation2 rotate) {
+  public global::evviria.common.fxcrt.Matrix2D2 GetDisplayMatrix(int left, int top, int width, int height, global::evviria.common.Rotation rotate) {
     global::evviria.common.fxcrt.Matrix2D2 ret = new global::evviria.common.fxcrt.Matrix2D2(PDFModulePINVOKE.PDFPage_GetDisplayMatrix(swigCPtr, left, top, width, height, (int)rotate), true);
     if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
@@ -210,7 +210,7 @@ sealed internal partial class PdfPage : evviria.pdf.IGraphicsObjects, evviria.pd
     return ret;
   }
 
-  public void SetRotation(global::evviria.common.Rotation2 rotate) {
+  public void SetRotation(global::evviria.common.Rotation rotate) {
     PDFModulePINVOKE.PDFPage_SetRotation(swigCPtr, (int)rotate);
     if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
   }

@@ -80,7 +80,7 @@ bool SetStartPage([global::System.Runtime.InteropServices.In] int page_index);
 internal interface ITextSearchFactory
 {
 [global::Windows.Foundation.Metadata.Overload("CreateTextSearch2")]
-global::evviria.pdf.TextSearch CreateTextSearch([global::System.Runtime.InteropServices.In] global::evviria.pdf.PDFDoc document, [global::System.Runtime.InteropServices.In] global::evviria.common.ISearchCancelCallback cancel);
+global::evviria.pdf.TextSearch CreateTextSearch([global::System.Runtime.InteropServices.In] global::evviria.pdf.PDFDoc document, [global::System.Runtime.InteropServices.In] global::evviria.pdf.ISearchCancelCallback cancel);
 [global::Windows.Foundation.Metadata.Overload("CreateTextSearch3")]
 global::evviria.pdf.TextSearch CreateTextSearch([global::System.Runtime.InteropServices.In] global::evviria.pdf.TextPage text_page);
 [global::Windows.Foundation.Metadata.Overload("CreateTextSearch1")]
@@ -411,7 +411,7 @@ public sealed class TextSearch : global::Windows.Foundation.IClosable, global::e
 {
     extern string global::Windows.Foundation.IStringable.ToString();
 #pragma warning disable CA1416
-    public extern TextSearch([global::System.Runtime.InteropServices.In] global::evviria.pdf.PDFDoc document, [global::System.Runtime.InteropServices.In] global::evviria.common.ISearchCancelCallback cancel);
+    public extern TextSearch([global::System.Runtime.InteropServices.In] global::evviria.pdf.PDFDoc document, [global::System.Runtime.InteropServices.In] global::evviria.pdf.ISearchCancelCallback cancel);
 
     public extern TextSearch([global::System.Runtime.InteropServices.In] global::evviria.pdf.TextPage text_page);
 

@@ -161,7 +161,7 @@ namespace evviria.pdf.watermark {
       Dispose();
     }
 
-    public WatermarkTextProperties2([global::System.Runtime.InteropServices.In]global::evviria.common.Font2 font, [global::System.Runtime.InteropServices.In]float font_size, [global::System.Runtime.InteropServices.In]int color, [global::System.Runtime.InteropServices.In]global::evviria.pdf.watermark.InternalFontStyle style, [global::System.Runtime.InteropServices.In]float line_space, [global::System.Runtime.InteropServices.In]global::evviria.common.AlignmentKind alignment) : this(WatermarkModulePINVOKE.new_WatermarkTextProperties__SWIG_0(global::evviria.common.Font2.getCPtr(font), font_size, color, (int)style, line_space, (int)alignment), true) {
+    public WatermarkTextProperties2([global::System.Runtime.InteropServices.In]global::evviria.common.Font2 font, [global::System.Runtime.InteropServices.In]float font_size, [global::System.Runtime.InteropServices.In]int color, [global::System.Runtime.InteropServices.In]global::evviria.pdf.watermark.InternalFontStyle style, [global::System.Runtime.InteropServices.In]float line_space, [global::System.Runtime.InteropServices.In]global::evviria.common.Alignment alignment) : this(WatermarkModulePINVOKE.new_WatermarkTextProperties__SWIG_0(global::evviria.common.Font2.getCPtr(font), font_size, color, (int)style, line_space, (int)alignment), true) {
       if (WatermarkModulePINVOKE.SWIGPendingException.Pending) throw WatermarkModulePINVOKE.SWIGPendingException.Retrieve();
     }
 
@@ -172,7 +172,7 @@ namespace evviria.pdf.watermark {
       if (WatermarkModulePINVOKE.SWIGPendingException.Pending) throw WatermarkModulePINVOKE.SWIGPendingException.Retrieve();
     }
 
-    public void Set(global::evviria.common.Font2 font, float font_size, int color, global::evviria.pdf.watermark.InternalFontStyle style, float line_space, global::evviria.common.AlignmentKind alignment) {
+    public void Set(global::evviria.common.Font2 font, float font_size, int color, global::evviria.pdf.watermark.InternalFontStyle style, float line_space, global::evviria.common.Alignment alignment) {
       WatermarkModulePINVOKE.WatermarkTextProperties_Set(swigCPtr, global::evviria.common.Font2.getCPtr(font), font_size, color, (int)style, line_space, (int)alignment);
       if (WatermarkModulePINVOKE.SWIGPendingException.Pending) throw WatermarkModulePINVOKE.SWIGPendingException.Retrieve();
     }
@@ -239,14 +239,14 @@ namespace evviria.pdf.watermark {
     
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    public void put_alignment(global::evviria.common.AlignmentKind value) {
+    public void put_alignment(global::evviria.common.Alignment value) {
       WatermarkModulePINVOKE.WatermarkTextProperties_alignment_set(swigCPtr, (int)value);
     }
     
 
     [global::System.Runtime.CompilerServices.SpecialName]
-    public global::evviria.common.AlignmentKind get_alignment() {
-      return (global::evviria.common.AlignmentKind)WatermarkModulePINVOKE.WatermarkTextProperties_alignment_get(swigCPtr);
+    public global::evviria.common.Alignment get_alignment() {
+      return (global::evviria.common.Alignment)WatermarkModulePINVOKE.WatermarkTextProperties_alignment_get(swigCPtr);
     }
     
   }

@@ -70,13 +70,13 @@ internal sealed partial class FormField : System.IDisposable, IField {
     if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public evviria.common.AlignmentKind GetAlignment() {
-    evviria.common.AlignmentKind ret = (evviria.common.AlignmentKind)InterFormModulePINVOKE.Field_GetAlignment(swigCPtr);
+  public evviria.common.Alignment GetAlignment() {
+    evviria.common.Alignment ret = (evviria.common.Alignment)InterFormModulePINVOKE.Field_GetAlignment(swigCPtr);
     if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public void SetAlignment(evviria.common.AlignmentKind alignment) {
+  public void SetAlignment(evviria.common.Alignment alignment) {
     InterFormModulePINVOKE.Field_SetAlignment(swigCPtr, (int)alignment);
     if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
   }

@@ -1,25 +1,25 @@
 namespace evviria.pdf.interform {
-internal sealed partial class FieldArray : System.IDisposable, IFieldArrayClass {
+internal sealed partial class FieldArray2 : System.IDisposable, IFieldArrayClass {
   private global::System.IntPtr swigCPtr;
   private bool swigCMemOwn;
 
-  internal FieldArray(global::System.IntPtr cPtr, bool cMemoryOwn) {
+  internal FieldArray2(global::System.IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = cPtr;
   }
 
-  internal static global::System.IntPtr getCPtr(FieldArray obj) {
+  internal static global::System.IntPtr getCPtr(FieldArray2 obj) {
     return (obj == null) ? global::System.IntPtr.Zero : obj.swigCPtr;
   }
 
-  ~FieldArray() {
+  ~FieldArray2() {
     Dispose();
   }
 
-  public FieldArray() : this(InterFormModulePINVOKE.new_FieldArray__SWIG_0(), true) {
+  public FieldArray2() : this(InterFormModulePINVOKE.new_FieldArray__SWIG_0(), true) {
   }
 
-  public FieldArray(FieldArray other) : this(InterFormModulePINVOKE.new_FieldArray__SWIG_1(FieldArray.getCPtr(other)), true) {
+  public FieldArray2(FieldArray2 other) : this(InterFormModulePINVOKE.new_FieldArray__SWIG_1(FieldArray2.getCPtr(other)), true) {
     if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
   }
 

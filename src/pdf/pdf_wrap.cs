@@ -80,7 +80,7 @@ internal sealed partial class ReflowPage2 : global::System.IDisposable, global::
     return ret;
   }
 
-  public evviria.common.fxcrt.Matrix2D2 GetDisplayMatrix(float offset_x, float offset_y, int width, int height, evviria.common.Rotation2 rotate) {
+  public evviria.common.fxcrt.Matrix2D2 GetDisplayMatrix(float offset_x, float offset_y, int width, int height, evviria.common.Rotation rotate) {
     evviria.common.fxcrt.Matrix2D2 ret = new evviria.common.fxcrt.Matrix2D2(PDFModulePINVOKE.ReflowPage_GetDisplayMatrix(swigCPtr, offset_x, offset_y, width, height, (int)rotate), true);
     if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -2,7 +2,7 @@ using System;
 
 namespace evviria.pdf.annots
 {
-    [Windows.Foundation.Metadata.ExclusiveTo(typeof(Line))]
+    [Windows.Foundation.Metadata.ExclusiveTo(typeof(Line2))]
     [global::Windows.Foundation.Metadata.Version(16777216)]
     [global::Windows.Foundation.Metadata.Guid(503818089u, 63058, 22948, 67, 246, 211, 217, 131, 75, 96, 251)]
     internal interface ILineClass

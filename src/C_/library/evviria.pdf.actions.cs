@@ -680,6 +680,7 @@ namespace actions
         extern string Windows.Foundation.IStringable.ToString();
     }
 
+#if EVVIRIA_WINDOWS_ACTIONS_DUPLICATE // RemoteGotoAction..URIAction: fuller copies in src/EvviriaWindows/evviria/actions
     /// <summary>  
     /// The RemoteGotoAction action class, which is common based on Action.  
     /// This class defines the RemoteGotoAction action, which is used to jump to a specified destination in a declarative/embedding PDF file.
@@ -863,6 +864,7 @@ namespace actions
         /// <see cref="e_ErrParam"/>. See <see cref="e_ErrCode"/> for more detailed description.</returns>
         public extern void SetURI([In] string uri);
     }
+#endif
 }
 }
 }

@@ -183,8 +183,8 @@ namespace evviria.pdf.annots {
             return ret;
         }
 
-        public global::evviria.pdf.annots.Page GetPage() {
-            global::evviria.pdf.annots.Page ret = new global::evviria.pdf.annots.Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+        public evviria.pdf.PdfPage GetPage() {
+            evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
             if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }

@@ -25,7 +25,7 @@ internal sealed partial class PageBasicInfo2 : IDisposable, IPageBasicInfoClass 
   ~PageBasicInfo2() {
     Dispose();
   }
-  public PageBasicInfo2([In]float width, [In]float height, [In]Rotation2 rotation) : this(PDFModulePINVOKE.new_PageBasicInfo__SWIG_0(width, height, (int)rotation), true) {
+  public PageBasicInfo2([In]float width, [In]float height, [In]Rotation rotation) : this(PDFModulePINVOKE.new_PageBasicInfo__SWIG_0(width, height, (int)rotation), true) {
   }
 
   public PageBasicInfo2() : this(PDFModulePINVOKE.new_PageBasicInfo__SWIG_1(), true) {
@@ -35,7 +35,7 @@ internal sealed partial class PageBasicInfo2 : IDisposable, IPageBasicInfoClass 
   if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void Set(float width, float height, Rotation2 rotation) {
+  public void Set(float width, float height, Rotation rotation) {
     PDFModulePINVOKE.PageBasicInfo_Set(swigCPtr, width, height, (int)rotation);
   }
 
@@ -60,13 +60,13 @@ internal sealed partial class PageBasicInfo2 : IDisposable, IPageBasicInfoClass 
   }
 
   [System.Runtime.CompilerServices.SpecialName]
-  public void put_rotation(Rotation2 value) {
+  public void put_rotation(Rotation value) {
     PDFModulePINVOKE.PageBasicInfo_rotation_set(swigCPtr, (int)value);
   }
 
   [System.Runtime.CompilerServices.SpecialName]
-  public Rotation2 get_rotation() {
-    Rotation2 ret = (Rotation2)PDFModulePINVOKE.PageBasicInfo_rotation_get(swigCPtr);
+  public Rotation get_rotation() {
+    Rotation ret = (Rotation)PDFModulePINVOKE.PageBasicInfo_rotation_get(swigCPtr);
     return ret;
   }
     

@@ -18,6 +18,19 @@ internal sealed class FormXObject2 : global::evviria.pdf.graphics.IGraphicsObjec
     return (obj == null) ? global::System.IntPtr.Zero : obj.swigCPtr;
   }
 
+  public void Dispose() {
+    lock(this) {
+      if (swigCPtr != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          GraphicsModulePINVOKE.delete_GraphicsObject(swigCPtr);
+        }
+        swigCPtr = global::System.IntPtr.Zero;
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+
   public static global::evviria.pdf.graphics.FormXObject2 Create([global::System.Runtime.InteropServices.In]global::evviria.pdf.PdfDocument document) {
     global::System.IntPtr cPtr = GraphicsModulePINVOKE.FormXObject_Create(global::evviria.pdf.PdfDocument.getCPtr(document));
     global::evviria.pdf.graphics.FormXObject2 ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::evviria.pdf.graphics.FormXObject2(cPtr, false);
@@ -184,9 +197,9 @@ internal sealed class FormXObject2 : global::evviria.pdf.graphics.IGraphicsObjec
     return GraphicsModulePINVOKE.GraphicsObject_ClearClips(swigCPtr);
   }
 
-  public global::MarkedContent2 GetMarkedContent() {
+  public evviria.pdf.graphics.MarkedContent2 GetMarkedContent() {
     global::System.IntPtr cPtr = GraphicsModulePINVOKE.GraphicsObject_GetMarkedContent(swigCPtr);
-    return (cPtr == global::System.IntPtr.Zero) ? null : new global::MarkedContent2(cPtr, false);
+    return (cPtr == global::System.IntPtr.Zero) ? null : new evviria.pdf.graphics.MarkedContent2(cPtr, false);
   }
 
   public global::evviria.pdf.layer.LayerNodeArray2 GetLayers(global::evviria.pdf.layer.LayerTree2 layer_tree) {
@@ -210,14 +223,14 @@ internal sealed class FormXObject2 : global::evviria.pdf.graphics.IGraphicsObjec
     return (cPtr == global::System.IntPtr.Zero) ? null : new global::evviria.pdf.graphics.ImageObject2(cPtr, false);
   }
 
-  public global::PathObject2 GetPathObject() {
+  public evviria.pdf.graphics.PathObject2 GetPathObject() {
     global::System.IntPtr cPtr = GraphicsModulePINVOKE.GraphicsObject_GetPathObject(swigCPtr);
-    return (cPtr == global::System.IntPtr.Zero) ? null : new global::PathObject2(cPtr, false);
+    return (cPtr == global::System.IntPtr.Zero) ? null : new evviria.pdf.graphics.PathObject2(cPtr, false);
   }
 
-  public global::ShadingObject2 GetShadingObject() {
+  public evviria.pdf.graphics.ShadingObject2 GetShadingObject() {
     global::System.IntPtr cPtr = GraphicsModulePINVOKE.GraphicsObject_GetShadingObject(swigCPtr);
-    return (cPtr == global::System.IntPtr.Zero) ? null : new global::ShadingObject2(cPtr, false);
+    return (cPtr == global::System.IntPtr.Zero) ? null : new evviria.pdf.graphics.ShadingObject2(cPtr, false);
   }
 
 }

@@ -193,8 +193,8 @@ internal sealed partial class FileAttachment2 : IMarkup, IAnnot, IFileAttachment
     return AnnotsModulePINVOKE.Annot_IsEmpty(swigCPtr);
   }
 
-  public Page GetPage() {
-    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

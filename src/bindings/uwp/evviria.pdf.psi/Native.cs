@@ -1,16 +1,17 @@
 using System;
 using System.Runtime.InteropServices;
 using Windows.Foundation.Metadata;
+using GuidAttribute = Windows.Foundation.Metadata.GuidAttribute;
 
 namespace evviria.pdf.psi
 {
 	[Guid(1657080834u, 21036, 20742, 109, 155, 88, 166, 178, 104, 181, 154)]
 	[Version(16777216u)]
-	public interface IPSICallback
+	internal interface IPSICallback
 	{
 		void Refresh(
-			[global::System.Runtime.InteropServices.In] evviria.pdf.psi.PSI psi,
-			[global::System.Runtime.InteropServices.In] evviria.common.fxcrt.RectF rect);
+			[global::System.Runtime.InteropServices.In] evviria.pdf.psi.PSI2 psi,
+			[global::System.Runtime.InteropServices.In] evviria.common.fxcrt.Rect rect);
 
 		bool Release();
 	}
@@ -78,7 +79,7 @@ namespace evviria.pdf.psi
 
 		public extern bool IsEmpty();
 
-		public extern void SetCallback(
+		extern void evviria.pdf.psi.IPSIClass.SetCallback(
 			[global::System.Runtime.InteropServices.In] evviria.pdf.psi.IPSICallback callback);
 
 		public extern void SetColor(

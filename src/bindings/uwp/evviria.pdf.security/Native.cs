@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Windows.Foundation.Metadata;
+using GuidAttribute = Windows.Foundation.Metadata.GuidAttribute;
 
 namespace evviria.pdf.security
 {

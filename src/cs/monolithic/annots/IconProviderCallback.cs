@@ -6,6 +6,7 @@ using evviria.pdf;
 using evviria.pdf.interform;
 using evviria.pdf.objects;
 using evviria.pdf.annots;
+using Type = System.Type;
 
 namespace evviria.pdf.annots {
 
@@ -56,8 +57,8 @@ internal partial class IconProviderCallback : IDisposable {
     return (SwigDerivedClassHasMethod("CanChangeColor", swigMethodTypes4) ? AnnotsModulePINVOKE.IconProviderCallback_CanChangeColorSwigExplicitIconProviderCallback(swigCPtr, (int)annot_type, icon_name) : AnnotsModulePINVOKE.IconProviderCallback_CanChangeColor(swigCPtr, (int)annot_type, icon_name));
   }
 
-  public virtual Page GetIcon(AnnotSubtype annot_type, string icon_name, uint color) {
-    Page ret = new Page((SwigDerivedClassHasMethod("GetIcon", swigMethodTypes5) ? AnnotsModulePINVOKE.IconProviderCallback_GetIconSwigExplicitIconProviderCallback(swigCPtr, (int)annot_type, icon_name, color) : AnnotsModulePINVOKE.IconProviderCallback_GetIcon(swigCPtr, (int)annot_type, icon_name, color)), true);
+  public virtual evviria.pdf.PdfPage GetIcon(AnnotSubtype annot_type, string icon_name, uint color) {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage((SwigDerivedClassHasMethod("GetIcon", swigMethodTypes5) ? AnnotsModulePINVOKE.IconProviderCallback_GetIconSwigExplicitIconProviderCallback(swigCPtr, (int)annot_type, icon_name, color) : AnnotsModulePINVOKE.IconProviderCallback_GetIcon(swigCPtr, (int)annot_type, icon_name, color)), true);
     return ret;
   }
 
@@ -153,7 +154,7 @@ internal partial class IconProviderCallback : IDisposable {
   }
 
   private IntPtr SwigDirectorGetIcon(int annot_type, string icon_name, uint color) {
-    return Page.getCPtr(derivedObj.GetIcon((evviria.pdf.annots.AnnotType)annot_type, icon_name, color));
+    return evviria.pdf.PdfPage.getCPtr(derivedObj.GetIcon((evviria.pdf.annots.AnnotType)annot_type, icon_name, color));
   }
 
   private bool SwigDirectorGetShadingColor(int annot_type, string icon_name, int referenced_color, int shading_index, IntPtr out_shading_color) {

@@ -345,8 +345,8 @@ internal sealed partial class InkAnnot : IMarkup, IAnnot, IInkClass {
 /// Get the page on which this annotation is located.
 /// </summary>
 /// <return> The page that this annotation belongs to. Please refer to Page.</return>
-  public Page GetPage() {
-    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -94,12 +94,12 @@ internal sealed partial class TextPage2 : IDisposable
 		return rect;
 	}
 
-	public Rotation2 GetBaselineRotation(int rect_index)
+	public Rotation GetBaselineRotation(int rect_index)
 	{
 		int rotation = PDFModulePINVOKE.TextPage_GetBaselineRotation(swigCPtr, rect_index);
 		if (PDFModulePINVOKE.SWIGPendingException.Pending)
 			throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
-		return (Rotation2)rotation;
+		return (Rotation)rotation;
 	}
 
 	public RectArray GetTextRectArrayByRect(Rect rect)

@@ -3,7 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 
 internal sealed partial class Annot2 : global::System.IDisposable, IAnnot, IAnnotClass {
-  public Annot2([In] Page page, [In] evviria.pdf.objects.PdfDictionary annot_dict) : this(AnnotsModulePINVOKE.new_Annot__SWIG_0(Page.getCPtr(page), evviria.pdf.objects.PdfDictionary.getCPtr(annot_dict)), true) {
+  public Annot2([In] evviria.pdf.PdfPage page, [In] evviria.pdf.objects.PdfDictionary annot_dict) : this(AnnotsModulePINVOKE.new_Annot__SWIG_0(evviria.pdf.PdfPage.getCPtr(page), evviria.pdf.objects.PdfDictionary.getCPtr(annot_dict)), true) {
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -18,8 +18,8 @@ internal sealed partial class Annot2 : global::System.IDisposable, IAnnot, IAnno
     return AnnotsModulePINVOKE.Annot_IsEmpty(swigCPtr);
   }
 
-  public Page GetPage() {
-    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -3,8 +3,8 @@ using System;
 using System.Runtime.InteropServices;
 
 internal sealed partial class TimeStampServerMgr2 : global::System.IDisposable {
-  public static evviria.common.ErrorCode2 Initialize() {
-    return (evviria.common.ErrorCode2)SignatureModulePINVOKE.TimeStampServerMgr_Initialize();
+  public static evviria.common.ErrorCode Initialize() {
+    return (evviria.common.ErrorCode)SignatureModulePINVOKE.TimeStampServerMgr_Initialize();
   }
 
   public static void Release() {

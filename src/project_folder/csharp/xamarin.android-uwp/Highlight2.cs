@@ -191,8 +191,8 @@ internal sealed partial class Highlight2 : global::evviria.pdf.annots.ITextMarku
     return ret;
   }
 
-  public evviria.pdf.annots.Page GetPage() {
-    evviria.pdf.annots.Page ret = new evviria.pdf.annots.Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

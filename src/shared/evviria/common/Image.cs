@@ -5,6 +5,7 @@ using WF = global::Windows.Foundation;
 #pragma warning disable 114 // new keyword hiding
 namespace evviria.common
 {
+#if EVVIRIA_SHARED_INTERFACES // declared in src/common/evviria/common/GraphState.cs
     [global::Windows.Foundation.Metadata.ExclusiveToAttribute(typeof(global::evviria.common.Image))]
     [global::Windows.Foundation.Metadata.GuidAttribute(2197982780, 47938, 24785, 159, 201, 18, 228, 15, 200, 83, 246)]
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
@@ -27,6 +28,7 @@ namespace evviria.common
         [global::Windows.Foundation.Metadata.OverloadAttribute("CreateImage5")]
         global::evviria.common.Image CreateImage([global::System.Runtime.InteropServices.In] global::Windows.Storage.Streams.IBuffer buffer, [global::System.Runtime.InteropServices.In] uint length);
     }
+#endif
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
     [global::Windows.Foundation.Metadata.MarshalingBehavior(global::Windows.Foundation.Metadata.MarshalingType.Agile)]
     [global::Windows.Foundation.Metadata.Threading(global::Windows.Foundation.Metadata.ThreadingModel.Both)]

@@ -6,6 +6,7 @@ using WF = global::Windows.Foundation;
 #pragma warning disable 114 // new keyword hiding
 namespace evviria.common
 {
+#if EVVIRIA_SHARED_INTERFACES // declared in src/common/evviria/common/GraphState.cs
     [global::Windows.Foundation.Metadata.ExclusiveToAttribute(typeof(global::evviria.common.Library))]
     [global::Windows.Foundation.Metadata.GuidAttribute(1997203301, 32143, 19813, 155, 158, 230, 116, 165, 29, 93, 6)]
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
@@ -42,6 +43,7 @@ namespace evviria.common
         [global::Windows.Foundation.Metadata.OverloadAttribute("UnregisterSecurityCallback")]
         bool UnregisterSecurityCallback([global::System.Runtime.InteropServices.In] string filter);
     }
+#endif
     [global::Windows.Foundation.Metadata.MarshalingBehavior(global::Windows.Foundation.Metadata.MarshalingType.Agile)]
     [global::Windows.Foundation.Metadata.Threading(global::Windows.Foundation.Metadata.ThreadingModel.Both)]
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
@@ -104,7 +106,7 @@ namespace evviria.common
                 return global::ABI.evviria.common.Library.SetActionCallback(action_callback);
             }))();
         }
-        public static bool SetAnnotIconProviderCallback(global::evviria.pdf.annots.IIconProviderCallback annot_icon_provider)
+        internal static bool SetAnnotIconProviderCallback(global::evviria.pdf.annots.IIconProviderCallback annot_icon_provider)
         {
             return ((global::System.Func<bool>)(() =>
             {

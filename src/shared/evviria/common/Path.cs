@@ -5,6 +5,7 @@ using WF = global::Windows.Foundation;
 #pragma warning disable 114 // new keyword hiding
 namespace evviria.common
 {
+#if EVVIRIA_SHARED_INTERFACES // declared in src/common/evviria/common/GraphState.cs
     [global::Windows.Foundation.Metadata.ExclusiveToAttribute(typeof(global::evviria.common.Path))]
     [global::Windows.Foundation.Metadata.GuidAttribute(3166014636, 10984, 22295, 187, 170, 201, 54, 189, 75, 155, 29)]
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
@@ -19,6 +20,7 @@ namespace evviria.common
         [global::Windows.Foundation.Metadata.OverloadAttribute("CreatePath")]
         global::evviria.common.Path CreatePath([global::System.Runtime.InteropServices.In] global::evviria.common.Path other);
     }
+#endif
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
     [global::Windows.Foundation.Metadata.MarshalingBehavior(global::Windows.Foundation.Metadata.MarshalingType.Agile)]
     [global::Windows.Foundation.Metadata.Threading(global::Windows.Foundation.Metadata.ThreadingModel.Both)]

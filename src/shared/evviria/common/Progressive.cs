@@ -5,6 +5,7 @@ using WF = global::Windows.Foundation;
 #pragma warning disable 114 // new keyword hiding
 namespace evviria.common
 {
+#if EVVIRIA_SHARED_INTERFACES // declared in src/common/evviria/common/GraphState.cs
     [global::Windows.Foundation.Metadata.ExclusiveToAttribute(typeof(global::evviria.common.Progressive))]
     [global::Windows.Foundation.Metadata.GuidAttribute(175035165, 13164, 20675, 181, 167, 162, 9, 166, 102, 187, 216)]
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
@@ -19,6 +20,7 @@ namespace evviria.common
         [global::Windows.Foundation.Metadata.OverloadAttribute("CreateProgressive")]
         global::evviria.common.Progressive CreateProgressive([global::System.Runtime.InteropServices.In] global::evviria.common.Progressive other);
     }
+#endif
     [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
     [global::Windows.Foundation.Metadata.MarshalingBehavior(global::Windows.Foundation.Metadata.MarshalingType.Agile)]
     [global::Windows.Foundation.Metadata.Threading(global::Windows.Foundation.Metadata.ThreadingModel.Both)]

@@ -329,8 +329,8 @@ namespace evviria.pdf.annots {
       return ret;
     }
 
-    public Page GetPage() {
-      Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+    public evviria.pdf.PdfPage GetPage() {
+      evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
       if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -78,7 +78,7 @@ internal sealed partial class PSI2 : global::System.IDisposable, IPSIClass {
     return ret;
   }
 
-  public evviria.pdf.annots.PSInk2 ConvertToPDFAnnot(evviria.pdf.PdfPage page, evviria.common.fxcrt.Rect annot_rect, evviria.common.Rotation2 rotate) {
+  public evviria.pdf.annots.PSInk2 ConvertToPDFAnnot(evviria.pdf.PdfPage page, evviria.common.fxcrt.Rect annot_rect, evviria.common.Rotation rotate) {
     evviria.pdf.annots.PSInk2 ret = new evviria.pdf.annots.PSInk2(PSIModulePINVOKE.PSI_ConvertToPDFAnnot(swigCPtr, evviria.pdf.PdfPage.getCPtr(page), evviria.common.fxcrt.Rect.getCPtr(annot_rect), (int)rotate), true);
     if (PSIModulePINVOKE.SWIGPendingException.Pending) throw PSIModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -150,8 +150,8 @@ internal sealed partial class RedactAnnot : IMarkup, IAnnot, IRedactClass {
   /// Get overlay text alignment for this annotation.
   /// </summary>
   /// <returns>The alignment to use when displaying the text.</returns>
-  public evviria.common.AlignmentKind GetOverlayTextAlignment() {
-    evviria.common.AlignmentKind ret = (evviria.common.AlignmentKind)AnnotsModulePINVOKE.Redact_GetOverlayTextAlignment(swigCPtr);
+  public evviria.common.Alignment GetOverlayTextAlignment() {
+    evviria.common.Alignment ret = (evviria.common.Alignment)AnnotsModulePINVOKE.Redact_GetOverlayTextAlignment(swigCPtr);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -163,7 +163,7 @@ internal sealed partial class RedactAnnot : IMarkup, IAnnot, IRedactClass {
   /// <exception cref="global::System.Exception">
   /// This exception indicates that invalid argument is provided. 
   /// </exception>
-  public void SetOverlayTextAlignment(evviria.common.AlignmentKind alignment) {
+  public void SetOverlayTextAlignment(evviria.common.Alignment alignment) {
     AnnotsModulePINVOKE.Redact_SetOverlayTextAlignment(swigCPtr, (int)alignment);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
   }
@@ -500,8 +500,8 @@ internal sealed partial class RedactAnnot : IMarkup, IAnnot, IRedactClass {
   /// Get the <see cref="evviria.pdf.annots.Page"/> object at which this annotation attached.
   /// </summary>
   /// <returns>The page object.</returns>
-  public Page GetPage() {
-    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

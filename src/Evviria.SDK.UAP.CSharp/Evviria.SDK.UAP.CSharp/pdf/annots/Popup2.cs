@@ -81,8 +81,8 @@ internal sealed partial class Popup2 : IAnnot, IPopupClass {
   /// <summary>
   /// Get the page which current annotation is associated with.
   /// </summary>
-  public evviria.pdf.annots.Page GetPage() {
-    evviria.pdf.annots.Page ret = new evviria.pdf.annots.Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

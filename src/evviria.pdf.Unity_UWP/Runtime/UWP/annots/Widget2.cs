@@ -88,14 +88,14 @@ namespace evviria.pdf.annots
       if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     }
 
-    public evviria.common.Rotation2 GetMKRotation()
+    public evviria.common.Rotation GetMKRotation()
     {
       int ret = AnnotsModulePINVOKE.Widget_GetMKRotation(swigCPtr);
       if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
-      return (evviria.common.Rotation2)ret;
+      return (evviria.common.Rotation)ret;
     }
 
-    public void SetMKRotation(evviria.common.Rotation2 rotation)
+    public void SetMKRotation(evviria.common.Rotation rotation)
     {
       AnnotsModulePINVOKE.Widget_SetMKRotation(swigCPtr, (int)rotation);
       if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
@@ -268,9 +268,9 @@ namespace evviria.pdf.annots
       return ret;
     }
 
-    public Page GetPage()
+    public evviria.pdf.PdfPage GetPage()
     {
-      Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+      evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
       if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

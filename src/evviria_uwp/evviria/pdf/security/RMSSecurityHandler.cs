@@ -27,7 +27,7 @@ internal sealed partial class RMSSecurityHandler2 : ISecurityHandler {
   }
 
   public bool Initialize(RMSEncryptData2 encrypt_data, IRMSSecurityCallback callback) {
-    bool ret = SecurityModulePINVOKE.RMSSecurityHandler_Initialize(swigCPtr, RMSEncryptData2.getCPtr(encrypt_data), Platforms.Platform.GetISecurityCallBackPointer(callback));
+    bool ret = SecurityModulePINVOKE.RMSSecurityHandler_Initialize(swigCPtr, RMSEncryptData2.getCPtr(encrypt_data), CustomSecurityCallback.getCPtr(new RMSSecurityCallback(callback)));
     if (SecurityModulePINVOKE.SWIGPendingException.Pending) throw SecurityModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -2,7 +2,7 @@ namespace evviria.pdf.annots {
 using System;
 
 /// <summary>A screen annotation specifies a region of a page upon which media clips may be played. </summary>
-public sealed partial class ScreenAnnotation : IAnnot {
+internal sealed partial class ScreenAnnotation : IAnnot {
   private global::System.IntPtr swigCPtr;
   private bool swigCMemOwn;
 
@@ -71,18 +71,18 @@ public sealed partial class ScreenAnnotation : IAnnot {
   /// <param name="rotate">The rotation value to be set.</param>
   /// <returns>None.</returns>
   /// <exception cref="evviria.common.EvviriaException">Thrown when one or more required arguments are null nullptr, or any encountered errors.</exception>
-  public void SetRotation(evviria.common.Rotation2 rotate) {
+  public void SetRotation(evviria.common.Rotation rotate) {
     AnnotsModulePINVOKE.Screen_SetRotation(swigCPtr, (int)rotate);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>Get the screen annotation's rotation value.</summary>
-  /// <returns> the rotation value, one value of the enumeration <see cref="evviria.common.Rotation2"/>.</returns>
+  /// <returns> the rotation value, one value of the enumeration <see cref="evviria.common.Rotation"/>.</returns>
   /// <exception cref="evviria.common.EvviriaException">Thrown when one or more required arguments are null nullptr, or any encountered errors.</exception>
-  public evviria.common.Rotation2 GetRotation() {
+  public evviria.common.Rotation GetRotation() {
     int ret = AnnotsModulePINVOKE.Screen_GetRotation(swigCPtr);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
-    return (evviria.common.Rotation2)ret;
+    return (evviria.common.Rotation)ret;
   }
 
   /// <summary>Get the opacity of the screen annotation.</summary>
@@ -158,8 +158,8 @@ public sealed partial class ScreenAnnotation : IAnnot {
   /// <summary>Get the page object where this annotation defined.</summary>
   /// <returns>The page object where this annotation defined.</returns>
   /// <exception cref="evviria.common.EvviriaException">Thrown when one or more required arguments are null nullptr, or any encountered errors.</exception>
-  public Page GetPage() {
-    Page ret = new Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -43,13 +43,13 @@ internal sealed partial class FreeText2 : IMarkup, IAnnot, IFreeTextClass {
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public global::evviria.common.AlignmentKind GetAlignment() {
+  public global::evviria.common.Alignment GetAlignment() {
     int ret = AnnotsModulePINVOKE.FreeText_GetAlignment(swigCPtr);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
-    return (global::evviria.common.AlignmentKind)ret;
+    return (global::evviria.common.Alignment)ret;
   }
 
-  public void SetAlignment(global::evviria.common.AlignmentKind alignment) {
+  public void SetAlignment(global::evviria.common.Alignment alignment) {
     AnnotsModulePINVOKE.FreeText_SetAlignment(swigCPtr, (int)alignment);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
   }
@@ -116,18 +116,18 @@ internal sealed partial class FreeText2 : IMarkup, IAnnot, IFreeTextClass {
     return ret;
   }
 
-  public global::evviria.common.Rotation2 GetRotation() {
+  public global::evviria.common.Rotation GetRotation() {
     int ret = AnnotsModulePINVOKE.FreeText_GetRotation(swigCPtr);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
-    return (global::evviria.common.Rotation2)ret;
+    return (global::evviria.common.Rotation)ret;
   }
 
-  public void SetRotation(global::evviria.common.Rotation2 rotation) {
+  public void SetRotation(global::evviria.common.Rotation rotation) {
     AnnotsModulePINVOKE.FreeText_SetRotation(swigCPtr, (int)rotation);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void Rotate(global::evviria.common.Rotation2 rotation) {
+  public void Rotate(global::evviria.common.Rotation rotation) {
     AnnotsModulePINVOKE.FreeText_Rotate(swigCPtr, (int)rotation);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
   }
@@ -272,8 +272,8 @@ internal sealed partial class FreeText2 : IMarkup, IAnnot, IFreeTextClass {
     return ret;
   }
 
-  public global::evviria.pdf.annots.Page GetPage() {
-    global::evviria.pdf.annots.Page ret = new global::evviria.pdf.annots.Page(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
+  public evviria.pdf.PdfPage GetPage() {
+    evviria.pdf.PdfPage ret = new evviria.pdf.PdfPage(AnnotsModulePINVOKE.Annot_GetPage(swigCPtr), true);
     if (AnnotsModulePINVOKE.SWIGPendingException.Pending) throw AnnotsModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

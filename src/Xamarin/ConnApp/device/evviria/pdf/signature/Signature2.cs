@@ -250,13 +250,13 @@ public Signature2(global::evviria.pdf.interform.FormField field)
     if (global::evviria.pdf.interform.InterFormModulePINVOKE.SWIGPendingException.Pending) throw global::evviria.pdf.interform.InterFormModulePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public global::evviria.common.AlignmentKind GetAlignment() {
-    global::evviria.common.AlignmentKind ret = (global::evviria.common.AlignmentKind)global::evviria.pdf.interform.InterFormModulePINVOKE.Field_GetAlignment(swigCPtr);
+  public global::evviria.common.Alignment GetAlignment() {
+    global::evviria.common.Alignment ret = (global::evviria.common.Alignment)global::evviria.pdf.interform.InterFormModulePINVOKE.Field_GetAlignment(swigCPtr);
     if (global::evviria.pdf.interform.InterFormModulePINVOKE.SWIGPendingException.Pending) throw global::evviria.pdf.interform.InterFormModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public void SetAlignment(global::evviria.common.AlignmentKind alignment) {
+  public void SetAlignment(global::evviria.common.Alignment alignment) {
     global::evviria.pdf.interform.InterFormModulePINVOKE.Field_SetAlignment(swigCPtr, (int)alignment);
     if (global::evviria.pdf.interform.InterFormModulePINVOKE.SWIGPendingException.Pending) throw global::evviria.pdf.interform.InterFormModulePINVOKE.SWIGPendingException.Retrieve();
   }

@@ -65,16 +65,16 @@ sealed internal partial class PdfDocument : System.IDisposable, IPDFDocClass {
     return ret;
   }
 
-  public global::evviria.common.ErrorCode2 Load([global::System.Runtime.InteropServices.WindowsRuntime.ReadOnlyArrayAttribute()] byte[] password) {
+  public global::evviria.common.ErrorCode Load([global::System.Runtime.InteropServices.WindowsRuntime.ReadOnlyArrayAttribute()] byte[] password) {
     int ret = PDFModulePINVOKE.PDFDoc_Load(swigCPtr, password);
     if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
-    return (global::evviria.common.ErrorCode2)ret;
+    return (global::evviria.common.ErrorCode)ret;
   }
 
-  public global::evviria.common.ErrorCode2 LoadW(string password) {
+  public global::evviria.common.ErrorCode LoadW(string password) {
     int ret = PDFModulePINVOKE.PDFDoc_LoadW(swigCPtr, password);
     if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
-    return (global::evviria.common.ErrorCode2)ret;
+    return (global::evviria.common.ErrorCode)ret;
   }
 
   public global::evviria.common.Progressive2 StartLoad([global::System.Runtime.InteropServices.WindowsRuntime.ReadOnlyArrayAttribute()] byte[] password, bool is_cache_stream, global::evviria.common.fxcrt.IPauseCallback pause) {

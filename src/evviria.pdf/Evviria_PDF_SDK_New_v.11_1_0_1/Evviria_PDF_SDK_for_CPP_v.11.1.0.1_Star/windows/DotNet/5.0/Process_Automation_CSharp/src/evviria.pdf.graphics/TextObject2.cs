@@ -18,6 +18,19 @@ internal sealed class TextObject2 : IGraphicsObject, ITextObjectClass {
     return (obj == null) ? IntPtr.Zero : obj.swigCPtr;
   }
 
+  public void Dispose() {
+    lock(this) {
+      if (swigCPtr != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          GraphicsModulePINVOKE.delete_GraphicsObject(swigCPtr);
+        }
+        swigCPtr = IntPtr.Zero;
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+
   public static TextObject2 Create() {
     IntPtr cPtr = GraphicsModulePINVOKE.TextObject_Create();
     TextObject2 ret = (cPtr == IntPtr.Zero) ? null : new TextObject2(cPtr, false);

@@ -1,0 +1,15 @@
+using WF = global::Windows.Foundation;
+
+#pragma warning disable 108 // new keyword hiding
+#pragma warning disable 114 // new keyword hiding
+namespace evviria.common
+{
+    [global::Windows.Foundation.Metadata.VersionAttribute(16777216)]
+    [global::WinRT.WindowsRuntimeType]
+    public enum Charset
+    {
+        e_CharsetANSI = 0,
+        e_CharsetDefault = 1,
+        e_CharsetSymbol = 2,
+    }
+}
