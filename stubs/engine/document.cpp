@@ -459,8 +459,8 @@ EV_API void* PDFDoc_StartSaveAs__SWIG_1(void* self, void* file, int32_t save_fla
                 if (!writer->write_block(job->bytes.data() + job->written, int32_t(job->written), uint32_t(n)))
                     fail(e_ErrFile, "the host writer failed at offset " + std::to_string(job->written));
                 job->written += n;
-                self.rate = int(job->written * 100 / job->bytes.size());
-                if (job->written < job->bytes.size()) return false;
+                self.rate = int(job->written * 100 / (job->bytes.size() + 1));
+                return false;
             }
             if (writer->flush && !writer->flush()) fail(e_ErrFile, "the host writer could not flush");
             return true;

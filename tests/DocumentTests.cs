@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using evviria.common;
+using evviria.pdf;
+using Windows.Storage.Streams;
+using Xunit;
+
+namespace Evviria.Tests
+{
+    // Job 2: open a document (path, buffer, host reader, password), read pages and page info, save.
+    public class DocumentTests
+    {
+        static readonly TestPdf.Page[] TwoPages = {
+            new TestPdf.Page { Width = 612, Height = 792 },
+            new TestPdf.Page { Width = 300, Height = 400, Rotate = 90 },
+        };
+
+        static void AssertTwoPages(PdfDocument doc)
+        {
+            Assert.Equal(2, doc.GetPageCount());
+            PdfPage page = doc.GetPage(1);
+            Assert.Equal(300f, page.GetWidth());
+            Assert.Equal(400f, page.GetHeight());
+            Assert.Equal(Rotation.e_Rotation90, page.GetRotation());
+        }
+
+        [Fact]
+        public void OpenFromPathParsePageInfoSaveAndReopen()
+        {
+            string path = TestPdf.WriteFile("two.pdf", TwoPages);
+            string saved = TestPdf.TempPath("saved.pdf");
+            using (var doc = new PdfDocument(path)) {
+                Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+                AssertTwoPages(doc);
+
+                PdfPage page = doc.GetPage(0);
+                Assert.Equal(612f, page.GetWidth());
+                Assert.Equal(Rotation.e_Rotation0, page.GetRotation());
+                Assert.False(page.IsParsed());
+                using Progressive2 parse = page.StartParse(0, null, false);
+                State state = parse.Continue();
+                while (state == State.e_ToBeContinued) state = parse.Continue();
+                Assert.Equal(State.e_Finished, state);
+                Assert.Equal(100, parse.GetRateOfProgress());
+                Assert.True(page.IsParsed());
+
+                using PageBasicInfo2 info = doc.GetPageBasicInfo(1);
+                Assert.Equal(300f, info.get_width());
+                Assert.Equal(400f, info.get_height());
+                Assert.Equal(Rotation.e_Rotation90, info.get_rotation());
+
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using var reopened = new PdfDocument(saved);
+            Assert.Equal(ErrorCode.e_ErrSuccess, reopened.LoadW(null));
+            AssertTwoPages(reopened);
+        }
+
+        [Fact]
+        public void OpenFromBuffer()
+        {
+            byte[] bytes = TestPdf.Build(TwoPages);
+            var writer = new DataWriter();
+            writer.WriteBytes(bytes);
+            IBuffer buffer = writer.DetachBuffer();
+            using var doc = new PdfDocument(buffer, buffer.Length);
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            AssertTwoPages(doc);
+        }
+
+        sealed class ArrayReader : evviria.common.fxcrt.IFileReaderCallback
+        {
+            readonly byte[] data;
+            public ArrayReader(byte[] data) { this.data = data; }
+            public int GetSize() => data.Length;
+            public bool ReadBlock(byte[] buffer, long offset, uint size)
+            {
+                if (offset < 0 || offset + size > data.Length) return false;
+                Array.Copy(data, offset, buffer, 0, size);
+                return true;
+            }
+            public bool Release() => true;
+        }
+
+        [Fact]
+        public void OpenFromHostReader()
+        {
+            using var doc = new PdfDocument(new ArrayReader(TestPdf.Build(TwoPages)), false, 0);
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            AssertTwoPages(doc);
+        }
+
+        [Fact]
+        public void Password()
+        {
+            byte[] bytes = TestPdf.Build(TwoPages, "user-pw", "owner-pw");
+            string path = TestPdf.TempPath("locked.pdf");
+            File.WriteAllBytes(path, bytes);
+            using var doc = new PdfDocument(path);
+            Assert.Equal(ErrorCode.e_ErrPassword, doc.LoadW(""));
+            Assert.Equal(ErrorCode.e_ErrPassword, doc.LoadW("wrong"));
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW("user-pw"));
+            AssertTwoPages(doc);
+            using var asOwner = new PdfDocument(path);
+            Assert.Equal(ErrorCode.e_ErrSuccess, asOwner.LoadW("owner-pw"));
+            Assert.Equal(2, asOwner.GetPageCount());
+        }
+
+        [Fact]
+        public void ErrorPaths()
+        {
+            using (var missing = new PdfDocument(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "evviria-tests", "no-such-file.pdf")))
+                Assert.Equal(ErrorCode.e_ErrFile, missing.LoadW(""));
+
+            var writer = new DataWriter();
+            writer.WriteBytes(System.Text.Encoding.ASCII.GetBytes("this is not a PDF"));
+            IBuffer buffer = writer.DetachBuffer();
+            using (var notPdf = new PdfDocument(buffer, buffer.Length))
+                Assert.Equal(ErrorCode.e_ErrFormat, notPdf.LoadW(""));
+
+            // raised by the engine through PDFModulePINVOKE's callbacks, thrown by the wrappers
+            using var unloaded = new PdfDocument(TestPdf.WriteFile("one.pdf", new TestPdf.Page()));
+            Assert.Throws<InvalidOperationException>(() => unloaded.GetPageCount());
+            Assert.Equal(ErrorCode.e_ErrSuccess, unloaded.LoadW(""));
+            Assert.Throws<ArgumentOutOfRangeException>(() => unloaded.GetPage(1));
+            Assert.Throws<ArgumentNullException>(() => new PdfDocument((IBuffer)null, 0));
+        }
+    }
+}
