@@ -1,0 +1,39 @@
+// Stand-in for the Evviria SDK's native engine: what other areas share with the
+// annotations (annots.cpp). An annotation is its dictionary in the document, listed
+// in its page's /Annots array. All annotation wrappers (Annot, Markup, Note, Square,
+// Highlight, Link, Popup, Screen, Widget, ...) are one native family: one handle type,
+// AnnotHandle, whose obj is the annotation dictionary, or null for an empty object
+// (a default constructor, or a conversion from an annotation of another kind).
+#pragma once
+
+#include "engine.h"
+
+namespace ev {
+
+// AnnotSubtype values (evviria.pdf.annots.AnnotSubtype).
+enum AnnotSubtype : int {
+    e_UnknownType = 0, e_Note = 1, e_Link = 2, e_FreeText = 3, e_Line = 4, e_Square = 5,
+    e_Circle = 6, e_Polygon = 7, e_PolyLine = 8, e_Highlight = 9, e_Underline = 10,
+    e_Squiggly = 11, e_StrikeOut = 12, e_Stamp = 13, e_Caret = 14, e_Ink = 15, e_PSInk = 16,
+    e_FileAttachment = 17, e_Sound = 18, e_Movie = 19, e_Widget = 20, e_Screen = 21,
+    e_PrinterMark = 22, e_TrapNet = 23, e_Watermark = 24, e_3D = 25, e_Popup = 26,
+    e_Redact = 27
+};
+
+struct AnnotHandle : DocObject {
+    using DocObject::DocObject;
+    AnnotHandle() : DocObject(nullptr, QPDFObjectHandle()) {}
+    bool empty() { return !doc || !obj.isDictionary(); }
+};
+
+int annot_subtype(QPDFObjectHandle dict);         // from /Subtype; e_UnknownType if unknown
+bool is_markup_subtype(int subtype);
+// A new annotation handle (owned by the caller) for `dict` in `doc`; an empty one when
+// `dict` is not an annotation dictionary.
+void* new_annot(const DocPtr& doc, QPDFObjectHandle dict);
+// The handle behind an annotation pointer; raises e_ErrHandle for an empty annotation.
+AnnotHandle& annot_of(void* p, const char* param = "this");
+// The page whose /Annots lists the annotation (its /P first), else a null handle.
+QPDFObjectHandle page_of_annot(AnnotHandle& a);
+
+}  // namespace ev

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using evviria.pdf;
+using evviria.pdf.actions;
+using evviria.pdf.annots;
+using Xunit;
+
+namespace Evviria.Tests
+{
+    // Job 20: a screen annotation's rendition action, its renditions and their media players.
+    public class MultimediaTests
+    {
+        const string Player = "<< /Type /MediaPlayerInfo /PID << /Type /SoftwareIdentifier /U ({0}) >> >>";
+
+        // A one-page PDF: a screen playing a selector rendition of two media renditions, and a screen with a URI action.
+        static PdfPage OpenScreens(out PdfDocument doc)
+        {
+            string highQuality = "<< /Type /Rendition /S /MR /N (Intro, high quality) "
+                + "/C << /Type /MediaClip /S /MCD /N (intro.mp4) /CT (video/mp4) /D (intro.mp4) /P << /TF (TEMPACCESS) >> >> "
+                + "/P << /Type /MediaPlayParams /PL << /MU [" + string.Format(Player, "vnd.adobe.swname:ADBE_MCI") + "] "
+                + "/NU [" + string.Format(Player, "vnd.adobe.swname:AAPL_QuickTime") + "] >> >> >>";
+            string lowQuality = "<< /Type /Rendition /S /MR /N (Intro, low quality) >>";
+            string[] objects = {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Annots [4 0 R 6 0 R] >>",
+                "<< /Type /Annot /Subtype /Screen /Rect [100 400 400 600] /T (Intro video) /P 3 0 R /A 5 0 R >>",
+                "<< /Type /Action /S /Rendition /OP 4 /AN 4 0 R /R << /Type /Rendition /S /SR /R [" + highQuality + " " + lowQuality + "] >> >>",
+                "<< /Type /Annot /Subtype /Screen /Rect [100 100 400 300] /P 3 0 R /A << /S /URI /URI (https://example.org/) >> >>",
+            };
+            var pdf = new StringBuilder("%PDF-1.7\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            foreach (int offset in offsets) pdf.Append($"{offset:D10} 00000 n \n");
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, pdf.ToString(), Encoding.ASCII);
+
+            doc = new PdfDocument(path);
+            Assert.Equal(evviria.common.ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            return doc.GetPage(0);
+        }
+
+        [Fact]
+        public void ScreenRenditionActionListsItsRenditionsAndMediaPlayers()
+        {
+            PdfPage page = OpenScreens(out _);
+            var screen = new ScreenAnnotation(page.GetAnnot(0));
+            Assert.Equal(AnnotSubtype.e_Screen, screen.GetType());
+            Assert.Equal("Intro video", screen.GetTitle());
+
+            var action = new RenditionAction2(screen.GetAction());
+            Assert.Equal(OperationType.e_OpTypePlay, action.GetOperationType());
+            Assert.Equal(2, action.GetRenditionCount());
+            Rendition2 rendition = action.GetRendition(0);
+            Assert.Equal("Intro, high quality", rendition.GetRenditionName());
+            Assert.True(rendition.HasMediaClip());
+            Assert.Equal("intro.mp4", rendition.GetMediaClipName());
+            Assert.Equal("video/mp4", rendition.GetMediaClipContentType());
+            Assert.Equal(MediaTempPermission.e_MediaPermTempAccess, rendition.GetPermission());
+            Assert.Equal(1, rendition.GetMediaPlayerCount(MediaPlayerUsage.e_MediaPlayerMustUsed));
+            Assert.Equal(0, rendition.GetMediaPlayerCount(MediaPlayerUsage.e_MediaPlayerAvailable));
+            Assert.Equal(1, rendition.GetMediaPlayerCount(MediaPlayerUsage.e_MediaPlayerNotUsed));
+            Assert.Equal("vnd.adobe.swname:ADBE_MCI", rendition.GetMediaPlayer(MediaPlayerUsage.e_MediaPlayerMustUsed, 0).GetSoftwareURI());
+            Assert.Equal("vnd.adobe.swname:AAPL_QuickTime", rendition.GetMediaPlayer(MediaPlayerUsage.e_MediaPlayerNotUsed, 0).GetSoftwareURI());
+
+            Rendition2 low = action.GetRendition(1);
+            Assert.Equal("Intro, low quality", low.GetRenditionName());
+            Assert.False(low.HasMediaClip());
+            Assert.Equal(MediaTempPermission.e_MediaPermTempNever, low.GetPermission());
+            Assert.Equal(0, low.GetMediaPlayerCount(MediaPlayerUsage.e_MediaPlayerMustUsed));
+        }
+
+        [Fact]
+        public void IndexesOutOfRangeAndOtherActionsAreRefused()
+        {
+            PdfPage page = OpenScreens(out _);
+            var action = new RenditionAction2(new ScreenAnnotation(page.GetAnnot(0)).GetAction());
+            Assert.Throws<ArgumentOutOfRangeException>(() => action.GetRendition(2));
+            Rendition2 rendition = action.GetRendition(0);
+            Assert.Throws<ArgumentOutOfRangeException>(() => rendition.GetMediaPlayer(MediaPlayerUsage.e_MediaPlayerAvailable, 0));
+
+            var uriAction = new RenditionAction2(new ScreenAnnotation(page.GetAnnot(1)).GetAction());
+            Assert.Throws<ApplicationException>(() => uriAction.GetRenditionCount());
+        }
+    }
+}
