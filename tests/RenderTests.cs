@@ -1,0 +1,145 @@
+using System;
+using System.IO;
+using System.Text;
+using evviria.common;
+using evviria.common.fxcrt;
+using evviria.pdf;
+using Xunit;
+
+namespace Evviria.Tests
+{
+    // Job 16: a page rendered by Renderer2 into a Bitmap2, and through the projection classes
+    // Renderer and Bitmap; the renderer paints what the page holds.
+    public class RenderTests
+    {
+        // A one-page PDF (100 x 100) with the given content stream and page resources.
+        static string OnePagePdf(string content, string resources = "<< >>", string catalogExtra = "", string pageExtra = "", params string[] extraObjects)
+        {
+            var objects = new System.Collections.Generic.List<string> {
+                "<< /Type /Catalog /Pages 2 0 R " + catalogExtra + " >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 100 100] /Resources " + resources + " /Contents 4 0 R " + pageExtra + " >>",
+                Stream("", content),
+            };
+            objects.AddRange(extraObjects);
+            var pdf = new StringBuilder("%PDF-1.5\n");
+            var offsets = new long[objects.Count];
+            for (int i = 0; i < objects.Count; i++) {
+                offsets[i] = pdf.Length;
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            long xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+            foreach (long o in offsets) pdf.Append(o.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            string path = TestPdf.TempPath("render.pdf");
+            File.WriteAllText(path, pdf.ToString(), Encoding.Latin1);
+            return path;
+        }
+
+        static string Stream(string dict, string data) => "<< " + dict + " /Length " + data.Length + " >>\nstream\n" + data + "\nendstream";
+
+        static PdfPage ParsedPage(PdfDocument doc)
+        {
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            PdfPage page = doc.GetPage(0);
+            Progressive2 parse = page.StartParse(0, null, false);
+            while (parse.Continue() == State.e_ToBeContinued) { }
+            return page;
+        }
+
+        static void Render(Renderer2 renderer, PdfPage page, int size, Rotation rotation = Rotation.e_Rotation0)
+        {
+            using Progressive2 render = renderer.StartRender(page, page.GetDisplayMatrix(0, 0, size, size, rotation), null);
+            State state = State.e_ToBeContinued;
+            while (state == State.e_ToBeContinued) state = render.Continue();
+            Assert.Equal(State.e_Finished, state);
+        }
+
+        // (r, g, b) of the pixel at device (x, y) of a 32-bit DIB in B,G,R,A order.
+        static (int, int, int) Bgra(byte[] buffer, int pitch, int x, int y)
+        {
+            int at = y * pitch + x * 4;
+            return (buffer[at + 2], buffer[at + 1], buffer[at]);
+        }
+
+        const string BlueSquare = "q 0 0 1 rg 10 10 50 50 re f Q";
+
+        [Fact]
+        public void PageRenderedIntoBitmapAndThroughProjection()
+        {
+            // a blue square, a red stroked line and green text
+            string path = OnePagePdf(BlueSquare + "\n1 0 0 RG 4 w 70 90 m 95 90 l S\n0 0.5 0 rg BT /F1 10 Tf 5 75 Td (Hello) Tj ET",
+                                     "<< /Font << /F1 << /Type /Font /Subtype /Type1 /BaseFont /Helvetica >> >> >>");
+            using var doc = new PdfDocument(path);
+            PdfPage page = ParsedPage(doc);
+
+            using (var bitmap = new Bitmap2(100, 100, DIBFormat.e_DIBRgb32, null, 0)) {
+                Assert.Equal(400, bitmap.GetPitch());
+                var renderer = new Renderer2(bitmap, false);
+                Render(renderer, page, 100);
+                byte[] pixels = bitmap.GetBuffer();
+                Assert.Equal((0, 0, 255), Bgra(pixels, 400, 35, 65));        // inside the square (35, 35)
+                Assert.Equal((255, 255, 255), Bgra(pixels, 400, 80, 50));    // the white page
+                Assert.Equal((255, 0, 0), Bgra(pixels, 400, 80, 10));        // on the line at y = 90
+                Assert.Equal((0, 128, 0), Bgra(pixels, 400, 10, 20));        // in the text box (5..30, 75..85)
+                Assert.Equal((255, 255, 255), Bgra(pixels, 400, 40, 20));    // past the five glyphs
+            }
+
+            // the public projection classes carry the same objects; an RGB-ordered 24-bit bitmap twice the size
+            var projected = new evviria.common.Bitmap(200, 200, DIBFormat.e_DIBRgb, null, 0);
+            var projectedRenderer = new evviria.common.Renderer(projected, true);
+            projectedRenderer.SetRenderContentFlags(1);                            // the page only
+            Render(ABI.evviria.common.ObjectReference.Get<Renderer2>(projectedRenderer.__abi), page, 200);
+            Assert.Equal(24, projected.GetBpp());
+            byte[] rgb = projected.GetBuffer();
+            int pitch = projected.GetPitch();
+            int at = 130 * pitch + 70 * 3;                                         // device (70, 130) = page (35, 35)
+            Assert.Equal(new byte[] { 0, 0, 255 }, rgb[at..(at + 3)]);
+            projectedRenderer.Close();
+            projected.Close();
+        }
+
+        [Fact]
+        public void RotatedDisplayMatrixAndHiddenLayerAndAnnotationAppearance()
+        {
+            // the square sits in the page's lower left quarter; content in a layer that the
+            // default configuration turns off is not painted; an annotation's appearance is,
+            // its 10 x 10 box stretched over its rectangle (60, 10)..(90, 40)
+            string path = OnePagePdf(BlueSquare + "\n/OC /L BDC 1 0 0 rg 60 60 30 30 re f EMC",
+                "<< /Properties << /L 5 0 R >> >>", "/OCProperties << /OCGs [5 0 R] /D << /OFF [5 0 R] >> >>", "/Annots [6 0 R]",
+                "<< /Type /OCG /Name (Hidden) >>",
+                "<< /Type /Annot /Subtype /Square /Rect [60 10 90 40] /AP << /N 7 0 R >> >>",
+                Stream("/Type /XObject /Subtype /Form /BBox [0 0 10 10]", "0 1 0 rg 0 0 10 10 re f"));
+            using var doc = new PdfDocument(path);
+            PdfPage page = ParsedPage(doc);
+            using var bitmap = new Bitmap2(100, 100, DIBFormat.e_DIBArgb, null, 0);
+            var renderer = new Renderer2(bitmap, false);
+            Render(renderer, page, 100, Rotation.e_Rotation90);
+            byte[] pixels = bitmap.GetBuffer();
+            // turned 90 degrees clockwise: the page's lower left corner is at the top left
+            Assert.Equal((0, 0, 255), Bgra(pixels, 400, 35, 35));
+            Assert.Equal((255, 255, 255), Bgra(pixels, 400, 50, 5));      // page (5, 50)
+            Assert.Equal((255, 255, 255), Bgra(pixels, 400, 75, 75));     // the hidden layer's square (75, 75)
+            Assert.Equal((0, 255, 0), Bgra(pixels, 400, 25, 75));         // the annotation at page (75, 25)
+        }
+
+        [Fact]
+        public void RenderErrors()
+        {
+            using var doc = new PdfDocument(OnePagePdf(BlueSquare));
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            PdfPage page = doc.GetPage(0);
+            using var bitmap = new Bitmap2(10, 10, DIBFormat.e_DIB8bpp, null, 0);
+            var renderer = new Renderer2(bitmap, false);
+            var notParsed = Assert.Throws<ApplicationException>(() => renderer.StartRender(page, page.GetDisplayMatrix(0, 0, 10, 10, Rotation.e_Rotation0), null));
+            Assert.Contains("e_ErrNotParsed", notParsed.Message);
+
+            Assert.Throws<ArgumentException>(() => new Bitmap2(10, 10, DIBFormat.e_DIBRgb, null, 20));    // a row is 30 bytes
+            Assert.Throws<ArgumentException>(() => new Bitmap2(0, 10, DIBFormat.e_DIBRgb, null, 0));
+            Assert.Throws<ArgumentException>(() => new Bitmap2(10, 10, DIBFormat.e_DIBInvalid, null, 0));
+            Assert.Throws<ArgumentNullException>(() => new Renderer2(null, false));
+            Assert.Throws<ArgumentException>(() => renderer.SetRenderContentFlags(4));
+        }
+    }
+}
