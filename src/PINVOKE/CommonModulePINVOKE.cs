@@ -417,6 +417,9 @@ class CommonModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DocEventCallback")]
   public static extern global::System.IntPtr new_DocEventCallback();
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Font__SWIG_1")]
+  public static extern global::System.IntPtr new_Font__SWIG_1(int jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Image__SWIG_0")]
   public static extern global::System.IntPtr new_Image__SWIG_0();
 

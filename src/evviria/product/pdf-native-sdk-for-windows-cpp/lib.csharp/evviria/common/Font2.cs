@@ -33,6 +33,10 @@ internal sealed partial class Font2 : global::System.IDisposable {
     }
   }
 
+  public Font2([In]StandardID font_id) : this(CommonModulePINVOKE.new_Font__SWIG_1((int)font_id), true) {
+    if (CommonModulePINVOKE.SWIGPendingException.Pending) throw CommonModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
 }
 
 }

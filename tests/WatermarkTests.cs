@@ -1,0 +1,118 @@
+using System;
+using evviria.common;
+using evviria.pdf;
+using evviria.pdf.watermark;
+using Windows.Storage.Streams;
+using Xunit;
+using Position = evviria.common.Position;
+
+namespace Evviria.Tests
+{
+    // Job 14: text and image watermarks inserted on a page, found there, saved, reopened and removed.
+    public class WatermarkTests
+    {
+        const int AsAnnot = 1, OnTop = 2;      // WatermarkSettings flags
+
+        static WatermarkSettings2 Settings(Position position, int flags, float scale, float rotation, int opacity) =>
+            new WatermarkSettings2((InsertPosition)position, 0, 0, flags, scale, scale, rotation, opacity);
+
+        static Watermark2 Draft(PdfDocument doc, WatermarkSettings2 settings, string text = "DRAFT")
+        {
+            var properties = new WatermarkTextProperties2(new Font2(StandardID.e_StdIDHelveticaB), 20, 0xFF0000,
+                                                          InternalFontStyle.e_FontStyleNormal, 1, Alignment.e_AlignmentCenter);
+            return new Watermark2(doc, text, properties, settings, 0, 0, 0);
+        }
+
+        // (r, g, b) at page point (x, y) of the page rendered at a pixel per point, top-left origin.
+        static (int, int, int) PixelAt(PdfPage page, int x, int y)
+        {
+            int w = (int)page.GetWidth(), h = (int)page.GetHeight();
+            Progressive2 parse = page.StartParse(0, null, true);
+            while (parse.Continue() == State.e_ToBeContinued) { }
+            using var bitmap = new Bitmap2(w, h, DIBFormat.e_DIBRgb32, null, 0);
+            using (Progressive2 render = new Renderer2(bitmap, false).StartRender(page, page.GetDisplayMatrix(0, 0, w, h, Rotation.e_Rotation0), null))
+                while (render.Continue() == State.e_ToBeContinued) { }
+            byte[] b = bitmap.GetBuffer();
+            int at = (h - 1 - y) * bitmap.GetPitch() + x * 4;
+            return (b[at + 2], b[at + 1], b[at]);
+        }
+
+        [Fact]
+        public void TextAndImageWatermarksInsertedFoundAndRemoved()
+        {
+            string saved = TestPdf.TempPath("watermarked.pdf");
+            using (var doc = new PdfDocument()) {
+                PdfPage page = doc.InsertPage(0, 600, 400);
+                Assert.False(page.HasWatermark());
+
+                // "DRAFT", 20 points, five glyphs half the size wide, in the page's centre, half opaque
+                Watermark2 text = Draft(doc, Settings(Position.e_PosCenter, 0, 1, 0, 50));
+                Assert.Equal(50f, text.GetWidth());
+                Assert.Equal(20f, text.GetHeight());
+                Assert.True(text.InsertToPage(page));
+                Assert.True(page.HasWatermark());
+
+                // a 4 x 2 green bitmap scaled 5 times, as an annotation in the bottom right corner
+                var pixels = new DataWriter();
+                for (int i = 0; i < 8; i++) pixels.WriteBytes(new byte[] { 0, 255, 0, 255 });
+                var bitmap = new Bitmap2(4, 2, DIBFormat.e_DIBArgb, pixels.DetachBuffer(), 16);
+                var image = new Watermark2(doc, bitmap, Settings(Position.e_PosBottomRight, AsAnnot, 5, 0, 100), 0);
+                Assert.Equal(20f, image.GetWidth());
+                Assert.True(image.InsertToPage(page));
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+
+            using (var doc = new PdfDocument(saved)) {
+                Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+                PdfPage page = doc.GetPage(0);
+                Assert.True(page.HasWatermark());
+                Assert.Equal((255, 128, 128), PixelAt(page, 300, 205));        // red at half opacity over white
+                Assert.Equal((0, 255, 0), PixelAt(page, 590, 5));              // the image's corner
+                Assert.Equal((255, 255, 255), PixelAt(page, 300, 300));
+
+                Assert.True(page.RemoveAllWatermarks());
+                Assert.False(page.HasWatermark());
+                Assert.False(page.RemoveAllWatermarks());
+                Assert.Equal((255, 255, 255), PixelAt(page, 300, 205));
+                Assert.Equal((255, 255, 255), PixelAt(page, 590, 5));
+            }
+        }
+
+        [Fact]
+        public void WatermarkOnTopRemovedLeavesThePageContent()
+        {
+            // the page holds a blue square (10, 10)..(60, 60) in three content streams
+            using var doc = new PdfDocument(TestPdf.WriteFile("square.pdf", new TestPdf.Page { Width = 200, Height = 200 }));
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            PdfPage page = doc.GetPage(0);
+            // scaled to 100 x 40 and turned a right angle: 40 x 100 over the page's left side
+            Watermark2 draft = Draft(doc, Settings(Position.e_PosCenterLeft, OnTop, 2, 90, 100));
+            Assert.True(draft.InsertToPage(page));
+            Assert.Equal((255, 0, 0), PixelAt(page, 30, 100));
+            Assert.Equal((255, 0, 0), PixelAt(page, 30, 55));           // over the square
+            Assert.Equal((0, 0, 255), PixelAt(page, 50, 30));           // the square below it
+            Assert.True(page.RemoveAllWatermarks());
+            Assert.Equal((0, 0, 255), PixelAt(page, 30, 55));
+            Assert.Equal((255, 255, 255), PixelAt(page, 30, 100));
+        }
+
+        [Fact]
+        public void WatermarkErrors()
+        {
+            using var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 100, 100);
+            WatermarkSettings2 settings = Settings(Position.e_PosCenter, 0, 1, 0, 100);
+
+            // default text properties have no font
+            Assert.Throws<ArgumentException>(() => new Watermark2(doc, "X", new WatermarkTextProperties2(), settings, 0, 0, 0));
+            Assert.Throws<ArgumentException>(() => Draft(doc, settings, ""));
+            Assert.Throws<ArgumentOutOfRangeException>(() => Draft(doc, Settings((Position)9, 0, 1, 0, 100)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => Draft(doc, Settings(Position.e_PosCenter, 0, 1, 0, 101)));
+
+            using var other = new PdfDocument();
+            PdfPage foreign = other.InsertPage(0, 100, 100);
+            Assert.Throws<ArgumentException>(() => Draft(doc, settings).InsertToPage(foreign));
+            Assert.False(foreign.HasWatermark());
+        }
+    }
+}
