@@ -5,6 +5,7 @@ using evviria.pdf.watermark;
 using Windows.Storage.Streams;
 using Xunit;
 using Position = evviria.common.Position;
+using static Evviria.Tests.RenderHelpers;
 
 namespace Evviria.Tests
 {
@@ -21,20 +22,6 @@ namespace Evviria.Tests
             var properties = new WatermarkTextProperties2(new Font2(StandardID.e_StdIDHelveticaB), 20, 0xFF0000,
                                                           InternalFontStyle.e_FontStyleNormal, 1, Alignment.e_AlignmentCenter);
             return new Watermark2(doc, text, properties, settings, 0, 0, 0);
-        }
-
-        // (r, g, b) at page point (x, y) of the page rendered at a pixel per point, top-left origin.
-        static (int, int, int) PixelAt(PdfPage page, int x, int y)
-        {
-            int w = (int)page.GetWidth(), h = (int)page.GetHeight();
-            Progressive2 parse = page.StartParse(0, null, true);
-            while (parse.Continue() == State.e_ToBeContinued) { }
-            using var bitmap = new Bitmap2(w, h, DIBFormat.e_DIBRgb32, null, 0);
-            using (Progressive2 render = new Renderer2(bitmap, false).StartRender(page, page.GetDisplayMatrix(0, 0, w, h, Rotation.e_Rotation0), null))
-                while (render.Continue() == State.e_ToBeContinued) { }
-            byte[] b = bitmap.GetBuffer();
-            int at = (h - 1 - y) * bitmap.GetPitch() + x * 4;
-            return (b[at + 2], b[at + 1], b[at]);
         }
 
         [Fact]
