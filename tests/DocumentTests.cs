@@ -57,6 +57,32 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void ProgressiveLoadAndSave()
+        {
+            string path = TestPdf.WriteFile("two.pdf", TwoPages);
+            string saved = TestPdf.TempPath("progressive.pdf");
+            using (var doc = new PdfDocument(path)) {
+                using (Progressive2 load = doc.StartLoadW("", false, null))
+                    Assert.Equal(State.e_Finished, load.Continue());
+                AssertTwoPages(doc);
+                using Progressive2 save = doc.StartSaveAs(saved, 0, null);
+                Assert.Equal(State.e_Finished, save.Continue());
+            }
+            using var reopened = new PdfDocument(saved);
+            Assert.Equal(ErrorCode.e_ErrSuccess, reopened.LoadW(""));
+            AssertTwoPages(reopened);
+            using var locked = new PdfDocument(WriteBytes(TestPdf.Build(TwoPages, "pw", null)));
+            Assert.Throws<ApplicationException>(() => locked.StartLoadW("", false, null));
+        }
+
+        static string WriteBytes(byte[] bytes)
+        {
+            string path = TestPdf.TempPath("bytes.pdf");
+            File.WriteAllBytes(path, bytes);
+            return path;
+        }
+
+        [Fact]
         public void OpenFromBuffer()
         {
             byte[] bytes = TestPdf.Build(TwoPages);
@@ -93,9 +119,7 @@ namespace Evviria.Tests
         [Fact]
         public void Password()
         {
-            byte[] bytes = TestPdf.Build(TwoPages, "user-pw", "owner-pw");
-            string path = TestPdf.TempPath("locked.pdf");
-            File.WriteAllBytes(path, bytes);
+            string path = WriteBytes(TestPdf.Build(TwoPages, "user-pw", "owner-pw"));
             using var doc = new PdfDocument(path);
             Assert.Equal(ErrorCode.e_ErrPassword, doc.LoadW(""));
             Assert.Equal(ErrorCode.e_ErrPassword, doc.LoadW("wrong"));

@@ -104,6 +104,18 @@ namespace Evviria.Tests
             Assert.Equal(400f, second.GetWidth());
         }
 
+        [Fact]
+        public void StorageFileThroughTheReaderAdapter()
+        {
+            string path = TestPdf.WriteFile("storage.pdf", new TestPdf.Page { Width = 320, Height = 240 });
+            var op = Windows.Storage.StorageFile.GetFileFromPathAsync(path);
+            while (op.Status == Windows.Foundation.AsyncStatus.Started) { }
+            using var doc = new PdfDocument(op.GetResults(), false, 0, 0);
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            Assert.Equal(1, doc.GetPageCount());
+            Assert.Equal(240f, doc.GetPage(0).GetHeight());
+        }
+
         sealed class BrokenReader : IFileReaderCallback
         {
             public int GetSize() => 1000;
