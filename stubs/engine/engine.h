@@ -246,7 +246,9 @@ struct DocObject : Handle {
     DocObject(DocPtr d, QPDFObjectHandle o) : doc(std::move(d)), obj(std::move(o)) {}
 };
 
-struct PageHandle : DocObject {            // PDFPage (obj is the page dictionary)
+// PDFPage (obj is the page dictionary). PdfPage also calls GraphicsObjects_* entries on
+// its own pointer (PDFPage is a GraphicsObjects in the SDK): those must accept a PageHandle.
+struct PageHandle : DocObject {
     using DocObject::DocObject;
 };
 
