@@ -1,0 +1,1088 @@
+// Stand-in for the Evviria SDK's native engine: evviria::pdf::objects (PDFObject,
+// PDFDictionary, PDFArray, PDFStream, PDFNameTree, PDFNumberTree) and the PDFDoc entry
+// points that reach a document's objects (catalog, trailer, info, indirect objects).
+// Every object is the qpdf object it stands for, in the document or free (made by a
+// Create* call and not yet put in a document). Handles are kept by the engine, one per
+// object (objects.h). Name trees live in the catalog's /Names dictionary under the key of
+// their type, the number tree of page labels at the catalog's /PageLabels; both are read
+// and written through qpdf's name/number tree helpers.
+
+#include "objects.h"
+
+#include <qpdf/Buffer.hh>
+#include <qpdf/QPDFNameTreeObjectHelper.hh>
+#include <qpdf/QPDFNumberTreeObjectHelper.hh>
+#include <qpdf/QUtil.hh>
+
+#include <cmath>
+#include <cstring>
+#include <mutex>
+
+namespace ev {
+
+// ---------------------------------------------------------------- handle store
+
+namespace {
+
+struct Scope {
+    std::weak_ptr<DocCore> doc;
+    std::map<std::pair<const void*, bool>, std::unique_ptr<PdfObjHandle>> objs;
+    std::map<std::string, std::unique_ptr<DocExtra>> extras;
+};
+
+std::recursive_mutex g_mu;
+std::map<const DocCore*, Scope>& scopes()
+{
+    static std::map<const DocCore*, Scope> s;
+    return s;
+}
+
+// Free the stores of documents that are gone (the free scope, key NULL, stays).
+void sweep()
+{
+    auto& s = scopes();
+    for (auto it = s.begin(); it != s.end();) {
+        if (it->first && it->second.doc.expired())
+            it = s.erase(it);
+        else
+            ++it;
+    }
+}
+
+Scope& scope_for(const DocPtr& doc)
+{
+    sweep();
+    Scope& s = scopes()[doc.get()];
+    if (doc) s.doc = doc;
+    return s;
+}
+
+// Free streams need a QPDF: they are made in this one and copied into a document
+// (adopt) when they are put there.
+QPDF& scratch()
+{
+    static std::shared_ptr<QPDF> q = [] {
+        auto p = std::make_shared<QPDF>();
+        p->emptyPDF();
+        return p;
+    }();
+    return *q;
+}
+
+void* make_handle(const DocPtr& doc, QPDFObjectHandle obj, bool is_ref)
+{
+    if (!obj.isInitialized()) return nullptr;
+    std::lock_guard<std::recursive_mutex> lock(g_mu);
+    Scope& s = scope_for(doc);
+    auto key = std::make_pair(static_cast<const void*>(obj.getObjectPtr()), is_ref);
+    auto& slot = s.objs[key];
+    if (!slot) {
+        slot.reset(new PdfObjHandle);
+        slot->doc = doc;
+        slot->has_doc = doc != nullptr;
+        slot->obj = obj;
+        slot->is_ref = is_ref;
+    }
+    return out(slot.get());
+}
+
+// Move a handle from the free store into the document's (when a free object becomes
+// an indirect object of the document).
+void rehome(PdfObjHandle& h, const DocPtr& doc, QPDFObjectHandle indirect)
+{
+    std::lock_guard<std::recursive_mutex> lock(g_mu);
+    Scope& from = scope_for(nullptr);
+    std::unique_ptr<PdfObjHandle> owned;
+    for (auto it = from.objs.begin(); it != from.objs.end(); ++it)
+        if (it->second.get() == &h) {
+            owned = std::move(it->second);
+            from.objs.erase(it);
+            break;
+        }
+    h.obj = indirect;
+    h.doc = doc;
+    h.has_doc = true;
+    if (!owned) return;  // already the document's
+    Scope& to = scope_for(doc);
+    auto key = std::make_pair(static_cast<const void*>(indirect.getObjectPtr()), false);
+    if (!to.objs[key]) to.objs[key] = std::move(owned);
+    else scope_for(nullptr).objs[std::make_pair(static_cast<const void*>(owned.get()), true)] = std::move(owned);
+}
+
+}  // namespace
+
+void* object_handle(const DocPtr& doc, QPDFObjectHandle obj) { return make_handle(doc, obj, false); }
+
+PdfObjHandle& object_of(void* p, const char* param) { return *as<PdfObjHandle>(p, param); }
+
+DocPtr object_doc(PdfObjHandle& h)
+{
+    if (!h.has_doc) return nullptr;
+    DocPtr d = h.doc.lock();
+    if (!d) fail(e_ErrHandle, "the document of this object is gone");
+    return d;
+}
+
+QPDFObjectHandle adopt(QPDF& q, QPDFObjectHandle obj)
+{
+    if (!obj.isInitialized()) return obj;
+    if (obj.isIndirect()) {
+        QPDF* owner = obj.getOwningQPDF();
+        if (owner && owner != &q) {
+            std::lock_guard<std::recursive_mutex> lock(g_mu);
+            return q.copyForeignObject(obj);
+        }
+        return obj;
+    }
+    if (obj.isArray()) {
+        for (int i = 0; i < obj.getArrayNItems(); ++i) {
+            QPDFObjectHandle item = obj.getArrayItem(i);
+            QPDFObjectHandle a = adopt(q, item);
+            if (!a.isSameObjectAs(item)) obj.setArrayItem(i, a);
+        }
+    } else if (obj.isDictionary()) {
+        for (const std::string& k : obj.getKeys()) {
+            QPDFObjectHandle item = obj.getKey(k);
+            QPDFObjectHandle a = adopt(q, item);
+            if (!a.isSameObjectAs(item)) obj.replaceKey(k, a);
+        }
+    }
+    return obj;
+}
+
+DocExtra& doc_extra_any(const DocPtr& doc, const std::string& key, std::unique_ptr<DocExtra> (*make)())
+{
+    std::lock_guard<std::recursive_mutex> lock(g_mu);
+    Scope& s = scope_for(doc);
+    auto& slot = s.extras[key];
+    if (!slot) slot = make();
+    return *slot;
+}
+
+}  // namespace ev
+
+using namespace ev;
+
+namespace {
+
+// PdfValueKind (evviria.pdf.objects)
+enum Kind { k_Invalid = 0, k_Boolean, k_Number, k_String, k_Name, k_Array, k_Dictionary, k_Stream, k_Null, k_Reference };
+
+PdfObjHandle& self_of(void* p) { return object_of(p, "this"); }
+
+std::string key_of(const char16_t* key)
+{
+    if (!key) fail_null("key");
+    std::string k = utf8(key);
+    if (k.empty()) fail_arg("key", "a dictionary key must not be empty");
+    return "/" + k;
+}
+
+// The container's QPDF when it belongs to a document, for adopting what is put in it.
+QPDFObjectHandle for_container(PdfObjHandle& container, QPDFObjectHandle value)
+{
+    DocPtr d = object_doc(container);
+    if (d && d->pdf) return adopt(*d->pdf, value);
+    return value;
+}
+
+QPDFObjectHandle value_of(void* p, const char* param)
+{
+    PdfObjHandle& v = object_of(p, param);
+    return v.obj;
+}
+
+QPDFObjectHandle dict_of(PdfObjHandle& h)
+{
+    QPDFObjectHandle o = h.obj;
+    if (o.isStream()) return o.getDict();
+    if (!o.isDictionary()) fail(e_ErrInvalidType, "the object is not a dictionary");
+    return o;
+}
+
+QPDFObjectHandle array_of(PdfObjHandle& h)
+{
+    if (!h.obj.isArray()) fail(e_ErrInvalidType, "the object is not an array");
+    return h.obj;
+}
+
+QPDFObjectHandle stream_of(PdfObjHandle& h)
+{
+    if (!h.obj.isStream()) fail(e_ErrInvalidType, "the object is not a stream");
+    return h.obj;
+}
+
+QPDFObjectHandle new_string(const char16_t* s)
+{
+    return QPDFObjectHandle::newUnicodeString(utf8(s));
+}
+
+QPDFObjectHandle new_name(const char16_t* s)
+{
+    if (!s) fail_null("name");
+    return QPDFObjectHandle::newName("/" + utf8(s));
+}
+
+QPDFObjectHandle new_real(float v) { return QPDFObjectHandle::newReal(double(v), 6, true); }
+
+void* free_handle(QPDFObjectHandle o) { return make_handle(nullptr, o, false); }
+
+// A value read from a container: references keep their own handle (type e_Reference).
+void* element_handle(PdfObjHandle& container, QPDFObjectHandle v)
+{
+    if (!v.isInitialized()) return nullptr;
+    DocPtr d = object_doc(container);
+    return make_handle(d, v, v.isIndirect());
+}
+
+int kind_of(PdfObjHandle& h)
+{
+    if (h.is_ref) return k_Reference;
+    QPDFObjectHandle o = h.obj;
+    if (o.isBool()) return k_Boolean;
+    if (o.isNumber()) return k_Number;
+    if (o.isString()) return k_String;
+    if (o.isName()) return k_Name;
+    if (o.isArray()) return k_Array;
+    if (o.isDictionary()) return k_Dictionary;
+    if (o.isStream()) return k_Stream;
+    if (o.isNull()) return k_Null;
+    return k_Invalid;
+}
+
+// ---------------------------------------------------------------- trees
+
+struct TreeHandle : Handle {
+    DocPtr doc;
+    int type = 0;
+    bool number = false;
+};
+
+const char* name_tree_key(int type)
+{
+    switch (type) {
+    case 1: return "/Dests";
+    case 2: return "/JavaScript";
+    case 3: return "/EmbeddedFiles";
+    case 4: return "/Pages";
+    case 5: return "/Templates";
+    default: return nullptr;
+    }
+}
+
+// The tree's root dictionary; NULL handle when the document has none (create: make it).
+QPDFObjectHandle tree_root(TreeHandle& t, bool create)
+{
+    QPDF& q = t.doc->q();
+    QPDFObjectHandle root = q.getRoot();
+    if (t.number) {
+        QPDFObjectHandle labels = root.getKey("/PageLabels");
+        if (labels.isDictionary()) return labels;
+        if (!create) return QPDFObjectHandle();
+        labels = QPDFNumberTreeObjectHelper::newEmpty(q).getObjectHandle();
+        root.replaceKey("/PageLabels", labels);
+        return labels;
+    }
+    QPDFObjectHandle names = root.getKey("/Names");
+    if (!names.isDictionary()) {
+        if (!create) return QPDFObjectHandle();
+        names = QPDFObjectHandle::newDictionary();
+        root.replaceKey("/Names", names);
+    }
+    const char* key = name_tree_key(t.type);
+    QPDFObjectHandle tree = names.getKey(key);
+    if (tree.isDictionary()) return tree;
+    if (!create) return QPDFObjectHandle();
+    tree = QPDFNameTreeObjectHelper::newEmpty(q).getObjectHandle();
+    names.replaceKey(key, tree);
+    return tree;
+}
+
+TreeHandle& tree_of(void* p, bool number)
+{
+    TreeHandle* t = as<TreeHandle>(p);
+    if (!t->doc || t->number != number) fail(e_ErrHandle, "the tree is empty");
+    return *t;
+}
+
+void* new_tree(void* document, int type, bool number)
+{
+    DocHandle* d = as<DocHandle>(document, "document");
+    d->doc->q();
+    if (number ? type != 1 : !name_tree_key(type))
+        fail_range("type", "unsupported tree type " + std::to_string(type));
+    auto* t = new TreeHandle;
+    t->doc = d->doc;
+    t->type = type;
+    t->number = number;
+    return out(t);
+}
+
+void* copy_tree(void* other)
+{
+    TreeHandle* o = as<TreeHandle>(other, "other");
+    return out(new TreeHandle(*o));
+}
+
+}  // namespace
+
+// ---------------------------------------------------------------- PDFObject
+
+EV_API void PDFObject_Release(void* self)
+{
+    guard_void(M_Objects, [&] {
+        if (!self) return;
+        std::lock_guard<std::recursive_mutex> lock(g_mu);
+        Scope& s = scope_for(nullptr);
+        for (auto it = s.objs.begin(); it != s.objs.end(); ++it)
+            if (it->second.get() == self) {
+                s.objs.erase(it);
+                return;
+            }
+        // An object of a document is the document's: nothing to release.
+    });
+}
+
+EV_API void* PDFObject_CreateFromBoolean(int32_t v)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(QPDFObjectHandle::newBool(v != 0)); });
+}
+
+EV_API void* PDFObject_CreateFromFloat(float v)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(new_real(v)); });
+}
+
+EV_API void* PDFObject_CreateFromInteger(int32_t v)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(QPDFObjectHandle::newInteger(v)); });
+}
+
+EV_API void* PDFObject_CreateFromString(const char16_t* s)
+{
+    return guard<void*>(M_Objects, nullptr, [&] {
+        if (!s) fail_null("string_value");
+        return free_handle(new_string(s));
+    });
+}
+
+EV_API void* PDFObject_CreateFromName(const char16_t* s)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(new_name(s)); });
+}
+
+EV_API int32_t PDFObject_GetType(void* self)
+{
+    return guard<int32_t>(M_Objects, k_Invalid, [&] {
+        if (!self) return int32_t(k_Invalid);  // the wrapper does not check for errors
+        return int32_t(kind_of(self_of(self)));
+    });
+}
+
+EV_API int32_t PDFObject_GetObjNum(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        if (!self) return 0;
+        QPDFObjectHandle o = self_of(self).obj;
+        return o.isIndirect() ? int32_t(o.getObjectID()) : 0;
+    });
+}
+
+EV_API int32_t PDFObject_GetInteger(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        QPDFObjectHandle o = self_of(self).obj;
+        if (o.isInteger()) return int32_t(o.getIntValue());
+        if (o.isNumber()) return int32_t(std::lround(o.getNumericValue()));
+        fail(e_ErrInvalidType, "the object is not a number");
+    });
+}
+
+EV_API float PDFObject_GetFloat(void* self)
+{
+    return guard<float>(M_Objects, 0.0f, [&] {
+        QPDFObjectHandle o = self_of(self).obj;
+        if (!o.isNumber()) fail(e_ErrInvalidType, "the object is not a number");
+        return float(o.getNumericValue());
+    });
+}
+
+EV_API int32_t PDFObject_GetBoolean(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        QPDFObjectHandle o = self_of(self).obj;
+        if (!o.isBool()) fail(e_ErrInvalidType, "the object is not a boolean");
+        return o.getBoolValue() ? 1 : 0;
+    });
+}
+
+// String getters: the wrappers do not check for errors; a wrong type gives "".
+EV_API char16_t* PDFObject_GetName(void* self)
+{
+    return guard<char16_t*>(M_Objects, nullptr, [&] {
+        if (!self) return dup_utf16("");
+        QPDFObjectHandle o = self_of(self).obj;
+        return dup_utf16(o.isName() ? o.getName().substr(1) : "");
+    });
+}
+
+EV_API char16_t* PDFObject_GetString(void* self)
+{
+    return guard<char16_t*>(M_Objects, nullptr, [&] {
+        if (!self) return dup_utf16("");
+        QPDFObjectHandle o = self_of(self).obj;
+        if (!o.isString()) return dup_utf16("");
+        std::string bytes = o.getStringValue(), latin1;
+        for (unsigned char c : bytes) latin1 += QUtil::toUTF8(c);  // each byte one character
+        return dup_utf16(latin1);
+    });
+}
+
+EV_API char16_t* PDFObject_GetWideString(void* self)
+{
+    return guard<char16_t*>(M_Objects, nullptr, [&] {
+        if (!self) return dup_utf16("");
+        QPDFObjectHandle o = self_of(self).obj;
+        return dup_utf16(o.isString() ? o.getUTF8Value() : "");
+    });
+}
+
+EV_API void* PDFObject_GetDirectObject(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        if (!self) return nullptr;
+        PdfObjHandle& h = self_of(self);
+        if (!h.is_ref) return self;
+        return make_handle(object_doc(h), h.obj, false);
+    });
+}
+
+EV_API void* PDFObject_GetArray(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        if (!self) return nullptr;
+        PdfObjHandle& h = self_of(self);
+        return h.obj.isArray() ? make_handle(object_doc(h), h.obj, false) : nullptr;
+    });
+}
+
+EV_API void* PDFObject_GetDict(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        if (!self) return nullptr;
+        PdfObjHandle& h = self_of(self);
+        if (h.obj.isDictionary()) return make_handle(object_doc(h), h.obj, false);
+        if (h.obj.isStream()) return make_handle(object_doc(h), h.obj.getDict(), false);
+        return nullptr;
+    });
+}
+
+EV_API void* PDFObject_GetStream(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        if (!self) return nullptr;
+        PdfObjHandle& h = self_of(self);
+        return h.obj.isStream() ? make_handle(object_doc(h), h.obj, false) : nullptr;
+    });
+}
+
+// ---------------------------------------------------------------- PDFDictionary
+
+EV_API void* PDFDictionary_Create()
+{
+    return guard<void*>(M_Objects, nullptr, [] { return free_handle(QPDFObjectHandle::newDictionary()); });
+}
+
+EV_API int32_t PDFDictionary_HasKey(void* self, const char16_t* key)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle d = dict_of(h);
+        return d.hasKey(key_of(key)) && !d.getKey(key_of(key)).isNull() ? 1 : 0;
+    });
+}
+
+EV_API void* PDFDictionary_GetElement(void* self, const char16_t* key)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle d = dict_of(h);
+        std::string k = key_of(key);
+        if (!d.hasKey(k)) return nullptr;
+        return element_handle(h, d.getKey(k));
+    });
+}
+
+// Positions of the iteration: 1 + the index of the key in the dictionary's (sorted)
+// keys; 0 ends. The wrappers of MoveNext/GetKey do not check for errors.
+EV_API int64_t PDFDictionary_MoveNext(void* self, int64_t position)
+{
+    return guard<int64_t>(M_Objects, 0, [&]() -> int64_t {
+        if (!self || position < 0) return 0;
+        PdfObjHandle& h = self_of(self);
+        if (!h.obj.isDictionary() && !h.obj.isStream()) return 0;
+        size_t n = dict_of(h).getKeys().size();
+        return size_t(position) < n ? position + 1 : 0;
+    });
+}
+
+namespace {
+std::string key_at(PdfObjHandle& h, int64_t position)
+{
+    if (position <= 0) return "";
+    std::set<std::string> keys = dict_of(h).getKeys();
+    if (size_t(position) > keys.size()) return "";
+    auto it = keys.begin();
+    std::advance(it, position - 1);
+    return *it;
+}
+}  // namespace
+
+EV_API char16_t* PDFDictionary_GetKey(void* self, int64_t position)
+{
+    return guard<char16_t*>(M_Objects, nullptr, [&] {
+        if (!self) return dup_utf16("");
+        std::string k = key_at(self_of(self), position);
+        return dup_utf16(k.empty() ? k : k.substr(1));
+    });
+}
+
+EV_API void* PDFDictionary_GetValue(void* self, int64_t position)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        PdfObjHandle& h = self_of(self);
+        std::string k = key_at(h, position);
+        if (k.empty()) fail_range("position", "no key at position " + std::to_string(position));
+        return element_handle(h, dict_of(h).getKey(k));
+    });
+}
+
+EV_API void PDFDictionary_SetAt(void* self, const char16_t* key, void* pdf_object)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        std::string k = key_of(key);
+        QPDFObjectHandle v = value_of(pdf_object, "pdf_object");
+        dict_of(h).replaceKey(k, for_container(h, v));
+    });
+}
+
+EV_API void PDFDictionary_SetAtReference(void* self, const char16_t* key, void* pdf_object, void* document)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        std::string k = key_of(key);
+        PdfObjHandle& v = object_of(pdf_object, "pdf_object");
+        DocHandle* d = as<DocHandle>(document, "document");
+        QPDF& q = d->doc->q();
+        QPDFObjectHandle target = v.obj;
+        if (!target.isIndirect() || target.getOwningQPDF() != &q) {
+            target = target.isIndirect() ? adopt(q, target) : q.makeIndirectObject(adopt(q, target));
+            rehome(v, d->doc, target);
+        }
+        dict_of(h).replaceKey(k, target);
+    });
+}
+
+EV_API void PDFDictionary_SetAtBoolean(void* self, const char16_t* key, int32_t v)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), QPDFObjectHandle::newBool(v != 0)); });
+}
+
+EV_API void PDFDictionary_SetAtFloat(void* self, const char16_t* key, float v)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), new_real(v)); });
+}
+
+EV_API void PDFDictionary_SetAtInteger(void* self, const char16_t* key, int32_t v)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), QPDFObjectHandle::newInteger(v)); });
+}
+
+EV_API void PDFDictionary_SetAtName(void* self, const char16_t* key, const char16_t* v)
+{
+    guard_void(M_Objects, [&] {
+        std::string k = key_of(key);
+        dict_of(self_of(self)).replaceKey(k, new_name(v));
+    });
+}
+
+EV_API void PDFDictionary_SetAtString(void* self, const char16_t* key, const char16_t* v)
+{
+    guard_void(M_Objects, [&] {
+        std::string k = key_of(key);
+        if (!v) fail_null("value");
+        dict_of(self_of(self)).replaceKey(k, new_string(v));
+    });
+}
+
+EV_API void PDFDictionary_RemoveAt(void* self, const char16_t* key)
+{
+    guard_void(M_Objects, [&] {
+        std::string k = key_of(key);
+        dict_of(self_of(self)).removeKey(k);
+    });
+}
+
+// ---------------------------------------------------------------- PDFArray
+
+EV_API void* PDFArray_Create()
+{
+    return guard<void*>(M_Objects, nullptr, [] { return free_handle(QPDFObjectHandle::newArray()); });
+}
+
+EV_API int32_t PDFArray_GetElementCount(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] { return int32_t(array_of(self_of(self)).getArrayNItems()); });
+}
+
+EV_API void* PDFArray_GetElement(void* self, int32_t index)
+{
+    return guard<void*>(M_Objects, nullptr, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle a = array_of(h);
+        if (index < 0 || index >= a.getArrayNItems())
+            fail_range("index", "index " + std::to_string(index) + " is out of range (count " +
+                                    std::to_string(a.getArrayNItems()) + ")");
+        return element_handle(h, a.getArrayItem(index));
+    });
+}
+
+EV_API void PDFArray_AddElement(void* self, void* element)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle a = array_of(h);
+        a.appendItem(for_container(h, value_of(element, "element")));
+    });
+}
+
+EV_API void PDFArray_AddBoolean(void* self, int32_t v)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(QPDFObjectHandle::newBool(v != 0)); });
+}
+
+EV_API void PDFArray_AddFloat(void* self, float v)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(new_real(v)); });
+}
+
+EV_API void PDFArray_AddInteger(void* self, int32_t v)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(QPDFObjectHandle::newInteger(v)); });
+}
+
+EV_API void PDFArray_AddName(void* self, const char16_t* v)
+{
+    guard_void(M_Objects, [&] {
+        QPDFObjectHandle a = array_of(self_of(self));
+        a.appendItem(new_name(v));
+    });
+}
+
+EV_API void PDFArray_AddString(void* self, const char16_t* v)
+{
+    guard_void(M_Objects, [&] {
+        QPDFObjectHandle a = array_of(self_of(self));
+        if (!v) fail_null("new_string");
+        a.appendItem(new_string(v));
+    });
+}
+
+EV_API void PDFArray_InsertAt(void* self, int32_t index, void* element)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle a = array_of(h);
+        QPDFObjectHandle v = for_container(h, value_of(element, "element"));
+        // Past the end: appended, as the SDK does.
+        if (index < 0) fail_range("index", "index " + std::to_string(index) + " is negative");
+        if (index >= a.getArrayNItems())
+            a.appendItem(v);
+        else
+            a.insertItem(index, v);
+    });
+}
+
+EV_API void PDFArray_SetAt(void* self, int32_t index, void* element)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle a = array_of(h);
+        QPDFObjectHandle v = for_container(h, value_of(element, "element"));
+        if (index < 0 || index >= a.getArrayNItems())
+            fail_range("index", "index " + std::to_string(index) + " is out of range");
+        a.setArrayItem(index, v);
+    });
+}
+
+EV_API void PDFArray_RemoveAt(void* self, int32_t index)
+{
+    guard_void(M_Objects, [&] {
+        QPDFObjectHandle a = array_of(self_of(self));
+        if (index < 0 || index >= a.getArrayNItems())
+            fail_range("index", "index " + std::to_string(index) + " is out of range");
+        a.eraseItem(index);
+    });
+}
+
+// ---------------------------------------------------------------- PDFStream
+
+EV_API void* PDFStream_Create(void* dictionary)
+{
+    return guard<void*>(M_Objects, nullptr, [&] {
+        QPDFObjectHandle dict = QPDFObjectHandle::newDictionary();
+        if (dictionary) {
+            PdfObjHandle& d = object_of(dictionary, "dictionary");
+            if (!d.obj.isDictionary()) fail_arg("dictionary", "the object is not a dictionary");
+            dict = d.obj.isIndirect() ? d.obj.shallowCopy() : d.obj;
+        }
+        std::lock_guard<std::recursive_mutex> lock(g_mu);
+        QPDFObjectHandle s = scratch().newStream(std::string());
+        for (const std::string& k : dict.getKeys())
+            if (k != "/Length") s.getDict().replaceKey(k, dict.getKey(k));
+        return free_handle(s);
+    });
+}
+
+EV_API void* PDFStream_GetDictionary(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&] {
+        PdfObjHandle& h = self_of(self);
+        return make_handle(object_doc(h), stream_of(h).getDict(), false);
+    });
+}
+
+namespace {
+std::string stream_bytes(PdfObjHandle& h, bool raw)
+{
+    QPDFObjectHandle s = stream_of(h);
+    std::shared_ptr<Buffer> b = raw ? s.getRawStreamData() : s.getStreamData(qpdf_dl_generalized);
+    return std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+}
+}  // namespace
+
+// The wrapper does not check for errors: a failure gives 0.
+EV_API int32_t PDFStream_GetDataSize(void* self, int32_t is_raw_data)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        if (!self) return 0;
+        PdfObjHandle& h = self_of(self);
+        if (!h.obj.isStream()) return 0;
+        return int32_t(stream_bytes(h, is_raw_data != 0).size());
+    });
+}
+
+EV_API int32_t PDFStream_GetData(void* self, int32_t is_raw_data, uint32_t size, unsigned char* out_buffer)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        PdfObjHandle& h = self_of(self);
+        if (!out_buffer) fail_null("out_buffer");
+        std::string b = stream_bytes(h, is_raw_data != 0);
+        if (size < b.size())
+            fail_arg("size", "the buffer holds " + std::to_string(size) + " bytes, the data " +
+                                 std::to_string(b.size()));
+        std::memcpy(out_buffer, b.data(), b.size());
+        return 1;
+    });
+}
+
+// buffer: memory the wrapper allocated with AllocHGlobal for the call (it does not free it).
+EV_API void PDFStream_SetData(void* self, const void* buffer, uint32_t size)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle s = stream_of(h);
+        if (!buffer && size) fail_null("buffer");
+        std::string data = buffer ? std::string(static_cast<const char*>(buffer), size) : std::string();
+        s.replaceStreamData(data, QPDFObjectHandle::newNull(), QPDFObjectHandle::newNull());
+    });
+}
+
+// ---------------------------------------------------------------- PDFDoc objects
+
+EV_API void* PDFDoc_GetCatalog(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(self);
+        return object_handle(d->doc, d->doc->q().getRoot());
+    });
+}
+
+EV_API void* PDFDoc_GetTrailer(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(self);
+        return object_handle(d->doc, d->doc->q().getTrailer());
+    });
+}
+
+EV_API void* PDFDoc_GetInfo(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&]() -> void* {
+        DocHandle* d = as<DocHandle>(self);
+        QPDFObjectHandle info = d->doc->q().getTrailer().getKey("/Info");
+        return info.isDictionary() ? object_handle(d->doc, info) : nullptr;
+    });
+}
+
+EV_API void* PDFDoc_GetIndirectObject(void* self, int32_t object_number)
+{
+    return guard<void*>(M_PDF, nullptr, [&]() -> void* {
+        DocHandle* d = as<DocHandle>(self);
+        QPDF& q = d->doc->q();
+        if (object_number <= 0) return nullptr;
+        QPDFObjectHandle o = q.getObjectByID(object_number, 0);
+        if (!o.isInitialized() || o.isNull()) return nullptr;
+        return object_handle(d->doc, o);
+    });
+}
+
+// The wrapper does not check for errors: a failure gives 0.
+EV_API int32_t PDFDoc_AddIndirectObject(void* self, void* pdf_object)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        if (!self || !pdf_object) return 0;
+        DocHandle* d = as<DocHandle>(self);
+        QPDF& q = d->doc->q();
+        PdfObjHandle& v = object_of(pdf_object, "pdf_object");
+        QPDFObjectHandle o = v.obj;
+        if (o.isIndirect() && o.getOwningQPDF() == &q) return int32_t(o.getObjectID());
+        o = o.isIndirect() ? adopt(q, o) : q.makeIndirectObject(adopt(q, o));
+        rehome(v, d->doc, o);
+        return int32_t(o.getObjectID());
+    });
+}
+
+// ---------------------------------------------------------------- PDFNameTree
+
+EV_API void* new_PDFNameTree__SWIG_0(void* document, int32_t type)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return new_tree(document, type, false); });
+}
+
+EV_API void* new_PDFNameTree__SWIG_1()
+{
+    return guard<void*>(M_Objects, nullptr, [] { return out(new TreeHandle); });
+}
+
+EV_API void* new_PDFNameTree__SWIG_2(void* other)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return copy_tree(other); });
+}
+
+EV_API void delete_PDFNameTree(void* p) { destroy(p); }
+
+EV_API int32_t PDFNameTree_IsEmpty(void* self)
+{
+    auto* t = dynamic_cast<TreeHandle*>(static_cast<Handle*>(self));
+    return !self || !t || !t->doc ? 1 : 0;
+}
+
+EV_API int32_t PDFNameTree_GetType(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] { return int32_t(tree_of(self, false).type); });
+}
+
+EV_API int32_t PDFNameTree_GetCount(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, false);
+        QPDFObjectHandle root = tree_root(t, false);
+        if (!root.isInitialized()) return 0;
+        return int32_t(QPDFNameTreeObjectHelper(root, t.doc->q()).getAsMap().size());
+    });
+}
+
+// Names in the tree's (sorted) order; the wrapper does not check for errors.
+EV_API char16_t* PDFNameTree_GetName(void* self, int32_t index)
+{
+    return guard<char16_t*>(M_Objects, nullptr, [&] {
+        TreeHandle* t = as_opt<TreeHandle>(self);
+        if (!t || !t->doc || t->number || index < 0) return dup_utf16("");
+        QPDFObjectHandle root = tree_root(*t, false);
+        if (!root.isInitialized()) return dup_utf16("");
+        auto m = QPDFNameTreeObjectHelper(root, t->doc->q()).getAsMap();
+        if (size_t(index) >= m.size()) return dup_utf16("");
+        auto it = m.begin();
+        std::advance(it, index);
+        return dup_utf16(it->first);
+    });
+}
+
+EV_API int32_t PDFNameTree_HasName(void* self, const char16_t* name)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, false);
+        if (!name) fail_null("name");
+        QPDFObjectHandle root = tree_root(t, false);
+        return root.isInitialized() && QPDFNameTreeObjectHelper(root, t.doc->q()).hasName(utf8(name)) ? 1 : 0;
+    });
+}
+
+EV_API void* PDFNameTree_GetObj(void* self, const char16_t* name)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        TreeHandle& t = tree_of(self, false);
+        if (!name) fail_null("name");
+        QPDFObjectHandle root = tree_root(t, false), v;
+        if (!root.isInitialized() || !QPDFNameTreeObjectHelper(root, t.doc->q()).findObject(utf8(name), v))
+            return nullptr;
+        return make_handle(t.doc, v, v.isIndirect());
+    });
+}
+
+namespace {
+// Add (replace = false: only a new name) or set (replace = true: only an existing name).
+bool name_tree_put(void* self, const char16_t* name, void* pdf_object, bool replace)
+{
+    TreeHandle& t = tree_of(self, false);
+    if (!name) fail_null("name");
+    std::string n = utf8(name);
+    if (n.empty()) fail_arg("name", "a name must not be empty");
+    QPDFObjectHandle v = value_of(pdf_object, "pdf_object");
+    QPDF& q = t.doc->q();
+    QPDFObjectHandle root = tree_root(t, !replace);
+    if (!root.isInitialized()) return false;
+    QPDFNameTreeObjectHelper tree(root, q);
+    if (tree.hasName(n) != replace) return false;
+    tree.insert(n, adopt(q, v));
+    return true;
+}
+}  // namespace
+
+EV_API int32_t PDFNameTree_Add(void* self, const char16_t* name, void* pdf_object)
+{
+    return guard<int32_t>(M_Objects, 0, [&] { return name_tree_put(self, name, pdf_object, false) ? 1 : 0; });
+}
+
+EV_API int32_t PDFNameTree_SetObj(void* self, const char16_t* name, void* pdf_object)
+{
+    return guard<int32_t>(M_Objects, 0, [&] { return name_tree_put(self, name, pdf_object, true) ? 1 : 0; });
+}
+
+EV_API int32_t PDFNameTree_RemoveObj(void* self, const char16_t* name)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, false);
+        if (!name) fail_null("name");
+        QPDFObjectHandle root = tree_root(t, false);
+        return root.isInitialized() && QPDFNameTreeObjectHelper(root, t.doc->q()).remove(utf8(name)) ? 1 : 0;
+    });
+}
+
+EV_API int32_t PDFNameTree_Rename(void* self, const char16_t* old_name, const char16_t* new_name)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, false);
+        if (!old_name) fail_null("old_name");
+        if (!new_name) fail_null("new_name");
+        std::string to = utf8(new_name);
+        if (to.empty()) fail_arg("new_name", "a name must not be empty");
+        QPDFObjectHandle root = tree_root(t, false), v;
+        if (!root.isInitialized()) return 0;
+        QPDFNameTreeObjectHelper tree(root, t.doc->q());
+        if (tree.hasName(to) || !tree.remove(utf8(old_name), &v)) return 0;
+        tree.insert(to, v);
+        return 1;
+    });
+}
+
+EV_API int32_t PDFNameTree_RemoveAllObjs(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, false);
+        QPDFObjectHandle root = tree_root(t, false);
+        if (!root.isInitialized()) return 0;
+        for (const std::string& k : root.getKeys()) root.removeKey(k);
+        root.replaceKey("/Names", QPDFObjectHandle::newArray());
+        return 1;
+    });
+}
+
+// ---------------------------------------------------------------- PDFNumberTree
+
+EV_API void* new_PDFNumberTree__SWIG_0(void* document, int32_t type)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return new_tree(document, type, true); });
+}
+
+EV_API void* new_PDFNumberTree__SWIG_1()
+{
+    return guard<void*>(M_Objects, nullptr, [] {
+        auto* t = new TreeHandle;
+        t->number = true;
+        return out(t);
+    });
+}
+
+EV_API void* new_PDFNumberTree__SWIG_2(void* other)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return copy_tree(other); });
+}
+
+EV_API void delete_PDFNumberTree(void* p) { destroy(p); }
+
+EV_API int32_t PDFNumberTree_IsEmpty(void* self)
+{
+    auto* t = dynamic_cast<TreeHandle*>(static_cast<Handle*>(self));
+    return !self || !t || !t->doc ? 1 : 0;
+}
+
+EV_API int32_t PDFNumberTree_GetType(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] { return int32_t(tree_of(self, true).type); });
+}
+
+EV_API int32_t PDFNumberTree_HasNumber(void* self, int32_t number)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, true);
+        QPDFObjectHandle root = tree_root(t, false);
+        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).hasIndex(number) ? 1 : 0;
+    });
+}
+
+EV_API void* PDFNumberTree_GetObj(void* self, int32_t number)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        TreeHandle& t = tree_of(self, true);
+        QPDFObjectHandle root = tree_root(t, false), v;
+        if (!root.isInitialized() || !QPDFNumberTreeObjectHelper(root, t.doc->q()).findObject(number, v))
+            return nullptr;
+        return make_handle(t.doc, v, v.isIndirect());
+    });
+}
+
+EV_API int32_t PDFNumberTree_SetObj(void* self, int32_t number, void* pdf_object)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, true);
+        QPDFObjectHandle v = value_of(pdf_object, "pdf_object");
+        QPDF& q = t.doc->q();
+        QPDFNumberTreeObjectHelper tree(tree_root(t, true), q);
+        tree.insert(number, adopt(q, v));
+        return 1;
+    });
+}
+
+EV_API int32_t PDFNumberTree_RemoveObj(void* self, int32_t number)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, true);
+        QPDFObjectHandle root = tree_root(t, false);
+        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).remove(number) ? 1 : 0;
+    });
+}
+
+EV_API int32_t PDFNumberTree_RemoveAllObjs(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, true);
+        QPDFObjectHandle root = tree_root(t, false);
+        if (!root.isInitialized()) return 0;
+        for (const std::string& k : root.getKeys()) root.removeKey(k);
+        root.replaceKey("/Nums", QPDFObjectHandle::newArray());
+        return 1;
+    });
+}

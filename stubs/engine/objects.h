@@ -1,0 +1,72 @@
+// Stand-in for the Evviria SDK's native engine: what the PDF-object, graphics-object and
+// text areas (objects.cpp, graphics.cpp, text.cpp) share, and what other areas use to hand
+// PDF objects to C#.
+//
+//  * A PDF object (PDFObject, PDFDictionary, PDFArray, PDFStream: SWIG's flattened
+//    inheritance passes any of them to PDFObject_* entry points) is one handle type,
+//    PdfObjHandle, holding the QPDFObjectHandle. C# never owns these handles (the wrappers
+//    make them with cMemoryOwn = false): the engine keeps them. Those of a document live
+//    in the document's store (below) and go with the document; the same object always
+//    gives the same handle. Free objects (PDFObject_Create*, PDFDictionary_Create, ...)
+//    live until PDFObject_Release.
+//  * A document's store (DocExtra) is engine-kept state per document, freed once the
+//    document itself is gone. Its entries must not hold the document (ev::DocPtr) or it
+//    never goes: they hold a std::weak_ptr<DocCore>.
+#pragma once
+
+#include "engine.h"
+
+#include <map>
+#include <memory>
+#include <string>
+
+namespace ev {
+
+struct PdfObjHandle : Handle {
+    std::weak_ptr<DocCore> doc;
+    bool has_doc = false;        // false: a free object
+    bool is_ref = false;         // a reference read from a container (type e_Reference)
+    QPDFObjectHandle obj;
+};
+
+// The handle of `obj`, an object of document `doc` (NULL doc: a free object). Returns
+// NULL when obj is uninitialized.
+void* object_handle(const DocPtr& doc, QPDFObjectHandle obj);
+// The object behind a PDFObject handle of any kind (NULL -> ArgumentNullException).
+PdfObjHandle& object_of(void* p, const char* param = "this");
+// The document an object handle belongs to; NULL for a free object; raises
+// e_ErrHandle when that document is gone.
+DocPtr object_doc(PdfObjHandle& h);
+// `obj` made usable inside document q: indirect objects (streams) of another QPDF are
+// copied in, recursively through direct arrays and dictionaries.
+QPDFObjectHandle adopt(QPDF& q, QPDFObjectHandle obj);
+
+struct DocExtra {
+    virtual ~DocExtra() = default;
+};
+// The store entry `key` of document `doc`, made by `make` on first use.
+template <class T>
+T& doc_extra(const DocPtr& doc, const std::string& key);
+DocExtra& doc_extra_any(const DocPtr& doc, const std::string& key, std::unique_ptr<DocExtra> (*make)());
+
+template <class T>
+T& doc_extra(const DocPtr& doc, const std::string& key)
+{
+    return static_cast<T&>(doc_extra_any(doc, key, [] { return std::unique_ptr<DocExtra>(new T); }));
+}
+
+// ---------------------------------------------------------------- page content (graphics.cpp)
+// A page's content as the engine sees it: text objects (BT..ET), paths, images (image
+// XObjects and inline images), shadings and form XObjects, in content order, with the
+// content between them kept as it is.
+struct ContentItem {
+    int type = 0;             // evviria.pdf.graphics.GraphicsObjectType, 0 for other content
+    std::string raw;          // the content-stream bytes of the item
+    std::string text;         // text objects: the text of their strings (UTF-8)
+};
+// Parse the content of `page` (page dictionary or form XObject stream).
+std::vector<ContentItem> parse_content(QPDFObjectHandle page);
+// The text of a page: its text objects' text, one per line ("\r\n" between them).
+std::string page_text(QPDFObjectHandle page);
+
+}  // namespace ev
