@@ -63,6 +63,7 @@ struct ContentItem {
     int type = 0;             // evviria.pdf.graphics.GraphicsObjectType, 0 for other content
     std::string raw;          // the content-stream bytes of the item
     std::string text;         // text objects: the text of their strings (UTF-8)
+    QPDFObjectHandle xobject; // images and forms painted by Do: their XObject stream
 };
 // Parse the content of `page` (page dictionary or form XObject stream).
 std::vector<ContentItem> parse_content(QPDFObjectHandle page);
