@@ -114,24 +114,24 @@ void set_rgb(QPDFObjectHandle d, const char* key, int color)
 }
 
 // Handle checks for the wrapper families.
-AnnotHandle& kind_of(void* p, bool (*ok)(int), const char* what)
+DocObject& kind_of(void* p, bool (*ok)(int), const char* what)
 {
-    AnnotHandle& a = annot_of(p);
+    DocObject& a = annot_of(p);
     if (!ok(annot_subtype(a.obj))) fail(e_ErrInvalidType, std::string("the annotation is not a ") + what);
     return a;
 }
-AnnotHandle& markup_of(void* p) { return kind_of(p, is_markup_subtype, "markup"); }
+DocObject& markup_of(void* p) { return kind_of(p, is_markup_subtype, "markup"); }
 bool is_text_markup(int t) { return t >= e_Highlight && t <= e_StrikeOut; }
 
 // For getters whose C# caller does not look for a pending exception: the annotation,
 // or nullptr when it is empty.
-AnnotHandle* quiet(void* p)
+DocObject* quiet(void* p)
 {
-    AnnotHandle* a = as_opt<AnnotHandle>(p);
-    return a && !a->empty() ? a : nullptr;
+    DocObject* a = as_opt<DocObject>(p);
+    return a && !is_empty(*a) ? a : nullptr;
 }
 
-QPDFObjectHandle page_or_fail(AnnotHandle& a)
+QPDFObjectHandle page_or_fail(DocObject& a)
 {
     QPDFObjectHandle page = page_of_annot(a);
     if (!page.isDictionary()) fail(e_ErrNotFound, "the annotation is not on a page of its document");
@@ -148,7 +148,7 @@ bool is_reply_of(QPDFObjectHandle candidate, QPDFObjectHandle markup)
     return !rt.isName() || rt.getName() == "/R";
 }
 
-std::vector<QPDFObjectHandle> replies_of(AnnotHandle& a)
+std::vector<QPDFObjectHandle> replies_of(DocObject& a)
 {
     std::vector<QPDFObjectHandle> out;
     QPDFObjectHandle annots = annots_array(page_or_fail(a), false);
@@ -209,8 +209,8 @@ void* quads_from_pdf(QPDFObjectHandle a)
 
 void* convert(void* annot, bool (*ok)(int))
 {
-    AnnotHandle* a = as<AnnotHandle>(annot, "annot");
-    if (a->empty() || !ok(annot_subtype(a->obj))) return out(new AnnotHandle);
+    DocObject* a = as<DocObject>(annot, "annot");
+    if (is_empty(*a) || !ok(annot_subtype(a->obj))) return out(new AnnotHandle);
     return out(new AnnotHandle(a->doc, a->obj));
 }
 
@@ -252,14 +252,14 @@ void* new_annot(const DocPtr& doc, QPDFObjectHandle dict)
     return out(new AnnotHandle(doc, dict));
 }
 
-AnnotHandle& annot_of(void* p, const char* param)
+DocObject& annot_of(void* p, const char* param)
 {
-    AnnotHandle* a = as<AnnotHandle>(p, param);
-    if (a->empty()) fail(e_ErrHandle, std::string("the annotation '") + param + "' is empty");
+    DocObject* a = as<DocObject>(p, param);
+    if (is_empty(*a)) fail(e_ErrHandle, std::string("the annotation '") + param + "' is empty");
     return *a;
 }
 
-QPDFObjectHandle page_of_annot(AnnotHandle& a)
+QPDFObjectHandle page_of_annot(DocObject& a)
 {
     QPDFObjectHandle p = a.obj.getKey("/P");
     if (p.isDictionary() && index_in(p.getKey("/Annots"), a.obj) >= 0) return p;
@@ -319,9 +319,9 @@ EV_API int32_t PDFPage_RemoveAnnot(void* self, void* annot)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
         PageHandle* p = as<PageHandle>(self);
-        AnnotHandle* a = as<AnnotHandle>(annot, "annot");
+        DocObject* a = as<DocObject>(annot, "annot");
         QPDFObjectHandle annots = annots_array(p->obj, false);
-        if (a->empty() || a->doc != p->doc || index_in(annots, a->obj) < 0) return 0;
+        if (is_empty(*a) || a->doc != p->doc || index_in(annots, a->obj) < 0) return 0;
         // The annotation goes with its popup and the annotations that answer it
         // (replies and review states, with their popups); a popup leaves its parent.
         std::vector<QPDFObjectHandle> gone{a->obj};
@@ -406,7 +406,7 @@ EV_API int32_t Annot_IsEmpty(void* self)
 EV_API void* Annot_GetPage(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        AnnotHandle& a = annot_of(self);
+        DocObject& a = annot_of(self);
         return out(new PageHandle(a.doc, page_or_fail(a)));
     });
 }
@@ -424,7 +424,7 @@ EV_API int32_t Annot_GetType(void* self)
 EV_API int32_t Annot_GetIndex(void* self)
 {
     return guard<int32_t>(M_Annots, -1, [&] {
-        AnnotHandle& a = annot_of(self);
+        DocObject& a = annot_of(self);
         return index_in(annots_array(page_or_fail(a), false), a.obj);
     });
 }
@@ -432,7 +432,7 @@ EV_API int32_t Annot_GetIndex(void* self)
 EV_API char16_t* Annot_GetContent(void* self)
 {
     return guard<char16_t*>(M_Annots, nullptr, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         return dup_utf16(a ? text_of(a->obj, "/Contents") : "");
     });
 }
@@ -445,7 +445,7 @@ EV_API void Annot_SetContent(void* self, const char16_t* content)
 EV_API int32_t Annot_GetFlags(void* self)
 {
     return guard<int32_t>(M_Annots, 0, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         QPDFObjectHandle f = a ? a->obj.getKey("/F") : QPDFObjectHandle();
         return f.isInteger() ? f.getIntValueAsInt() : 0;
     });
@@ -464,7 +464,7 @@ EV_API void* Annot_GetRect(void* self)
 EV_API int32_t Annot_GetBorderColor(void* self)
 {
     return guard<int32_t>(M_Annots, 0, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         return a ? rgb_of(a->obj, "/C") : 0;
     });
 }
@@ -479,7 +479,7 @@ EV_API void Annot_SetBorderColor(void* self, int32_t color)
 EV_API void* Markup_GetPopup(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        AnnotHandle& a = markup_of(self);
+        DocObject& a = markup_of(self);
         QPDFObjectHandle popup = a.obj.getKey("/Popup");
         return annot_subtype(popup) == e_Popup ? new_annot(a.doc, popup) : out(new AnnotHandle);
     });
@@ -488,9 +488,9 @@ EV_API void* Markup_GetPopup(void* self)
 EV_API void Markup_SetPopup(void* self, void* popup)
 {
     guard_void(M_Annots, [&] {
-        AnnotHandle& a = markup_of(self);
-        AnnotHandle* p = as<AnnotHandle>(popup, "popup");
-        if (p->empty() || annot_subtype(p->obj) != e_Popup) fail_arg("popup", "the popup annotation is empty or not a popup");
+        DocObject& a = markup_of(self);
+        DocObject* p = as<DocObject>(popup, "popup");
+        if (is_empty(*p) || annot_subtype(p->obj) != e_Popup) fail_arg("popup", "the popup annotation is empty or not a popup");
         if (p->doc != a.doc) fail_arg("popup", "the popup belongs to another document");
         QPDFObjectHandle page = page_or_fail(a);
         a.obj.replaceKey("/Popup", p->obj);
@@ -503,7 +503,7 @@ EV_API void Markup_SetPopup(void* self, void* popup)
 EV_API char16_t* Markup_GetTitle(void* self)
 {
     return guard<char16_t*>(M_Annots, nullptr, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         return dup_utf16(a ? text_of(a->obj, "/T") : "");
     });
 }
@@ -516,7 +516,7 @@ EV_API void Markup_SetTitle(void* self, const char16_t* title)
 EV_API char16_t* Markup_GetSubject(void* self)
 {
     return guard<char16_t*>(M_Annots, nullptr, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         return dup_utf16(a ? text_of(a->obj, "/Subj") : "");
     });
 }
@@ -537,7 +537,7 @@ EV_API float Markup_GetOpacity(void* self)
 EV_API void Markup_SetOpacity(void* self, float opacity)
 {
     guard_void(M_Annots, [&] {
-        AnnotHandle& a = markup_of(self);
+        DocObject& a = markup_of(self);
         if (!(opacity >= 0.0f && opacity <= 1.0f)) fail_range("opacity", "opacity must be within 0.0 and 1.0");
         a.obj.replaceKey("/CA", QPDFObjectHandle::newReal(double(opacity), 4));
     });
@@ -551,7 +551,7 @@ EV_API int32_t Markup_GetReplyCount(void* self)
 EV_API void* Markup_GetReply(void* self, int32_t index)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        AnnotHandle& a = markup_of(self);
+        DocObject& a = markup_of(self);
         std::vector<QPDFObjectHandle> replies = replies_of(a);
         if (index < 0 || size_t(index) >= replies.size())
             fail_range("index", "reply index " + std::to_string(index) + " is out of range");
@@ -562,7 +562,7 @@ EV_API void* Markup_GetReply(void* self, int32_t index)
 EV_API void* Markup_AddReply(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        AnnotHandle& a = markup_of(self);
+        DocObject& a = markup_of(self);
         QPDFObjectHandle page = page_or_fail(a);
         QPDFObjectHandle d = QPDFObjectHandle::newDictionary();
         d.replaceKey("/Type", QPDFObjectHandle::newName("/Annot"));
@@ -583,7 +583,7 @@ EV_API void* Markup_AddReply(void* self)
 EV_API char16_t* Note_GetIconName(void* self)
 {
     return guard<char16_t*>(M_Annots, nullptr, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         if (!a) return dup_utf16("");
         QPDFObjectHandle n = a->obj.getKey("/Name");
         return dup_utf16(n.isName() ? n.getName().substr(1) : "Note");  // PDF's default icon
@@ -593,7 +593,7 @@ EV_API char16_t* Note_GetIconName(void* self)
 EV_API void Note_SetIconName(void* self, const char16_t* icon_name)
 {
     guard_void(M_Annots, [&] {
-        AnnotHandle& a = kind_of(self, is<e_Note>, "note");
+        DocObject& a = kind_of(self, is<e_Note>, "note");
         std::string name = utf8(icon_name);
         if (name.empty()) fail_arg("icon_name", "the icon name is empty");
         a.obj.replaceKey("/Name", QPDFObjectHandle::newName("/" + name));
@@ -603,7 +603,7 @@ EV_API void Note_SetIconName(void* self, const char16_t* icon_name)
 EV_API void* Note_GetReplyTo(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        AnnotHandle& a = kind_of(self, is<e_Note>, "note");
+        DocObject& a = kind_of(self, is<e_Note>, "note");
         QPDFObjectHandle irt = a.obj.getKey("/IRT");
         return is_markup_subtype(annot_subtype(irt)) ? new_annot(a.doc, irt) : out(new AnnotHandle);
     });
@@ -612,7 +612,7 @@ EV_API void* Note_GetReplyTo(void* self)
 EV_API int32_t Square_GetFillColor(void* self)
 {
     return guard<int32_t>(M_Annots, 0, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         return a ? rgb_of(a->obj, "/IC") : 0;
     });
 }
@@ -651,7 +651,7 @@ EV_API int32_t Link_GetHighlightingMode(void* self)
 EV_API void Link_SetHighlightingMode(void* self, int32_t mode)
 {
     guard_void(M_Annots, [&] {
-        AnnotHandle& a = kind_of(self, is<e_Link>, "link");
+        DocObject& a = kind_of(self, is<e_Link>, "link");
         if (mode < 0 || mode > 4) fail_range("mode", "unknown highlighting mode " + std::to_string(mode));
         a.obj.replaceKey("/H", QPDFObjectHandle::newName(std::string("/") + "NIOPT"[mode]));
     });
@@ -660,7 +660,7 @@ EV_API void Link_SetHighlightingMode(void* self, int32_t mode)
 EV_API char16_t* Screen_GetTitle(void* self)
 {
     return guard<char16_t*>(M_Annots, nullptr, [&] {
-        AnnotHandle* a = quiet(self);
+        DocObject* a = quiet(self);
         return dup_utf16(a ? text_of(a->obj, "/T") : "");
     });
 }
@@ -677,7 +677,7 @@ EV_API void* TextMarkup_GetQuadPoints(void* self)
 EV_API void TextMarkup_SetQuadPoints(void* self, void* quad_points_array)
 {
     guard_void(M_Annots, [&] {
-        AnnotHandle& a = kind_of(self, is_text_markup, "text markup");
+        DocObject& a = kind_of(self, is_text_markup, "text markup");
         auto* arr = as<QuadPointsArrayHandle>(quad_points_array, "quad_points_array");
         if (arr->quads.empty()) fail_arg("quad_points_array", "the quadrilateral array is empty");
         a.obj.replaceKey("/QuadPoints", quads_to_pdf(*arr));

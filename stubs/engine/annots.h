@@ -23,8 +23,10 @@ enum AnnotSubtype : int {
 struct AnnotHandle : DocObject {
     using DocObject::DocObject;
     AnnotHandle() : DocObject(nullptr, QPDFObjectHandle()) {}
-    bool empty() { return !doc || !obj.isDictionary(); }
 };
+// The annotation entry points take any DocObject whose obj is the annotation dictionary
+// (so a widget handle of the forms area works with Annot_* too).
+inline bool is_empty(DocObject& a) { return !a.doc || !a.obj.isDictionary(); }
 
 int annot_subtype(QPDFObjectHandle dict);         // from /Subtype; e_UnknownType if unknown
 bool is_markup_subtype(int subtype);
@@ -32,8 +34,8 @@ bool is_markup_subtype(int subtype);
 // `dict` is not an annotation dictionary.
 void* new_annot(const DocPtr& doc, QPDFObjectHandle dict);
 // The handle behind an annotation pointer; raises e_ErrHandle for an empty annotation.
-AnnotHandle& annot_of(void* p, const char* param = "this");
+DocObject& annot_of(void* p, const char* param = "this");
 // The page whose /Annots lists the annotation (its /P first), else a null handle.
-QPDFObjectHandle page_of_annot(AnnotHandle& a);
+QPDFObjectHandle page_of_annot(DocObject& a);
 
 }  // namespace ev

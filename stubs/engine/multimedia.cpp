@@ -10,6 +10,15 @@
 
 #include "annots.h"
 
+// Actions handed to C# are the actions area's handles where that area is built in
+// (actions.h), so that its Action_* entry points accept them; a plain DocObject else.
+#if __has_include("actions.h")
+#include "actions.h"
+using ScreenActionHandle = ev::ActionHandle;
+#else
+using ScreenActionHandle = ev::DocObject;
+#endif
+
 namespace ev {
 
 namespace {
@@ -90,11 +99,11 @@ using namespace ev;
 EV_API void* Screen_GetAction(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        AnnotHandle& a = annot_of(self);
+        DocObject& a = annot_of(self);
         if (annot_subtype(a.obj) != e_Screen) fail(e_ErrInvalidType, "the annotation is not a screen");
         QPDFObjectHandle act = a.obj.getKey("/A");
-        if (!act.isDictionary()) return out(new DocObject(nullptr, QPDFObjectHandle()));
-        return out(new DocObject(a.doc, act));
+        if (!act.isDictionary()) return out(new ScreenActionHandle(nullptr, QPDFObjectHandle()));
+        return out(new ScreenActionHandle(a.doc, act));
     });
 }
 
