@@ -255,4 +255,19 @@ partial class ResetFormAction2 {
   }
 }
 
+partial class URIAction2 {
+  public void Dispose() {
+    lock(this) {
+      if (swigCPtr != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          ActionsModulePINVOKE.delete_URIAction(swigCPtr);
+        }
+        swigCPtr = global::System.IntPtr.Zero;
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+}
+
 }

@@ -501,6 +501,13 @@ class ActionsModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ResetFormAction_SetFlags")]
   public static extern void ResetFormAction_SetFlags(global::System.IntPtr jarg1, int jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="URIAction_GetURI")]
+  [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
+  public static extern string URIAction_GetURI(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="URIAction_SetURI")]
+  public static extern void URIAction_SetURI(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Action")]
   public static extern void delete_Action(global::System.IntPtr jarg1);
 
@@ -554,6 +561,9 @@ class ActionsModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ResetFormAction")]
   public static extern void delete_ResetFormAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_URIAction")]
+  public static extern void delete_URIAction(global::System.IntPtr jarg1);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_ActionCallback")]
   public static extern global::System.IntPtr new_ActionCallback();
@@ -641,6 +651,9 @@ class ActionsModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_ResetFormAction")]
   public static extern global::System.IntPtr new_ResetFormAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_URIAction")]
+  public static extern global::System.IntPtr new_URIAction(global::System.IntPtr jarg1);
 
 }
 
