@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using evviria.pdf;
+using evviria.pdf.actions;
+using Xunit;
+using ErrorCode = evviria.common.ErrorCode;
+
+namespace Evviria.Tests
+{
+    // Job 6: bookmarks (the outline) and reading bookmarks — inserted, walked, counted and read
+    // after save and reopen.
+    public class BookmarkTests : IDisposable
+    {
+        private readonly string dir = Directory.CreateTempSubdirectory("evviria-bookmarks-").FullName;
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        private static PdfDocument NewDocument(int pages)
+        {
+            var doc = new PdfDocument();
+            for (int i = 0; i < pages; i++)
+            {
+                doc.InsertPage(i, 612, 792);
+            }
+            return doc;
+        }
+
+        // The tree below `bookmark` as "title" lines, children indented, as a reader walks it.
+        private static List<string> Walk(Bookmark2 bookmark, string indent = "")
+        {
+            var lines = new List<string>();
+            if (!bookmark.HasChild())
+            {
+                return lines;
+            }
+            for (Bookmark2 child = bookmark.GetFirstChild(); !child.IsEmpty(); child = child.GetNextSibling())
+            {
+                lines.Add(indent + child.GetTitle());
+                lines.AddRange(Walk(child, indent + "  "));
+            }
+            return lines;
+        }
+
+        [Fact]
+        public void BookmarksAndReadingBookmarksAreReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = NewDocument(3);
+            Bookmark2 root = doc.GetRootBookmark();
+            if (root.IsEmpty())
+            {
+                root = doc.CreateRootBookmark();
+            }
+            Bookmark2 chapter1 = root.Insert("Chapter 1", InsertPosition.e_PosLastChild);
+            chapter1.SetDestination(Destination2.CreateFitPage(doc, 0));
+            root.Insert("Chapter 2", InsertPosition.e_PosLastChild).SetDestination(Destination2.CreateXYZ(doc, 2, 0, 500, 1));
+            chapter1.Insert("Section 1.2", InsertPosition.e_PosLastChild);
+            chapter1.Insert("Section 1.1", InsertPosition.e_PosFirstChild);
+            chapter1.Insert("Préface", InsertPosition.e_PosPrevSibling);
+            doc.InsertReadingBookmark(0, "later", 2);
+            doc.InsertReadingBookmark(0, "first read", 1);
+            string path = Path.Combine(dir, "bookmarks.pdf");
+            Assert.True(doc.SaveAs(path, 0));
+
+            var reopened = new PdfDocument(path);
+            Assert.Equal(ErrorCode.e_ErrSuccess, reopened.LoadW(null));
+            Bookmark2 readRoot = reopened.GetRootBookmark();
+            Assert.True(readRoot.IsRoot());
+            Assert.Equal(new[] { "Préface", "Chapter 1", "  Section 1.1", "  Section 1.2", "Chapter 2" }, Walk(readRoot));
+            Bookmark2 readChapter2 = readRoot.GetFirstChild().GetNextSibling().GetNextSibling();
+            Destination2 dest = readChapter2.GetDestination();
+            Assert.Equal(2, dest.GetPageIndex(reopened));
+            Assert.Equal(500f, dest.GetTop());
+            Assert.Equal(2, reopened.GetReadingBookmarkCount());
+            ReadingBookmark2 reading = reopened.GetReadingBookmark(0);
+            Assert.Equal("first read", reading.GetTitle());
+            Assert.Equal(1, reading.GetPageIndex());
+            Assert.Equal("later", reopened.GetReadingBookmark(1).GetTitle());
+        }
+
+        [Fact]
+        public void RemovingABookmarkRelinksItsSiblingsAndRemovesItsChildren()
+        {
+            PdfDocument doc = NewDocument(1);
+            Bookmark2 root = doc.CreateRootBookmark();
+            Bookmark2 a = root.Insert("A", InsertPosition.e_PosLastChild);
+            Bookmark2 b = a.Insert("B", InsertPosition.e_PosNextSibling);
+            b.Insert("B.1", InsertPosition.e_PosLastChild);
+            b.Insert("C", InsertPosition.e_PosLastSibling);
+
+            Assert.True(doc.RemoveBookmark(b));
+            Assert.Equal(new[] { "A", "C" }, Walk(doc.GetRootBookmark()));
+            Assert.False(doc.RemoveBookmark(b));
+            Assert.True(doc.RemoveBookmark(root));
+            Assert.True(doc.GetRootBookmark().IsEmpty());
+        }
+
+        [Fact]
+        public void InsertPositionsAndIndexesOutsideTheTreeAreRefused()
+        {
+            PdfDocument doc = NewDocument(1);
+            PdfDocument other = NewDocument(1);
+            Bookmark2 root = doc.CreateRootBookmark();
+            Assert.Throws<ArgumentException>(() => root.Insert("beside the root", InsertPosition.e_PosNextSibling));
+            Assert.Throws<ArgumentOutOfRangeException>(() => root.Insert("x", (InsertPosition)6));
+            Bookmark2 child = root.Insert("child", InsertPosition.e_PosLastChild);
+            Assert.Throws<ArgumentException>(() => child.SetDestination(Destination2.CreateFitPage(other, 0)));
+            Assert.Throws<ApplicationException>(() => child.GetFirstChild().Insert("under nothing", InsertPosition.e_PosLastChild));
+
+            Assert.Throws<ArgumentOutOfRangeException>(() => doc.InsertReadingBookmark(1, "past the end", 0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => doc.InsertReadingBookmark(0, "no such page", 1));
+            Assert.Throws<ArgumentOutOfRangeException>(() => doc.GetReadingBookmark(0));
+        }
+    }
+}
