@@ -1,0 +1,482 @@
+// Stand-in for the Evviria SDK's native engine: evviria::pdf::layer (LayerTree, LayerNode,
+// LayerContext). Layers are the document's optional content: the catalog's /OCProperties
+// with its optional content groups (/OCGs) and default configuration /D. The layer tree is
+// /D /Order: a layer node is an OCG, whose children are the array that follows it there; a
+// node without a layer is a label array ("label" child child ...); the root is /Order itself.
+// Usage states are the OCG's /Usage entries (/View /ViewState, /Export /ExportState), listed
+// in /D /AS so that viewers apply them. A layer context is a set of visibility states for a
+// usage: taken from /D (/BaseState, /ON, /OFF) and the OCGs' usage for it, then set by the host.
+
+#include "engine.h"
+
+#include <map>
+
+namespace ev {
+
+namespace {
+
+// LayerState and LayerUsageKind values.
+enum { e_StateON = 0, e_StateOFF = 1, e_StateUnchanged = 2, e_StateUndefined = 3 };
+enum { e_UsageView = 0, e_UsageDesign = 1, e_UsagePrint = 2, e_UsageExport = 3, e_UsageZoom = 4 };
+
+QPDFObjectHandle null() { return QPDFObjectHandle::newNull(); }
+QPDFObjectHandle name(const char* n) { return QPDFObjectHandle::newName(n); }
+
+bool same(QPDFObjectHandle a, QPDFObjectHandle b)
+{
+    if (a.isIndirect() || b.isIndirect()) return a.isIndirect() && b.isIndirect() && a.getObjGen() == b.getObjGen();
+    return a.isSameObjectAs(b);
+}
+
+bool starts_with_label(QPDFObjectHandle array)
+{
+    return array.isArray() && array.getArrayNItems() > 0 && array.getArrayItem(0).isString();
+}
+
+// The catalog's /OCProperties, its /D and /D /Order, made when missing.
+QPDFObjectHandle oc_properties(QPDF& q)
+{
+    QPDFObjectHandle root = q.getRoot();
+    QPDFObjectHandle props = root.getKey("/OCProperties");
+    if (!props.isDictionary()) {
+        props = QPDFObjectHandle::newDictionary();
+        root.replaceKey("/OCProperties", props);
+    }
+    QPDFObjectHandle ocgs = props.getKey("/OCGs");
+    if (!ocgs.isArray()) {
+        ocgs = QPDFObjectHandle::newArray();
+        props.replaceKey("/OCGs", ocgs);
+    }
+    QPDFObjectHandle config = props.getKey("/D");
+    if (!config.isDictionary()) {
+        config = QPDFObjectHandle::newDictionary();
+        props.replaceKey("/D", config);
+    }
+    if (!config.getKey("/Order").isArray()) {  // without an order every group stands at the top level
+        QPDFObjectHandle order = QPDFObjectHandle::newArray();
+        for (QPDFObjectHandle ocg : ocgs.getArrayAsVector())
+            if (ocg.isDictionary()) order.appendItem(ocg);
+        config.replaceKey("/Order", order);
+    }
+    return props;
+}
+
+QPDFObjectHandle config_of(QPDF& q)
+{
+    QPDFObjectHandle props = q.getRoot().getKey("/OCProperties");
+    return props.isDictionary() ? props.getKey("/D") : null();
+}
+
+// `array` (of the configuration) with `ocg` removed, or added when `add`; made when missing.
+void set_membership(QPDFObjectHandle holder, const char* key, QPDFObjectHandle ocg, bool add)
+{
+    QPDFObjectHandle array = holder.getKey(key);
+    if (!array.isArray()) {
+        if (!add) return;
+        array = QPDFObjectHandle::newArray();
+        holder.replaceKey(key, array);
+    }
+    bool found = false;
+    for (int i = array.getArrayNItems() - 1; i >= 0; --i)
+        if (same(array.getArrayItem(i), ocg)) {
+            if (add && !found) found = true;
+            else array.eraseItem(i);
+        }
+    if (add && !found) array.appendItem(ocg);
+}
+
+bool contains(QPDFObjectHandle array, QPDFObjectHandle ocg)
+{
+    if (!array.isArray()) return false;
+    for (QPDFObjectHandle item : array.getArrayAsVector())
+        if (same(item, ocg)) return true;
+    return false;
+}
+
+struct NodeHandle : DocObject {          // LayerNode (obj: the OCG, the label array or /Order; null when empty)
+    enum Kind { Root, Layer, Label } kind;
+    QPDFObjectHandle container;          // the array holding the node (null for the root)
+    NodeHandle(DocPtr d, QPDFObjectHandle o, Kind k, QPDFObjectHandle c)
+        : DocObject(std::move(d), std::move(o)), kind(k), container(std::move(c)) {}
+};
+
+struct TreeHandle : Handle {             // LayerTree
+    DocPtr doc;
+    explicit TreeHandle(DocPtr d) : doc(std::move(d)) {}
+};
+
+struct ContextHandle : Handle {          // LayerContext
+    DocPtr doc;
+    int usage;
+    std::map<QPDFObjGen, bool> states;   // visibility set by the host, by OCG
+    ContextHandle(DocPtr d, int u) : doc(std::move(d)), usage(u) {}
+};
+
+NodeHandle* node_of(void* p, const char* param = "this")
+{
+    NodeHandle* n = as<NodeHandle>(p, param);
+    if (n->obj.isNull()) fail(e_ErrHandle, std::string("the layer node '") + param + "' is empty");
+    return n;
+}
+
+// The array holding the node's children and where they start in it; null when the layer
+// node has none yet (made, right after the OCG, when `create`).
+QPDFObjectHandle children_array(NodeHandle* n, int& start, bool create)
+{
+    start = 0;
+    if (n->kind == NodeHandle::Root) return n->obj;
+    if (n->kind == NodeHandle::Label) {
+        start = starts_with_label(n->obj) ? 1 : 0;
+        return n->obj;
+    }
+    QPDFObjectHandle c = n->container;
+    int count = c.isArray() ? c.getArrayNItems() : 0;
+    for (int i = 0; i < count; ++i) {
+        if (!same(c.getArrayItem(i), n->obj)) continue;
+        if (i + 1 < count && c.getArrayItem(i + 1).isArray() && !starts_with_label(c.getArrayItem(i + 1)))
+            return c.getArrayItem(i + 1);
+        if (!create) return null();
+        return c.insertItemAndGetNew(i + 1, QPDFObjectHandle::newArray());
+    }
+    if (create) fail(e_ErrNotFound, "the layer is no longer in the layer tree");
+    return null();
+}
+
+struct Child {
+    int position;                        // index of the child in the array
+    NodeHandle::Kind kind;
+    QPDFObjectHandle obj;
+};
+
+std::vector<Child> children(QPDFObjectHandle array, int start)
+{
+    std::vector<Child> out;
+    if (!array.isArray()) return out;
+    int count = array.getArrayNItems();
+    for (int i = start; i < count; ++i) {
+        QPDFObjectHandle item = array.getArrayItem(i);
+        if (item.isDictionary()) {
+            out.push_back({i, NodeHandle::Layer, item});
+            if (i + 1 < count && array.getArrayItem(i + 1).isArray() && !starts_with_label(array.getArrayItem(i + 1)))
+                ++i;  // the layer's own children
+        } else if (item.isArray()) {
+            out.push_back({i, NodeHandle::Label, item});
+        }
+    }
+    return out;
+}
+
+// The OCG's usage state for a usage category (/View /ViewState ...), or e_StateUndefined.
+int usage_state(QPDFObjectHandle ocg, const char* category, const char* key)
+{
+    QPDFObjectHandle usage = ocg.getKey("/Usage");
+    QPDFObjectHandle entry = usage.isDictionary() ? usage.getKey(category) : null();
+    QPDFObjectHandle state = entry.isDictionary() ? entry.getKey(key) : null();
+    if (state.isNameAndEquals("/ON")) return e_StateON;
+    if (state.isNameAndEquals("/OFF")) return e_StateOFF;
+    return e_StateUndefined;
+}
+
+// Sets the usage state and lists the OCG in /D /AS for the event of that category.
+int set_usage(void* self, int32_t state, const char* category, const char* key)
+{
+    NodeHandle* n = node_of(self);
+    if (n->kind != NodeHandle::Layer) return 0;
+    if (state != e_StateON && state != e_StateOFF && state != e_StateUndefined)
+        fail_arg("state", "a layer's " + std::string(category + 1) + " usage is ON, OFF or undefined, not " +
+                              std::to_string(state));
+    QPDF& q = n->doc->q();
+    QPDFObjectHandle ocg = n->obj;
+    QPDFObjectHandle usage = ocg.getKey("/Usage");
+    if (state == e_StateUndefined) {
+        if (usage.isDictionary()) usage.removeKey(category);
+    } else {
+        if (!usage.isDictionary()) {
+            usage = QPDFObjectHandle::newDictionary();
+            ocg.replaceKey("/Usage", usage);
+        }
+        QPDFObjectHandle entry = QPDFObjectHandle::newDictionary();
+        entry.replaceKey(key, name(state == e_StateON ? "/ON" : "/OFF"));
+        usage.replaceKey(category, entry);
+    }
+    // /D /AS: the usage application dictionary for this event and category.
+    QPDFObjectHandle config = oc_properties(q).getKey("/D");
+    QPDFObjectHandle as = config.getKey("/AS");
+    if (!as.isArray()) {
+        as = QPDFObjectHandle::newArray();
+        config.replaceKey("/AS", as);
+    }
+    QPDFObjectHandle app = null();
+    for (QPDFObjectHandle a : as.getArrayAsVector())
+        if (a.isDictionary() && a.getKey("/Event").isNameAndEquals(category)) app = a;
+    if (app.isNull()) {
+        app = QPDFObjectHandle::newDictionary();
+        app.replaceKey("/Event", name(category));
+        QPDFObjectHandle categories = QPDFObjectHandle::newArray();
+        categories.appendItem(name(category));
+        app.replaceKey("/Category", categories);
+        app = as.appendItemAndGetNew(app);
+    }
+    set_membership(app, "/OCGs", ocg, state != e_StateUndefined);
+    return 1;
+}
+
+// The visibility of `ocg` in a context of this usage before the host sets any.
+bool initial_visibility(QPDF& q, QPDFObjectHandle ocg, int usage)
+{
+    QPDFObjectHandle config = config_of(q);
+    bool visible = !(config.isDictionary() && config.getKey("/BaseState").isNameAndEquals("/OFF"));
+    if (config.isDictionary()) {
+        if (contains(config.getKey("/ON"), ocg)) visible = true;
+        if (contains(config.getKey("/OFF"), ocg)) visible = false;
+    }
+    int state = e_StateUndefined;
+    if (usage == e_UsageView) state = usage_state(ocg, "/View", "/ViewState");
+    else if (usage == e_UsagePrint) state = usage_state(ocg, "/Print", "/PrintState");
+    else if (usage == e_UsageExport) state = usage_state(ocg, "/Export", "/ExportState");
+    if (state != e_StateUndefined) visible = state == e_StateON;
+    return visible;
+}
+
+// The OCG of a node handed to a context: of the context's document; null for a node without layer.
+QPDFObjectHandle context_layer(ContextHandle* c, void* layer)
+{
+    NodeHandle* n = node_of(layer, "layer");
+    if (n->doc != c->doc) fail_arg("layer", "the layer belongs to another document");
+    return n->kind == NodeHandle::Layer && n->obj.isIndirect() ? n->obj : null();
+}
+
+}  // namespace
+
+}  // namespace ev
+
+using namespace ev;
+
+// ---------------------------------------------------------------- LayerTree
+
+EV_API void* new_LayerTree__SWIG_0(void* document)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(document, "document");
+        oc_properties(h->doc->q());  // a document without layers gets an empty layer tree
+        return out(new TreeHandle(h->doc));
+    });
+}
+
+EV_API int32_t LayerTree_IsEmpty(void* self)
+{
+    try {
+        return as<TreeHandle>(self)->doc ? 0 : 1;
+    } catch (...) {
+        return 1;  // the wrapper does not look for a pending exception here
+    }
+}
+
+EV_API void* LayerTree_GetRootNode(void* self)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        TreeHandle* t = as<TreeHandle>(self);
+        QPDFObjectHandle order = oc_properties(t->doc->q()).getKey("/D").getKey("/Order");
+        return out(new NodeHandle(t->doc, order, NodeHandle::Root, null()));
+    });
+}
+
+EV_API void delete_LayerTree(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- LayerNode
+
+EV_API int32_t LayerNode_IsEmpty(void* self)
+{
+    try {
+        return as<NodeHandle>(self)->obj.isNull() ? 1 : 0;
+    } catch (...) {
+        return 1;  // the wrapper does not look for a pending exception here
+    }
+}
+
+EV_API int32_t LayerNode_GetChildrenCount(void* self)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        int start;
+        QPDFObjectHandle array = children_array(node_of(self), start, false);
+        return int32_t(children(array, start).size());
+    });
+}
+
+EV_API void* LayerNode_GetChild(void* self, int32_t index)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        NodeHandle* n = node_of(self);
+        int start;
+        QPDFObjectHandle array = children_array(n, start, false);
+        std::vector<Child> list = children(array, start);
+        if (index < 0 || size_t(index) >= list.size())
+            fail_range("index", "child index " + std::to_string(index) + " is out of range (children " +
+                                    std::to_string(list.size()) + ")");
+        return out(new NodeHandle(n->doc, list[size_t(index)].obj, list[size_t(index)].kind, array));
+    });
+}
+
+EV_API void* LayerNode_AddChild(void* self, int32_t index, const char16_t* node_name, int32_t has_layer)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        NodeHandle* n = node_of(self);
+        if (!node_name) fail_null("name");
+        QPDF& q = n->doc->q();
+        int start;
+        std::vector<Child> list = children(children_array(n, start, false), start);
+        if (index < 0 || size_t(index) > list.size())
+            fail_range("index", "child index " + std::to_string(index) + " is out of range (0 to " +
+                                    std::to_string(list.size()) + ")");
+        QPDFObjectHandle array = children_array(n, start, true);
+        int at = size_t(index) < list.size() ? list[size_t(index)].position : array.getArrayNItems();
+        QPDFObjectHandle label = QPDFObjectHandle::newUnicodeString(utf8(node_name));
+        if (has_layer) {
+            QPDFObjectHandle ocg = QPDFObjectHandle::newDictionary();
+            ocg.replaceKey("/Type", name("/OCG"));
+            ocg.replaceKey("/Name", label);
+            ocg = q.makeIndirectObject(ocg);
+            QPDFObjectHandle props = oc_properties(q);
+            props.getKey("/OCGs").appendItem(ocg);
+            set_membership(props.getKey("/D"), "/ON", ocg, true);  // a new layer is visible
+            array.insertItem(at, ocg);
+            return out(new NodeHandle(n->doc, ocg, NodeHandle::Layer, array));
+        }
+        QPDFObjectHandle group = QPDFObjectHandle::newArray();
+        group.appendItem(label);
+        group = array.insertItemAndGetNew(at, group);
+        return out(new NodeHandle(n->doc, group, NodeHandle::Label, array));
+    });
+}
+
+EV_API char16_t* LayerNode_GetName(void* self)
+{
+    try {  // the wrapper does not look for a pending exception here: the root and empty nodes have no name
+        NodeHandle* n = as<NodeHandle>(self);
+        if (n->kind == NodeHandle::Layer && n->obj.getKey("/Name").isString())
+            return dup_utf16(n->obj.getKey("/Name").getUTF8Value());
+        if (n->kind == NodeHandle::Label && starts_with_label(n->obj))
+            return dup_utf16(n->obj.getArrayItem(0).getUTF8Value());
+    } catch (...) {
+    }
+    return dup_utf16("");
+}
+
+EV_API int32_t LayerNode_SetName(void* self, const char16_t* node_name)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        if (!node_name) fail_null("name");
+        QPDFObjectHandle label = QPDFObjectHandle::newUnicodeString(utf8(node_name));
+        if (n->kind == NodeHandle::Layer) n->obj.replaceKey("/Name", label);
+        else if (n->kind == NodeHandle::Label && starts_with_label(n->obj)) n->obj.setArrayItem(0, label);
+        else if (n->kind == NodeHandle::Label) n->obj.insertItem(0, label);
+        else return 0;  // the root has no name
+        return 1;
+    });
+}
+
+EV_API int32_t LayerNode_HasLayer(void* self)
+{
+    return guard<int32_t>(M_Layer, 0, [&] { return node_of(self)->kind == NodeHandle::Layer ? 1 : 0; });
+}
+
+EV_API int32_t LayerNode_GetViewUsage(void* self)
+{
+    return guard<int32_t>(M_Layer, e_StateUndefined, [&] {
+        NodeHandle* n = node_of(self);
+        return n->kind == NodeHandle::Layer ? usage_state(n->obj, "/View", "/ViewState") : int(e_StateUndefined);
+    });
+}
+
+EV_API int32_t LayerNode_SetViewUsage(void* self, int32_t state)
+{
+    return guard<int32_t>(M_Layer, 0, [&] { return set_usage(self, state, "/View", "/ViewState"); });
+}
+
+EV_API int32_t LayerNode_GetExportUsage(void* self)
+{
+    return guard<int32_t>(M_Layer, e_StateUndefined, [&] {
+        NodeHandle* n = node_of(self);
+        return n->kind == NodeHandle::Layer ? usage_state(n->obj, "/Export", "/ExportState") : int(e_StateUndefined);
+    });
+}
+
+EV_API int32_t LayerNode_SetExportUsage(void* self, int32_t state)
+{
+    return guard<int32_t>(M_Layer, 0, [&] { return set_usage(self, state, "/Export", "/ExportState"); });
+}
+
+EV_API int32_t LayerNode_SetDefaultVisible(void* self, int32_t is_visible)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        if (n->kind != NodeHandle::Layer) return 0;
+        QPDFObjectHandle config = oc_properties(n->doc->q()).getKey("/D");
+        set_membership(config, "/ON", n->obj, is_visible != 0);
+        set_membership(config, "/OFF", n->obj, is_visible == 0);
+        return 1;
+    });
+}
+
+EV_API void delete_LayerNode(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- LayerContext
+
+EV_API void* new_LayerContext__SWIG_0(void* document, int32_t usage_type)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(document, "document");
+        h->doc->q();
+        if (usage_type < e_UsageView || usage_type > e_UsageZoom)
+            fail_range("usage_type", "unknown layer usage type " + std::to_string(usage_type));
+        return out(new ContextHandle(h->doc, usage_type));
+    });
+}
+
+EV_API int32_t LayerContext_IsEmpty(void* self)
+{
+    try {
+        return as<ContextHandle>(self)->doc ? 0 : 1;
+    } catch (...) {
+        return 1;  // the wrapper does not look for a pending exception here
+    }
+}
+
+EV_API int32_t LayerContext_GetUsageType(void* self)
+{
+    return guard<int32_t>(M_Layer, 0, [&] { return as<ContextHandle>(self)->usage; });
+}
+
+EV_API int32_t LayerContext_Reset(void* self)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        as<ContextHandle>(self)->states.clear();
+        return 1;
+    });
+}
+
+EV_API int32_t LayerContext_IsVisible(void* self, void* layer)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        ContextHandle* c = as<ContextHandle>(self);
+        QPDFObjectHandle ocg = context_layer(c, layer);
+        if (ocg.isNull()) return 0;  // a node without a layer shows nothing of its own
+        auto set = c->states.find(ocg.getObjGen());
+        if (set != c->states.end()) return set->second ? 1 : 0;
+        return initial_visibility(c->doc->q(), ocg, c->usage) ? 1 : 0;
+    });
+}
+
+EV_API int32_t LayerContext_SetVisible(void* self, void* layer, int32_t is_visible)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        ContextHandle* c = as<ContextHandle>(self);
+        QPDFObjectHandle ocg = context_layer(c, layer);
+        if (ocg.isNull()) return 0;
+        c->states[ocg.getObjGen()] = is_visible != 0;
+        return 1;
+    });
+}
+
+EV_API void delete_LayerContext(void* p) { destroy(p); }
