@@ -41,6 +41,10 @@ QPDFObjectHandle oc_properties(QPDF& q)
     if (!props.isDictionary()) {
         props = QPDFObjectHandle::newDictionary();
         root.replaceKey("/OCProperties", props);
+        // Optional content is PDF 1.5: the catalog's /Version raises an older header's version.
+        QPDFObjectHandle version = root.getKey("/Version");
+        std::string current = version.isName() ? version.getName().substr(1) : q.getPDFVersion();
+        if (current < "1.5") root.replaceKey("/Version", name("/1.5"));
     }
     QPDFObjectHandle ocgs = props.getKey("/OCGs");
     if (!ocgs.isArray()) {
