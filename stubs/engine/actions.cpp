@@ -172,14 +172,6 @@ EV_API void* Action_Create(void* document, int32_t action_type)
     });
 }
 
-EV_API void* new_Action__SWIG_1(void* action)
-{
-    return guard<void*>(M_Actions, nullptr, [&] {
-        ActionHandle* a = as<ActionHandle>(action, "action");
-        return new_action(a->doc, a->obj);
-    });
-}
-
 EV_API int32_t Action_IsEmpty(void* self)
 {
     try {
@@ -311,15 +303,6 @@ EV_API void* Destination_CreateXYZ(void* document, int32_t page_index, float lef
     });
 }
 
-EV_API int32_t Destination_IsEmpty(void* self)
-{
-    try {
-        return as<DestHandle>(self)->obj.isArray() ? 0 : 1;
-    } catch (...) {
-        return 1;  // the wrapper does not look for a pending exception here
-    }
-}
-
 EV_API int32_t Destination_GetPageIndex(void* self, void* document)
 {
     return guard<int32_t>(M_Actions, -1, [&] {
@@ -342,11 +325,6 @@ EV_API int32_t Destination_GetZoomMode(void* self)
             if (fit == k_zoom_names[z]) return z;
         return 0;
     });
-}
-
-EV_API float Destination_GetLeft(void* self)
-{
-    return guard<float>(M_Actions, 0.f, [&] { return dest_number(self, dest_position(as<DestHandle>(self)->obj, 'l')); });
 }
 
 EV_API float Destination_GetTop(void* self)

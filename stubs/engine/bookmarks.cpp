@@ -257,14 +257,6 @@ EV_API void* Bookmark_GetNextSibling(void* self)
     });
 }
 
-EV_API void* Bookmark_GetParent(void* self)
-{
-    return guard<void*>(M_PDF, nullptr, [&] {
-        BookmarkHandle* b = as<BookmarkHandle>(self);
-        return new_bookmark(b->doc, item_of(b).getKey("/Parent"));
-    });
-}
-
 EV_API char16_t* Bookmark_GetTitle(void* self)
 {
     try {  // the wrapper does not look for a pending exception here: the root and an empty bookmark have no title
@@ -274,16 +266,6 @@ EV_API char16_t* Bookmark_GetTitle(void* self)
     } catch (...) {
     }
     return dup_utf16("");
-}
-
-EV_API void Bookmark_SetTitle(void* self, const char16_t* title)
-{
-    guard_void(M_PDF, [&] {
-        QPDFObjectHandle item = item_of(as<BookmarkHandle>(self));
-        if (!title) fail_null("title");
-        if (is_root(item)) fail(e_ErrUnsupported, "the root bookmark has no title");
-        item.replaceKey("/Title", QPDFObjectHandle::newUnicodeString(utf8(title)));
-    });
 }
 
 EV_API void* Bookmark_Insert(void* self, const char16_t* title, int32_t position)

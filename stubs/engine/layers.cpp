@@ -267,15 +267,6 @@ EV_API void* new_LayerTree__SWIG_0(void* document)
     });
 }
 
-EV_API int32_t LayerTree_IsEmpty(void* self)
-{
-    try {
-        return as<TreeHandle>(self)->doc ? 0 : 1;
-    } catch (...) {
-        return 1;  // the wrapper does not look for a pending exception here
-    }
-}
-
 EV_API void* LayerTree_GetRootNode(void* self)
 {
     return guard<void*>(M_Layer, nullptr, [&] {
@@ -411,18 +402,6 @@ EV_API int32_t LayerNode_SetExportUsage(void* self, int32_t state)
     return guard<int32_t>(M_Layer, 0, [&] { return set_usage(self, state, "/Export", "/ExportState"); });
 }
 
-EV_API int32_t LayerNode_SetDefaultVisible(void* self, int32_t is_visible)
-{
-    return guard<int32_t>(M_Layer, 0, [&] {
-        NodeHandle* n = node_of(self);
-        if (n->kind != NodeHandle::Layer) return 0;
-        QPDFObjectHandle config = oc_properties(n->doc->q()).getKey("/D");
-        set_membership(config, "/ON", n->obj, is_visible != 0);
-        set_membership(config, "/OFF", n->obj, is_visible == 0);
-        return 1;
-    });
-}
-
 EV_API void delete_LayerNode(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- LayerContext
@@ -436,20 +415,6 @@ EV_API void* new_LayerContext__SWIG_0(void* document, int32_t usage_type)
             fail_range("usage_type", "unknown layer usage type " + std::to_string(usage_type));
         return out(new ContextHandle(h->doc, usage_type));
     });
-}
-
-EV_API int32_t LayerContext_IsEmpty(void* self)
-{
-    try {
-        return as<ContextHandle>(self)->doc ? 0 : 1;
-    } catch (...) {
-        return 1;  // the wrapper does not look for a pending exception here
-    }
-}
-
-EV_API int32_t LayerContext_GetUsageType(void* self)
-{
-    return guard<int32_t>(M_Layer, 0, [&] { return as<ContextHandle>(self)->usage; });
 }
 
 EV_API int32_t LayerContext_Reset(void* self)
