@@ -56,7 +56,7 @@ struct GfxStore : DocExtra {
 
 std::mutex g_gfx_mu;
 // Objects made by TextObject_Create/ImageObject_Create and not yet in a page: kept here
-// (C# does not own them) until inserted or released.
+// (C# does not own them) until inserted in a page.
 std::map<const GfxHandle*, std::unique_ptr<GfxHandle>>& free_objects()
 {
     static std::map<const GfxHandle*, std::unique_ptr<GfxHandle>> m;
@@ -452,21 +452,6 @@ EV_API void* new_Image__SWIG_1(const char16_t* path)
 
 EV_API void delete_Image(void* p) { destroy(p); }
 
-EV_API int32_t Image_GetType(void* self)
-{
-    return guard<int32_t>(M_Common, -1, [&] { return int32_t(image_of(self).type); });
-}
-
-EV_API int32_t Image_GetWidth(void* self)
-{
-    return guard<int32_t>(M_Common, 0, [&] { return int32_t(image_of(self).width); });
-}
-
-EV_API int32_t Image_GetHeight(void* self)
-{
-    return guard<int32_t>(M_Common, 0, [&] { return int32_t(image_of(self).height); });
-}
-
 EV_API int32_t Image_GetFrameCount(void* self)
 {
     return guard<int32_t>(M_Common, 0, [&] { return image_of(self).rgb.empty() ? 0 : 1; });
@@ -474,7 +459,7 @@ EV_API int32_t Image_GetFrameCount(void* self)
 
 // ---------------------------------------------------------------- GraphicsObject
 
-// The wrappers of GetType, GetTextObject, GetImageObject and Release do not check for
+// The wrappers of GetType, GetTextObject and GetImageObject do not check for
 // errors: these never raise.
 EV_API int32_t GraphicsObject_GetType(void* self)
 {
@@ -492,13 +477,6 @@ EV_API void* GraphicsObject_GetImageObject(void* self)
 {
     auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(self));
     return self && g && g->type == g_Image ? self : nullptr;
-}
-
-EV_API void GraphicsObject_Release(void* self)
-{
-    std::lock_guard<std::mutex> lock(g_gfx_mu);
-    free_objects().erase(static_cast<const GfxHandle*>(dynamic_cast<GfxHandle*>(static_cast<Handle*>(self))));
-    // An object in a page is the page's: nothing to release.
 }
 
 // ---------------------------------------------------------------- TextObject
@@ -606,15 +584,6 @@ EV_API int64_t GraphicsObjects_GetLastGraphicsObjectPosition(void* self, int32_t
     return guard<int64_t>(M_PDF, 0, [&]() -> int64_t {
         PageList* l = list_of(self);
         return l ? scan(*l, long(l->segs.size()) - 1, -1, filter) : 0;
-    });
-}
-
-EV_API int64_t GraphicsObjects_GetPrevGraphicsObjectPosition(void* self, int64_t position, int32_t filter)
-{
-    return guard<int64_t>(M_PDF, 0, [&]() -> int64_t {
-        PageList* l = list_of(self);
-        long i = l ? find_index(*l, long(position)) : -1;
-        return i < 0 ? 0 : scan(*l, i - 1, -1, filter);
     });
 }
 

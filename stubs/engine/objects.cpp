@@ -301,7 +301,7 @@ QPDFObjectHandle tree_root(TreeHandle& t, bool create)
 TreeHandle& tree_of(void* p, bool number)
 {
     TreeHandle* t = as<TreeHandle>(p);
-    if (!t->doc || t->number != number) fail(e_ErrHandle, "the tree is empty");
+    if (t->number != number) fail_arg("this", "the handle is not of the expected tree kind");
     return *t;
 }
 
@@ -318,35 +318,9 @@ void* new_tree(void* document, int type, bool number)
     return out(t);
 }
 
-void* copy_tree(void* other)
-{
-    TreeHandle* o = as<TreeHandle>(other, "other");
-    return out(new TreeHandle(*o));
-}
-
 }  // namespace
 
 // ---------------------------------------------------------------- PDFObject
-
-EV_API void PDFObject_Release(void* self)
-{
-    guard_void(M_Objects, [&] {
-        if (!self) return;
-        std::lock_guard<std::recursive_mutex> lock(g_mu);
-        Scope& s = scope_for(nullptr);
-        for (auto it = s.objs.begin(); it != s.objs.end(); ++it)
-            if (it->second.get() == self) {
-                s.objs.erase(it);
-                return;
-            }
-        // An object of a document is the document's: nothing to release.
-    });
-}
-
-EV_API void* PDFObject_CreateFromBoolean(int32_t v)
-{
-    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(QPDFObjectHandle::newBool(v != 0)); });
-}
 
 EV_API void* PDFObject_CreateFromFloat(float v)
 {
@@ -407,15 +381,6 @@ EV_API float PDFObject_GetFloat(void* self)
     });
 }
 
-EV_API int32_t PDFObject_GetBoolean(void* self)
-{
-    return guard<int32_t>(M_Objects, 0, [&] {
-        QPDFObjectHandle o = self_of(self).obj;
-        if (!o.isBool()) fail(e_ErrInvalidType, "the object is not a boolean");
-        return o.getBoolValue() ? 1 : 0;
-    });
-}
-
 // String getters: the wrappers do not check for errors; a wrong type gives "".
 EV_API char16_t* PDFObject_GetName(void* self)
 {
@@ -444,16 +409,6 @@ EV_API char16_t* PDFObject_GetWideString(void* self)
         if (!self) return dup_utf16("");
         QPDFObjectHandle o = self_of(self).obj;
         return dup_utf16(o.isString() ? o.getUTF8Value() : "");
-    });
-}
-
-EV_API void* PDFObject_GetDirectObject(void* self)
-{
-    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
-        if (!self) return nullptr;
-        PdfObjHandle& h = self_of(self);
-        if (!h.is_ref) return self;
-        return make_handle(object_doc(h), h.obj, false);
     });
 }
 
@@ -584,16 +539,6 @@ EV_API void PDFDictionary_SetAtReference(void* self, const char16_t* key, void* 
     });
 }
 
-EV_API void PDFDictionary_SetAtBoolean(void* self, const char16_t* key, int32_t v)
-{
-    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), QPDFObjectHandle::newBool(v != 0)); });
-}
-
-EV_API void PDFDictionary_SetAtFloat(void* self, const char16_t* key, float v)
-{
-    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), new_real(v)); });
-}
-
 EV_API void PDFDictionary_SetAtInteger(void* self, const char16_t* key, int32_t v)
 {
     guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), QPDFObjectHandle::newInteger(v)); });
@@ -613,14 +558,6 @@ EV_API void PDFDictionary_SetAtString(void* self, const char16_t* key, const cha
         std::string k = key_of(key);
         if (!v) fail_null("value");
         dict_of(self_of(self)).replaceKey(k, new_string(v));
-    });
-}
-
-EV_API void PDFDictionary_RemoveAt(void* self, const char16_t* key)
-{
-    guard_void(M_Objects, [&] {
-        std::string k = key_of(key);
-        dict_of(self_of(self)).removeKey(k);
     });
 }
 
@@ -657,27 +594,9 @@ EV_API void PDFArray_AddElement(void* self, void* element)
     });
 }
 
-EV_API void PDFArray_AddBoolean(void* self, int32_t v)
-{
-    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(QPDFObjectHandle::newBool(v != 0)); });
-}
-
-EV_API void PDFArray_AddFloat(void* self, float v)
-{
-    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(new_real(v)); });
-}
-
 EV_API void PDFArray_AddInteger(void* self, int32_t v)
 {
     guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(QPDFObjectHandle::newInteger(v)); });
-}
-
-EV_API void PDFArray_AddName(void* self, const char16_t* v)
-{
-    guard_void(M_Objects, [&] {
-        QPDFObjectHandle a = array_of(self_of(self));
-        a.appendItem(new_name(v));
-    });
 }
 
 EV_API void PDFArray_AddString(void* self, const char16_t* v)
@@ -686,43 +605,6 @@ EV_API void PDFArray_AddString(void* self, const char16_t* v)
         QPDFObjectHandle a = array_of(self_of(self));
         if (!v) fail_null("new_string");
         a.appendItem(new_string(v));
-    });
-}
-
-EV_API void PDFArray_InsertAt(void* self, int32_t index, void* element)
-{
-    guard_void(M_Objects, [&] {
-        PdfObjHandle& h = self_of(self);
-        QPDFObjectHandle a = array_of(h);
-        QPDFObjectHandle v = for_container(h, value_of(element, "element"));
-        // Past the end: appended, as the SDK does.
-        if (index < 0) fail_range("index", "index " + std::to_string(index) + " is negative");
-        if (index >= a.getArrayNItems())
-            a.appendItem(v);
-        else
-            a.insertItem(index, v);
-    });
-}
-
-EV_API void PDFArray_SetAt(void* self, int32_t index, void* element)
-{
-    guard_void(M_Objects, [&] {
-        PdfObjHandle& h = self_of(self);
-        QPDFObjectHandle a = array_of(h);
-        QPDFObjectHandle v = for_container(h, value_of(element, "element"));
-        if (index < 0 || index >= a.getArrayNItems())
-            fail_range("index", "index " + std::to_string(index) + " is out of range");
-        a.setArrayItem(index, v);
-    });
-}
-
-EV_API void PDFArray_RemoveAt(void* self, int32_t index)
-{
-    guard_void(M_Objects, [&] {
-        QPDFObjectHandle a = array_of(self_of(self));
-        if (index < 0 || index >= a.getArrayNItems())
-            fail_range("index", "index " + std::to_string(index) + " is out of range");
-        a.eraseItem(index);
     });
 }
 
@@ -861,28 +743,7 @@ EV_API void* new_PDFNameTree__SWIG_0(void* document, int32_t type)
     return guard<void*>(M_Objects, nullptr, [&] { return new_tree(document, type, false); });
 }
 
-EV_API void* new_PDFNameTree__SWIG_1()
-{
-    return guard<void*>(M_Objects, nullptr, [] { return out(new TreeHandle); });
-}
-
-EV_API void* new_PDFNameTree__SWIG_2(void* other)
-{
-    return guard<void*>(M_Objects, nullptr, [&] { return copy_tree(other); });
-}
-
 EV_API void delete_PDFNameTree(void* p) { destroy(p); }
-
-EV_API int32_t PDFNameTree_IsEmpty(void* self)
-{
-    auto* t = dynamic_cast<TreeHandle*>(static_cast<Handle*>(self));
-    return !self || !t || !t->doc ? 1 : 0;
-}
-
-EV_API int32_t PDFNameTree_GetType(void* self)
-{
-    return guard<int32_t>(M_Objects, 0, [&] { return int32_t(tree_of(self, false).type); });
-}
 
 EV_API int32_t PDFNameTree_GetCount(void* self)
 {
@@ -988,18 +849,6 @@ EV_API int32_t PDFNameTree_Rename(void* self, const char16_t* old_name, const ch
     });
 }
 
-EV_API int32_t PDFNameTree_RemoveAllObjs(void* self)
-{
-    return guard<int32_t>(M_Objects, 0, [&] {
-        TreeHandle& t = tree_of(self, false);
-        QPDFObjectHandle root = tree_root(t, false);
-        if (!root.isInitialized()) return 0;
-        for (const std::string& k : root.getKeys()) root.removeKey(k);
-        root.replaceKey("/Names", QPDFObjectHandle::newArray());
-        return 1;
-    });
-}
-
 // ---------------------------------------------------------------- PDFNumberTree
 
 EV_API void* new_PDFNumberTree__SWIG_0(void* document, int32_t type)
@@ -1007,41 +856,7 @@ EV_API void* new_PDFNumberTree__SWIG_0(void* document, int32_t type)
     return guard<void*>(M_Objects, nullptr, [&] { return new_tree(document, type, true); });
 }
 
-EV_API void* new_PDFNumberTree__SWIG_1()
-{
-    return guard<void*>(M_Objects, nullptr, [] {
-        auto* t = new TreeHandle;
-        t->number = true;
-        return out(t);
-    });
-}
-
-EV_API void* new_PDFNumberTree__SWIG_2(void* other)
-{
-    return guard<void*>(M_Objects, nullptr, [&] { return copy_tree(other); });
-}
-
 EV_API void delete_PDFNumberTree(void* p) { destroy(p); }
-
-EV_API int32_t PDFNumberTree_IsEmpty(void* self)
-{
-    auto* t = dynamic_cast<TreeHandle*>(static_cast<Handle*>(self));
-    return !self || !t || !t->doc ? 1 : 0;
-}
-
-EV_API int32_t PDFNumberTree_GetType(void* self)
-{
-    return guard<int32_t>(M_Objects, 0, [&] { return int32_t(tree_of(self, true).type); });
-}
-
-EV_API int32_t PDFNumberTree_HasNumber(void* self, int32_t number)
-{
-    return guard<int32_t>(M_Objects, 0, [&] {
-        TreeHandle& t = tree_of(self, true);
-        QPDFObjectHandle root = tree_root(t, false);
-        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).hasIndex(number) ? 1 : 0;
-    });
-}
 
 EV_API void* PDFNumberTree_GetObj(void* self, int32_t number)
 {
@@ -1066,23 +881,3 @@ EV_API int32_t PDFNumberTree_SetObj(void* self, int32_t number, void* pdf_object
     });
 }
 
-EV_API int32_t PDFNumberTree_RemoveObj(void* self, int32_t number)
-{
-    return guard<int32_t>(M_Objects, 0, [&] {
-        TreeHandle& t = tree_of(self, true);
-        QPDFObjectHandle root = tree_root(t, false);
-        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).remove(number) ? 1 : 0;
-    });
-}
-
-EV_API int32_t PDFNumberTree_RemoveAllObjs(void* self)
-{
-    return guard<int32_t>(M_Objects, 0, [&] {
-        TreeHandle& t = tree_of(self, true);
-        QPDFObjectHandle root = tree_root(t, false);
-        if (!root.isInitialized()) return 0;
-        for (const std::string& k : root.getKeys()) root.removeKey(k);
-        root.replaceKey("/Nums", QPDFObjectHandle::newArray());
-        return 1;
-    });
-}

@@ -8,7 +8,8 @@
 //    make them with cMemoryOwn = false): the engine keeps them. Those of a document live
 //    in the document's store (below) and go with the document; the same object always
 //    gives the same handle. Free objects (PDFObject_Create*, PDFDictionary_Create, ...)
-//    live until PDFObject_Release.
+//    are kept for the life of the process (PDFObject_Release, which would free them, is
+//    not exported: no job run reaches it).
 //  * A document's store (DocExtra) is engine-kept state per document, freed once the
 //    document itself is gone. Its entries must not hold the document (ev::DocPtr) or it
 //    never goes: they hold a std::weak_ptr<DocCore>.

@@ -304,16 +304,6 @@ EV_API int32_t TextSearch_GetMatchPageIndex(void* self)
     return guard<int32_t>(M_PDF, -1, [&] { return int32_t(match_of(self).match_page); });
 }
 
-EV_API int32_t TextSearch_GetMatchStartCharIndex(void* self)
-{
-    return guard<int32_t>(M_PDF, -1, [&] { return int32_t(match_of(self).match_start); });
-}
-
-EV_API int32_t TextSearch_GetMatchSentenceStartIndex(void* self)
-{
-    return guard<int32_t>(M_PDF, -1, [&] { return int32_t(match_of(self).sentence_start); });
-}
-
 // The wrapper does not check for errors: without a match it gives "".
 EV_API char16_t* TextSearch_GetMatchSentence(void* self)
 {
