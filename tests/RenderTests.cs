@@ -4,6 +4,7 @@ using System.Text;
 using evviria.common;
 using evviria.common.fxcrt;
 using evviria.pdf;
+using evviria.pdf.layer;
 using Xunit;
 
 namespace Evviria.Tests
@@ -115,6 +116,8 @@ namespace Evviria.Tests
             PdfPage page = ParsedPage(doc);
             using var bitmap = new Bitmap2(100, 100, DIBFormat.e_DIBArgb, null, 0);
             var renderer = new Renderer2(bitmap, false);
+            // a view context the host set nothing in: the default configuration's states
+            renderer.SetLayerContext(new LayerContext2(doc, LayerUsageKind.e_UsageView));
             Render(renderer, page, 100, Rotation.e_Rotation90);
             byte[] pixels = bitmap.GetBuffer();
             // turned 90 degrees clockwise: the page's lower left corner is at the top left
@@ -140,6 +143,7 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentException>(() => new Bitmap2(10, 10, DIBFormat.e_DIBInvalid, null, 0));
             Assert.Throws<ArgumentNullException>(() => new Renderer2(null, false));
             Assert.Throws<ArgumentException>(() => renderer.SetRenderContentFlags(4));
+            Assert.Throws<ArgumentNullException>(() => renderer.SetLayerContext(null));
         }
     }
 }
