@@ -588,16 +588,6 @@ EV_API void* new_Bitmap__SWIG_0(int32_t width, int32_t height, int32_t format, v
     return guard<void*>(M_Common, nullptr, [&] { return out(new BitmapHandle(make_bitmap(width, height, format, buffer, pitch))); });
 }
 
-EV_API int32_t Bitmap_IsEmpty(void* self)
-{
-    try {
-        BitmapHandle* b = as<BitmapHandle>(self);
-        return b->bmp && b->bmp->data ? 0 : 1;
-    } catch (...) {
-        return 1;   // the wrapper does not look for a pending exception here
-    }
-}
-
 #define EV_BITMAP_GET(Name, expr)                                            \
     EV_API int32_t Bitmap_##Name(void* self)                                 \
     {                                                                        \
@@ -608,7 +598,6 @@ EV_API int32_t Bitmap_IsEmpty(void* self)
             return 0;                                                        \
         }                                                                    \
     }
-EV_BITMAP_GET(GetWidth, width)
 EV_BITMAP_GET(GetHeight, height)
 EV_BITMAP_GET(GetBpp, bpp)
 EV_BITMAP_GET(GetPitch, pitch)
@@ -677,15 +666,6 @@ EV_API void* new_Renderer__SWIG_0(void* bitmap, int32_t is_rgb_order)
         r->rgb_order = is_rgb_order != 0;
         return out(r);
     });
-}
-
-EV_API int32_t Renderer_IsEmpty(void* self)
-{
-    try {
-        return as<RendererHandle>(self)->bmp ? 0 : 1;
-    } catch (...) {
-        return 1;
-    }
 }
 
 EV_API void Renderer_SetRenderContentFlags(void* self, int32_t flags)
