@@ -117,7 +117,8 @@ namespace Evviria.Tests
             using var bitmap = new Bitmap2(100, 100, DIBFormat.e_DIBArgb, null, 0);
             var renderer = new Renderer2(bitmap, false);
             // a view context the host set nothing in: the default configuration's states
-            renderer.SetLayerContext(new LayerContext2(doc, LayerUsageKind.e_UsageView));
+            var context = new LayerContext2(doc, LayerUsageKind.e_UsageView);
+            renderer.SetLayerContext(context);
             Render(renderer, page, 100, Rotation.e_Rotation90);
             byte[] pixels = bitmap.GetBuffer();
             // turned 90 degrees clockwise: the page's lower left corner is at the top left
@@ -125,6 +126,10 @@ namespace Evviria.Tests
             Assert.Equal((255, 255, 255), Bgra(pixels, 400, 50, 5));      // page (5, 50)
             Assert.Equal((255, 255, 255), Bgra(pixels, 400, 75, 75));     // the hidden layer's square (75, 75)
             Assert.Equal((0, 255, 0), Bgra(pixels, 400, 25, 75));         // the annotation at page (75, 25)
+            // the host turns the layer on in its context: the square is painted
+            Assert.True(context.SetVisible(new LayerTree2(doc).GetRootNode().GetChild(0), true));
+            Render(renderer, page, 100, Rotation.e_Rotation90);
+            Assert.Equal((255, 0, 0), Bgra(bitmap.GetBuffer(), 400, 75, 75));
         }
 
         [Fact]

@@ -8,6 +8,7 @@
 // usage: taken from /D (/BaseState, /ON, /OFF) and the OCGs' usage for it, then set by the host.
 
 #include "engine.h"
+#include "render.h"
 
 #include <map>
 
@@ -251,6 +252,15 @@ QPDFObjectHandle context_layer(ContextHandle* c, void* layer)
 }
 
 }  // namespace
+
+bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback)
+{
+    ContextHandle* c = as_opt<ContextHandle>(context, "layer_context");
+    if (!c || !ocg.isIndirect()) return fallback;
+    auto set = c->states.find(ocg.getObjGen());
+    if (set != c->states.end()) return set->second;
+    return initial_visibility(c->doc->q(), ocg, c->usage);
+}
 
 }  // namespace ev
 

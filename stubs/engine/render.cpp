@@ -175,11 +175,6 @@ void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& pol
     }
 }
 
-bool __attribute__((weak)) context_layer_visible(void* /*context*/, QPDFObjectHandle /*ocg*/, bool fallback)
-{
-    return fallback;
-}
-
 // ---------------------------------------------------------------- content painter
 
 namespace {

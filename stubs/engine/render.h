@@ -67,8 +67,7 @@ struct Canvas {
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
 // shows the optional content group `ocg`. The renderer's own answer is `fallback` (the
-// document's default configuration); the layer area may define this function (the one in
-// render.cpp is weak) to answer from the context's states.
+// document's default configuration); layers.cpp answers from the context's states.
 bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback);
 
 }  // namespace ev
