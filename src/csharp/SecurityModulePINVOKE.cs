@@ -253,6 +253,10 @@ namespace evviria.pdf.security {
       return (global::evviria.pdf.EncryptionMethod)SecurityModulePINVOKE.SecurityHandler_GetSecurityType(swigCPtr);
     }
 
+    public static implicit operator global::evviria.pdf.security.SecurityHandler2(CertificateSecurityHandler2 handler) {
+      return new global::evviria.pdf.security.SecurityHandler2(getCPtr(handler), false);
+    }
+
   }
 
   [System.Runtime.CompilerServices.SpecialName]

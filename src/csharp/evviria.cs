@@ -142,6 +142,10 @@ internal sealed partial class StdSecurityHandler2 : global::evviria.pdf.security
     global::evviria.pdf.EncryptionMethod ret = (global::evviria.pdf.EncryptionMethod)SecurityModulePINVOKE.SecurityHandler_GetSecurityType(swigCPtr);
     return ret;
   }
+
+  public static implicit operator global::evviria.pdf.security.SecurityHandler2(StdSecurityHandler2 handler) {
+    return new global::evviria.pdf.security.SecurityHandler2(getCPtr(handler), false);
+  }
 }
 
 }

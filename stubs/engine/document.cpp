@@ -48,7 +48,7 @@ int load_document(DocCore& d, const std::string& password)
     try {
         auto q = std::make_shared<QPDF>();
         q->setSuppressWarnings(true);
-        switch (d.source) {
+        if (!security_open(d, *q, password)) switch (d.source) {
         case DocCore::Source::New:
             q->emptyPDF();
             break;
@@ -78,9 +78,12 @@ std::string write_pdf(QPDF& q, int /*save_flags*/)
 {
     QPDFWriter w(q);
     w.setOutputMemory();
+    security_before_write(q, w);
     w.write();
     std::shared_ptr<Buffer> b = w.getBufferSharedPointer();
-    return std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+    std::string bytes(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+    security_after_write(q, bytes);
+    return bytes;
 }
 
 std::vector<QPDFObjectHandle> pages_of(QPDF& q) { return q.getAllPages(); }

@@ -295,3 +295,18 @@ struct RangeHandle : Handle {             // Range
 };
 
 }  // namespace ev
+
+// ---------------------------------------------------------------- security hooks (security.cpp)
+// The document's security handler acts where a save or a load happens:
+//  * write_pdf calls security_before_write before QPDFWriter::write() (the handler set by
+//    PDFDoc_SetSecurityHandler, or RemoveSecurity, sets the writer's encryption) and
+//    security_after_write on the bytes written (a certificate handler writes its /Encrypt).
+//  * load_document calls security_open first: when the source is encrypted by a handler
+//    that qpdf does not read and a host security callback is registered for its filter,
+//    it opens `q` itself through that callback and returns true; else false.
+class QPDFWriter;
+namespace ev {
+void security_before_write(QPDF& q, QPDFWriter& w);
+void security_after_write(QPDF& q, std::string& bytes);
+bool security_open(DocCore& d, QPDF& q, const std::string& password);
+}  // namespace ev
