@@ -19,6 +19,7 @@
 //    state kept per qpdf document and applied by write_pdf through security_before_write.
 
 #include "engine.h"
+#include "security.h"
 
 #include <qpdf/Buffer.hh>
 #include <qpdf/BufferInputSource.hh>
@@ -223,30 +224,6 @@ bool owner_authority(QPDF& q)
     return q.ownerPasswordMatched();
 }
 
-std::string source_bytes(DocCore& d)
-{
-    switch (d.source) {
-    case DocCore::Source::New:
-        return std::string();
-    case DocCore::Source::Path: {
-        std::ifstream f(d.path, std::ios::binary);
-        if (!f) fail(e_ErrFile, "cannot open '" + d.path + "'");
-        return std::string(std::istreambuf_iterator<char>(f), std::istreambuf_iterator<char>());
-    }
-    case DocCore::Source::Memory:
-        return *d.memory;
-    case DocCore::Source::Reader: {
-        std::shared_ptr<InputSource> in = reader_input(d.reader);
-        in->seek(0, SEEK_END);
-        std::string s(size_t(in->tell()), '\0');
-        in->seek(0, SEEK_SET);
-        s.resize(in->read(&s[0], s.size()));
-        return s;
-    }
-    }
-    return std::string();
-}
-
 std::shared_ptr<QPDF> open_source(DocCore& d, const std::string& password)
 {
     auto q = std::make_shared<QPDF>();
@@ -442,6 +419,30 @@ QPDF& loaded(void* doc) { return doc_of(doc).q(); }
 std::string narrow_bytes(const char* s) { return s ? std::string(s) : std::string(); }
 
 }  // namespace
+
+std::string source_bytes(DocCore& d)
+{
+    switch (d.source) {
+    case DocCore::Source::New:
+        return std::string();
+    case DocCore::Source::Path: {
+        std::ifstream f(d.path, std::ios::binary);
+        if (!f) fail(e_ErrFile, "cannot open '" + d.path + "'");
+        return std::string(std::istreambuf_iterator<char>(f), std::istreambuf_iterator<char>());
+    }
+    case DocCore::Source::Memory:
+        return *d.memory;
+    case DocCore::Source::Reader: {
+        std::shared_ptr<InputSource> in = reader_input(d.reader);
+        in->seek(0, SEEK_END);
+        std::string s(size_t(in->tell()), '\0');
+        in->seek(0, SEEK_SET);
+        s.resize(in->read(&s[0], s.size()));
+        return s;
+    }
+    }
+    return std::string();
+}
 
 // ---------------------------------------------------------------- hooks
 

@@ -1,0 +1,482 @@
+// Stand-in for the Evviria SDK's native engine: evviria::pdf::signature (signature fields,
+// signing and verifying) and the time-stamp server manager.
+//
+//  * A signature is a /Sig field (merged with its widget, listed in the page's /Annots and
+//    the /AcroForm /Fields) whose /V signature dictionary holds /Filter, /SubFilter, the
+//    key values (/Name, /Location, /Reason, /ContactInfo, /DN, /Text) and, once signed,
+//    /ByteRange and /Contents.
+//  * Signing writes the document (qpdf, no object streams) with a /Contents placeholder,
+//    fills /ByteRange with the two ranges around it and /Contents with the digest
+//    (SHA-256/384/512, qpdf's crypto provider) of those ranges: one length byte, then the
+//    digest. No certificate is read beyond checking that its file can be read: the stand-in
+//    makes no PKCS#7 signature.
+//  * Verifying reads the bytes of the file the document was opened from and recomputes the
+//    digest of the signed ranges: valid, invalid, or a byte range the file does not hold;
+//    bytes after the signed ranges (a later incremental update) add e_StateVerifyChange.
+//  * Time-stamp servers are a process-wide list with a default one; no request is sent.
+
+#include "engine.h"
+#include "geometry.h"
+#include "security.h"
+
+#include <qpdf/QPDFCryptoImpl.hh>
+#include <qpdf/QPDFCryptoProvider.hh>
+#include <qpdf/QPDFWriter.hh>
+#include <qpdf/QUtil.hh>
+
+#include <algorithm>
+#include <cstdio>
+#include <fstream>
+#include <mutex>
+
+namespace ev {
+
+namespace {
+
+// evviria.pdf.signature signature states (flags).
+enum SigState : uint32_t {
+    e_StateUnknown = 0x80000000u, e_StateNoSignData = 0x200, e_StateUnsigned = 0x1, e_StateSigned = 0x2,
+    e_StateVerifyValid = 0x4, e_StateVerifyInvalid = 0x8, e_StateVerifyErrorData = 0x10,
+    e_StateVerifyNoSupportWay = 0x20, e_StateVerifyErrorByteRange = 0x40, e_StateVerifyChange = 0x80
+};
+// InternalDigestAlgorithm
+enum Digest : int { e_DigestSHA1 = 0, e_DigestSHA256 = 1, e_DigestSHA384 = 2, e_DigestSHA512 = 3 };
+
+const char* const k_key_names[] = {"/Name", "/Location", "/Reason", "/ContactInfo", "/DN", "/Text"};
+const size_t k_contents_length = 512;
+const char* const k_range_placeholder = "1111111111";
+
+struct SignatureHandle : DocObject {  // Signature (obj is the field dictionary)
+    using DocObject::DocObject;
+    uint32_t verified = 0;              // the state StartVerify found, 0 before
+};
+
+SignatureHandle& sig_of(void* p) { return *as<SignatureHandle>(p); }
+
+QPDFObjectHandle sig_dict(SignatureHandle& s, bool create)
+{
+    QPDFObjectHandle v = s.obj.getKey("/V");
+    if (!v.isDictionary() && create) {
+        v = s.doc->q().makeIndirectObject(QPDFObjectHandle::parse("<< /Type /Sig >>"));
+        s.obj.replaceKey("/V", v);
+    }
+    return v;
+}
+
+bool is_signed(QPDFObjectHandle v)
+{
+    return v.isDictionary() && v.getKey("/Contents").isString() && v.getKey("/ByteRange").isArray();
+}
+
+bool is_sig_field(QPDFObjectHandle f)
+{
+    for (int depth = 0; f.isDictionary() && depth < 32; ++depth, f = f.getKey("/Parent")) {
+        QPDFObjectHandle ft = f.getKey("/FT");
+        if (ft.isName()) return ft.getName() == "/Sig";
+    }
+    return false;
+}
+
+void collect_sig_fields(QPDFObjectHandle fields, std::vector<QPDFObjectHandle>& out, int depth = 0)
+{
+    for (int i = 0; fields.isArray() && i < fields.getArrayNItems() && depth < 32; ++i) {
+        QPDFObjectHandle f = fields.getArrayItem(i);
+        if (!f.isDictionary()) continue;
+        if (f.getKey("/Kids").isArray() && !f.getKey("/Subtype").isName())
+            collect_sig_fields(f.getKey("/Kids"), out, depth + 1);
+        else if (is_sig_field(f))
+            out.push_back(f);
+    }
+}
+
+std::vector<QPDFObjectHandle> signature_fields(QPDF& q)
+{
+    std::vector<QPDFObjectHandle> out;
+    collect_sig_fields(q.getRoot().getKey("/AcroForm").getKey("/Fields"), out);
+    return out;
+}
+
+bool field_named(QPDFObjectHandle fields, const std::string& name, int depth = 0)
+{
+    for (int i = 0; fields.isArray() && i < fields.getArrayNItems() && depth < 32; ++i) {
+        QPDFObjectHandle f = fields.getArrayItem(i);
+        if (f.getKey("/T").isString() && f.getKey("/T").getUTF8Value() == name) return true;
+        if (field_named(f.getKey("/Kids"), name, depth + 1)) return true;
+    }
+    return false;
+}
+
+std::string digest_of(int bits, const std::string& a, const std::string& b)
+{
+    auto c = QPDFCryptoProvider::getImpl();
+    c->SHA2_init(bits);
+    c->SHA2_update(reinterpret_cast<const unsigned char*>(a.data()), a.size());
+    c->SHA2_update(reinterpret_cast<const unsigned char*>(b.data()), b.size());
+    c->SHA2_finalize();
+    return c->SHA2_digest();
+}
+
+std::string name_value(QPDFObjectHandle v, const char* key)
+{
+    QPDFObjectHandle n = v.isDictionary() ? v.getKey(key) : QPDFObjectHandle();
+    return n.isName() ? n.getName().substr(1) : std::string();
+}
+
+void set_name(SignatureHandle& s, const char* key, const char16_t* value)
+{
+    std::string n = utf8(value);
+    if (n.empty()) fail_arg(key + 1, "the name is empty");
+    sig_dict(s, true).replaceKey(key, QPDFObjectHandle::newName("/" + n));
+}
+
+// Sign: write the document with placeholders, fill the byte range and the digest.
+std::string signed_bytes(SignatureHandle& s, int bits)
+{
+    QPDF& q = s.doc->q();
+    QPDFObjectHandle v = sig_dict(s, true);
+    if (!v.getKey("/Filter").isName()) v.replaceKey("/Filter", QPDFObjectHandle::newName("/Adobe.PPKLite"));
+    if (!v.getKey("/SubFilter").isName()) v.replaceKey("/SubFilter", QPDFObjectHandle::newName("/adbe.pkcs7.detached"));
+    v.replaceKey("/M", QPDFObjectHandle::newString(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time())));
+    std::string placeholder = std::string("[0 ") + k_range_placeholder + " " + k_range_placeholder + " " + k_range_placeholder + "]";
+    v.replaceKey("/ByteRange", QPDFObjectHandle::parse(placeholder));
+    v.replaceKey("/Contents", QPDFObjectHandle::newString(std::string(k_contents_length, '\0')));
+    q.getRoot().getKey("/AcroForm").replaceKey("/SigFlags", QPDFObjectHandle::newInteger(3));
+
+    QPDFWriter w(q);
+    w.setOutputMemory();
+    w.setObjectStreamMode(qpdf_o_disable);
+    w.write();
+    std::shared_ptr<Buffer> buf = w.getBufferSharedPointer();
+    std::string bytes(reinterpret_cast<const char*>(buf->getBuffer()), buf->getSize());
+    QPDFObjGen og = w.getRenumberedObjGen(v.getObjGen());
+    size_t at = size_t(w.getWrittenXRefTable()[og].getOffset());
+    // The signed document's in-memory dictionary stays unsigned: the signed one is the file.
+    v.removeKey("/ByteRange");
+    v.removeKey("/Contents");
+
+    size_t end_obj = bytes.find("endobj", at);
+    size_t c = bytes.find("/Contents", at);
+    size_t cs = c == std::string::npos ? c : bytes.find('<', c);
+    size_t ce = cs == std::string::npos ? cs : bytes.find('>', cs);
+    if (ce == std::string::npos || ce > end_obj || ce - cs - 1 != 2 * k_contents_length)
+        fail(e_ErrUnknown, "the signature contents placeholder was not written as expected");
+    ++ce;
+    size_t ranges[3] = {cs, ce, bytes.size() - ce};
+    size_t p = bytes.find("/ByteRange", at);
+    for (size_t r : ranges) {
+        p = bytes.find(k_range_placeholder, p);
+        if (p == std::string::npos || p > end_obj) fail(e_ErrUnknown, "the byte range placeholder was not written as expected");
+        std::string n = std::to_string(r);
+        bytes.replace(p, n.size(), n);
+        bytes.replace(p + n.size(), 10 - n.size(), std::string(10 - n.size(), ' '));
+        p += 10;
+    }
+    std::string digest = digest_of(bits, bytes.substr(0, cs), bytes.substr(ce));
+    std::string contents = QUtil::hex_encode(std::string(1, char(digest.size())) + digest);
+    bytes.replace(cs + 1, contents.size(), contents);
+    return bytes;
+}
+
+uint32_t verify_bytes(QPDFObjectHandle v, const std::string& bytes)
+{
+    QPDFObjectHandle br = v.getKey("/ByteRange");
+    std::vector<long long> r;
+    for (int i = 0; i < br.getArrayNItems(); ++i)
+        r.push_back(br.getArrayItem(i).isInteger() ? br.getArrayItem(i).getIntValue() : -1);
+    if (r.size() != 4 || r[0] != 0 || r[1] < 0 || r[2] < r[1] || r[3] < 0 ||
+        size_t(r[2] + r[3]) > bytes.size())
+        return e_StateSigned | e_StateVerifyErrorByteRange;
+    std::string contents = v.getKey("/Contents").getStringValue();
+    size_t len = contents.empty() ? 0 : size_t(static_cast<unsigned char>(contents[0]));
+    int bits = len == 32 ? 256 : len == 48 ? 384 : len == 64 ? 512 : 0;
+    if (!bits || contents.size() < 1 + len) return e_StateSigned | e_StateVerifyErrorData;
+    std::string digest = digest_of(bits, bytes.substr(0, size_t(r[1])), bytes.substr(size_t(r[2]), size_t(r[3])));
+    uint32_t state = e_StateSigned | (digest == contents.substr(1, len) ? e_StateVerifyValid : e_StateVerifyInvalid);
+    if (size_t(r[2] + r[3]) < bytes.size()) state |= e_StateVerifyChange;
+    return state;
+}
+
+// ---------------------------------------------------------------- time-stamp servers
+
+struct TsServer {
+    std::string name, url, user, password;
+};
+struct TsManager {
+    std::mutex mu;
+    bool initialized = false;
+    std::vector<std::shared_ptr<TsServer>> servers;
+    std::shared_ptr<TsServer> def;
+};
+TsManager& tsm()
+{
+    static auto* m = new TsManager;  // never destroyed: finalizers may run late
+    return *m;
+}
+
+struct TimeStampServerHandle : Handle {  // TimeStampServer (empty: no server)
+    std::shared_ptr<TsServer> server;
+};
+
+void require_initialized(TsManager& m)
+{
+    if (!m.initialized) fail(47 /* e_ErrTimeStampServerMgrNotInit */, "the time-stamp server manager is not initialized");
+}
+
+}  // namespace
+
+}  // namespace ev
+
+using namespace ev;
+
+// ---------------------------------------------------------------- signature fields
+
+EV_API void* PDFPage_AddSignature__SWIG_1(void* self, void* rect, const char16_t* field_name)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        PageHandle* page = as<PageHandle>(self);
+        RectFHandle* r = as<RectFHandle>(rect, "rect");
+        QPDF& q = page->doc->q();
+        std::string name = utf8(field_name);
+        if (name.empty()) fail_arg("field_name", "the field name is empty");
+        QPDFObjectHandle root = q.getRoot();
+        QPDFObjectHandle form = root.getKey("/AcroForm");
+        if (!form.isDictionary()) {
+            form = q.makeIndirectObject(QPDFObjectHandle::parse("<< /Fields [] >>"));
+            root.replaceKey("/AcroForm", form);
+        }
+        if (!form.getKey("/Fields").isArray()) form.replaceKey("/Fields", QPDFObjectHandle::newArray());
+        if (field_named(form.getKey("/Fields"), name)) fail_arg("field_name", "a field named '" + name + "' already exists");
+        QPDFObjectHandle field = QPDFObjectHandle::parse("<< /FT /Sig /Type /Annot /Subtype /Widget /F 4 >>");
+        field.replaceKey("/T", QPDFObjectHandle::newUnicodeString(name));
+        field.replaceKey("/Rect", QPDFObjectHandle::newFromRectangle(QPDFObjectHandle::Rectangle(r->left, r->bottom, r->right, r->top)));
+        field.replaceKey("/P", page->obj);
+        field = q.makeIndirectObject(field);
+        QPDFObjectHandle annots = page->obj.getKey("/Annots");
+        if (!annots.isArray()) {
+            annots = QPDFObjectHandle::newArray();
+            page->obj.replaceKey("/Annots", annots);
+        }
+        annots.appendItem(field);
+        form.getKey("/Fields").appendItem(field);
+        return out(new SignatureHandle(page->doc, field));
+    });
+}
+
+EV_API int32_t PDFDoc_GetSignatureCount(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return int32_t(signature_fields(doc_of(self).q()).size()); });
+}
+
+EV_API void* PDFDoc_GetSignature(void* self, int32_t index)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        std::vector<QPDFObjectHandle> fields = signature_fields(h->doc->q());
+        if (index < 0 || size_t(index) >= fields.size())
+            fail_range("index", "signature index " + std::to_string(index) + " is out of range (count " +
+                                    std::to_string(fields.size()) + ")");
+        return out(new SignatureHandle(h->doc, fields[size_t(index)]));
+    });
+}
+
+EV_API void delete_Signature(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- signature values
+
+EV_API void Signature_SetFilter(void* self, const char16_t* filter)
+{
+    guard_void(M_Signature, [&] { set_name(sig_of(self), "/Filter", filter); });
+}
+
+EV_API char16_t* Signature_GetFilter(void* self)
+{
+    return guard<char16_t*>(M_Signature, nullptr, [&] { return dup_utf16(name_value(sig_dict(sig_of(self), false), "/Filter")); });
+}
+
+EV_API void Signature_SetSubFilter(void* self, const char16_t* sub_filter)
+{
+    guard_void(M_Signature, [&] { set_name(sig_of(self), "/SubFilter", sub_filter); });
+}
+
+EV_API char16_t* Signature_GetSubFilter(void* self)
+{
+    return guard<char16_t*>(M_Signature, nullptr, [&] { return dup_utf16(name_value(sig_dict(sig_of(self), false), "/SubFilter")); });
+}
+
+EV_API void Signature_SetKeyValue(void* self, int32_t key, const char16_t* value)
+{
+    guard_void(M_Signature, [&] {
+        SignatureHandle& s = sig_of(self);
+        if (key < 0 || key > 5) fail_range("key", "unknown signature key name " + std::to_string(key));
+        sig_dict(s, true).replaceKey(k_key_names[key], QPDFObjectHandle::newUnicodeString(utf8(value)));
+    });
+}
+
+EV_API char16_t* Signature_GetKeyValue(void* self, int32_t key)
+{
+    return guard<char16_t*>(M_Signature, nullptr, [&] {
+        SignatureHandle& s = sig_of(self);
+        if (key < 0 || key > 5) fail_range("key", "unknown signature key name " + std::to_string(key));
+        QPDFObjectHandle v = sig_dict(s, false);
+        QPDFObjectHandle value = v.isDictionary() ? v.getKey(k_key_names[key]) : QPDFObjectHandle();
+        return dup_utf16(value.isString() ? value.getUTF8Value() : std::string());
+    });
+}
+
+EV_API int32_t Signature_IsSigned(void* self)
+{
+    return guard<int32_t>(M_Signature, 0, [&] { return is_signed(sig_dict(sig_of(self), false)) ? 1 : 0; });
+}
+
+EV_API int32_t Signature_GetState(void* self)
+{
+    return guard<int32_t>(M_Signature, int32_t(e_StateUnknown), [&] {
+        SignatureHandle& s = sig_of(self);
+        if (s.verified) return int32_t(s.verified);
+        return int32_t(is_signed(sig_dict(s, false)) ? e_StateSigned : e_StateUnsigned);
+    });
+}
+
+// ---------------------------------------------------------------- sign and verify
+
+EV_API void* Signature_StartSign__SWIG_0(void* self, const char16_t* cert_path, const char* cert_password, int32_t digest_algorithm,
+                                         const char16_t* save_path, void* client_data, void* pause)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        SignatureHandle* s = as<SignatureHandle>(self);
+        QPDF& q = s->doc->q();
+        std::string cert = utf8(cert_path), path = utf8(save_path);
+        if (path.empty()) fail_arg("save_path", "the save path is empty");
+        if (digest_algorithm == e_DigestSHA1) fail(e_ErrUnsupported, "SHA-1 digests are not supported");
+        if (digest_algorithm < e_DigestSHA1 || digest_algorithm > e_DigestSHA512)
+            fail_range("digest_algorithm", "unknown digest algorithm " + std::to_string(digest_algorithm));
+        if (is_signed(sig_dict(*s, false))) fail(e_ErrInvalidState, "the signature is already signed");
+        if (q.isEncrypted()) fail(e_ErrUnsupported, "signing an encrypted document is not supported");
+        if (!std::ifstream(cert, std::ios::binary)) fail(e_ErrFile, "cannot read the certificate '" + cert + "'");
+        int bits = digest_algorithm == e_DigestSHA256 ? 256 : digest_algorithm == e_DigestSHA384 ? 384 : 512;
+        auto p = std::make_unique<Progressive>();
+        p->pause = pause ? as<PauseHandle>(pause, "pause")->fns : nullptr;
+        SignatureHandle sig(s->doc, s->obj);
+        p->step = [sig, bits, path](Progressive&) mutable {
+            std::string bytes = signed_bytes(sig, bits);
+            std::ofstream f(path, std::ios::binary | std::ios::trunc);
+            if (!f.write(bytes.data(), std::streamsize(bytes.size()))) fail(e_ErrFile, "cannot write '" + path + "'");
+            return true;
+        };
+        return start_progressive(std::move(p));
+    });
+}
+
+EV_API void* Signature_StartVerify(void* self, void* client_data, void* pause)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        SignatureHandle* s = as<SignatureHandle>(self);
+        auto p = std::make_unique<Progressive>();
+        p->pause = pause ? as<PauseHandle>(pause, "pause")->fns : nullptr;
+        p->step = [s](Progressive&) {
+            QPDFObjectHandle v = sig_dict(*s, false);
+            if (!is_signed(v))
+                s->verified = e_StateUnsigned;
+            else if (s->doc->source == DocCore::Source::New)
+                s->verified = e_StateSigned | e_StateVerifyErrorData;
+            else
+                s->verified = verify_bytes(v, source_bytes(*s->doc));
+            return true;
+        };
+        return start_progressive(std::move(p));
+    });
+}
+
+// ---------------------------------------------------------------- time-stamp servers
+
+EV_API int32_t TimeStampServerMgr_Initialize()
+{
+    return guard<int32_t>(M_Signature, e_ErrUnknown, [] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        m.initialized = true;
+        return int32_t(e_ErrSuccess);
+    });
+}
+
+EV_API void TimeStampServerMgr_Release()
+{
+    guard_void(M_Signature, [] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        m.initialized = false;
+        m.servers.clear();
+        m.def.reset();
+    });
+}
+
+EV_API void* TimeStampServerMgr_AddServer(const char16_t* name, const char16_t* url, const char16_t* user, const char16_t* password)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        auto s = std::make_shared<TsServer>(TsServer{utf8(name), utf8(url), utf8(user), utf8(password)});
+        if (s->name.empty()) fail_arg("server_name", "the server name is empty");
+        if (s->url.empty()) fail_arg("server_url", "the server URL is empty");
+        m.servers.push_back(s);
+        auto* h = new TimeStampServerHandle;
+        h->server = s;
+        return out(h);
+    });
+}
+
+EV_API int32_t TimeStampServerMgr_GetServerCount()
+{
+    return guard<int32_t>(M_Signature, 0, [] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        return int32_t(m.servers.size());
+    });
+}
+
+EV_API int32_t TimeStampServerMgr_GetServerIndex(void* server)
+{
+    return guard<int32_t>(M_Signature, -1, [&] {
+        std::shared_ptr<TsServer> s = as<TimeStampServerHandle>(server, "server")->server;
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        for (size_t i = 0; i < m.servers.size(); ++i)
+            if (s && m.servers[i] == s) return int32_t(i);
+        return int32_t(-1);
+    });
+}
+
+EV_API void TimeStampServerMgr_SetDefaultServer__SWIG_1(void* server)
+{
+    guard_void(M_Signature, [&] {
+        std::shared_ptr<TsServer> s = as<TimeStampServerHandle>(server, "server")->server;
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        if (!s || std::find(m.servers.begin(), m.servers.end(), s) == m.servers.end())
+            fail_arg("server", "the server is not in the time-stamp server manager");
+        m.def = s;
+    });
+}
+
+EV_API void* TimeStampServerMgr_GetDefaultServer()
+{
+    return guard<void*>(M_Signature, nullptr, [] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        auto* h = new TimeStampServerHandle;
+        h->server = m.def;
+        return out(h);
+    });
+}
+
+EV_API int32_t TimeStampServer_IsEmpty(void* self)
+{
+    return guard<int32_t>(M_Signature, 1, [&] { return as<TimeStampServerHandle>(self)->server ? 0 : 1; });
+}
+
+EV_API void delete_TimeStampServer(void* p) { destroy(p); }
