@@ -550,7 +550,7 @@ using namespace ev;
 
 EV_API void* new_StdEncryptData__SWIG_0(int32_t is_encrypt_metadata, int32_t user_permissions, int32_t cipher, int32_t key_length)
 {
-    return guard<void*>(M_Security, nullptr, [&] {
+    return quiet<void*>(nullptr, [&] {
         auto* h = new StdEncryptDataHandle;
         h->d.meta = is_encrypt_metadata != 0;
         h->d.perms = user_permissions;
@@ -562,17 +562,17 @@ EV_API void* new_StdEncryptData__SWIG_0(int32_t is_encrypt_metadata, int32_t use
 
 EV_API int32_t StdEncryptData_user_permissions_get(void* self)
 {
-    return guard<int32_t>(M_Security, 0, [&] { return as<StdEncryptDataHandle>(self)->d.perms; });
+    return quiet<int32_t>(0, [&] { return as<StdEncryptDataHandle>(self)->d.perms; });
 }
 
 EV_API int32_t StdEncryptData_cipher_get(void* self)
 {
-    return guard<int32_t>(M_Security, 0, [&] { return as<StdEncryptDataHandle>(self)->d.cipher; });
+    return quiet<int32_t>(0, [&] { return as<StdEncryptDataHandle>(self)->d.cipher; });
 }
 
 EV_API int32_t StdEncryptData_key_length_get(void* self)
 {
-    return guard<int32_t>(M_Security, 0, [&] { return as<StdEncryptDataHandle>(self)->d.key_length; });
+    return quiet<int32_t>(0, [&] { return as<StdEncryptDataHandle>(self)->d.key_length; });
 }
 
 EV_API void delete_StdEncryptData(void* p) { destroy(p); }
@@ -581,7 +581,7 @@ EV_API void delete_StdEncryptData(void* p) { destroy(p); }
 
 EV_API void* new_StdSecurityHandler__SWIG_0()
 {
-    return guard<void*>(M_Security, nullptr, [] {
+    return quiet<void*>(nullptr, [] {
         auto* h = new SecurityHandlerHandle;
         h->h.method = e_EncryptPassword;
         return out(h);
@@ -606,7 +606,7 @@ EV_API int32_t StdSecurityHandler_InitializeW(void* self, void* encrypt_data, co
 
 EV_API void* new_CertificateSecurityHandler__SWIG_0()
 {
-    return guard<void*>(M_Security, nullptr, [] {
+    return quiet<void*>(nullptr, [] {
         auto* h = new SecurityHandlerHandle;
         h->h.method = e_EncryptCertificate;
         return out(h);
@@ -630,12 +630,12 @@ EV_API int32_t CertificateSecurityHandler_Initialize(void* self, void* encrypt_d
 
 EV_API int32_t SecurityHandler_IsEmpty(void* self)
 {
-    return guard<int32_t>(M_Security, 1, [&] { return as<SecurityHandlerHandle>(self)->h.initialized ? 0 : 1; });
+    return quiet<int32_t>(1, [&] { return as<SecurityHandlerHandle>(self)->h.initialized ? 0 : 1; });
 }
 
 EV_API int32_t SecurityHandler_GetSecurityType(void* self)
 {
-    return guard<int32_t>(M_Security, 0, [&] { return as<SecurityHandlerHandle>(self)->h.method; });
+    return quiet<int32_t>(0, [&] { return as<SecurityHandlerHandle>(self)->h.method; });
 }
 
 EV_API void delete_SecurityHandler(void* p) { destroy(p); }
@@ -646,23 +646,23 @@ EV_API void delete_CertificateSecurityHandler(void* p) { destroy(p); }
 
 EV_API void* new_CertificateEncryptData__SWIG_1()
 {
-    return guard<void*>(M_Security, nullptr, [] { return out(new CertEncryptDataHandle); });
+    return quiet<void*>(nullptr, [] { return out(new CertEncryptDataHandle); });
 }
 
 EV_API void CertificateEncryptData_cipher_set(void* self, int32_t value)
 {
-    guard_void(M_Security, [&] { as<CertEncryptDataHandle>(self)->d.cipher = value; });
+    quiet_void([&] { as<CertEncryptDataHandle>(self)->d.cipher = value; });
 }
 
 EV_API void CertificateEncryptData_is_encrypt_metadata_set(void* self, int32_t value)
 {
-    guard_void(M_Security, [&] { as<CertEncryptDataHandle>(self)->d.meta = value != 0; });
+    quiet_void([&] { as<CertEncryptDataHandle>(self)->d.meta = value != 0; });
 }
 
 // value: the C# SafeArray_StringArray { int count; char** values; int* lengths; }.
 EV_API void CertificateEncryptData_envelopes_set(void* self, void* value)
 {
-    guard_void(M_Security, [&] {
+    quiet_void([&] {
         CertData& d = as<CertEncryptDataHandle>(self)->d;
         if (!value) fail_null("value");
         struct Array {
@@ -682,7 +682,7 @@ EV_API void delete_CertificateEncryptData(void* p) { destroy(p); }
 
 EV_API void* new_CertificateSecurityCallback()
 {
-    return guard<void*>(M_Security, nullptr, [] {
+    return quiet<void*>(nullptr, [] {
         auto* h = new SecurityCallbackHandle;
         h->method = e_EncryptCertificate;
         return out(h);
@@ -694,7 +694,7 @@ EV_API void* CertificateSecurityCallback_SWIGUpcast(void* p) { return p; }
 EV_API void CertificateSecurityCallback_director_connect(void* self, void (*release)(), int32_t (*get_type)(),
                                                          char* (*get_key)(const void*, int32_t))
 {
-    guard_void(M_Security, [&] {
+    quiet_void([&] {
         SecurityCallbackHandle* h = as<SecurityCallbackHandle>(self);
         h->fns->release = release;
         h->fns->get_type = get_type;

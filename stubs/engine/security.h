@@ -12,3 +12,28 @@ namespace ev {
 std::string source_bytes(DocCore& d);
 
 }  // namespace ev
+
+namespace ev {
+
+// For the entry points whose C# wrapper reads no pending exception (SWIG's non-throwing
+// methods): an error gives the fallback and is not raised, since a raised one would stay
+// pending and be thrown by an unrelated later call.
+template <class R, class F>
+R quiet(R fallback, F&& f)
+{
+    try {
+        return f();
+    } catch (...) {
+        return fallback;
+    }
+}
+template <class F>
+void quiet_void(F&& f)
+{
+    try {
+        f();
+    } catch (...) {
+    }
+}
+
+}  // namespace ev

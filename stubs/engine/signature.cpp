@@ -290,7 +290,7 @@ EV_API void Signature_SetFilter(void* self, const char16_t* filter)
 
 EV_API char16_t* Signature_GetFilter(void* self)
 {
-    return guard<char16_t*>(M_Signature, nullptr, [&] { return dup_utf16(name_value(sig_dict(sig_of(self), false), "/Filter")); });
+    return quiet<char16_t*>(nullptr, [&] { return dup_utf16(name_value(sig_dict(sig_of(self), false), "/Filter")); });
 }
 
 EV_API void Signature_SetSubFilter(void* self, const char16_t* sub_filter)
@@ -300,7 +300,7 @@ EV_API void Signature_SetSubFilter(void* self, const char16_t* sub_filter)
 
 EV_API char16_t* Signature_GetSubFilter(void* self)
 {
-    return guard<char16_t*>(M_Signature, nullptr, [&] { return dup_utf16(name_value(sig_dict(sig_of(self), false), "/SubFilter")); });
+    return quiet<char16_t*>(nullptr, [&] { return dup_utf16(name_value(sig_dict(sig_of(self), false), "/SubFilter")); });
 }
 
 EV_API void Signature_SetKeyValue(void* self, int32_t key, const char16_t* value)
@@ -314,7 +314,7 @@ EV_API void Signature_SetKeyValue(void* self, int32_t key, const char16_t* value
 
 EV_API char16_t* Signature_GetKeyValue(void* self, int32_t key)
 {
-    return guard<char16_t*>(M_Signature, nullptr, [&] {
+    return quiet<char16_t*>(nullptr, [&] {
         SignatureHandle& s = sig_of(self);
         if (key < 0 || key > 5) fail_range("key", "unknown signature key name " + std::to_string(key));
         QPDFObjectHandle v = sig_dict(s, false);
@@ -330,7 +330,7 @@ EV_API int32_t Signature_IsSigned(void* self)
 
 EV_API int32_t Signature_GetState(void* self)
 {
-    return guard<int32_t>(M_Signature, int32_t(e_StateUnknown), [&] {
+    return quiet<int32_t>(int32_t(e_StateUnknown), [&] {
         SignatureHandle& s = sig_of(self);
         if (s.verified) return int32_t(s.verified);
         return int32_t(is_signed(sig_dict(s, false)) ? e_StateSigned : e_StateUnsigned);
@@ -391,7 +391,7 @@ EV_API void* Signature_StartVerify(void* self, void* client_data, void* pause)
 
 EV_API int32_t TimeStampServerMgr_Initialize()
 {
-    return guard<int32_t>(M_Signature, e_ErrUnknown, [] {
+    return quiet<int32_t>(e_ErrUnknown, [] {
         TsManager& m = tsm();
         std::lock_guard<std::mutex> lock(m.mu);
         m.initialized = true;
@@ -401,7 +401,7 @@ EV_API int32_t TimeStampServerMgr_Initialize()
 
 EV_API void TimeStampServerMgr_Release()
 {
-    guard_void(M_Signature, [] {
+    quiet_void([] {
         TsManager& m = tsm();
         std::lock_guard<std::mutex> lock(m.mu);
         m.initialized = false;
@@ -476,7 +476,7 @@ EV_API void* TimeStampServerMgr_GetDefaultServer()
 
 EV_API int32_t TimeStampServer_IsEmpty(void* self)
 {
-    return guard<int32_t>(M_Signature, 1, [&] { return as<TimeStampServerHandle>(self)->server ? 0 : 1; });
+    return quiet<int32_t>(1, [&] { return as<TimeStampServerHandle>(self)->server ? 0 : 1; });
 }
 
 EV_API void delete_TimeStampServer(void* p) { destroy(p); }

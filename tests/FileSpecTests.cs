@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Text;
+using evviria.common;
+using evviria.common.fxcrt;
+using evviria.pdf;
+using evviria.pdf.annots;
+using evviria.pdf.filespec;
+using Xunit;
+
+namespace Evviria.Tests
+{
+    // Job 15: a file embedded as an attachment and through a file specification on a
+    // file-attachment annotation, read back and extracted; an associated file.
+    public class FileSpecTests
+    {
+        static string WriteFile(string name, byte[] data)
+        {
+            string path = TestPdf.TempPath(name);
+            File.WriteAllBytes(path, data);
+            return path;
+        }
+
+        static PdfDocument NewDocument()
+        {
+            var doc = new PdfDocument();
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            doc.InsertPage(0, 300, 400);
+            return doc;
+        }
+
+        [Fact]
+        public void EmbeddedFilesAreSavedReadBackAndExtracted()
+        {
+            byte[] notes = Encoding.UTF8.GetBytes("first line\nsecond line\n\u00e9\0\u0001");
+            byte[] data = new byte[3000];
+            new Random(7).NextBytes(data);
+            string notesPath = WriteFile("notes.txt", notes);
+            string dataPath = WriteFile("data.bin", data);
+            string saved = TestPdf.TempPath("attachments.pdf");
+            using (PdfDocument doc = NewDocument()) {
+                PdfPage page = doc.GetPage(0);
+                using var attachments = new Attachments2(doc, null);
+                Assert.True(attachments.AddFromFilePath("notes", notesPath));
+                Assert.Equal(1, attachments.GetCount());
+
+                using var spec = new FileSpec2(doc);
+                spec.SetFileName("measurements.bin");
+                Assert.False(spec.IsEmbedded());
+                Assert.True(spec.Embed(dataPath));
+                Assert.True(spec.IsEmbedded());
+                var attachment = new FileAttachment2(page.AddAnnot(AnnotSubtype.e_FileAttachment, new Rect(10, 10, 30, 30)));
+                Assert.True(attachment.SetFileSpec(spec));
+                using var associated = new AssociatedFiles2(doc);
+                associated.AssociateFile(page, spec);
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+
+            using (var doc = new PdfDocument(saved)) {
+                Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+                using var attachments = new Attachments2(doc, null);
+                Assert.Equal(1, attachments.GetCount());
+                Assert.Equal("notes", attachments.GetKey(0));
+                using (FileSpec2 spec = attachments.GetEmbeddedFile("notes"))
+                    Assert.Equal("notes.txt", spec.GetFileName());
+                string extracted = TestPdf.TempPath("extracted.txt");
+                Assert.True(attachments.ExtractEmbeddedFileTo("notes", extracted));
+                Assert.Equal(notes, File.ReadAllBytes(extracted));
+
+                var attachment = new FileAttachment2(doc.GetPage(0).GetAnnot(0));
+                using FileSpec2 annotSpec = attachment.GetFileSpec();
+                Assert.Equal("measurements.bin", annotSpec.GetFileName());
+                Assert.True(annotSpec.IsEmbedded());
+                Assert.Equal(data.Length, annotSpec.GetFileSize());
+            }
+            string text = Encoding.Latin1.GetString(File.ReadAllBytes(saved));
+            Assert.Contains("/AFRelationship /Unspecified", text);
+            Assert.Matches(@"/AF \[ \d+ 0 R \]", text);
+        }
+
+        [Fact]
+        public void AttachmentRulesMissingFilesDuplicateKeysAndUnknownKeys()
+        {
+            using PdfDocument doc = NewDocument();
+            using var attachments = new Attachments2(doc, null);
+            string path = WriteFile("a.txt", new byte[] { 1, 2, 3 });
+            Assert.False(attachments.AddFromFilePath("missing", TestPdf.TempPath("missing.txt")));
+            Assert.True(attachments.AddFromFilePath("a", path));
+            Assert.False(attachments.AddFromFilePath("a", path));
+            Assert.Throws<ArgumentException>(() => attachments.AddFromFilePath("", path));
+            Assert.Equal(1, attachments.GetCount());
+            Assert.Null(attachments.GetKey(1));
+            using (FileSpec2 none = attachments.GetEmbeddedFile("b"))
+                Assert.True(none.IsEmpty());
+            Assert.False(attachments.ExtractEmbeddedFileTo("b", TestPdf.TempPath("b.txt")));
+
+            using var spec = new FileSpec2(doc);
+            Assert.False(spec.Embed(TestPdf.TempPath("missing.bin")));
+            Assert.False(spec.IsEmbedded());
+        }
+
+        [Fact]
+        public void FileSpecGoesOnlyOnAFileAttachmentOfItsOwnDocument()
+        {
+            using PdfDocument doc = NewDocument();
+            using PdfDocument other = NewDocument();
+            PdfPage page = doc.GetPage(0);
+            using var spec = new FileSpec2(other);
+            spec.SetFileName("x.txt");
+            var attachment = new FileAttachment2(page.AddAnnot(AnnotSubtype.e_FileAttachment, new Rect(0, 0, 10, 10)));
+            Assert.Throws<ArgumentException>(() => attachment.SetFileSpec(spec));
+
+            var notAttachment = new FileAttachment2(page.AddAnnot(AnnotSubtype.e_Square, new Rect(0, 0, 10, 10)));
+            Assert.True(notAttachment.IsEmpty());
+            using var ownSpec = new FileSpec2(doc);
+            Assert.Throws<ApplicationException>(() => notAttachment.SetFileSpec(ownSpec));
+        }
+    }
+}
