@@ -6,6 +6,7 @@ using evviria.common.fxcrt;
 using evviria.pdf;
 using evviria.pdf.annots;
 using evviria.pdf.filespec;
+using evviria.pdf.objects;
 using Xunit;
 
 namespace Evviria.Tests
@@ -14,6 +15,10 @@ namespace Evviria.Tests
     // file-attachment annotation, read back and extracted; an associated file.
     public class FileSpecTests
     {
+        // The engine's name-tree kinds (1 Dests, 2 JavaScript, 3 EmbeddedFiles, ...) pass
+        // through the PdfValueKind type the constructor declares.
+        const PdfValueKind EmbeddedFilesTree = (PdfValueKind)3;
+
         static string WriteFile(string name, byte[] data)
         {
             string path = TestPdf.TempPath(name);
@@ -40,7 +45,7 @@ namespace Evviria.Tests
             string saved = TestPdf.TempPath("attachments.pdf");
             using (PdfDocument doc = NewDocument()) {
                 PdfPage page = doc.GetPage(0);
-                using var attachments = new Attachments2(doc, null);
+                using var attachments = new Attachments2(doc, new PdfNameTree(doc, EmbeddedFilesTree));
                 Assert.True(attachments.AddFromFilePath("notes", notesPath));
                 Assert.Equal(1, attachments.GetCount());
 
@@ -58,7 +63,9 @@ namespace Evviria.Tests
 
             using (var doc = new PdfDocument(saved)) {
                 Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
-                using var attachments = new Attachments2(doc, null);
+                using var tree = new PdfNameTree(doc, EmbeddedFilesTree);
+                Assert.Equal(1, tree.GetCount());
+                using var attachments = new Attachments2(doc, tree);
                 Assert.Equal(1, attachments.GetCount());
                 Assert.Equal("notes", attachments.GetKey(0));
                 using (FileSpec2 spec = attachments.GetEmbeddedFile("notes"))
