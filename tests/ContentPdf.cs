@@ -21,19 +21,7 @@ namespace Evviria.Tests
             objects[0] = "<< /Type /Catalog /Pages 2 0 R >>";
             objects[1] = "<< /Type /Pages /Kids [" + kids + "] /Count " + pageContents.Length + " >>";
 
-            var file = new StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Count; i++) {
-                offsets.Add(Encoding.Latin1.GetByteCount(file.ToString()));
-                file.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
-            }
-            int xref = Encoding.Latin1.GetByteCount(file.ToString());
-            file.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
-            foreach (int offset in offsets) file.Append(offset.ToString("D10")).Append(" 00000 n \n");
-            file.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            string path = TestPdf.TempPath(name);
-            File.WriteAllBytes(path, Encoding.Latin1.GetBytes(file.ToString()));
-            return path;
+            return HandWrittenPdf.Write(Path.GetDirectoryName(TestPdf.TempPath(name)), objects.ToArray());
         }
     }
 }
