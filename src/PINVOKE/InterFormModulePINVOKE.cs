@@ -304,6 +304,12 @@ class InterFormModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Filler_SetHighlightColor")]
   public static extern void Filler_SetHighlightColor(global::System.IntPtr jarg1, uint jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_GetField")]
+  public static extern global::System.IntPtr Form_GetField(global::System.IntPtr jarg1, int jarg2, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg3);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_GetFieldCount")]
+  public static extern int Form_GetFieldCount(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="TimerCallback_OnTimer")]
   public static extern void TimerCallback_OnTimer(global::System.IntPtr jarg1, int jarg2);
 
@@ -354,6 +360,9 @@ class InterFormModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Filler__SWIG_1")]
   public static extern global::System.IntPtr new_Filler__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Form__SWIG_0")]
+  public static extern global::System.IntPtr new_Form__SWIG_0(global::System.IntPtr jarg1);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_TimerCallback")]
   public static extern global::System.IntPtr new_TimerCallback();

@@ -20,6 +20,22 @@ internal sealed partial class InterForm : global::System.IDisposable {
     Dispose();
   }
 
+  public InterForm(evviria.pdf.PdfDocument document) : this(InterFormModulePINVOKE.new_Form__SWIG_0(evviria.pdf.PdfDocument.getCPtr(document)), true) {
+    if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public int GetFieldCount(string filter) {
+    int ret = InterFormModulePINVOKE.Form_GetFieldCount(swigCPtr, filter);
+    if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public FormField GetField(int index, string filter) {
+    FormField ret = new FormField(InterFormModulePINVOKE.Form_GetField(swigCPtr, index, filter), true);
+    if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   public void Dispose() {
     lock(this) {
       if (swigCPtr != global::System.IntPtr.Zero) {
