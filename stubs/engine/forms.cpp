@@ -363,7 +363,8 @@ EV_API void delete_Widget(void* p) { destroy(p); }
 EV_API void* Widget_GetField(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        WidgetHandle* w = as<WidgetHandle>(self);
+        DocObject* w = as<DocObject>(self);  // a Widget, or any handle of the annotation family
+        if (!w->doc || !w->obj.isDictionary()) fail(e_ErrHandle, "the widget is empty");
         QPDFObjectHandle field = field_of_widget(w->obj);
         if (!field.isDictionary()) fail(e_ErrNotFound, "the widget belongs to no form field");
         return out(new FieldHandle(w->doc, field));
