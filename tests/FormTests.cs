@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Text;
 using ErrorCode = evviria.common.ErrorCode;
 using evviria.pdf;
 using evviria.pdf.interform;
@@ -29,19 +27,7 @@ namespace Evviria.Tests
                 "<< /Type /Annot /Subtype /Widget /Parent 9 0 R /Rect [10 100 100 120] /P 3 0 R >>",
                 "<< /Type /Annot /Subtype /Widget /Parent 9 0 R /Rect [10 130 100 150] /P 3 0 R >>",
             };
-            var pdf = new StringBuilder("%PDF-1.7\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++) {
-                offsets.Add(pdf.Length);
-                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
-            foreach (int o in offsets) pdf.Append($"{o:D10} 00000 n \n");
-            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
-            string path = Path.GetTempFileName();
-            File.WriteAllText(path, pdf.ToString(), Encoding.ASCII);
-            return path;
+            return HandWrittenPdf.Write(Path.GetTempPath(), objects);
         }
 
         static PdfDocument Open(string path)
