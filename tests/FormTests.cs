@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using ErrorCode = evviria.common.ErrorCode;
 using evviria.pdf;
+using evviria.pdf.annots;
 using evviria.pdf.interform;
 using Xunit;
 
@@ -80,6 +81,24 @@ namespace Evviria.Tests
             Assert.Equal("Yes", Field(reopened, "agree").GetValue());
             Assert.Equal("Green", Field(reopened, "color").GetValue());
             Assert.Equal("Paris", Field(reopened, "addr.city").GetValue());
+        }
+
+        [Fact]
+        public void PageWidgetsLeadToTheirFields()
+        {
+            PdfDocument doc = Open(WriteFormPdf());
+            PdfPage page = doc.GetPage(0);
+            var names = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < page.GetAnnotCount(); i++) {
+                Annot2 annot = page.GetAnnot(i);
+                Assert.Equal(AnnotSubtype.e_Widget, annot.GetType());
+                names.Add(new Widget2(annot).GetField().GetName());
+            }
+            Assert.Equal(new[] { "name", "agree", "color", "addr.city", "addr.city" }, names);
+
+            Widget2 widget = new Widget2(page.GetAnnot(3));
+            widget.GetField().SetValue("Rome");
+            Assert.Equal("Rome", new Widget2(page.GetAnnot(4)).GetField().GetValue());
         }
 
         [Fact]

@@ -1,16 +1,18 @@
-// Stand-in for the Evviria SDK's native engine: evviria::pdf::interform (Form, Field) and
-// the form side of annots::Widget. A form is the catalog's /AcroForm dictionary; its
-// fields are the terminal nodes of the /Fields tree (a node whose kids, if any, are all
-// widget annotations), named by their fully qualified name (the /T of each ancestor
-// joined by "."). A field's widgets (controls) are its widget kids, or the field itself
-// when field and widget are merged. Values are the field's /V (inherited), set and reset
-// through qpdf's form-field helper (which keeps check-box and radio /AS in step and asks
-// for appearances to be regenerated through /NeedAppearances). The rules a value must
-// meet come from the field itself: check boxes and radio buttons take "Off" or one of
-// their widgets' appearance states, list boxes and non-editable combo boxes one of their
-// /Opt entries, text fields no more than /MaxLen characters; push buttons and signature
-// fields carry no value that SetValue may set.
+// Stand-in for the Evviria SDK's native engine: evviria::pdf::interform (Form, Field)
+// and the form side of annots::Widget (a handle of the annotation family, annots.h). A
+// form is the catalog's /AcroForm dictionary; its fields are the terminal nodes of the
+// /Fields tree (a node whose kids, if any, are all widget annotations), named by their
+// fully qualified name (the /T of each ancestor joined by "."). A field's widgets
+// (controls) are its widget kids, or the field itself when field and widget are merged.
+// Values are the field's /V (inherited), set and reset through qpdf's form-field helper
+// (which keeps check-box and radio /AS in step and asks for appearances to be
+// regenerated through /NeedAppearances). The rules a value must meet come from the field
+// itself: check boxes and radio buttons take "Off" or one of their widgets' appearance
+// states, list boxes and non-editable combo boxes one of their /Opt entries, text fields
+// no more than /MaxLen characters; push buttons and signature fields carry no value that
+// SetValue may set.
 
+#include "annots.h"
 #include "engine.h"
 
 #include <qpdf/QPDFFormFieldObjectHelper.hh>
@@ -33,9 +35,6 @@ struct FormHandle : DocObject {    // Form (obj is /AcroForm)
     using DocObject::DocObject;
 };
 struct FieldHandle : DocObject {   // Field (obj is the terminal field dictionary)
-    using DocObject::DocObject;
-};
-struct WidgetHandle : DocObject {  // Widget (obj is the widget annotation dictionary)
     using DocObject::DocObject;
 };
 
@@ -348,13 +347,14 @@ EV_API int32_t Field_GetControlCount__SWIG_1(void* self, void* page)
 
 // ---------------------------------------------------------------- Widget (annots module)
 
-// From any annotation handle: annotations are DocObjects holding their dictionary.
+// Widgets are of the annotation family (annots.h): a widget handle is an AnnotHandle,
+// empty when converted from an annotation of another kind.
 EV_API void* new_Widget__SWIG_1(void* annot)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
         DocObject* a = as<DocObject>(annot, "annot");
-        if (!a->obj.getKey("/Subtype").isNameAndEquals("/Widget")) fail_arg("annot", "the annotation is not a widget");
-        return out(new WidgetHandle(a->doc, a->obj));
+        if (is_empty(*a) || annot_subtype(a->obj) != e_Widget) return out(new AnnotHandle);
+        return out(new AnnotHandle(a->doc, a->obj));
     });
 }
 
@@ -363,10 +363,9 @@ EV_API void delete_Widget(void* p) { destroy(p); }
 EV_API void* Widget_GetField(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        DocObject* w = as<DocObject>(self);  // a Widget, or any handle of the annotation family
-        if (!w->doc || !w->obj.isDictionary()) fail(e_ErrHandle, "the widget is empty");
-        QPDFObjectHandle field = field_of_widget(w->obj);
+        DocObject& w = annot_of(self);
+        QPDFObjectHandle field = field_of_widget(w.obj);
         if (!field.isDictionary()) fail(e_ErrNotFound, "the widget belongs to no form field");
-        return out(new FieldHandle(w->doc, field));
+        return out(new FieldHandle(w.doc, field));
     });
 }
