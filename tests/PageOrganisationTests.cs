@@ -79,5 +79,17 @@ namespace Evviria.Tests
                 () => doc.StartImportPagesFromFilePath(0, source + ".missing", null, 0, "", new Range2(), null));
             Assert.Equal(1, doc.GetPageCount());
         }
+
+        [Fact]
+        public void ProjectionRangeReachesTheEngineThroughRange2()
+        {
+            var range = new Range(0, 6, Filter.e_Odd);
+            range.AddSingle(9);
+            Assert.Equal(2, range.GetSegmentCount());
+            Assert.Equal(9, range.GetSegmentStart(1));
+            range.RemoveAll();
+            Assert.True(range.IsEmpty());
+            range.Close();
+        }
     }
 }
