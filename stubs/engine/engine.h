@@ -135,6 +135,7 @@ std::string utf8(const char16_t* s);                 // NULL -> ""
 std::u16string utf16(const std::string& utf8);
 char16_t* dup_utf16(const std::string& utf8);        // malloc'd, for string returns
 std::string narrow(const char* s);                   // NULL -> "" (byte strings)
+std::string pdf_number(double v, int decimals);      // a content-stream number: no trailing zeros, no -0
 
 // ---------------------------------------------------------------- handles
 struct Handle {

@@ -9,6 +9,7 @@
 #include <qpdf/QPDFExc.hh>
 #include <qpdf/QPDFSystemError.hh>
 
+#include <cmath>
 #include <cstdio>
 #include <cstdlib>
 #include <cstring>
@@ -235,6 +236,17 @@ char16_t* dup_utf16(const std::string& s)
 }
 
 std::string narrow(const char* s) { return s ? std::string(s) : std::string(); }
+
+std::string pdf_number(double v, int decimals)
+{
+    if (std::fabs(v) < 1e-9) v = 0;
+    char b[32];
+    snprintf(b, sizeof b, "%.*f", decimals, v);
+    std::string s = b;
+    s.erase(s.find_last_not_of('0') + 1);
+    if (!s.empty() && s.back() == '.') s.pop_back();
+    return s;
+}
 
 }  // namespace ev
 

@@ -86,16 +86,7 @@ Box contents_box(const PSIData& d, size_t from = 0)
     return b;
 }
 
-std::string num(double v)
-{
-    if (std::fabs(v) < 1e-9) v = 0;
-    char b[32];
-    snprintf(b, sizeof b, "%.3f", v);
-    std::string s = b;
-    s.erase(s.find_last_not_of('0') + 1);
-    if (!s.empty() && s.back() == '.') s.pop_back();
-    return s;
-}
+std::string num(double v) { return pdf_number(v, 3); }
 
 }  // namespace
 

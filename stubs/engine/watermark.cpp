@@ -78,16 +78,7 @@ struct WatermarkHandle : Handle {    // Watermark
     SettingsHandle settings;
 };
 
-std::string num(double v)
-{
-    if (std::fabs(v) < 1e-9) v = 0;
-    char b[32];
-    snprintf(b, sizeof b, "%.4f", v);
-    std::string s = b;
-    s.erase(s.find_last_not_of('0') + 1);
-    if (!s.empty() && s.back() == '.') s.pop_back();
-    return s;
-}
+std::string num(double v) { return pdf_number(v, 4); }
 
 std::string rgb(int color)
 {
