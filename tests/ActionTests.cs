@@ -18,27 +18,10 @@ namespace Evviria.Tests
             Directory.Delete(dir, true);
         }
 
-        private static PdfDocument NewDocument(int pages)
-        {
-            var doc = new PdfDocument();
-            for (int i = 0; i < pages; i++)
-            {
-                doc.InsertPage(i, 612, 792);
-            }
-            return doc;
-        }
-
-        private static PdfDocument Open(string path)
-        {
-            var doc = new PdfDocument(path);
-            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(null));
-            return doc;
-        }
-
         [Fact]
         public void OpenActionAndPageTriggersAreReadBackAfterSaveAndReopen()
         {
-            PdfDocument doc = NewDocument(2);
+            PdfDocument doc = TestPdf.NewDocument(2);
             Action2 open = Action2.Create(doc, Type2.e_TypeGoto);
             new GotoAction2(open).SetDestination(Destination2.CreateFitPage(doc, 1));
             Assert.True(doc.SetOpenAction(open));
@@ -52,7 +35,7 @@ namespace Evviria.Tests
             string path = Path.Combine(dir, "actions.pdf");
             Assert.True(doc.SaveAs(path, 0));
 
-            PdfDocument reopened = Open(path);
+            PdfDocument reopened = TestPdf.Open(path);
             Action2 readOpen = reopened.GetOpenAction();
             Assert.Equal(Type2.e_TypeGoto, readOpen.GetType());
             Destination2 dest = new GotoAction2(readOpen).GetDestination();
@@ -76,7 +59,7 @@ namespace Evviria.Tests
                 "<< /Type /Pages /Kids [3 0 R 4 0 R] /Count 2 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /AA << /O << /S /GoTo /D (intro) >> >> >>");
-            PdfDocument doc = Open(path);
+            PdfDocument doc = TestPdf.Open(path);
 
             Action2 open = doc.GetOpenAction();
             Assert.Equal(Type2.e_TypeGoto, open.GetType());
@@ -96,7 +79,7 @@ namespace Evviria.Tests
         [Fact]
         public void TypedActionOnActionOfAnotherTypeIsRefused()
         {
-            PdfDocument doc = NewDocument(1);
+            PdfDocument doc = TestPdf.NewDocument(1);
             Action2 uri = Action2.Create(doc, Type2.e_TypeURI);
             Assert.Throws<ApplicationException>(() => new JavaScriptAction2(uri));
             Assert.Throws<ArgumentException>(() => Action2.Create(doc, Type2.e_TypeUnknown));
@@ -105,7 +88,7 @@ namespace Evviria.Tests
         [Fact]
         public void PageTriggersTakeOnlyPageTriggersAndRemoveWhatWasSet()
         {
-            PdfDocument doc = NewDocument(1);
+            PdfDocument doc = TestPdf.NewDocument(1);
             Action2 js = Action2.Create(doc, Type2.e_TypeJavaScript);
             var triggers = new AdditionalAction2(doc.GetPage(0));
             Assert.Throws<ArgumentException>(() => triggers.SetAction(TriggerType.e_TriggerDocWillClose, js));
@@ -120,8 +103,8 @@ namespace Evviria.Tests
         [Fact]
         public void ActionsAndDestinationsStayInTheirDocument()
         {
-            PdfDocument doc = NewDocument(1);
-            PdfDocument other = NewDocument(1);
+            PdfDocument doc = TestPdf.NewDocument(1);
+            PdfDocument other = TestPdf.NewDocument(1);
             Action2 foreign = Action2.Create(other, Type2.e_TypeGoto);
             Assert.Throws<ArgumentException>(() => doc.SetOpenAction(foreign));
             Assert.Throws<ArgumentNullException>(() => doc.SetOpenAction(null));

@@ -19,16 +19,6 @@ namespace Evviria.Tests
             Directory.Delete(dir, true);
         }
 
-        private static PdfDocument NewDocument(int pages)
-        {
-            var doc = new PdfDocument();
-            for (int i = 0; i < pages; i++)
-            {
-                doc.InsertPage(i, 612, 792);
-            }
-            return doc;
-        }
-
         // The tree below `bookmark` as "title" lines, children indented, as a reader walks it.
         private static List<string> Walk(Bookmark2 bookmark, string indent = "")
         {
@@ -48,7 +38,7 @@ namespace Evviria.Tests
         [Fact]
         public void BookmarksAndReadingBookmarksAreReadBackAfterSaveAndReopen()
         {
-            PdfDocument doc = NewDocument(3);
+            PdfDocument doc = TestPdf.NewDocument(3);
             Bookmark2 root = doc.GetRootBookmark();
             if (root.IsEmpty())
             {
@@ -84,7 +74,7 @@ namespace Evviria.Tests
         [Fact]
         public void RemovingABookmarkRelinksItsSiblingsAndRemovesItsChildren()
         {
-            PdfDocument doc = NewDocument(1);
+            PdfDocument doc = TestPdf.NewDocument(1);
             Bookmark2 root = doc.CreateRootBookmark();
             Bookmark2 a = root.Insert("A", InsertPosition.e_PosLastChild);
             Bookmark2 b = a.Insert("B", InsertPosition.e_PosNextSibling);
@@ -101,8 +91,8 @@ namespace Evviria.Tests
         [Fact]
         public void InsertPositionsAndIndexesOutsideTheTreeAreRefused()
         {
-            PdfDocument doc = NewDocument(1);
-            PdfDocument other = NewDocument(1);
+            PdfDocument doc = TestPdf.NewDocument(1);
+            PdfDocument other = TestPdf.NewDocument(1);
             Bookmark2 root = doc.CreateRootBookmark();
             Assert.Throws<ArgumentException>(() => root.Insert("beside the root", InsertPosition.e_PosNextSibling));
             Assert.Throws<ArgumentOutOfRangeException>(() => root.Insert("x", (InsertPosition)6));

@@ -31,13 +31,6 @@ namespace Evviria.Tests
             return HandWrittenPdf.Write(Path.GetTempPath(), objects);
         }
 
-        static PdfDocument Open(string path)
-        {
-            var doc = new PdfDocument(path);
-            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(null));
-            return doc;
-        }
-
         static FormField Field(PdfDocument doc, string name)
         {
             var form = new InterForm(doc);
@@ -48,7 +41,7 @@ namespace Evviria.Tests
         [Fact]
         public void FieldsReadByNameSetResetSavedAndReopened()
         {
-            PdfDocument doc = Open(WriteFormPdf());
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
             Assert.True(doc.HasForm());
             Assert.Equal(4, new InterForm(doc).GetFieldCount(null));
 
@@ -76,7 +69,7 @@ namespace Evviria.Tests
 
             string saved = Path.GetTempFileName();
             Assert.True(doc.SaveAs(saved, 0));
-            PdfDocument reopened = Open(saved);
+            PdfDocument reopened = TestPdf.Open(saved);
             Assert.Equal("Bob", Field(reopened, "name").GetValue());
             Assert.Equal("Yes", Field(reopened, "agree").GetValue());
             Assert.Equal("Green", Field(reopened, "color").GetValue());
@@ -86,7 +79,7 @@ namespace Evviria.Tests
         [Fact]
         public void PageWidgetsLeadToTheirFields()
         {
-            PdfDocument doc = Open(WriteFormPdf());
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
             PdfPage page = doc.GetPage(0);
             var names = new System.Collections.Generic.List<string>();
             for (int i = 0; i < page.GetAnnotCount(); i++) {
@@ -104,7 +97,7 @@ namespace Evviria.Tests
         [Fact]
         public void SetValueRefusesValuesTheFieldCannotHold()
         {
-            PdfDocument doc = Open(WriteFormPdf());
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
             FormField agree = Field(doc, "agree");
             Assert.Throws<ArgumentException>(() => agree.SetValue("Maybe"));
             FormField color = Field(doc, "color");
@@ -119,7 +112,7 @@ namespace Evviria.Tests
         [Fact]
         public void ResetGoesToTheDefaultOrToNoValue()
         {
-            PdfDocument doc = Open(WriteFormPdf());
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
             FormField name = Field(doc, "name");
             name.SetValue("Bob");
             Assert.True(name.Reset());
@@ -137,7 +130,7 @@ namespace Evviria.Tests
         [Fact]
         public void FieldsAreFoundByFullNameOnlyAndByIndexInRange()
         {
-            PdfDocument doc = Open(WriteFormPdf());
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
             var form = new InterForm(doc);
             Assert.Equal(0, form.GetFieldCount("add"));
             Assert.Equal(0, form.GetFieldCount("addr.cit"));

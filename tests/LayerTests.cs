@@ -18,24 +18,10 @@ namespace Evviria.Tests
             Directory.Delete(dir, true);
         }
 
-        private static PdfDocument Open(string path)
-        {
-            var doc = new PdfDocument(path);
-            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(null));
-            return doc;
-        }
-
-        private static PdfDocument NewDocument()
-        {
-            var doc = new PdfDocument();
-            doc.InsertPage(0, 612, 792);
-            return doc;
-        }
-
         [Fact]
         public void LayerTreeIsReadBackAfterSaveAndReopenAndContextsShowItsStates()
         {
-            PdfDocument doc = NewDocument();
+            PdfDocument doc = TestPdf.NewDocument(1);
             LayerNode2 root = new LayerTree2(doc).GetRootNode();
             Assert.Equal(0, root.GetChildrenCount());
             LayerNode2 background = root.AddChild(0, "Background", true);
@@ -49,7 +35,7 @@ namespace Evviria.Tests
             string path = Path.Combine(dir, "layers.pdf");
             Assert.True(doc.SaveAs(path, 0));
 
-            PdfDocument reopened = Open(path);
+            PdfDocument reopened = TestPdf.Open(path);
             LayerNode2 readRoot = new LayerTree2(reopened).GetRootNode();
             Assert.Equal(3, readRoot.GetChildrenCount());
             Assert.Equal("Grid", readRoot.GetChild(0).GetName());
@@ -83,7 +69,7 @@ namespace Evviria.Tests
                 "<< /Type /OCG /Name (Main) >>",
                 "<< /Type /OCG /Name (Detail) >>",
                 "<< /Type /OCG /Name (Hidden) /Usage << /Print << /PrintState /ON >> >> >>");
-            PdfDocument doc = Open(path);
+            PdfDocument doc = TestPdf.Open(path);
             LayerNode2 root = new LayerTree2(doc).GetRootNode();
 
             Assert.Equal(2, root.GetChildrenCount());
@@ -107,7 +93,7 @@ namespace Evviria.Tests
         [Fact]
         public void NodeIndexesStatesAndUsagesOutsideTheirRangeAreRefused()
         {
-            PdfDocument doc = NewDocument();
+            PdfDocument doc = TestPdf.NewDocument(1);
             LayerNode2 root = new LayerTree2(doc).GetRootNode();
             LayerNode2 label = root.AddChild(0, "Label", false);
             LayerNode2 layer = label.AddChild(0, "Layer", true);
@@ -117,7 +103,7 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentException>(() => layer.SetViewUsage(LayerState.e_StateUnchanged));
             Assert.Throws<ArgumentOutOfRangeException>(() => new LayerContext2(doc, (LayerUsageKind)5));
 
-            LayerNode2 foreign = new LayerTree2(NewDocument()).GetRootNode().AddChild(0, "elsewhere", true);
+            LayerNode2 foreign = new LayerTree2(TestPdf.NewDocument(1)).GetRootNode().AddChild(0, "elsewhere", true);
             var view = new LayerContext2(doc, LayerUsageKind.e_UsageView);
             Assert.Throws<ArgumentException>(() => view.SetVisible(foreign, false));
         }

@@ -12,20 +12,6 @@ namespace Evviria.Tests
         // Page label styles as the engine numbers them (TextStyle names only 0 to 2).
         const TextStyle Decimal = (TextStyle)1, LowerRoman = (TextStyle)3, UpperLetters = (TextStyle)4;
 
-        static PdfDocument NewDoc(int pages)
-        {
-            var doc = new PdfDocument();
-            for (int i = 0; i < pages; i++) doc.InsertPage(i, 200, 200);
-            return doc;
-        }
-
-        static PdfDocument Open(string path)
-        {
-            var doc = new PdfDocument(path);
-            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(null));
-            return doc;
-        }
-
         static StringArray Values(params string[] values)
         {
             var array = new StringArray();
@@ -36,7 +22,7 @@ namespace Evviria.Tests
         [Fact]
         public void PropertiesSetSavedAndReadBack()
         {
-            PdfDocument doc = NewDoc(3);
+            PdfDocument doc = TestPdf.NewDocument(3, 200, 200);
             var metadata = new DocumentMetadata(doc);
             Assert.True(metadata.SetValues("Title", Values("Report")));
             Assert.True(metadata.SetValues("Author", Values("me", "you")));
@@ -52,7 +38,7 @@ namespace Evviria.Tests
             Assert.True(doc.SaveAsWrapperFile(wrapped, new WrapperData2(2, "Report", "app", "https://example.org/r", "a wrapper"), 0, null));
             Assert.False(doc.IsWrapper());
 
-            PdfDocument reopened = Open(saved);
+            PdfDocument reopened = TestPdf.Open(saved);
             metadata = new DocumentMetadata(reopened);
             Assert.Equal("Report", metadata.GetValues("Title").GetAt(0));
             StringArray authors = metadata.GetValues("Author");
@@ -68,7 +54,7 @@ namespace Evviria.Tests
             Assert.False(prefs.GetUIDisplayStatus(InitialViewOption.e_HideToolbar));
             Assert.False(reopened.IsWrapper());
 
-            PdfDocument wrapper = Open(wrapped);
+            PdfDocument wrapper = TestPdf.Open(wrapped);
             Assert.True(wrapper.IsWrapper());
             WrapperData2 data = wrapper.GetWrapperData();
             Assert.Equal(2, data.get_version());
@@ -81,7 +67,7 @@ namespace Evviria.Tests
         [Fact]
         public void MetadataRefusesValuesItsKeysCannotHold()
         {
-            var metadata = new DocumentMetadata(NewDoc(1));
+            var metadata = new DocumentMetadata(TestPdf.NewDocument(1, 200, 200));
             Assert.Throws<ArgumentException>(() => metadata.SetValues("Title", Values("a", "b")));
             Assert.Throws<ArgumentException>(() => metadata.SetValues("CreationDate", Values("D:20240101")));
             Assert.Throws<ArgumentException>(() => metadata.SetValues("", Values("x")));
@@ -95,7 +81,7 @@ namespace Evviria.Tests
         [Fact]
         public void PageLabelsCountWithinTheirRangeAndRefuseBadPages()
         {
-            PdfDocument doc = NewDoc(3);
+            PdfDocument doc = TestPdf.NewDocument(3, 200, 200);
             var labels = new PageLabels2(doc);
             Assert.Equal("", labels.GetPageLabelTitle(0));
             labels.SetPageLabel(1, UpperLetters, 26, "");
@@ -113,7 +99,7 @@ namespace Evviria.Tests
         [Fact]
         public void ViewerPreferencesHaveDefaultsAndRefuseBadValues()
         {
-            var prefs = new DocViewerPrefs2(NewDoc(1), null);
+            var prefs = new DocViewerPrefs2(TestPdf.NewDocument(1, 200, 200), null);
             Assert.Equal(1, prefs.GetPrintCopies());
             Assert.Throws<ArgumentOutOfRangeException>(() => prefs.SetPrintCopies(6));
             Assert.Throws<ArgumentException>(() => prefs.GetUIDisplayStatus((InitialViewOption)6));
@@ -122,14 +108,14 @@ namespace Evviria.Tests
         [Fact]
         public void WrapperWithOwnerPasswordIsEncryptedAndOthersHaveNoWrapperData()
         {
-            PdfDocument doc = NewDoc(1);
+            PdfDocument doc = TestPdf.NewDocument(1, 200, 200);
             Assert.Throws<ApplicationException>(() => doc.GetWrapperData());
             Assert.Throws<ArgumentNullException>(() => doc.SaveAsWrapperFile(Path.GetTempFileName(), null, 0, null));
 
             string wrapped = Path.GetTempFileName();
             Assert.True(doc.SaveAsWrapperFile(wrapped, new WrapperData2(1, "t", "a", "u", "d"), 4, "owner"));
             Assert.Contains("/Encrypt", File.ReadAllText(wrapped));
-            PdfDocument wrapper = Open(wrapped);
+            PdfDocument wrapper = TestPdf.Open(wrapped);
             Assert.True(wrapper.IsWrapper());
             Assert.Equal("u", wrapper.GetWrapperData().get_uri());
         }

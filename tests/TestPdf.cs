@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using evviria.pdf;
+using Xunit;
 
 namespace Evviria.Tests
 {
@@ -16,6 +18,22 @@ namespace Evviria.Tests
             public float Width = 612, Height = 792;
             public int Rotate;
             public int ContentStreams = 3;
+        }
+
+        // A new document of `pages` pages of the given size.
+        public static PdfDocument NewDocument(int pages, float width = 612, float height = 792)
+        {
+            var doc = new PdfDocument();
+            for (int i = 0; i < pages; i++) doc.InsertPage(i, width, height);
+            return doc;
+        }
+
+        // A saved document, loaded.
+        public static PdfDocument Open(string path)
+        {
+            var doc = new PdfDocument(path);
+            Assert.Equal(evviria.common.ErrorCode.e_ErrSuccess, doc.LoadW(null));
+            return doc;
         }
 
         public static string TempPath(string name)
