@@ -1,5 +1,6 @@
 using System;
 using evviria.common;
+using evviria.common.fxcrt;
 using evviria.pdf;
 using Xunit;
 
@@ -46,21 +47,78 @@ namespace Evviria.Tests
             Assert.Equal(Text0, textPage.GetChars(0, -1));
             Assert.Equal("brown", textPage.GetChars(10, 5));
 
+            // Helvetica without /Widths: a glyph 6 pt wide, 12 pt high from the baseline (72, 720)
+            Assert.Equal(10, textPage.GetIndexAtPos(135, 725, 0));
+            using (Range2 word = textPage.GetWordAtPos(135, 725, 0))
+                Assert.Equal((10, 14), (word.GetSegmentStart(0), word.GetSegmentEnd(0)));
+            Assert.Equal(1, textPage.GetTextRectCount(10, 5));
+            AssertRect((132, 720, 162, 732), textPage.GetTextRect(0));
+            Assert.Equal(2, textPage.GetTextRectCount(0, -1));          // one per line
+            using var corner = new Rect(70, 700, 110, 735);
+            Assert.Equal("The qu\r\nVisit ", textPage.GetTextInRect(corner));
+            using (RectArray inCorner = textPage.GetTextRectArrayByRect(corner)) {
+                Assert.Equal(2, inCorner.GetSize());
+                AssertRect((72, 706, 108, 718), inCorner.GetAt(1));
+            }
+
             using TextSearch2 search = Search(doc, "fox", 0);
             Assert.True(search.FindNext());
             Assert.Equal(0, search.GetMatchPageIndex());
             Assert.Equal("The quick brown fox.", search.GetMatchSentence());
+            Assert.Equal((16, 18), (search.GetMatchStartCharIndex(), search.GetMatchEndCharIndex()));
+            using (RectArray rects = search.GetMatchRects()) {
+                Assert.Equal(1, rects.GetSize());
+                AssertRect((168, 720, 186, 732), rects.GetAt(0));
+            }
             Assert.True(search.FindNext());
             Assert.Equal(1, search.GetMatchPageIndex());
             Assert.Equal("The Fox jumps over it!", search.GetMatchSentence());
             Assert.False(search.FindNext());
+            // back from the end: page 1's match, then page 0's
+            Assert.True(search.FindPrev());
+            Assert.Equal((1, 18), (search.GetMatchPageIndex(), search.GetMatchStartCharIndex()));
+            Assert.True(search.FindPrev());
+            Assert.Equal((0, 16), (search.GetMatchPageIndex(), search.GetMatchStartCharIndex()));
+            Assert.False(search.FindPrev());
 
             using var links = new PageTextLinks2(textPage);
             Assert.Equal(1, links.GetTextLinkCount());
             using TextLink2 link = links.GetTextLink(0);
             Assert.Equal("https://example.org/docs", link.GetURI());
             Assert.Equal(Text0.IndexOf("https", StringComparison.Ordinal), link.GetStartCharIndex());
+            Assert.Equal(Text0.IndexOf("docs", StringComparison.Ordinal) + 3, link.GetEndCharIndex());
         }
+
+        static void AssertRect((float, float, float, float) expected, Rect rect)
+        {
+            using (rect) Assert.Equal(expected, (rect.left, rect.bottom, rect.right, rect.top));
+        }
+
+        [Fact]
+        public void TextOfFormXObjectsIsExtractedAndFoundInPageSpace()
+        {
+            // the form is painted scaled by 2 at (100, 200) and moved by its /Matrix; its font gives 'I' 300/1000
+            string form = "BT /F2 10 Tf (Inside) Tj ET";
+            string path = HandWrittenPdf.Write(System.IO.Path.GetDirectoryName(TestPdf.TempPath("form.pdf")),
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 5 0 R >> /XObject << /X 6 0 R >> >> /Contents 4 0 R >>",
+                Stream("", "BT /F1 10 Tf 10 10 Td (Page) Tj ET q 2 0 0 2 100 200 cm /X Do Q"),
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                Stream("/Type /XObject /Subtype /Form /BBox [0 0 100 100] /Matrix [1 0 0 1 5 0] /Resources << /Font << /F2 7 0 R >> >>", form),
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /FirstChar 73 /LastChar 73 /Widths [300] >>");
+            using PdfDocument doc = TestPdf.Open(path);
+            using var textPage = new TextPage2(ParsedPage(doc, 0), 0);
+            Assert.Equal("Page\r\nInside", textPage.GetChars(0, -1));
+            using TextSearch2 search = Search(doc, "inside", 0);
+            Assert.True(search.FindNext());
+            Assert.Equal(6, search.GetMatchStartCharIndex());
+            using RectArray rects = search.GetMatchRects();
+            AssertRect((110, 200, 166, 220), rects.GetAt(0));               // 'I' 3 wide, five glyphs of 5, all scaled by 2
+            Assert.Equal(7, textPage.GetIndexAtPos(117, 210, 0));           // 'n'
+        }
+
+        static string Stream(string dict, string data) => "<< " + dict + " /Length " + data.Length + " >>\nstream\n" + data + "\nendstream";
 
         [Fact]
         public void SearchFlagsMatchCaseAndWholeWords()
@@ -85,7 +143,14 @@ namespace Evviria.Tests
             using var search = new TextSearch2(doc, null);
             Assert.Throws<ArgumentOutOfRangeException>(() => search.SetStartPage(2));
             Assert.Throws<ApplicationException>(() => search.GetMatchPageIndex());
+            Assert.Throws<ApplicationException>(() => search.GetMatchRects());
             using var textPage = new TextPage2(ParsedPage(doc, 1), 0);
+            Assert.Equal(-1, textPage.GetIndexAtPos(300, 300, 5));
+            using (Range2 none = textPage.GetWordAtPos(300, 300, 5)) Assert.True(none.IsEmpty());
+            Assert.Throws<ArgumentOutOfRangeException>(() => textPage.GetTextRect(0));
+            Assert.Equal(1, textPage.GetTextRectCount(0, -1));
+            using (RectArray rects = textPage.GetTextRectArrayByRect(new Rect(0, 0, 612, 792)))
+                Assert.Throws<ArgumentOutOfRangeException>(() => rects.GetAt(1));
             using var links = new PageTextLinks2(textPage);
             Assert.Equal(0, links.GetTextLinkCount());
             Assert.Throws<ArgumentOutOfRangeException>(() => links.GetTextLink(0));

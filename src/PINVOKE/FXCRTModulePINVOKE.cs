@@ -524,6 +524,30 @@ class FXCRTModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RectFArray")]
   public static extern void delete_RectFArray(global::System.IntPtr jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_RectFArray__SWIG_0")]
+  public static extern global::System.IntPtr new_RectFArray__SWIG_0();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_RectFArray__SWIG_1")]
+  public static extern global::System.IntPtr new_RectFArray__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectFArray_GetSize")]
+  public static extern int RectFArray_GetSize(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectFArray_GetUpperBound")]
+  public static extern int RectFArray_GetUpperBound(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectFArray_SetSize")]
+  public static extern bool RectFArray_SetSize(global::System.IntPtr jarg1, int jarg2, int jarg3);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectFArray_RemoveAll")]
+  public static extern void RectFArray_RemoveAll(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectFArray_RemoveAt")]
+  public static extern bool RectFArray_RemoveAt(global::System.IntPtr jarg1, int jarg2, int jarg3);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectFArray_GetAt")]
+  public static extern global::System.IntPtr RectFArray_GetAt(global::System.IntPtr jarg1, int jarg2);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RectI")]
   public static extern void delete_RectI(global::System.IntPtr jarg1);
 

@@ -53,6 +53,17 @@ std::shared_ptr<BitmapData> make_bitmap(int width, int height, int format, void*
     return b;
 }
 
+Matrix matrix_of(QPDFObjectHandle mo)
+{
+    Matrix fm;
+    if (mo.isArray() && mo.getArrayNItems() == 6) {
+        double v[6];
+        for (int i = 0; i < 6; ++i) v[i] = mo.getArrayItem(i).isNumber() ? mo.getArrayItem(i).getNumericValue() : 0;
+        fm = Matrix(v[0], v[1], v[2], v[3], v[4], v[5]);
+    }
+    return fm;
+}
+
 Matrix Matrix::then(const Matrix& m) const
 {
     return Matrix(a * m.a + b * m.c, a * m.b + b * m.d, c * m.a + d * m.c, c * m.b + d * m.d,
@@ -399,13 +410,7 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
     {
         if (depth >= 16) return;   // a form drawing itself
         QPDFObjectHandle d = form.getDict();
-        QPDFObjectHandle mo = d.getKey("/Matrix");
-        Matrix fm;
-        if (mo.isArray() && mo.getArrayNItems() == 6) {
-            double v[6];
-            for (int i = 0; i < 6; ++i) v[i] = mo.getArrayItem(i).isNumber() ? mo.getArrayItem(i).getNumericValue() : 0;
-            fm = Matrix(v[0], v[1], v[2], v[3], v[4], v[5]);
-        }
+        Matrix fm = matrix_of(d.getKey("/Matrix"));
         std::vector<QPDFObjectHandle> saved_ops;
         saved_ops.swap(ops);
         stack.push_back(gs());
@@ -525,13 +530,7 @@ bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_
     QPDFObjectHandle bbox = ap.getDict().getKey("/BBox");
     if (!r.isRectangle() || !bbox.isRectangle()) return false;
     QPDFObjectHandle::Rectangle rect = r.getArrayAsRectangle(), box = bbox.getArrayAsRectangle();
-    QPDFObjectHandle mo = ap.getDict().getKey("/Matrix");
-    Matrix fm;
-    if (mo.isArray() && mo.getArrayNItems() == 6) {
-        double v[6];
-        for (int i = 0; i < 6; ++i) v[i] = mo.getArrayItem(i).isNumber() ? mo.getArrayItem(i).getNumericValue() : 0;
-        fm = Matrix(v[0], v[1], v[2], v[3], v[4], v[5]);
-    }
+    Matrix fm = matrix_of(ap.getDict().getKey("/Matrix"));
     double xs[4], ys[4];
     fm.apply(box.llx, box.lly, xs[0], ys[0]);
     fm.apply(box.urx, box.lly, xs[1], ys[1]);

@@ -46,6 +46,9 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
     }
 };
 
+// The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
+Matrix matrix_of(QPDFObjectHandle array);
+
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
     explicit MatrixHandle(const Matrix& m_) : m(m_) {}

@@ -1,25 +1,49 @@
 // Stand-in for the Evviria SDK's native engine: TextPage, TextSearch, PageTextLinks and
-// TextLink. A page's text is read from the strings its content stream shows (objects.h
-// page_text: text objects one per line, "\r\n" between lines); characters and indexes are
-// UTF-16 code units, as in C#. A search runs over the pages' text from the start page to the
+// TextLink. A page's text is read from the strings its content stream shows, and those of
+// the form XObjects it paints, in content order: text objects one per line, "\r\n" between
+// lines, a line break inside a text object where it moves to another line, a space where a
+// TJ gap is wider than a fifth of the font size (as objects.h page_text reads them).
+// Characters and indexes are UTF-16 code units, as in C#. Each character has the box its
+// glyph covers in page space: from the baseline (plus rise) up by the font size, as wide
+// as its width in the font's /Widths (half the font size when the font has none), placed
+// by the text matrix, the CTM and the forms' /Matrix; the breaks and spaces the extraction
+// adds have no box. Text rectangles join neighbouring boxes of one line. A search runs over the pages' text from the start page to the
 // end page; flags: 1 match case, 2 whole words (other bits are taken and not interpreted).
 // The sentence of a match runs from the end of the previous sentence ('.', '!' or '?'
 // followed by a space, or a line break) to the end of its own. Links are the URLs written in
 // the text (http://, https://, www.). TextPage's parse flags are taken and not interpreted.
 
+#include "geometry.h"
 #include "objects.h"
+#include "render.h"
+
+#include <qpdf/QUtil.hh>
 
 #include <algorithm>
+#include <cmath>
 #include <cstdlib>
 
 using namespace ev;
 
 namespace {
 
+// A character's box in page space; `drawn` false for the breaks and spaces the extraction adds.
+struct CharBox {
+    double left = 0, bottom = 0, right = 0, top = 0;
+    bool drawn = false;
+};
+
+struct PageText {
+    std::u16string text;
+    std::vector<CharBox> boxes;   // one per character of text
+};
+
 struct TextPageHandle : Handle {
     DocPtr doc;
     QPDFObjectHandle page;
     std::u16string text;
+    std::vector<CharBox> boxes;
+    std::vector<RectFHandle> rects;   // made by the last GetTextRectCount
 };
 
 struct TextLinkHandle : Handle {
@@ -40,6 +64,7 @@ struct TextSearchHandle : Handle {
     int page = -1;      // page being searched, -1 before the first FindNext
     size_t from = 0;    // where the next match may start in that page's text
     std::u16string text;
+    std::vector<CharBox> boxes;
     bool found = false;
     int match_page = -1, match_start = -1, match_end = -1, sentence_start = -1;
     std::u16string sentence;
@@ -70,20 +95,33 @@ bool sentence_end(const std::u16string& t, size_t i)
     return i + 1 >= t.size() || t[i + 1] == u' ' || line_break(t[i + 1]);
 }
 
+bool matches_at(const std::u16string& text, const std::u16string& pat, size_t i, int flags)
+{
+    bool eq = true;
+    for (size_t k = 0; k < pat.size() && eq; ++k)
+        eq = (flags & k_MatchCase) ? text[i + k] == pat[k] : lower(text[i + k]) == lower(pat[k]);
+    if (!eq) return false;
+    if (flags & k_WholeWord) {
+        if (i > 0 && word_char(text[i - 1])) return false;
+        if (i + pat.size() < text.size() && word_char(text[i + pat.size()])) return false;
+    }
+    return true;
+}
+
 size_t find(const std::u16string& text, const std::u16string& pat, size_t from, int flags)
 {
     if (pat.empty() || text.size() < pat.size()) return std::u16string::npos;
-    for (size_t i = from; i + pat.size() <= text.size(); ++i) {
-        bool eq = true;
-        for (size_t k = 0; k < pat.size() && eq; ++k)
-            eq = (flags & k_MatchCase) ? text[i + k] == pat[k] : lower(text[i + k]) == lower(pat[k]);
-        if (!eq) continue;
-        if (flags & k_WholeWord) {
-            if (i > 0 && word_char(text[i - 1])) continue;
-            if (i + pat.size() < text.size() && word_char(text[i + pat.size()])) continue;
-        }
-        return i;
-    }
+    for (size_t i = from; i + pat.size() <= text.size(); ++i)
+        if (matches_at(text, pat, i, flags)) return i;
+    return std::u16string::npos;
+}
+
+// The last match starting before `before`.
+size_t find_back(const std::u16string& text, const std::u16string& pat, size_t before, int flags)
+{
+    if (pat.empty() || text.size() < pat.size()) return std::u16string::npos;
+    for (size_t i = std::min(before, text.size() - pat.size() + 1); i-- > 0;)
+        if (matches_at(text, pat, i, flags)) return i;
     return std::u16string::npos;
 }
 
@@ -112,7 +150,229 @@ char16_t* dup16(const std::u16string& s)  // malloc'd, for string returns
     return r;
 }
 
-std::u16string text_of(QPDFObjectHandle page) { return utf16(page_text(page)); }
+// Reads a page's (or form's) content: the text it shows and the boxes of its characters.
+struct TextLayout : QPDFObjectHandle::ParserCallbacks {
+    struct State {
+        Matrix ctm;
+        double size = 0, char_space = 0, word_space = 0, scale = 1, leading = 0, rise = 0;
+        QPDFObjectHandle font;
+    };
+    PageText page;
+    PageText line;                             // the current text object's
+    std::vector<State> stack{State{}};
+    std::vector<QPDFObjectHandle> ops;
+    std::vector<QPDFObjectHandle> resources;   // innermost last
+    Matrix tm, tlm;
+    bool in_text = false, have_line_y = false;
+    double line_y = 0;
+    int depth = 0;
+
+    State& gs() { return stack.back(); }
+    double num(size_t i) { return i < ops.size() && ops[i].isNumber() ? ops[i].getNumericValue() : 0.0; }
+
+    void add(PageText& t, const std::u16string& s, const CharBox& box)
+    {
+        t.text += s;
+        t.boxes.insert(t.boxes.end(), s.size(), box);
+    }
+    void newline()
+    {
+        if (!line.text.empty() && line.text.back() != u'\n') add(line, u"\r\n", CharBox{});
+    }
+    void move_line(double tx, double ty)
+    {
+        tm = tlm = Matrix(1, 0, 0, 1, tx, ty).then(tlm);
+    }
+    double glyph_width(unsigned char c)
+    {
+        QPDFObjectHandle widths = gs().font.isDictionary() ? gs().font.getKey("/Widths") : QPDFObjectHandle::newNull();
+        QPDFObjectHandle first = gs().font.isDictionary() ? gs().font.getKey("/FirstChar") : QPDFObjectHandle::newNull();
+        int i = c - (first.isInteger() ? int(first.getIntValue()) : 0);
+        if (widths.isArray() && i >= 0 && i < widths.getArrayNItems() && widths.getArrayItem(i).isNumber())
+            return widths.getArrayItem(i).getNumericValue() / 1000;
+        return 0.5;
+    }
+    void show(QPDFObjectHandle str)
+    {
+        if (!in_text || !str.isString()) return;
+        State& g = gs();
+        for (unsigned char c : str.getStringValue()) {
+            double w = glyph_width(c) * g.size * g.scale;
+            Matrix m = tm.then(g.ctm);
+            double xs[4], ys[4];
+            m.apply(0, g.rise, xs[0], ys[0]);
+            m.apply(w, g.rise, xs[1], ys[1]);
+            m.apply(0, g.rise + g.size, xs[2], ys[2]);
+            m.apply(w, g.rise + g.size, xs[3], ys[3]);
+            add(line, utf16(QUtil::win_ansi_to_utf8(std::string(1, char(c)))),
+                CharBox{*std::min_element(xs, xs + 4), *std::min_element(ys, ys + 4), *std::max_element(xs, xs + 4),
+                        *std::max_element(ys, ys + 4), true});
+            double advance = (glyph_width(c) * g.size + g.char_space + (c == ' ' ? g.word_space : 0)) * g.scale;
+            tm = Matrix(1, 0, 0, 1, advance, 0).then(tm);
+        }
+    }
+    QPDFObjectHandle resource(const char* category, const std::string& name)
+    {
+        QPDFObjectHandle r = resources.back();
+        QPDFObjectHandle d = r.isDictionary() ? r.getKey(category) : QPDFObjectHandle::newNull();
+        return d.isDictionary() ? d.getKey(name) : QPDFObjectHandle::newNull();
+    }
+    void form(QPDFObjectHandle x)
+    {
+        if (depth >= 16) return;   // a form painting itself
+        std::vector<QPDFObjectHandle> saved;
+        saved.swap(ops);
+        stack.push_back(gs());
+        gs().ctm = matrix_of(x.getDict().getKey("/Matrix")).then(gs().ctm);
+        resources.push_back(x.getDict().getKey("/Resources").isDictionary() ? x.getDict().getKey("/Resources") : resources.back());
+        ++depth;
+        x.parseAsContents(this);
+        --depth;
+        resources.pop_back();
+        stack.pop_back();
+        ops.swap(saved);
+    }
+
+    void handleObject(QPDFObjectHandle obj) override
+    {
+        if (!obj.isOperator()) {
+            ops.push_back(obj);
+            return;
+        }
+        std::string op = obj.getOperatorValue();
+        State& g = gs();
+        if (op == "q") stack.push_back(g);
+        else if (op == "Q") { if (stack.size() > 1) stack.pop_back(); }
+        else if (op == "cm") g.ctm = Matrix(num(0), num(1), num(2), num(3), num(4), num(5)).then(g.ctm);
+        else if (op == "BT") {
+            in_text = true;
+            have_line_y = false;
+            tm = tlm = Matrix();
+            line = PageText();
+        } else if (op == "ET" && in_text) {
+            in_text = false;
+            if (!line.text.empty()) {
+                if (!page.text.empty()) add(page, u"\r\n", CharBox{});
+                page.text += line.text;
+                page.boxes.insert(page.boxes.end(), line.boxes.begin(), line.boxes.end());
+            }
+        }
+        else if (op == "Tf") { g.font = ops.empty() || !ops[0].isName() ? QPDFObjectHandle::newNull() : resource("/Font", ops[0].getName()); g.size = num(1); }
+        else if (op == "Tc") g.char_space = num(0);
+        else if (op == "Tw") g.word_space = num(0);
+        else if (op == "Tz") g.scale = num(0) / 100;
+        else if (op == "TL") g.leading = num(0);
+        else if (op == "Ts") g.rise = num(0);
+        else if (op == "Td" || op == "TD") {
+            if (num(1) != 0) newline();
+            if (op == "TD") g.leading = -num(1);
+            move_line(num(0), num(1));
+        } else if (op == "T*") {
+            newline();
+            move_line(0, -g.leading);
+        } else if (op == "Tm") {
+            if (have_line_y && num(5) != line_y) newline();
+            have_line_y = true;
+            line_y = num(5);
+            tm = tlm = Matrix(num(0), num(1), num(2), num(3), num(4), num(5));
+        } else if (op == "Tj") show(ops.empty() ? QPDFObjectHandle::newNull() : ops[0]);
+        else if (op == "'" || op == "\"") {
+            if (op == "\"") { g.word_space = num(0); g.char_space = num(1); }
+            newline();
+            move_line(0, -g.leading);
+            show(ops.empty() ? QPDFObjectHandle::newNull() : ops.back());
+        } else if (op == "TJ" && !ops.empty() && ops[0].isArray()) {
+            for (QPDFObjectHandle e : ops[0].aitems()) {
+                if (e.isString()) show(e);
+                if (!e.isNumber()) continue;
+                if (in_text && e.getNumericValue() < -200 && !line.text.empty() && line.text.back() != u' ') add(line, u" ", CharBox{});
+                tm = Matrix(1, 0, 0, 1, -e.getNumericValue() / 1000 * g.size * g.scale, 0).then(tm);
+            }
+        } else if (op == "Do" && !in_text && !ops.empty() && ops[0].isName()) {
+            QPDFObjectHandle x = resource("/XObject", ops[0].getName());
+            if (x.isStream() && x.getDict().getKey("/Subtype").isName() && x.getDict().getKey("/Subtype").getName() == "/Form") form(x);
+        }
+        ops.clear();
+    }
+    void handleEOF() override {}
+};
+
+PageText layout(QPDFObjectHandle page)
+{
+    TextLayout l;
+    l.resources.push_back(QPDFPageObjectHelper(page).getAttribute("/Resources", false));
+    QPDFPageObjectHelper(page).parseContents(&l);
+    return std::move(l.page);
+}
+
+bool same_line(const CharBox& a, const CharBox& b)
+{
+    return std::fabs(a.bottom - b.bottom) < 0.01 && std::fabs(a.top - b.top) < 0.01;
+}
+
+// The rectangles of the characters `chosen` picks among [start, end): the boxes of each run
+// of drawn characters on one line joined, a line break ending a run.
+template <class Chosen>
+std::vector<RectFHandle> text_rects(const std::u16string& text, const std::vector<CharBox>& boxes, size_t start, size_t end, Chosen chosen)
+{
+    std::vector<RectFHandle> rects;
+    bool open = false;
+    CharBox run;
+    auto close = [&] {
+        if (open) rects.emplace_back(float(run.left), float(run.bottom), float(run.right), float(run.top));
+        open = false;
+    };
+    for (size_t i = start; i < end && i < boxes.size(); ++i) {
+        const CharBox& b = boxes[i];
+        if (!b.drawn) {
+            if (line_break(text[i])) close();
+            continue;
+        }
+        if (!chosen(i)) continue;
+        if (open && same_line(run, b)) {
+            run.left = std::min(run.left, b.left);
+            run.right = std::max(run.right, b.right);
+            continue;
+        }
+        close();
+        run = b;
+        open = true;
+    }
+    close();
+    return rects;
+}
+
+void* rect_array(std::vector<RectFHandle> rects)
+{
+    auto* a = new RectFArrayHandle;
+    a->rects = std::move(rects);
+    return out(a);
+}
+
+bool centre_in(const CharBox& b, const RectFHandle& r)
+{
+    double x = (b.left + b.right) / 2, y = (b.bottom + b.top) / 2;
+    return x >= std::min(r.left, r.right) && x <= std::max(r.left, r.right) && y >= std::min(r.bottom, r.top) &&
+           y <= std::max(r.bottom, r.top);
+}
+
+// The character whose box lies within `tolerance` of (x, y), the nearest one; -1 if none.
+int index_at(const TextPageHandle& t, double x, double y, double tolerance)
+{
+    int best = -1;
+    double best_d = 0;
+    for (size_t i = 0; i < t.boxes.size(); ++i) {
+        const CharBox& b = t.boxes[i];
+        if (!b.drawn) continue;
+        double dx = std::max({b.left - x, 0.0, x - b.right}), dy = std::max({b.bottom - y, 0.0, y - b.top});
+        double d = std::hypot(dx, dy);
+        if (d <= tolerance && (best < 0 || d < best_d)) {
+            best = int(i);
+            best_d = d;
+        }
+    }
+    return best;
+}
 
 TextSearchHandle& search_of(void* p) { return *as<TextSearchHandle>(p); }
 
@@ -123,6 +383,24 @@ void check_page(DocCore& d, int index, const char* param)
     int n = page_count(d);
     if (index < 0 || index >= n)
         fail_range(param, "page index " + std::to_string(index) + " is out of range (page count " + std::to_string(n) + ")");
+}
+
+void load_page(TextSearchHandle& s, const std::vector<QPDFObjectHandle>& pages)
+{
+    PageText pt = layout(pages[size_t(s.page)]);
+    s.text = std::move(pt.text);
+    s.boxes = std::move(pt.boxes);
+}
+
+int found(TextSearchHandle& s, size_t at)
+{
+    s.found = true;
+    s.match_page = s.page;
+    s.match_start = int(at);
+    s.match_end = int(at + s.pattern.size()) - 1;
+    s.from = at + 1;
+    set_sentence(s);
+    return 1;
 }
 
 void restart(TextSearchHandle& s)
@@ -175,7 +453,9 @@ EV_API void* new_TextPage__SWIG_0(void* page, int32_t flags)
         auto* t = new TextPageHandle;
         t->doc = p->doc;
         t->page = p->obj;
-        t->text = text_of(p->obj);
+        PageText pt = layout(p->obj);
+        t->text = std::move(pt.text);
+        t->boxes = std::move(pt.boxes);
         return out(t);
     });
 }
@@ -194,6 +474,87 @@ EV_API char16_t* TextPage_GetChars(void* self, int32_t start, int32_t count)
         auto* t = dynamic_cast<TextPageHandle*>(static_cast<Handle*>(self));
         if (!self || !t || start < 0 || size_t(start) > t->text.size() || count < -1) return dup_utf16("");
         return dup16(t->text.substr(size_t(start), count < 0 ? std::u16string::npos : size_t(count)));
+    });
+}
+
+// Tolerance: how far (in PDF units) from a character's box the point may lie.
+EV_API int32_t TextPage_GetIndexAtPos(void* self, float x, float y, float tolerance)
+{
+    return guard<int32_t>(M_PDF, -1, [&] { return int32_t(index_at(*as<TextPageHandle>(self), x, y, tolerance)); });
+}
+
+// The word (a run of letters, digits and '_') at the point; a single character when the
+// point is on another character; an empty range when it is on none.
+EV_API void* TextPage_GetWordAtPos(void* self, float x, float y, float tolerance)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        TextPageHandle& t = *as<TextPageHandle>(self);
+        auto* r = new RangeHandle;
+        int i = index_at(t, x, y, tolerance);
+        if (i < 0) return out(r);
+        int b = i, e = i;
+        if (word_char(t.text[size_t(i)])) {
+            while (b > 0 && word_char(t.text[size_t(b) - 1])) --b;
+            while (size_t(e) + 1 < t.text.size() && word_char(t.text[size_t(e) + 1])) ++e;
+        }
+        r->segments.push_back({b, e, 0});
+        return out(r);
+    });
+}
+
+// count -1: to the end. Keeps the rectangles for GetTextRect.
+EV_API int32_t TextPage_GetTextRectCount(void* self, int32_t start, int32_t count)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        TextPageHandle& t = *as<TextPageHandle>(self);
+        if (start < 0 || size_t(start) > t.text.size()) fail_range("start", "character " + std::to_string(start) + " of " + std::to_string(t.text.size()));
+        if (count < -1) fail_range("count", "a count is -1 (to the end) or more, not " + std::to_string(count));
+        size_t end = count < 0 ? t.text.size() : std::min(t.text.size(), size_t(start) + size_t(count));
+        t.rects = text_rects(t.text, t.boxes, size_t(start), end, [](size_t) { return true; });
+        return int32_t(t.rects.size());
+    });
+}
+
+EV_API void* TextPage_GetTextRect(void* self, int32_t rect_index)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        TextPageHandle& t = *as<TextPageHandle>(self);
+        if (rect_index < 0 || size_t(rect_index) >= t.rects.size())
+            fail_range("rect_index", "rectangle " + std::to_string(rect_index) + " of " + std::to_string(t.rects.size()) + " (GetTextRectCount)");
+        return out(new RectFHandle(t.rects[size_t(rect_index)]));
+    });
+}
+
+// The characters whose box centre lies in the rectangle, "\r\n" where a line break lies
+// between two of them. The wrapper does not check for errors: bad arguments give "".
+EV_API char16_t* TextPage_GetTextInRect(void* self, void* rect)
+{
+    return guard<char16_t*>(M_PDF, nullptr, [&] {
+        auto* t = dynamic_cast<TextPageHandle*>(static_cast<Handle*>(self));
+        auto* r = dynamic_cast<RectFHandle*>(static_cast<Handle*>(rect));
+        std::u16string out_text;
+        size_t last = std::u16string::npos;
+        for (size_t i = 0; self && rect && t && r && i < t->boxes.size(); ++i) {
+            if (!t->boxes[i].drawn || !centre_in(t->boxes[i], *r)) continue;
+            if (last != std::u16string::npos && i > last + 1) {
+                std::u16string gap = t->text.substr(last + 1, i - last - 1);
+                bool added = std::none_of(t->boxes.begin() + long(last) + 1, t->boxes.begin() + long(i), [](const CharBox& b) { return b.drawn; });
+                if (gap.find(u'\n') != std::u16string::npos) out_text += u"\r\n";
+                else if (added) out_text += gap;
+            }
+            out_text += t->text[i];
+            last = i;
+        }
+        return dup16(out_text);
+    });
+}
+
+EV_API void* TextPage_GetTextRectArrayByRect(void* self, void* rect)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        TextPageHandle& t = *as<TextPageHandle>(self);
+        RectFHandle& r = *as<RectFHandle>(rect, "rect");
+        return rect_array(text_rects(t.text, t.boxes, 0, t.text.size(), [&](size_t i) { return centre_in(t.boxes[i], r); }));
     });
 }
 
@@ -269,23 +630,41 @@ EV_API int32_t TextSearch_FindNext(void* self)
         if (s.page < 0) {
             s.page = s.start_page;
             s.from = 0;
-            if (s.page < int(pages.size())) s.text = text_of(pages[size_t(s.page)]);
+            if (s.page < int(pages.size())) load_page(s, pages);
         }
         while (s.page <= last) {
             size_t at = find(s.text, s.pattern, s.from, s.flags);
-            if (at != std::u16string::npos) {
-                s.found = true;
-                s.match_page = s.page;
-                s.match_start = int(at);
-                s.match_end = int(at + s.pattern.size()) - 1;
-                s.from = at + 1;
-                set_sentence(s);
-                return 1;
-            }
-            if (++s.page <= last) s.text = text_of(pages[size_t(s.page)]);
+            if (at != std::u16string::npos) return found(s, at);
+            if (++s.page <= last) load_page(s, pages);
             s.from = 0;
         }
         s.found = false;
+        return 0;
+    });
+}
+
+// Searches back from the current match, or from the end of the end page; a search run
+// out (either way) starts again from its end.
+EV_API int32_t TextSearch_FindPrev(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        TextSearchHandle& s = search_of(self);
+        if (s.pattern.empty()) return 0;
+        std::vector<QPDFObjectHandle> pages = s.doc->q().getAllPages();
+        int last = s.end_page < 0 ? int(pages.size()) - 1 : std::min(s.end_page, int(pages.size()) - 1);
+        size_t before = size_t(s.match_start);
+        if (!s.found || s.page < 0 || s.page > last) {
+            s.page = last;
+            if (s.page >= 0) load_page(s, pages);
+            before = s.text.size();
+        }
+        while (s.page >= s.start_page && s.page >= 0) {
+            size_t at = find_back(s.text, s.pattern, before, s.flags);
+            if (at != std::u16string::npos) return found(s, at);
+            if (--s.page >= s.start_page && s.page >= 0) load_page(s, pages);
+            before = s.text.size();
+        }
+        restart(s);
         return 0;
     });
 }
@@ -310,6 +689,24 @@ EV_API char16_t* TextSearch_GetMatchSentence(void* self)
     return guard<char16_t*>(M_PDF, nullptr, [&] {
         auto* s = dynamic_cast<TextSearchHandle*>(static_cast<Handle*>(self));
         return dup16(self && s && s->found ? s->sentence : u"");
+    });
+}
+
+EV_API int32_t TextSearch_GetMatchStartCharIndex(void* self)
+{
+    return guard<int32_t>(M_PDF, -1, [&] { return int32_t(match_of(self).match_start); });
+}
+
+EV_API int32_t TextSearch_GetMatchEndCharIndex(void* self)
+{
+    return guard<int32_t>(M_PDF, -1, [&] { return int32_t(match_of(self).match_end); });
+}
+
+EV_API void* TextSearch_GetMatchRects(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        TextSearchHandle& s = match_of(self);
+        return rect_array(text_rects(s.text, s.boxes, size_t(s.match_start), size_t(s.match_end) + 1, [](size_t) { return true; }));
     });
 }
 
@@ -355,4 +752,9 @@ EV_API char16_t* TextLink_GetURI(void* self)
 EV_API int32_t TextLink_GetStartCharIndex(void* self)
 {
     return guard<int32_t>(M_PDF, -1, [&] { return int32_t(as<TextLinkHandle>(self)->start); });
+}
+
+EV_API int32_t TextLink_GetEndCharIndex(void* self)
+{
+    return guard<int32_t>(M_PDF, -1, [&] { return int32_t(as<TextLinkHandle>(self)->end); });
 }
