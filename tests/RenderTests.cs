@@ -133,6 +133,58 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void OptionsChooseEdgesWidgetsAndColoursAndAnnotationsRenderAlone()
+        {
+            // a blue square and black text with edges at half pixels; a square annotation with a
+            // normal (green) and a down (red) appearance, a signature widget (yellow), a text field widget (magenta)
+            string path = OnePagePdf("0 0 1 rg 10.5 10.5 40 40 re f 0 g BT /F1 10 Tf 60.5 45 Td (Hi) Tj ET", "<< >>", "", "/Annots [5 0 R 6 0 R 7 0 R]",
+                "<< /Type /Annot /Subtype /Square /Rect [60 60 90 90] /AP << /N 8 0 R /D 9 0 R >> >>",
+                "<< /Type /Annot /Subtype /Widget /FT /Sig /T (S) /Rect [60 10 90 40] /AP << /N 10 0 R >> >>",
+                "<< /Type /Annot /Subtype /Widget /FT /Tx /T (T) /Rect [10 60 40 90] /AP << /N 11 0 R >> >>",
+                Box("0 1 0"), Box("1 0 0"), Box("1 1 0"), Box("1 0 1"));
+            using var doc = new PdfDocument(path);
+            PdfPage page = ParsedPage(doc);
+            using var bitmap = new Bitmap2(100, 100, DIBFormat.e_DIBRgb32, null, 0);
+            var renderer = new Renderer2(bitmap, false);
+            Assert.False(renderer.IsEmpty());
+            // the defaults: anti-aliased paths and text, form fields drawn, signatures not
+            Render(renderer, page, 100);
+            Assert.Equal((128, 128, 255), Bgra(bitmap.GetBuffer(), 400, 10, 70));    // half of the pixel in the square
+            Assert.Equal((128, 128, 128), Bgra(bitmap.GetBuffer(), 400, 60, 50));    // half in the text box
+            Assert.Equal((255, 0, 255), Bgra(bitmap.GetBuffer(), 400, 25, 25));
+            Assert.Equal((255, 255, 255), Bgra(bitmap.GetBuffer(), 400, 75, 75));
+            renderer.SetRenderPathAntiAliasing(false);
+            renderer.SetRenderSignature(true);
+            renderer.SetRenderFormField(false);
+            Render(renderer, page, 100);
+            Assert.Equal((0, 0, 255), Bgra(bitmap.GetBuffer(), 400, 10, 70));        // the pixel centre is in: all of it
+            Assert.Equal((128, 128, 128), Bgra(bitmap.GetBuffer(), 400, 60, 50));
+            Assert.Equal((255, 255, 255), Bgra(bitmap.GetBuffer(), 400, 25, 25));
+            Assert.Equal((255, 255, 0), Bgra(bitmap.GetBuffer(), 400, 75, 75));
+            renderer.SetRenderTextAntiAliasing(false);
+            renderer.SetColorMode(ColorMode.e_ColorModeMapping);                    // white to black, black to white
+            renderer.SetMappingModeColors(0xFF000000, 0xFFFFFFFF);
+            Render(renderer, page, 100);
+            Assert.Equal((255, 255, 255), Bgra(bitmap.GetBuffer(), 400, 60, 50));
+            Assert.Equal((0, 0, 0), Bgra(bitmap.GetBuffer(), 400, 95, 5));
+            Assert.Equal((226, 226, 226), Bgra(bitmap.GetBuffer(), 400, 30, 70));    // blue's luminance 0.114
+
+            // an annotation alone, in its normal and then its down appearance; one without an appearance draws nothing
+            using var alone = new Bitmap2(100, 100, DIBFormat.e_DIBRgb32, null, 0);
+            var annotRenderer = new Renderer2(alone, false);
+            Matrix2D2 matrix = page.GetDisplayMatrix(0, 0, 100, 100, Rotation.e_Rotation0);
+            Assert.True(annotRenderer.RenderAnnot(page.GetAnnot(0), matrix));
+            Assert.Equal((0, 255, 0), Bgra(alone.GetBuffer(), 400, 75, 25));
+            Assert.Equal((0, 0, 0), Bgra(alone.GetBuffer(), 400, 5, 5));             // no page painted
+            annotRenderer.SetRenderAnnotAppearanceType(evviria.pdf.annots.AppearanceMode.e_AppearanceTypeDown);
+            Assert.True(annotRenderer.RenderAnnot(page.GetAnnot(0), matrix));
+            Assert.Equal((255, 0, 0), Bgra(alone.GetBuffer(), 400, 75, 25));
+            Assert.False(annotRenderer.RenderAnnot(page.GetAnnot(1), matrix));       // a signature, not to be rendered
+        }
+
+        static string Box(string rgb) => Stream("/Type /XObject /Subtype /Form /BBox [0 0 10 10]", rgb + " rg 0 0 10 10 re f");
+
+        [Fact]
         public void RenderErrors()
         {
             using var doc = new PdfDocument(OnePagePdf(BlueSquare));
@@ -149,6 +201,9 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentNullException>(() => new Renderer2(null, false));
             Assert.Throws<ArgumentException>(() => renderer.SetRenderContentFlags(4));
             Assert.Throws<ArgumentNullException>(() => renderer.SetLayerContext(null));
+            Assert.Throws<ArgumentException>(() => renderer.SetColorMode((ColorMode)3));
+            Assert.Throws<ArgumentException>(() => renderer.SetRenderAnnotAppearanceType((evviria.pdf.annots.AppearanceMode)3));
+            Assert.Throws<ArgumentNullException>(() => renderer.RenderAnnot(null, page.GetDisplayMatrix(0, 0, 10, 10, Rotation.e_Rotation0)));
         }
     }
 }

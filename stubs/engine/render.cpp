@@ -1,14 +1,19 @@
 // Stand-in for the Evviria SDK's native engine: rendering (evviria::common::Renderer, Bitmap,
 // fxcrt::Matrix2D and PDFPage::GetDisplayMatrix). The SDK rasterises pages with its own
 // graphics library; the stand-in paints the plainest picture computed from the page: the
-// page box white, then what the content stream (and the annotations' normal appearances)
+// page box white, then what the content stream (and the annotations' appearances)
 // hold, in their colours: filled and stroked paths (curves flattened, no clipping, no
 // dashes), text as the boxes of its strings (a glyph is half the font size wide and the font
 // size high), images sampled when they are 8-bit DeviceGray/RGB/CMYK data qpdf can decode
 // (else painted grey), form XObjects, ExtGState opacity, and optional content hidden by the
-// layer context or the document's default configuration.
+// layer context or the document's default configuration. The renderer's options choose
+// anti-aliased or hard edges for paths and for text, whether widgets of form fields and of
+// signature fields are drawn, which appearance of an annotation, and the colour mode; the
+// other option setters (image anti-aliasing, thin lines, ClearType, printing text as
+// graphics or images, down-sampling, halftone) store their value: the drawing has no such choice.
 
 #include "render.h"
+#include "annots.h"
 
 #include <qpdf/QPDFPageObjectHelper.hh>
 
@@ -113,12 +118,17 @@ Rgba Canvas::pixel(int x, int y) const
 void Canvas::blend(int x, int y, const Rgba& c)
 {
     if (x < 0 || y < 0 || x >= bmp->width || y >= bmp->height || c.a <= 0) return;
-    Rgba o = c;
+    Rgba s = c;   // the colour painted
+    if (color_mode == 1 || (color_mode == 2 && c.r == c.g && c.g == c.b)) {
+        double l = 0.299 * c.r + 0.587 * c.g + 0.114 * c.b;
+        s = Rgba{fore.r + (back.r - fore.r) * l, fore.g + (back.g - fore.g) * l, fore.b + (back.b - fore.b) * l, c.a};
+    }
+    Rgba o = s;
     if (c.a < 1) {
         Rgba d = pixel(x, y);
         double a = c.a + d.a * (1 - c.a);
-        auto mix = [&](double s, double t) { return a > 0 ? (s * c.a + t * d.a * (1 - c.a)) / a : 0; };
-        o = Rgba{mix(c.r, d.r), mix(c.g, d.g), mix(c.b, d.b), a};
+        auto mix = [&](double u, double t) { return a > 0 ? (u * c.a + t * d.a * (1 - c.a)) / a : 0; };
+        o = Rgba{mix(s.r, d.r), mix(s.g, d.g), mix(s.b, d.b), a};
     }
     uint8_t* p = bmp->data + size_t(y) * size_t(bmp->pitch);
     switch (bmp->format) {
@@ -148,7 +158,8 @@ void Canvas::blend(int x, int y, const Rgba& c)
     }
 }
 
-void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd)
+void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd,
+                  bool anti_alias)
 {
     struct Edge { double x0, y0, x1, y1; int dir; };
     std::vector<Edge> edges;
@@ -168,8 +179,8 @@ void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& pol
     if (edges.empty()) return;
     int y0 = std::max(0, int(std::floor(ymin))), y1 = std::min(bmp->height - 1, int(std::ceil(ymax)));
     std::vector<std::pair<double, int>> xs;
-    for (int y = y0; y <= y1; ++y) {
-        double sy = y + 0.5;
+    // the spans [x0, x1) inside the polygons along the line at height sy
+    auto spans = [&](double sy, auto&& span) {
         xs.clear();
         for (const Edge& e : edges)
             if (sy >= e.y0 && sy < e.y1) xs.emplace_back(e.x0 + (sy - e.y0) * (e.x1 - e.x0) / (e.y1 - e.y0), e.dir);
@@ -178,10 +189,32 @@ void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& pol
         for (size_t i = 0; i + 1 < xs.size(); ++i) {
             winding += even_odd ? 1 : xs[i].second;
             bool inside = even_odd ? (winding % 2) != 0 : winding != 0;
-            if (!inside) continue;
-            int from = std::max(0, int(std::ceil(xs[i].first - 0.5)));
-            int to = std::min(bmp->width - 1, int(std::ceil(xs[i + 1].first - 0.5)) - 1);
-            for (int x = from; x <= to; ++x) blend(x, y, c);
+            if (inside) span(xs[i].first, xs[i + 1].first);
+        }
+    };
+    const int sub = 4;                   // anti-aliasing: lines per pixel row, exact across
+    std::vector<double> cover;
+    for (int y = y0; y <= y1; ++y) {
+        if (!anti_alias) {
+            spans(y + 0.5, [&](double a, double b) {
+                int from = std::max(0, int(std::ceil(a - 0.5)));
+                int to = std::min(bmp->width - 1, int(std::ceil(b - 0.5)) - 1);
+                for (int x = from; x <= to; ++x) blend(x, y, c);
+            });
+            continue;
+        }
+        cover.assign(size_t(bmp->width), 0.0);
+        for (int k = 0; k < sub; ++k) {
+            spans(y + (k + 0.5) / sub, [&](double a, double b) {
+                for (int x = std::max(0, int(std::floor(a))); x < bmp->width && x < b; ++x)
+                    cover[size_t(x)] += (std::min(b, x + 1.0) - std::max(a, double(x))) / sub;
+            });
+        }
+        for (int x = 0; x < bmp->width; ++x) {
+            if (cover[size_t(x)] <= 0) continue;
+            Rgba p = c;
+            p.a *= std::min(1.0, cover[size_t(x)]);
+            blend(x, y, p);
         }
     }
 }
@@ -231,10 +264,23 @@ bool default_visible(QPDF& q, QPDFObjectHandle ocg)
     return listed("/ON");
 }
 
+// What a renderer's option setters choose, the SDK's defaults first.
+struct RenderOptions {
+    bool path_aa = true, text_aa = true;        // anti-aliased edges of paths, of text
+    bool form_field = true, signature = false;  // widgets of form fields, of signature fields
+    int ap_type = 0;                            // AppearanceMode: /N, /R, /D (else /N)
+    int color_mode = 0;
+    uint32_t back = 0xFFFFFFFF, fore = 0xFF000000;   // ARGB mapping colours
+    // taken and kept: the stand-in's drawing has no such choice
+    bool image_aa = true, thin_line = false, clear_type = true, text_as_graphic = false, text_as_image = false,
+         down_sample = false, halftone = false;
+};
+
 struct Painter : QPDFObjectHandle::ParserCallbacks {
     Canvas& canvas;
     QPDF& q;
     void* layer_context;
+    RenderOptions opt;
     std::vector<GState> stack{GState{}};
     std::vector<QPDFObjectHandle> ops;
     std::vector<QPDFObjectHandle> resources;   // innermost last
@@ -244,8 +290,8 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
     Matrix tm, tlm;
     int depth = 0;
 
-    Painter(Canvas& c, QPDF& q_, void* ctx, const Matrix& base, QPDFObjectHandle res)
-        : canvas(c), q(q_), layer_context(ctx)
+    Painter(Canvas& c, QPDF& q_, void* ctx, const Matrix& base, QPDFObjectHandle res, const RenderOptions& o)
+        : canvas(c), q(q_), layer_context(ctx), opt(o)
     {
         stack.back().ctm = base;
         resources.push_back(res);
@@ -319,13 +365,13 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
                                  {sub[i + 1].first - nx, sub[i + 1].second - ny}, {sub[i].first - nx, sub[i].second - ny}});
             }
         }
-        for (const Polygon& quad : quads) canvas.fill({quad}, gs().stroke);   // each segment on its own
+        for (const Polygon& quad : quads) canvas.fill({quad}, gs().stroke, false, opt.path_aa);   // each segment on its own
     }
 
     void paint(bool fill, bool stroke, bool even_odd)
     {
         if (!hidden) {
-            if (fill) canvas.fill(path, gs().fill, even_odd);
+            if (fill) canvas.fill(path, gs().fill, even_odd, opt.path_aa);
             if (stroke) stroke_path();
         }
         path.clear();
@@ -339,7 +385,7 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
             Matrix m = tm.then(g.ctm);
             double top = g.rise + g.font_size;
             canvas.fill({{dev(0, g.rise, m), dev(w, g.rise, m), dev(w, top, m), dev(0, top, m)}},
-                        g.text_render == 1 ? g.stroke : g.fill);
+                        g.text_render == 1 ? g.stroke : g.fill, false, opt.text_aa);
         }
         tm = Matrix(1, 0, 0, 1, w, 0).then(tm);
     }
@@ -549,6 +595,7 @@ struct RendererHandle : Handle {   // Renderer
     bool rgb_order = false;
     int content_flags = e_RenderPage | e_RenderAnnot;
     void* layer_context = nullptr;   // the host's LayerContext (SetLayerContext)
+    RenderOptions opt;
 };
 
 RendererHandle* renderer_of(void* p)
@@ -556,6 +603,51 @@ RendererHandle* renderer_of(void* p)
     RendererHandle* r = as<RendererHandle>(p);
     if (!r->bmp) fail(e_ErrHandle, "the renderer is empty");
     return r;
+}
+
+// A canvas on the renderer's bitmap, in its byte order and colour mode.
+std::shared_ptr<Canvas> canvas_of(const RendererHandle& r)
+{
+    auto canvas = std::make_shared<Canvas>();
+    canvas->bmp = r.bmp;
+    canvas->rgb_order = r.rgb_order;
+    canvas->color_mode = r.opt.color_mode;
+    auto rgba = [](uint32_t c) { return Rgba{((c >> 16) & 255) / 255.0, ((c >> 8) & 255) / 255.0, (c & 255) / 255.0, 1}; };
+    canvas->back = rgba(r.opt.back);
+    canvas->fore = rgba(r.opt.fore);
+    return canvas;
+}
+
+// Draws annotation `a`'s appearance (the renderer's appearance type, else the normal one)
+// under `base`; false when it has none or the options hide it: Hidden or NoView, a popup,
+// a widget of a signature field without SetRenderSignature, of another field without
+// SetRenderFormField.
+bool draw_annot(Canvas& canvas, QPDF& q, void* context, const RenderOptions& opt, const Matrix& base, QPDFObjectHandle a)
+{
+    if (!a.isDictionary()) return false;
+    int f = a.getKey("/F").isInteger() ? int(a.getKey("/F").getIntValue()) : 0;
+    if (f & (2 | 32)) return false;   // Hidden, NoView
+    QPDFObjectHandle st = a.getKey("/Subtype");
+    if (st.isName() && st.getName() == "/Popup") return false;
+    if (st.isName() && st.getName() == "/Widget") {
+        QPDFObjectHandle field = a;
+        for (int depth = 0; field.isDictionary() && !field.hasKey("/FT") && depth < 32; ++depth) field = field.getKey("/Parent");
+        bool sig = field.isDictionary() && field.getKey("/FT").isName() && field.getKey("/FT").getName() == "/Sig";
+        if (!(sig ? opt.signature : opt.form_field)) return false;
+    }
+    static const char* const keys[] = {"/N", "/R", "/D"};
+    QPDFObjectHandle dict = a.getKey("/AP");
+    QPDFObjectHandle ap = dict.isDictionary() && opt.ap_type > 0 && opt.ap_type < 3 ? dict.getKey(keys[opt.ap_type]) : QPDFObjectHandle::newNull();
+    if (!ap.isStream() && !ap.isDictionary() && dict.isDictionary()) ap = dict.getKey("/N");
+    if (ap.isDictionary() && !ap.isStream()) {
+        QPDFObjectHandle as_name = a.getKey("/AS");
+        ap = as_name.isName() ? ap.getKey(as_name.getName()) : QPDFObjectHandle::newNull();
+    }
+    Matrix am;
+    if (!ap.isStream() || !appearance_matrix(a, ap, am)) return false;
+    Painter painter(canvas, q, context, base, QPDFObjectHandle::newDictionary(), opt);
+    painter.draw_form(ap, am);
+    return true;
 }
 
 PageGeometry page_box(QPDFObjectHandle page, double& x0, double& y0)
@@ -693,9 +785,8 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
         DocPtr doc = p->doc;
         QPDFObjectHandle page_dict = p->obj;
         Matrix base = m->m;
-        auto canvas = std::make_shared<Canvas>();
-        canvas->bmp = r->bmp;
-        canvas->rgb_order = r->rgb_order;
+        std::shared_ptr<Canvas> canvas = canvas_of(*r);
+        RenderOptions opt = r->opt;
         int flags = r->content_flags;
         void* context = r->layer_context;
         auto stage = std::make_shared<int>(0);
@@ -710,34 +801,18 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
                 base.apply(x0 + w, y0, c[1].first, c[1].second);
                 base.apply(x0 + w, y0 + h, c[2].first, c[2].second);
                 base.apply(x0, y0 + h, c[3].first, c[3].second);
-                canvas->fill({{c[0], c[1], c[2], c[3]}}, Rgba{1, 1, 1, 1});
+                canvas->fill({{c[0], c[1], c[2], c[3]}}, Rgba{1, 1, 1, 1}, false, opt.path_aa);
                 pr.rate = 30;
             } else if (*stage == 1) {      // the content stream
                 if (flags & e_RenderPage) {
-                    Painter painter(*canvas, q, context, base, QPDFPageObjectHelper(page_dict).getAttribute("/Resources", false));
+                    Painter painter(*canvas, q, context, base, QPDFPageObjectHelper(page_dict).getAttribute("/Resources", false), opt);
                     QPDFPageObjectHelper(page_dict).parseContents(&painter);
                 }
                 pr.rate = 70;
             } else {                       // the annotations' normal appearances
                 QPDFObjectHandle annots = page_dict.getKey("/Annots");
-                if ((flags & e_RenderAnnot) && annots.isArray()) {
-                    for (QPDFObjectHandle a : annots.aitems()) {
-                        if (!a.isDictionary()) continue;
-                        int f = a.getKey("/F").isInteger() ? int(a.getKey("/F").getIntValue()) : 0;
-                        if (f & (2 | 32)) continue;   // Hidden, NoView
-                        QPDFObjectHandle st = a.getKey("/Subtype");
-                        if (st.isName() && st.getName() == "/Popup") continue;
-                        QPDFObjectHandle ap = a.getKey("/AP").getKey("/N");
-                        if (ap.isDictionary() && !ap.isStream()) {
-                            QPDFObjectHandle as_name = a.getKey("/AS");
-                            ap = as_name.isName() ? ap.getKey(as_name.getName()) : QPDFObjectHandle::newNull();
-                        }
-                        Matrix am;
-                        if (!ap.isStream() || !appearance_matrix(a, ap, am)) continue;
-                        Painter painter(*canvas, q, context, base, QPDFObjectHandle::newDictionary());
-                        painter.draw_form(ap, am);
-                    }
-                }
+                if ((flags & e_RenderAnnot) && annots.isArray())
+                    for (QPDFObjectHandle a : annots.aitems()) draw_annot(*canvas, q, context, opt, base, a);
                 return true;
             }
             ++*stage;
@@ -746,5 +821,67 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
         return start_progressive(std::move(job));
     });
 }
+
+// Without a bitmap (or a renderer) it is empty; the wrapper does not check for errors.
+EV_API int32_t Renderer_IsEmpty(void* self)
+{
+    auto* r = dynamic_cast<RendererHandle*>(static_cast<Handle*>(self));
+    return !self || !r || !r->bmp;
+}
+
+EV_API int32_t Renderer_RenderAnnot(void* self, void* annot, void* matrix)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        RendererHandle* r = renderer_of(self);
+        DocObject& a = annot_of(annot, "annot");
+        MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
+        return int32_t(draw_annot(*canvas_of(*r), a.doc->q(), r->layer_context, r->opt, m->m, a.obj));
+    });
+}
+
+EV_API void Renderer_SetRenderAnnotAppearanceType(void* self, int32_t ap_type)
+{
+    guard_void(M_Common, [&] {
+        RendererHandle* r = renderer_of(self);
+        if (ap_type < 0 || ap_type > 2) fail_arg("ap_type", "unknown appearance type " + std::to_string(ap_type));
+        r->opt.ap_type = ap_type;
+    });
+}
+
+EV_API void Renderer_SetColorMode(void* self, int32_t color_mode)
+{
+    guard_void(M_Common, [&] {
+        RendererHandle* r = renderer_of(self);
+        if (color_mode < 0 || color_mode > 2) fail_arg("color_mode", "unknown colour mode " + std::to_string(color_mode));
+        r->opt.color_mode = color_mode;
+    });
+}
+
+EV_API void Renderer_SetMappingModeColors(void* self, uint32_t background_color, uint32_t foreground_color)
+{
+    guard_void(M_Common, [&] {
+        RendererHandle* r = renderer_of(self);
+        r->opt.back = background_color;
+        r->opt.fore = foreground_color;
+    });
+}
+
+#define EV_RENDER_OPTION(Name, field)                                         \
+    EV_API void Renderer_##Name(void* self, int32_t value)                    \
+    {                                                                         \
+        guard_void(M_Common, [&] { renderer_of(self)->opt.field = value != 0; }); \
+    }
+EV_RENDER_OPTION(SetRenderPathAntiAliasing, path_aa)
+EV_RENDER_OPTION(SetRenderTextAntiAliasing, text_aa)
+EV_RENDER_OPTION(SetRenderImageAntiAliasing, image_aa)
+EV_RENDER_OPTION(SetRenderFormField, form_field)
+EV_RENDER_OPTION(SetRenderSignature, signature)
+EV_RENDER_OPTION(SetRenderPathThinLine, thin_line)
+EV_RENDER_OPTION(SetClearType, clear_type)
+EV_RENDER_OPTION(SetPrintTextAsGraphic, text_as_graphic)
+EV_RENDER_OPTION(SetPrintTextAsImage, text_as_image)
+EV_RENDER_OPTION(SetForceDownSample, down_sample)
+EV_RENDER_OPTION(SetForceHalftone, halftone)
+#undef EV_RENDER_OPTION
 
 EV_API void delete_Renderer(void* p) { destroy(p); }

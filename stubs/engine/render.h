@@ -59,13 +59,19 @@ struct Rgba {
     double r = 0, g = 0, b = 0, a = 1;
 };
 
-// Paints device-space polygons into a bitmap (nonzero or even-odd rule, pixel centres).
+// Paints device-space polygons into a bitmap (nonzero or even-odd rule): whole pixels by
+// their centres, or anti-aliased: each pixel by the part of it the polygons cover.
 struct Canvas {
     std::shared_ptr<BitmapData> bmp;
     bool rgb_order = false;      // bytes R,G,B instead of the DIB order B,G,R
+    // ColorMode: 1 (mapping) paints each colour between `back` (white) and `fore` (black) by
+    // its luminance, 2 (mapping gray) does so for greys only; 0 paints colours as they are.
+    int color_mode = 0;
+    Rgba back{1, 1, 1, 1}, fore{0, 0, 0, 1};
     void blend(int x, int y, const Rgba& c);
     Rgba pixel(int x, int y) const;
-    void fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd = false);
+    void fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd = false,
+              bool anti_alias = false);
 };
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
