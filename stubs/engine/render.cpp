@@ -204,13 +204,18 @@ void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& pol
             continue;
         }
         cover.assign(size_t(bmp->width), 0.0);
+        int left = bmp->width, right = 0;   // the pixels touched
         for (int k = 0; k < sub; ++k) {
             spans(y + (k + 0.5) / sub, [&](double a, double b) {
-                for (int x = std::max(0, int(std::floor(a))); x < bmp->width && x < b; ++x)
+                int x = std::max(0, int(std::floor(a)));
+                left = std::min(left, x);
+                for (; x < bmp->width && x < b; ++x) {
                     cover[size_t(x)] += (std::min(b, x + 1.0) - std::max(a, double(x))) / sub;
+                    right = std::max(right, x + 1);
+                }
             });
         }
-        for (int x = 0; x < bmp->width; ++x) {
+        for (int x = left; x < right; ++x) {
             if (cover[size_t(x)] <= 0) continue;
             Rgba p = c;
             p.a *= std::min(1.0, cover[size_t(x)]);
