@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using evviria.common;
 using evviria.pdf;
+using evviria.pdf.objects;
 using evviria.pdf.security;
 using Windows.Storage.Streams;
 using Xunit;
@@ -16,13 +18,13 @@ namespace Evviria.Tests
     {
         const int Print = 0x4, FillForms = 0x100, Accessibility = 0x200;
 
-        static string EncryptNewDocument(InternalCipherType cipher, int keyLength, int permissions)
+        static string EncryptNewDocument(InternalCipherType cipher, int keyLength, int permissions, bool metadata = true)
         {
             string path = TestPdf.TempPath("encrypted.pdf");
             using var doc = new PdfDocument();
             Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
             doc.InsertPage(0, 200, 300);
-            using var data = new StdEncryptData2(true, permissions, cipher, keyLength);
+            using var data = new StdEncryptData2(metadata, permissions, cipher, keyLength);
             var handler = new StdSecurityHandler2();
             Assert.True(handler.InitializeW(data, "user", "owner"));
             Assert.True(doc.SetSecurityHandler(handler));
@@ -34,10 +36,14 @@ namespace Evviria.Tests
         public void PasswordEncryptionSavedReopenedCheckedAndRemoved()
         {
             int permissions = Print | FillForms | Accessibility;
-            string path = EncryptNewDocument(InternalCipherType.e_CipherAES, 32, permissions);
+            string path = EncryptNewDocument(InternalCipherType.e_CipherAES, 32, permissions, false);
             string plain = TestPdf.TempPath("plain.pdf");
             using (var doc = new PdfDocument(path)) {
                 Assert.True(doc.IsEncrypted());
+                Assert.True(doc.IsUserPassword("user"));
+                Assert.False(doc.IsUserPassword("owner"));
+                Assert.True(doc.IsOwnerPassword(Encoding.ASCII.GetBytes("owner")));
+                Assert.False(doc.IsOwnerPassword(Encoding.ASCII.GetBytes("user")));
                 Assert.Equal(EncryptionMethod.e_EncryptPassword, doc.GetEncryptionType());
                 Assert.Equal(PasswordKind.e_PwdUser, doc.CheckPassword("user"));
                 Assert.Equal(PasswordKind.e_PwdOwner, doc.CheckPassword("owner"));
@@ -49,6 +55,7 @@ namespace Evviria.Tests
                     Assert.Equal(permissions, data.get_user_permissions());
                     Assert.Equal(InternalCipherType.e_CipherAES, data.get_cipher());
                     Assert.Equal(32, data.get_key_length());
+                    Assert.False(data.get_is_encrypt_metadata());
                 }
                 Assert.True(doc.RemoveSecurity());
                 Assert.True(doc.SaveAs(plain, 0));
@@ -58,6 +65,7 @@ namespace Evviria.Tests
             Assert.Equal(ErrorCode.e_ErrSuccess, reopened.LoadW(""));
             Assert.Equal(EncryptionMethod.e_EncryptNone, reopened.GetEncryptionType());
             Assert.Equal(PasswordKind.e_PwdNoPassword, reopened.GetPasswordType());
+            Assert.False(reopened.IsUserPassword("user"));
             Assert.Equal(1, reopened.GetPageCount());
             Assert.Throws<ApplicationException>(() => reopened.GetStdEncryptData());
         }
@@ -140,6 +148,13 @@ namespace Evviria.Tests
             return writer.DetachBuffer();
         }
 
+        static byte[] Bytes(IBuffer buffer)
+        {
+            var bytes = new byte[buffer.Length];
+            DataReader.FromBuffer(buffer).ReadBytes(bytes);
+            return bytes;
+        }
+
         [Fact]
         public void CertificateEncryptionOpensWithTheKeyTheRegisteredCallbackGives()
         {
@@ -147,9 +162,7 @@ namespace Evviria.Tests
             using (var doc = new PdfDocument()) {
                 Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
                 doc.InsertPage(0, 200, 300);
-                using var data = new CertificateEncryptData2();
-                data.put_cipher(InternalCipherType.e_CipherAES);
-                data.put_envelopes(new List<IBuffer> { Buffer("other recipient"), Buffer("recipient 1") });
+                using var data = new CertificateEncryptData2(false, InternalCipherType.e_CipherAES, new List<IBuffer> { Buffer("other recipient"), Buffer("recipient 1") });
                 var handler = new CertificateSecurityHandler2();
                 Assert.False(handler.Initialize(data, new byte[0]));
                 Assert.True(handler.Initialize(data, Encoding.ASCII.GetBytes("the file key")));
@@ -179,6 +192,11 @@ namespace Evviria.Tests
                 Assert.Equal(new[] { "other recipient", "recipient 1" }, host.Asked);
                 Assert.Equal(1, doc.GetPageCount());
                 Assert.Equal(EncryptionMethod.e_EncryptCertificate, doc.GetEncryptionType());
+                using (CertificateEncryptData2 data = doc.GetCertificateEncryptData()) {
+                    Assert.False(data.get_is_encrypt_metadata());
+                    Assert.Equal(InternalCipherType.e_CipherAES, data.get_cipher());
+                    Assert.Equal(new[] { "other recipient", "recipient 1" }, data.get_envelopes().Select(b => Encoding.ASCII.GetString(Bytes(b))));
+                }
                 Assert.True(doc.SaveAs(resaved, 0));
             }
             using (var doc = new PdfDocument(resaved)) {
@@ -189,6 +207,186 @@ namespace Evviria.Tests
             Assert.True(Library2.UnregisterSecurityCallback("Adobe.PubSec"));
             Assert.True(host.Released);
             Assert.False(Library2.UnregisterSecurityCallback("Adobe.PubSec"));
+        }
+    
+        // A host's own cipher (XOR with a key and the object number, one key byte in front), for
+        // the custom and the RMS handler.
+        sealed class HostCipher : IRMSSecurityCallback
+        {
+            readonly EncryptType type;
+            readonly byte key;
+            public bool Refuse, Released;
+            public readonly List<string> Contexts = new List<string>();
+            public int Encrypted, Decrypted;
+            public HostCipher(EncryptType type, byte key) { this.type = type; this.key = key; }
+            public EncryptType GetSecurityType() => type;
+            public bool Release() { Released = true; return true; }
+            public object CreateContext(string filter, string sub_filter, string encrypt_info)
+            {
+                Contexts.Add(filter + "|" + sub_filter + "|" + encrypt_info);
+                return Refuse ? null : new object();
+            }
+            public bool ReleaseContext(object context) => context != null;
+            public int GetUserPermissions(object context, int user_permission) => user_permission & Print;
+            public bool IsOwner(object context) => false;
+            public CipherType GetCipher(object context) => CipherType.e_CipherNone;
+            public string GetEncryptKey(object context) => "";
+            public int GetEncryptedSize(object context, int obj_num, int gen_num, byte[] src_data) => src_data.Length + 1;
+            public bool EncryptData(object context, int obj_num, int gen_num, byte[] src_data, byte[] out_dst_buffer)
+            {
+                out_dst_buffer[0] = key;
+                for (int i = 0; i < src_data.Length; i++) out_dst_buffer[i + 1] = (byte)(src_data[i] ^ key ^ obj_num);
+                Encrypted++;
+                return true;
+            }
+            public int GetDecryptedSize(object context, int src_data_size) => src_data_size - 1;
+            public object StartDecryptor(object context, int obj_num, int gen_num) => new List<byte> { (byte)obj_num };
+            public object DecryptData(object decryptor, byte[] encrypted_data)
+            {
+                var d = (List<byte>)decryptor;
+                d.AddRange(encrypted_data.Skip(1).Select(b => (byte)(b ^ key ^ d[0])));
+                return type == EncryptType.e_EncryptRMS ? d.Skip(1).ToArray() : null;   // a part now, or all at the end
+            }
+            public string FinishDecryptor(object decryptor)
+            {
+                Decrypted++;
+                return type == EncryptType.e_EncryptRMS ? "" : Encoding.Latin1.GetString(((List<byte>)decryptor).Skip(1).ToArray());
+            }
+        }
+
+        // A document with a secret string (its title) and a secret stream, saved with `handler`.
+        static string EncryptContent(SecurityHandler2 handler)
+        {
+            string path = TestPdf.TempPath("host.pdf");
+            using (PdfDocument doc = TestPdf.NewDocument(1)) {
+                PdfDictionary info = PdfDictionary.Create();
+                info.SetAtString("Title", "Secret title");
+                doc.GetTrailer().SetAtReference("Info", info, doc);
+                PdfStream stream = PdfStream.Create(PdfDictionary.Create());
+                stream.SetData(Buffer("Secret words"), 12);
+                doc.GetCatalog().SetAtReference("EvPayload", doc.GetIndirectObject(doc.AddIndirectObject(stream)), doc);
+                Assert.True(doc.SetSecurityHandler(handler));
+                Assert.True(doc.SaveAs(path, 0));
+            }
+            Assert.DoesNotContain("Secret", Encoding.Latin1.GetString(File.ReadAllBytes(path)));
+            return path;
+        }
+
+        static void AssertContentReadsBack(PdfDocument doc)
+        {
+            Assert.Equal("Secret title", doc.GetInfo().GetElement("Title").GetWideString());
+            PdfStream stream = doc.GetCatalog().GetElement("EvPayload").GetStream();
+            var data = new byte[stream.GetDataSize(false)];
+            Assert.True(stream.GetData(false, (uint)data.Length, data));
+            Assert.Equal("Secret words", Encoding.ASCII.GetString(data));
+        }
+
+        [Fact]
+        public void CustomAndRmsEncryptionRunTheHostCipherAndReopenThroughItsCallback()
+        {
+            var custom = new HostCipher(EncryptType.e_EncryptCustom, 0x5A);
+            using var customData = new CustomEncryptData2(true, "EvCustom", "ev.xor");
+            var customHandler = new CustomSecurityHandler2();
+            Assert.True(customHandler.Initialize(customData, custom, "key 7"));
+            Assert.Equal(EncryptionMethod.e_EncryptCustom, customHandler.GetSecurityType());
+            string customPath = EncryptContent(customHandler);
+
+            var rms = new HostCipher(EncryptType.e_EncryptRMS, 0x33);
+            using var rmsData = new RMSEncryptData2(true, "<license/>", new List<IBuffer> { Buffer("eul") }, 1.0f);
+            var rmsHandler = new RMSSecurityHandler2();
+            Assert.True(rmsHandler.Initialize(rmsData, rms));
+            string rmsPath = EncryptContent(rmsHandler);
+            Assert.True(custom.Encrypted >= 2 && rms.Encrypted >= 2);
+
+            using (var doc = new PdfDocument(customPath)) {
+                Assert.Equal(EncryptionMethod.e_EncryptCustom, doc.GetEncryptionType());
+                Assert.Equal(ErrorCode.e_ErrUnsupported, doc.LoadW(""));   // no callback for its filter
+            }
+            var refusing = new HostCipher(EncryptType.e_EncryptCustom, 0x5A) { Refuse = true };
+            Assert.True(Library2.RegisterSecurityCallback("EvCustom", refusing));
+            using (var doc = new PdfDocument(customPath))
+                Assert.Equal(ErrorCode.e_ErrSecurityHandler, doc.LoadW(""));
+
+            var reader = new HostCipher(EncryptType.e_EncryptCustom, 0x5A);
+            Assert.True(Library2.RegisterSecurityCallback("EvCustom", reader));
+            Assert.True(Library2.RegisterSecurityCallback("MicrosoftIRMServices", new HostCipher(EncryptType.e_EncryptRMS, 0x33)));
+            string resaved = TestPdf.TempPath("resaved.pdf");
+            using (PdfDocument doc = TestPdf.Open(customPath)) {
+                Assert.Equal(new[] { "EvCustom|ev.xor|key 7" }, reader.Contexts);
+                Assert.True(doc.IsEncrypted());
+                Assert.Equal(EncryptionMethod.e_EncryptCustom, doc.GetEncryptionType());
+                AssertContentReadsBack(doc);
+                Assert.True(doc.SaveAs(resaved, 0));                         // stays encrypted
+            }
+            using (PdfDocument doc = TestPdf.Open(resaved))
+                AssertContentReadsBack(doc);
+            Assert.True(reader.Decrypted >= 4);
+            using (PdfDocument doc = TestPdf.Open(rmsPath)) {
+                Assert.Equal(EncryptionMethod.e_EncryptRMS, doc.GetEncryptionType());
+                AssertContentReadsBack(doc);
+            }
+            Assert.True(Library2.UnregisterSecurityCallback("EvCustom"));
+            Assert.True(Library2.UnregisterSecurityCallback("MicrosoftIRMServices"));
+        }
+
+        sealed class HostDrm : IDRMSecurityCallback
+        {
+            public string FileId = "file-42", Key = "initial key";
+            public EncryptType GetSecurityType() => EncryptType.e_EncryptEvviriaDRM;
+            public bool Release() => true;
+            public void Dispose() { }
+            public CipherType GetCipherType(PDFDoc document, string sub_filter) => CipherType.e_CipherAES;
+            public string GetFileID(PDFDoc document, string sub_filter) => sub_filter == "ev.drm" ? FileId : "";
+            public string GetInitialKey(PDFDoc document, string sub_filter) => Key;
+            public int GetKeyLength(PDFDoc document, string sub_filter) => 16;
+            public int GetUserPermissions(PDFDoc document, string sub_filter) => Print;
+            public bool IsOwner(PDFDoc document, string sub_filter) => false;
+        }
+
+        [Fact]
+        public void DrmEncryptionKeepsItsValuesAndReopensWithTheHostKey()
+        {
+            string path = TestPdf.TempPath("drm.pdf");
+            using (PdfDocument doc = TestPdf.NewDocument(1)) {
+                using var bad = new DrmEncryptData(true, "ev.drm", InternalCipherType.e_CipherRC4, 32, false, Print);
+                var handler = new DRMSecurityHandler2();
+                Assert.False(handler.Initialize(bad, "file-42", ""));
+                Assert.True(handler.Initialize(bad, "file-42", "initial key"));
+                Assert.False(handler.VerifyEncryptionParams());
+                using var data = new DrmEncryptData(true, "ev.drm", InternalCipherType.e_CipherAES, 16, false, Print | FillForms);
+                Assert.True(handler.Initialize(data, "file-42", "initial key"));
+                Assert.True(handler.VerifyEncryptionParams());
+                Assert.True(handler.SetDRMValue("Issuer", "Evviria \u00e9"));
+                Assert.False(handler.SetDRMValue("Filter", "x"));
+                Assert.Equal("Evviria \u00e9", handler.GetDRMValue("Issuer"));
+                Assert.True(doc.SetSecurityHandler(handler));
+                Assert.True(doc.SaveAs(path, 0));
+            }
+            using (var doc = new PdfDocument(path)) {
+                Assert.Equal(EncryptionMethod.e_EncryptEvviriaDRM, doc.GetEncryptionType());
+                Assert.Equal(ErrorCode.e_ErrUnsupported, doc.LoadW(""));
+            }
+            var host = new HostDrm { FileId = "another file" };
+            Assert.True(Library2.RegisterSecurityCallback("EvviriaDRM", host));
+            using (var doc = new PdfDocument(path))
+                Assert.Equal(ErrorCode.e_ErrSecurityHandler, doc.LoadW(""));
+            host.FileId = "file-42";
+            host.Key = "wrong key";
+            using (var doc = new PdfDocument(path))
+                Assert.Equal(ErrorCode.e_ErrSecurityHandler, doc.LoadW(""));
+            host.Key = "initial key";
+            string resaved = TestPdf.TempPath("resaved.pdf");
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                Assert.Equal(1, doc.GetPageCount());
+                Assert.Equal(EncryptionMethod.e_EncryptEvviriaDRM, doc.GetEncryptionType());
+                var read = new DRMSecurityHandler2(doc.GetSecurityHandler());
+                Assert.Equal("Evviria \u00e9", read.GetDRMValue("Issuer"));
+                Assert.Equal("file-42", read.GetDRMValue("FileID"));
+                Assert.True(doc.SaveAs(resaved, 0));
+            }
+            using (PdfDocument doc = TestPdf.Open(resaved))
+                Assert.Equal("Evviria \u00e9", new DRMSecurityHandler2(doc.GetSecurityHandler()).GetDRMValue("Issuer"));
+            Assert.True(Library2.UnregisterSecurityCallback("EvviriaDRM"));
         }
     }
 }

@@ -45,6 +45,21 @@ partial class CustomEncryptData2 {
   }
 }
 
+partial class CustomSecurityHandler2 {
+  public void Dispose() {
+    lock(this) {
+      if (swigCPtr != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SecurityModulePINVOKE.delete_CustomSecurityHandler(swigCPtr);
+        }
+        swigCPtr = global::System.IntPtr.Zero;
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+}
+
 partial class DRMSecurityHandler2 {
   public void Dispose() {
     lock(this) {

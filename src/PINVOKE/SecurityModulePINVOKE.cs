@@ -324,8 +324,13 @@ class SecurityModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_StdSecurityHandler")]
   public static extern void delete_StdSecurityHandler(global::System.IntPtr jarg1);
 
+  // The arrays cross with their length (the engine cannot see it).
+  public static global::System.IntPtr new_CertificateEncryptData__SWIG_0(bool jarg1, int jarg2, global::System.IntPtr[] jarg3, int[] jarg4) {
+    return new_CertificateEncryptData__SWIG_0_(jarg1, jarg2, jarg3, jarg4, jarg3.Length);
+  }
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_CertificateEncryptData__SWIG_0")]
-  public static extern global::System.IntPtr new_CertificateEncryptData__SWIG_0(bool jarg1, int jarg2, global::System.IntPtr[] jarg3, int[] jarg4);
+  static extern global::System.IntPtr new_CertificateEncryptData__SWIG_0_(bool jarg1, int jarg2, global::System.IntPtr[] jarg3, int[] jarg4, int count);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_CertificateEncryptData__SWIG_1")]
   public static extern global::System.IntPtr new_CertificateEncryptData__SWIG_1();
@@ -363,8 +368,12 @@ class SecurityModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DRMSecurityHandler__SWIG_1")]
   public static extern global::System.IntPtr new_DRMSecurityHandler__SWIG_1(global::System.IntPtr jarg1);
 
+  public static global::System.IntPtr new_RMSEncryptData__SWIG_0(bool jarg1, string jarg2, global::System.IntPtr[] jarg3, int[] jarg4, float jarg5) {
+    return new_RMSEncryptData__SWIG_0_(jarg1, jarg2, jarg3, jarg4, jarg3.Length, jarg5);
+  }
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_RMSEncryptData__SWIG_0")]
-  public static extern global::System.IntPtr new_RMSEncryptData__SWIG_0(bool jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2, global::System.IntPtr[] jarg3, int[] jarg4, float jarg5);
+  static extern global::System.IntPtr new_RMSEncryptData__SWIG_0_(bool jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2, global::System.IntPtr[] jarg3, int[] jarg4, int count, float jarg5);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_RMSEncryptData__SWIG_1")]
   public static extern global::System.IntPtr new_RMSEncryptData__SWIG_1();
@@ -401,6 +410,33 @@ class SecurityModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_StdSecurityHandler__SWIG_1")]
   public static extern global::System.IntPtr new_StdSecurityHandler__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="CustomSecurityCallback_director_connect")]
+  public static extern void CustomSecurityCallback_director_connect(global::System.IntPtr jarg1, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_0 jarg2, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_1 jarg3, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_2 jarg4, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_3 jarg5, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_4 jarg6, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_5 jarg7, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_6 jarg8, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_7 jarg9, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_8 jarg10, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_9 jarg11, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_10 jarg12, CustomSecurityCallback.SwigDelegateCustomSecurityCallback_11 jarg13);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="CustomSecurityHandler_Initialize")]
+  public static extern bool CustomSecurityHandler_Initialize(global::System.IntPtr jarg1, global::System.IntPtr jarg2, global::System.IntPtr jarg3, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg4);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DRMSecurityCallback_director_connect")]
+  public static extern void DRMSecurityCallback_director_connect(global::System.IntPtr jarg1, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_0 jarg2, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_1 jarg3, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_2 jarg4, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_3 jarg5, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_4 jarg6, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_5 jarg7, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_6 jarg8, DRMSecurityCallback.SwigDelegateDRMSecurityCallback_7 jarg9);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_CustomSecurityHandler")]
+  public static extern void delete_CustomSecurityHandler(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_CustomSecurityHandler__SWIG_0")]
+  public static extern global::System.IntPtr new_CustomSecurityHandler__SWIG_0();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_CustomSecurityHandler__SWIG_1")]
+  public static extern global::System.IntPtr new_CustomSecurityHandler__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DRMEncryptData__SWIG_0")]
+  public static extern global::System.IntPtr new_DRMEncryptData__SWIG_0(bool jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2, int jarg3, int jarg4, bool jarg5, int jarg6);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DRMEncryptData__SWIG_1")]
+  public static extern global::System.IntPtr new_DRMEncryptData__SWIG_1();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DRMEncryptData__SWIG_2")]
+  public static extern global::System.IntPtr new_DRMEncryptData__SWIG_2(global::System.IntPtr jarg1);
 
   static byte[] SWIGByteString(byte[] bytes) {
     byte[] terminated = new byte[bytes.Length + 1];

@@ -35,6 +35,7 @@
 #include <iterator>
 #include <map>
 #include <mutex>
+#include <regex>
 
 namespace ev {
 
@@ -72,7 +73,38 @@ struct CertData {
 };
 struct CertEncryptDataHandle : Handle {
     CertData d;
+    struct {  // what CertificateEncryptData_envelopes_get hands out (the C# SafeArray_StringArray)
+        int32_t count;
+        const char** values;
+        int32_t* lengths;
+    } array{};
+    std::vector<const char*> values;
+    std::vector<int32_t> lengths;
 };
+
+struct CustomEncryptDataHandle : Handle {
+    bool meta = true;
+    std::string filter, sub_filter;
+};
+struct DrmData {
+    bool meta = true;
+    std::string sub_filter;
+    int cipher = e_CipherNone;
+    int key_length = 0;
+    bool is_owner = false;
+    int perms = 0;
+};
+struct DrmEncryptDataHandle : Handle {
+    DrmData d;
+};
+struct RmsEncryptDataHandle : Handle {
+    bool meta = true;
+    std::string license;
+    std::vector<std::string> euls;
+    float version = 0;
+};
+
+struct SecurityCallbackFns;
 
 // SecurityHandler, StdSecurityHandler, CertificateSecurityHandler: one native family.
 struct HandlerCore {
@@ -82,6 +114,13 @@ struct HandlerCore {
     std::string user, owner;
     CertData cert;
     std::string cert_key;
+    // DRM, custom and RMS: the /Encrypt dictionary's /Filter and /SubFilter (no slash), the
+    // encrypt info handed to the host's CreateContext, the handler's own dictionary entries
+    // (key with its slash -> the value's PDF text; DRM values and /FileID among them), and
+    // the host's callback that encrypts the content (custom, RMS).
+    std::string filter, sub_filter, info;
+    std::map<std::string, std::string> entries;
+    std::shared_ptr<SecurityCallbackFns> cb;
 };
 struct SecurityHandlerHandle : Handle {
     HandlerCore h;
@@ -92,6 +131,26 @@ struct SecurityCallbackFns {
     void (*release)() = nullptr;
     int32_t (*get_type)() = nullptr;
     char* (*get_key)(const void* envelope, int32_t length) = nullptr;  // UTF-8, malloc'd
+    // CustomSecurityCallback (RMSSecurityCallback too): contexts and decryptors are the host's
+    // objects behind opaque pointers; data crosses as (pointer, size), results into out buffers.
+    void* (*create_context)(const char16_t* filter, const char16_t* sub_filter, const char16_t* encrypt_info) = nullptr;
+    int32_t (*release_context)(void* context) = nullptr;
+    int32_t (*get_user_permissions)(void* context, int32_t user_permissions) = nullptr;
+    int32_t (*is_owner)(void* context) = nullptr;
+    int32_t (*get_decrypted_size)(void* context, int32_t size) = nullptr;
+    void* (*start_decryptor)(void* context, int32_t obj_num, int32_t gen_num) = nullptr;
+    int32_t (*decrypt_data)(void* decryptor, const void* data, int32_t size, void* out, int32_t out_size) = nullptr;
+    int32_t (*finish_decryptor)(void* decryptor, void* out, int32_t out_size) = nullptr;
+    int32_t (*get_encrypted_size)(void* context, int32_t obj_num, int32_t gen_num, const void* data, int32_t size) = nullptr;
+    int32_t (*encrypt_data)(void* context, int32_t obj_num, int32_t gen_num, const void* data, int32_t size, void* out,
+                            int32_t out_size) = nullptr;
+    // DRMSecurityCallback (each asked with the /SubFilter; strings UTF-16, malloc'd).
+    int32_t (*drm_is_owner)(const char16_t* sub_filter) = nullptr;
+    int32_t (*drm_user_permissions)(const char16_t* sub_filter) = nullptr;
+    int32_t (*drm_cipher)(const char16_t* sub_filter) = nullptr;
+    int32_t (*drm_key_length)(const char16_t* sub_filter) = nullptr;
+    char16_t* (*drm_file_id)(const char16_t* sub_filter) = nullptr;
+    char16_t* (*drm_initial_key)(const char16_t* sub_filter) = nullptr;
     bool released = false;
     void release_once()
     {
@@ -210,9 +269,11 @@ int method_of_filter(const std::string& name)  // name with its slash
 
 QPDFObjectHandle encrypt_dict(QPDF& q) { return q.getTrailer().getKey("/Encrypt"); }
 
+// A document a host callback decrypted (custom, RMS) is no longer encrypted for qpdf: it
+// keeps its /Encrypt dictionary in the trailer.
 int method_of(QPDF& q)
 {
-    if (!q.isEncrypted()) return e_EncryptNone;
+    if (!q.isEncrypted() && !encrypt_dict(q).isDictionary()) return e_EncryptNone;
     QPDFObjectHandle f = encrypt_dict(q).getKey("/Filter");
     return f.isName() ? method_of_filter(f.getName()) : e_EncryptPassword;
 }
@@ -239,6 +300,27 @@ std::shared_ptr<QPDF> open_source(DocCore& d, const std::string& password)
     return q;
 }
 
+// The document opened with `password`; NULL when the password does not open it.
+std::shared_ptr<QPDF> with_password(DocCore& d, const std::string& password)
+{
+    try {
+        return open_source(d, password);
+    } catch (const QPDFExc& e) {
+        if (e.getErrorCode() == qpdf_e_password) return nullptr;
+        throw;
+    }
+}
+
+// Whether `password` is the password-encrypted document's owner (else user) password.
+int32_t is_password(void* self, const std::string& password, bool owner)
+{
+    return guard<int32_t>(M_PDF, 0, [&]() -> int32_t {
+        std::shared_ptr<QPDF> q = with_password(doc_of(self), password);
+        if (!q || method_of(*q) != e_EncryptPassword) return 0;
+        return owner ? q->ownerPasswordMatched() : q->userPasswordMatched();
+    });
+}
+
 // The /Encrypt dictionary of a file as its bytes hold it (last classic trailer), read
 // without qpdf's decryption: [begin, end) is the dictionary's room up to "endobj".
 struct RawEncrypt {
@@ -248,6 +330,8 @@ struct RawEncrypt {
     std::vector<std::string> recipients;
     std::string perms;
     bool meta = true;
+    int id = 0, gen = 0;                    // the dictionary's object
+    std::string text;                       // and its PDF text
 };
 
 bool find_raw_encrypt(const std::string& bytes, RawEncrypt& r)
@@ -284,6 +368,9 @@ bool find_raw_encrypt(const std::string& bytes, RawEncrypt& r)
     if (!dict.isDictionary() || !dict.getKey("/Filter").isName()) return false;
     r.begin = b;
     r.end = e;
+    r.id = ref.getObjectID();
+    r.gen = ref.getGeneration();
+    r.text = bytes.substr(b, e - b);
     r.filter = dict.getKey("/Filter").getName();
     if (dict.getKey("/SubFilter").isName()) r.sub_filter = dict.getKey("/SubFilter").getName();
     QPDFObjectHandle rec = dict.getKey("/CF").getKey("/DefaultCryptFilter").getKey("/Recipients");
@@ -418,6 +505,323 @@ QPDF& loaded(void* doc) { return doc_of(doc).q(); }
 
 std::string narrow_bytes(const char* s) { return s ? std::string(s) : std::string(); }
 
+// ---------------------------------------------------------------- DRM, custom and RMS handlers
+// DRM: the standard handler's encryption (RC4/AES) with the host's initial key as password;
+// qpdf writes it and an incremental update then redefines the /Encrypt object with the DRM
+// filter and its entries. Opening puts it back in /Standard form the same way for qpdf.
+// Custom and RMS: the host's EncryptData/DecryptData run on every string and stream of the
+// file the stand-in writes itself (object numbers kept, as the callbacks take them).
+
+const char* const k_drm_filter = "EvviriaDRM";
+const char* const k_rms_filter = "MicrosoftIRMServices";
+
+// Entries a handler writes itself; the others of a DRM dictionary are its DRM values.
+bool reserved_key(const std::string& k)
+{
+    static const std::set<std::string> r = {"/Filter", "/SubFilter", "/V", "/R", "/O", "/U", "/OE", "/UE", "/P", "/Perms",
+                                            "/Length", "/CF", "/StmF", "/StrF", "/EFF", "/EncryptMetadata", "/Recipients"};
+    return r.count(k) != 0;
+}
+
+std::string name_of(QPDFObjectHandle h) { return h.isName() ? h.getName().substr(1) : std::string(); }
+
+// What the host's CreateContext gets: the custom handler's /EncryptInfo, RMS's license.
+std::string encrypt_info_of(QPDFObjectHandle e)
+{
+    QPDFObjectHandle i = e.getKey("/EncryptInfo").isString() ? e.getKey("/EncryptInfo") : e.getKey("/PublishingLicense");
+    return i.isString() ? i.getUTF8Value() : std::string();
+}
+
+std::string take16(char16_t* s)
+{
+    std::string r = utf8(s);
+    std::free(s);
+    return r;
+}
+
+// Filter, sub-filter and the handler's entries onto an /Encrypt dictionary.
+void put_handler_entries(QPDFObjectHandle e, const HandlerCore& h)
+{
+    e.replaceKey("/Filter", QPDFObjectHandle::newName("/" + h.filter));
+    if (!h.sub_filter.empty()) e.replaceKey("/SubFilter", QPDFObjectHandle::newName("/" + h.sub_filter));
+    for (const auto& kv : h.entries) e.replaceKey(kv.first, QPDFObjectHandle::parse(kv.second));
+}
+
+// The handler a loaded document is encrypted with, read from its /Encrypt dictionary.
+HandlerCore handler_of(QPDF& q)
+{
+    HandlerCore h;
+    QPDFObjectHandle e = encrypt_dict(q);
+    h.method = method_of(q);
+    h.initialized = h.method != e_EncryptNone;
+    if (!h.initialized) return h;
+    h.std = std_data_of(e);
+    h.user = h.owner = q.getTrimmedUserPassword();  // DRM: the initial key it was opened with
+    h.filter = name_of(e.getKey("/Filter"));
+    h.sub_filter = name_of(e.getKey("/SubFilter"));
+    h.info = encrypt_info_of(e);
+    for (const std::string& k : e.getKeys())
+        if (!reserved_key(k)) h.entries[k] = e.getKey(k).unparse();
+    std::lock_guard<std::mutex> lock(g_mu);
+    auto it = registry().find(h.filter);
+    if (it != registry().end()) h.cb = it->second.fns;
+    return h;
+}
+
+// Append an incremental update that redefines object id/gen as `body`.
+void append_update(std::string& bytes, int id, int gen, const std::string& body)
+{
+    size_t t = bytes.rfind("trailer"), sx = bytes.rfind("startxref");
+    size_t b = t == std::string::npos ? t : bytes.find("<<", t);
+    size_t e = sx == std::string::npos ? sx : bytes.rfind(">>", sx);
+    if (b == std::string::npos || e == std::string::npos || e < b) fail(e_ErrFormat, "the document has no trailer");
+    // The trailer's entries as they are written (their references resolve in no document here).
+    std::string tr = "<< /Prev " + std::to_string(std::stoll(bytes.substr(sx + 9))) +
+                     std::regex_replace(bytes.substr(b + 2, e - b), std::regex("/Prev\\s+\\d+"), "");
+    if (bytes.back() != '\n') bytes += '\n';
+    size_t at = bytes.size();
+    bytes += std::to_string(id) + " " + std::to_string(gen) + " obj\n" + body + "\nendobj\n";
+    size_t x = bytes.size();
+    char line[64];
+    std::snprintf(line, sizeof line, "xref\n%d 1\n%010zu %05d n \n", id, at, gen);
+    bytes += line + std::string("trailer\n") + tr + "\nstartxref\n" + std::to_string(x) + "\n%%EOF\n";
+}
+
+// The DRM dictionary in place of the standard one qpdf wrote.
+void drm_rewrite(std::string& bytes, const HandlerCore& h)
+{
+    RawEncrypt r;
+    if (!find_raw_encrypt(bytes, r)) fail(e_ErrUnknown, "the written document has no encryption dictionary");
+    QPDFObjectHandle e = QPDFObjectHandle::parse(r.text);
+    put_handler_entries(e, h);
+    append_update(bytes, r.id, r.gen, e.unparse());
+}
+
+using Crypt = std::function<std::string(int id, int gen, const std::string& data)>;
+
+void crypt_strings(QPDFObjectHandle h, int id, int gen, const Crypt& f)
+{
+    auto one = [&](QPDFObjectHandle v, const std::function<void(QPDFObjectHandle)>& put) {
+        if (v.isIndirect()) return;
+        if (v.isString())
+            put(QPDFObjectHandle::newString(f(id, gen, v.getStringValue())));
+        else
+            crypt_strings(v, id, gen, f);
+    };
+    if (h.isDictionary())
+        for (const std::string& k : h.getKeys()) one(h.getKey(k), [&](QPDFObjectHandle n) { h.replaceKey(k, n); });
+    else if (h.isArray())
+        for (int i = 0; i < h.getArrayNItems(); ++i) one(h.getArrayItem(i), [&](QPDFObjectHandle n) { h.setArrayItem(i, n); });
+}
+
+// Every string and stream of `q` through `f` with its object's numbers (not the /Encrypt
+// dictionary `skip`, cross-reference streams, nor the metadata unless it is encrypted).
+void crypt_objects(QPDF& q, QPDFObjGen skip, bool meta, const Crypt& f)
+{
+    for (QPDFObjectHandle o : q.getAllObjects()) {
+        QPDFObjGen og = o.getObjGen();
+        if (og == skip) continue;
+        int id = og.getObj(), gen = og.getGen();
+        if (o.isString()) {
+            q.replaceObject(og, QPDFObjectHandle::newString(f(id, gen, o.getStringValue())));
+            continue;
+        }
+        if (!o.isStream()) {
+            crypt_strings(o, id, gen, f);
+            continue;
+        }
+        QPDFObjectHandle d = o.getDict();
+        std::string type = name_of(d.getKey("/Type"));
+        if (type == "XRef") continue;
+        crypt_strings(d, id, gen, f);
+        if (!meta && type == "Metadata") continue;
+        std::shared_ptr<Buffer> raw = o.getRawStreamData();
+        std::string data(reinterpret_cast<const char*>(raw->getBuffer()), raw->getSize());
+        o.replaceStreamData(f(id, gen, data), d.getKey("/Filter"), d.getKey("/DecodeParms"));
+    }
+}
+
+// `q` as a file whose objects keep their numbers, with `encrypt` as its /Encrypt dictionary.
+std::string write_objects(QPDF& q, const std::string& encrypt)
+{
+    std::string s = "%PDF-" + q.getPDFVersion() + "\n%\xbf\xf7\xa2\xfe\n";
+    std::map<int, std::pair<size_t, int>> at;
+    int last = 0;
+    for (QPDFObjectHandle o : q.getAllObjects()) {
+        QPDFObjGen og = o.getObjGen();
+        at[og.getObj()] = {s.size(), og.getGen()};
+        last = std::max(last, og.getObj());
+        s += std::to_string(og.getObj()) + " " + std::to_string(og.getGen()) + " obj\n";
+        if (o.isStream()) {
+            std::shared_ptr<Buffer> raw = o.getRawStreamData();
+            QPDFObjectHandle d = o.getDict();
+            d.replaceKey("/Length", QPDFObjectHandle::newInteger(int64_t(raw->getSize())));
+            s += d.unparse() + "\nstream\n" + std::string(reinterpret_cast<const char*>(raw->getBuffer()), raw->getSize()) +
+                 "\nendstream";
+        } else {
+            s += o.unparseResolved();
+        }
+        s += "\nendobj\n";
+    }
+    int enc = last + 1;
+    at[enc] = {s.size(), 0};
+    s += std::to_string(enc) + " 0 obj\n" + encrypt + "\nendobj\n";
+    size_t xref = s.size();
+    s += "xref\n0 " + std::to_string(enc + 1) + "\n";
+    char line[32];
+    for (int i = 0; i <= enc; ++i) {
+        auto it = at.find(i);
+        if (it == at.end()) {
+            s += "0000000000 65535 f \n";
+            continue;
+        }
+        std::snprintf(line, sizeof line, "%010zu %05d n \n", it->second.first, it->second.second);
+        s += line;
+    }
+    QPDFObjectHandle t = q.getTrailer().shallowCopy();
+    t.removeKey("/Prev");
+    t.removeKey("/XRefStm");
+    t.replaceKey("/Size", QPDFObjectHandle::newInteger(enc + 1));
+    std::string ts = t.unparse();
+    return s + "trailer\n" + ts.substr(0, ts.rfind(">>")) + "/Encrypt " + std::to_string(enc) + " 0 R >>\nstartxref\n" +
+           std::to_string(xref) + "\n%%EOF\n";
+}
+
+// A context of the host's callback, released when done.
+struct HostContext {
+    SecurityCallbackFns& f;
+    void* context = nullptr;
+    HostContext(SecurityCallbackFns& fns, const std::string& filter, const std::string& sub_filter, const std::string& info)
+        : f(fns)
+    {
+        if (f.create_context && !f.released)
+            context = f.create_context(utf16(filter).c_str(), utf16(sub_filter).c_str(), utf16(info).c_str());
+        if (!context) fail(e_ErrSecurityHandler, "the security callback gave no context for filter " + filter);
+    }
+    ~HostContext()
+    {
+        if (f.release_context) f.release_context(context);
+    }
+    std::string encrypt(int id, int gen, const std::string& data)
+    {
+        int32_t n = f.get_encrypted_size(context, id, gen, data.data(), int32_t(data.size()));
+        std::string out(size_t(std::max(n, 0)), '\0');
+        if (n < 0 || !f.encrypt_data(context, id, gen, data.data(), int32_t(data.size()), &out[0], n))
+            fail(e_ErrSecurityHandler, "the security callback did not encrypt object " + std::to_string(id));
+        return out;
+    }
+    std::string decrypt(int id, int gen, const std::string& data)
+    {
+        int32_t cap = std::max(f.get_decrypted_size(context, int32_t(data.size())), 0);
+        std::string out(size_t(cap), '\0');
+        void* decryptor = f.start_decryptor(context, id, gen);
+        if (!decryptor) fail(e_ErrSecurityHandler, "the security callback gave no decryptor for object " + std::to_string(id));
+        int32_t n = f.decrypt_data(decryptor, data.data(), int32_t(data.size()), &out[0], cap);
+        int32_t k = std::min(std::max(n, 0), cap);
+        int32_t m = f.finish_decryptor(decryptor, &out[0] + k, cap - k);
+        if (n < 0 || m < 0 || int64_t(n) + m > cap)
+            fail(e_ErrSecurityHandler, "the security callback's data of object " + std::to_string(id) + " exceeds its decrypted size");
+        out.resize(size_t(n + m));
+        return out;
+    }
+};
+
+// The custom or RMS handler's document: the bytes qpdf wrote, every string and stream
+// encrypted by the host's callback.
+std::string host_write(const std::string& bytes, const HandlerCore& h)
+{
+    if (!h.cb) fail(e_ErrSecurityHandler, "no security callback is registered for filter " + h.filter);
+    QPDF r;
+    r.setSuppressWarnings(true);
+    r.processMemoryFile("written document", bytes.data(), bytes.size());
+    {
+        HostContext c(*h.cb, h.filter, h.sub_filter, h.info);
+        crypt_objects(r, QPDFObjGen(), h.std.meta, [&](int id, int gen, const std::string& d) { return c.encrypt(id, gen, d); });
+    }
+    QPDFObjectHandle e = QPDFObjectHandle::newDictionary();
+    put_handler_entries(e, h);
+    e.replaceKey("/P", QPDFObjectHandle::newInteger(-4));
+    e.replaceKey("/EncryptMetadata", QPDFObjectHandle::newBool(h.std.meta));
+    return write_objects(r, e.unparse());
+}
+
+void process_bytes(QPDF& q, const std::string& bytes, const std::string& password)
+{
+    Buffer* buf = new Buffer(bytes.size());
+    std::memcpy(buf->getBuffer(), bytes.data(), bytes.size());
+    q.processInputSource(std::make_shared<BufferInputSource>("encrypted document", buf, true), password.c_str());
+}
+
+// Open a custom or RMS document through the host's callback: qpdf reads it with the
+// trailer's /Encrypt blanked out, then every string and stream is decrypted by the host.
+void open_host(QPDF& q, std::string& bytes, const RawEncrypt& r, SecurityCallbackFns& f)
+{
+    QPDFObjectHandle e = QPDFObjectHandle::parse(r.text);
+    HostContext c(f, r.filter.substr(1), r.sub_filter.empty() ? "" : r.sub_filter.substr(1), encrypt_info_of(e));
+    int p = e.getKey("/P").isInteger() ? int(e.getKey("/P").getIntValue()) : -4;
+    p = f.is_owner && f.is_owner(c.context) ? -4 : f.get_user_permissions ? f.get_user_permissions(c.context, p) : p;
+    size_t k = bytes.find("/Encrypt", bytes.rfind("trailer"));
+    size_t end = k == std::string::npos ? k : bytes.find('R', k);
+    if (end == std::string::npos) fail(e_ErrFormat, "the trailer has no /Encrypt reference");
+    bytes.replace(k, end + 1 - k, std::string(end + 1 - k, ' '));
+    process_bytes(q, bytes, "");
+    crypt_objects(q, QPDFObjGen(r.id, r.gen), r.meta, [&](int id, int gen, const std::string& d) { return c.decrypt(id, gen, d); });
+    QPDFObjectHandle kept = q.getObjectByID(r.id, r.gen);
+    kept.replaceKey("/P", QPDFObjectHandle::newInteger(p));
+    q.getTrailer().replaceKey("/Encrypt", kept);
+}
+
+// Open a DRM document: the host's callback gives the file ID (the document's must match),
+// the cipher and key length (the document's), the initial key (qpdf's password check) and
+// the user's permissions.
+void open_drm(QPDF& q, std::string& bytes, const RawEncrypt& r, SecurityCallbackFns& f)
+{
+    QPDFObjectHandle e = QPDFObjectHandle::parse(r.text);
+    std::u16string sub = utf16(r.sub_filter.empty() ? "" : r.sub_filter.substr(1));
+    QPDFObjectHandle id = e.getKey("/FileID");
+    if (!f.drm_file_id || !id.isString() || take16(f.drm_file_id(sub.c_str())) != id.getUTF8Value())
+        fail(e_ErrSecurityHandler, "the DRM callback's file ID is not the document's");
+    StdData d = std_data_of(e);
+    if (f.drm_cipher(sub.c_str()) != d.cipher || f.drm_key_length(sub.c_str()) != d.key_length)
+        fail(e_ErrSecurityHandler, "the DRM callback's cipher or key length is not the document's");
+    std::string key = take16(f.drm_initial_key(sub.c_str()));
+    e.replaceKey("/Filter", QPDFObjectHandle::newName("/Standard"));
+    append_update(bytes, r.id, r.gen, e.unparse());
+    try {
+        process_bytes(q, bytes, key);
+    } catch (const QPDFExc& x) {
+        if (x.getErrorCode() == qpdf_e_password) fail(e_ErrSecurityHandler, "the DRM callback's initial key does not open the document");
+        throw;
+    }
+    QPDFObjectHandle kept = encrypt_dict(q);
+    kept.replaceKey("/Filter", QPDFObjectHandle::newName(r.filter));
+    kept.replaceKey("/P", QPDFObjectHandle::newInteger(f.drm_is_owner(sub.c_str()) ? -4 : f.drm_user_permissions(sub.c_str())));
+}
+
+// What security_after_write finishes for a DRM, custom or RMS handler (same thread).
+struct HostPlan {
+    bool active = false;
+    HandlerCore h;
+};
+thread_local HostPlan t_host;
+
+void plan_handler(QPDFWriter& w, const HandlerCore& h)
+{
+    if (h.method == e_EncryptPassword) {
+        apply_standard(w, h);
+    } else if (h.method == e_EncryptCertificate) {
+        plan_certificate(w, sha256(h.cert_key), h.cert.envelopes, h.cert.meta);
+    } else {
+        w.setObjectStreamMode(qpdf_o_disable);  // a classic cross-reference table, every object on its own
+        if (h.method == e_EncryptEvviriaDRM)
+            apply_standard(w, h);
+        else
+            w.setPreserveEncryption(false);
+        t_host.active = true;
+        t_host.h = h;
+    }
+}
+
 }  // namespace
 
 std::string source_bytes(DocCore& d)
@@ -449,17 +853,17 @@ std::string source_bytes(DocCore& d)
 void security_before_write(QPDF& q, QPDFWriter& w)
 {
     t_plan = CertPlan();
+    t_host = HostPlan();
     Pending p;
     if (get_pending(q, p)) {
-        if (p.remove) {
+        if (p.remove)
             w.setPreserveEncryption(false);
-        } else if (p.h.method == e_EncryptPassword) {
-            apply_standard(w, p.h);
-        } else if (p.h.method == e_EncryptCertificate) {
-            plan_certificate(w, sha256(p.h.cert_key), p.h.cert.envelopes, p.h.cert.meta);
-        }
+        else
+            plan_handler(w, p.h);
         return;
     }
+    int m = method_of(q);
+    if (m == e_EncryptEvviriaDRM || m == e_EncryptCustom || m == e_EncryptRMS) plan_handler(w, handler_of(q));
     if (method_of(q) == e_EncryptCertificate) {  // keep a certificate-encrypted document so
         QPDFObjectHandle e = encrypt_dict(q);
         std::vector<std::string> envelopes;
@@ -472,6 +876,15 @@ void security_before_write(QPDF& q, QPDFWriter& w)
 
 void security_after_write(QPDF& /*q*/, std::string& bytes)
 {
+    if (t_host.active) {
+        HandlerCore h = t_host.h;
+        t_host = HostPlan();
+        if (h.method == e_EncryptEvviriaDRM)
+            drm_rewrite(bytes, h);
+        else
+            bytes = host_write(bytes, h);
+        return;
+    }
     if (!t_plan.active) return;
     CertPlan plan = t_plan;
     t_plan = CertPlan();
@@ -507,6 +920,14 @@ bool security_open(DocCore& d, QPDF& q, const std::string& /*password*/)
         auto it = registry().find(filter);
         if (it == registry().end()) return false;  // qpdf answers: unsupported filter
         cb = it->second;
+    }
+    if (cb.method == e_EncryptCustom || cb.method == e_EncryptRMS) {
+        open_host(q, bytes, r, *cb.fns);
+        return true;
+    }
+    if (cb.method == e_EncryptEvviriaDRM && method_of_filter(r.filter) == e_EncryptEvviriaDRM) {
+        open_drm(q, bytes, r, *cb.fns);
+        return true;
     }
     if (cb.method != e_EncryptCertificate || method_of_filter(r.filter) != e_EncryptCertificate)
         fail(e_ErrUnsupported, "the security handler of filter " + filter + " is not supported");
@@ -710,12 +1131,13 @@ EV_API int32_t Library_RegisterSecurityCallback(const char16_t* filter, void* ca
         std::string name = utf8(filter);
         if (name.empty()) fail_arg("filter", "the filter name is empty");
         SecurityCallbackHandle* h = as<SecurityCallbackHandle>(callback, "callback");
+        int method = h->fns->get_type ? h->fns->get_type() : h->method;  // RMSSecurityCallback is a custom one
         std::shared_ptr<SecurityCallbackFns> old;
         {
             std::lock_guard<std::mutex> lock(g_mu);
             auto it = registry().find(name);
             if (it != registry().end()) old = it->second.fns;
-            registry()[name] = Registered{h->method, h->fns};
+            registry()[name] = Registered{method, h->fns};
         }
         if (old && old != h->fns) old->release_once();
         return 1;
@@ -744,7 +1166,7 @@ EV_API int32_t PDFDoc_IsEncrypted(void* self)
 {
     return guard<int32_t>(M_PDF, 0, [&]() -> int32_t {
         DocCore& d = doc_of(self);
-        if (d.loaded()) return d.pdf->isEncrypted() ? 1 : 0;
+        if (d.loaded()) return method_of(*d.pdf) != e_EncryptNone ? 1 : 0;
         try {
             return open_source(d, "")->isEncrypted() ? 1 : 0;
         } catch (const QPDFExc& e) {
@@ -784,14 +1206,8 @@ EV_API int32_t PDFDoc_GetPasswordType(void* self)
 EV_API int32_t PDFDoc_CheckPassword__SWIG_1(void* self, const char16_t* password)
 {
     return guard<int32_t>(M_PDF, e_PwdInvalid, [&]() -> int32_t {
-        DocCore& d = doc_of(self);
-        std::shared_ptr<QPDF> q;
-        try {
-            q = open_source(d, utf8(password));
-        } catch (const QPDFExc& e) {
-            if (e.getErrorCode() == qpdf_e_password) return e_PwdInvalid;
-            throw;
-        }
+        std::shared_ptr<QPDF> q = with_password(doc_of(self), utf8(password));
+        if (!q) return e_PwdInvalid;
         if (method_of(*q) != e_EncryptPassword) return e_PwdNoPassword;
         if (q->ownerPasswordMatched()) return e_PwdOwner;
         return q->userPasswordMatched() ? e_PwdUser : e_PwdInvalid;
@@ -834,5 +1250,337 @@ EV_API int32_t PDFDoc_RemoveSecurity(void* self)
         p.remove = true;
         set_pending(d, p);
         return 1;
+    });
+}
+
+EV_API int32_t PDFDoc_IsUserPassword__SWIG_0(void* self, const char* password) { return is_password(self, narrow(password), false); }
+EV_API int32_t PDFDoc_IsUserPassword__SWIG_1(void* self, const char16_t* password) { return is_password(self, utf8(password), false); }
+EV_API int32_t PDFDoc_IsOwnerPassword__SWIG_0(void* self, const char* password) { return is_password(self, narrow(password), true); }
+EV_API int32_t PDFDoc_IsOwnerPassword__SWIG_1(void* self, const char16_t* password) { return is_password(self, utf8(password), true); }
+
+EV_API void* PDFDoc_GetCertificateEncryptData(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDF& q = loaded(self);
+        if (method_of(q) != e_EncryptCertificate)
+            fail(e_ErrInvalidType, "the document is not encrypted by the certificate security handler");
+        QPDFObjectHandle e = encrypt_dict(q);
+        auto* h = new CertEncryptDataHandle;
+        h->d.meta = std_data_of(e).meta;
+        h->d.cipher = e_CipherAES;  // the stand-in's certificate encryption is AES-256
+        QPDFObjectHandle rec = e.getKey("/Recipients");
+        for (int i = 0; rec.isArray() && i < rec.getArrayNItems(); ++i) h->d.envelopes.push_back(rec.getArrayItem(i).getStringValue());
+        return out(h);
+    });
+}
+
+EV_API void* PDFDoc_GetSecurityHandler(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDF& q = loaded(self);
+        auto* h = new SecurityHandlerHandle;
+        Pending p;
+        if (get_pending(q, p) && !p.remove)
+            h->h = p.h;
+        else if (!p.remove)
+            h->h = handler_of(q);
+        return out(h);
+    });
+}
+
+// ---------------------------------------------------------------- encrypt data
+
+EV_API void StdEncryptData_is_encrypt_metadata_set(void* self, int32_t value)
+{
+    quiet_void([&] { as<StdEncryptDataHandle>(self)->d.meta = value != 0; });
+}
+
+EV_API int32_t StdEncryptData_is_encrypt_metadata_get(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<StdEncryptDataHandle>(self)->d.meta ? 1 : 0; });
+}
+
+EV_API void* new_CertificateEncryptData__SWIG_0(int32_t is_encrypt_metadata, int32_t cipher, const char** values, const int32_t* lengths, int32_t count)
+{
+    return quiet<void*>(nullptr, [&] {
+        auto* h = new CertEncryptDataHandle;
+        h->d.meta = is_encrypt_metadata != 0;
+        h->d.cipher = cipher;
+        for (int32_t i = 0; i < count; ++i) h->d.envelopes.emplace_back(values[i], size_t(lengths[i]));
+        return out(h);
+    });
+}
+
+EV_API int32_t CertificateEncryptData_cipher_get(void* self)
+{
+    return quiet<int32_t>(0, [&] { return as<CertEncryptDataHandle>(self)->d.cipher; });
+}
+
+EV_API int32_t CertificateEncryptData_is_encrypt_metadata_get(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<CertEncryptDataHandle>(self)->d.meta ? 1 : 0; });
+}
+
+EV_API void* CertificateEncryptData_envelopes_get(void* self)
+{
+    return quiet<void*>(nullptr, [&] {
+        CertEncryptDataHandle* h = as<CertEncryptDataHandle>(self);
+        h->values.clear();
+        h->lengths.clear();
+        for (const std::string& e : h->d.envelopes) {
+            h->values.push_back(e.data());
+            h->lengths.push_back(int32_t(e.size()));
+        }
+        h->array = {int32_t(h->values.size()), h->values.data(), h->lengths.data()};
+        return static_cast<void*>(&h->array);
+    });
+}
+
+EV_API void* new_CustomEncryptData__SWIG_0(int32_t is_encrypt_metadata, const char16_t* filter, const char16_t* sub_filter)
+{
+    return quiet<void*>(nullptr, [&] {
+        auto* h = new CustomEncryptDataHandle;
+        h->meta = is_encrypt_metadata != 0;
+        h->filter = utf8(filter);
+        h->sub_filter = utf8(sub_filter);
+        return out(h);
+    });
+}
+
+EV_API void delete_CustomEncryptData(void* p) { destroy(p); }
+
+EV_API void* new_DRMEncryptData__SWIG_0(int32_t is_encrypt_metadata, const char16_t* sub_filter, int32_t cipher, int32_t key_length,
+                                        int32_t is_owner, int32_t user_permissions)
+{
+    return quiet<void*>(nullptr, [&] {
+        auto* h = new DrmEncryptDataHandle;
+        h->d = DrmData{is_encrypt_metadata != 0, utf8(sub_filter), cipher, key_length, is_owner != 0, user_permissions};
+        return out(h);
+    });
+}
+
+EV_API void* new_DRMEncryptData__SWIG_1()
+{
+    return quiet<void*>(nullptr, [] { return out(new DrmEncryptDataHandle); });
+}
+
+EV_API void* new_DRMEncryptData__SWIG_2(void* other)
+{
+    return guard<void*>(M_Security, nullptr, [&] {
+        auto* h = new DrmEncryptDataHandle;
+        h->d = as<DrmEncryptDataHandle>(other, "other")->d;
+        return out(h);
+    });
+}
+
+EV_API void delete_DRMEncryptData(void* p) { destroy(p); }
+
+EV_API void* new_RMSEncryptData__SWIG_0(int32_t is_encrypt_metadata, const char16_t* publish_license, const char** values,
+                                        const int32_t* lengths, int32_t count, float irm_version)
+{
+    return quiet<void*>(nullptr, [&] {
+        auto* h = new RmsEncryptDataHandle;
+        h->meta = is_encrypt_metadata != 0;
+        h->license = utf8(publish_license);
+        for (int32_t i = 0; i < count; ++i) h->euls.emplace_back(values[i], size_t(lengths[i]));
+        h->version = irm_version;
+        return out(h);
+    });
+}
+
+EV_API void delete_RMSEncryptData(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- DRM, custom and RMS handlers
+
+namespace {
+
+void* new_handler(int method)
+{
+    auto* h = new SecurityHandlerHandle;
+    h->h.method = method;
+    return out(h);
+}
+
+void* copy_handler(void* other)
+{
+    return guard<void*>(M_Security, nullptr, [&] {
+        auto* h = new SecurityHandlerHandle;
+        h->h = as<SecurityHandlerHandle>(other, "other")->h;
+        return out(h);
+    });
+}
+
+std::shared_ptr<SecurityCallbackFns> callback_fns(void* callback)
+{
+    return as<SecurityCallbackHandle>(callback, "callback")->fns;
+}
+
+}  // namespace
+
+EV_API void* new_CustomSecurityHandler__SWIG_0() { return quiet<void*>(nullptr, [] { return new_handler(e_EncryptCustom); }); }
+EV_API void* new_CustomSecurityHandler__SWIG_1(void* other) { return copy_handler(other); }
+
+EV_API int32_t CustomSecurityHandler_Initialize(void* self, void* encrypt_data, void* callback, const char16_t* encrypt_info)
+{
+    return guard<int32_t>(M_Security, 0, [&] {
+        HandlerCore& h = as<SecurityHandlerHandle>(self)->h;
+        const CustomEncryptDataHandle* d = as<CustomEncryptDataHandle>(encrypt_data, "encrypt_data");
+        std::shared_ptr<SecurityCallbackFns> cb = callback_fns(callback);
+        if (d->filter.empty()) return 0;
+        h.method = e_EncryptCustom;
+        h.std.meta = d->meta;
+        h.filter = d->filter;
+        h.sub_filter = d->sub_filter;
+        h.info = utf8(encrypt_info);
+        h.entries["/EncryptInfo"] = QPDFObjectHandle::newUnicodeString(h.info).unparse();
+        h.cb = cb;
+        h.initialized = true;
+        return 1;
+    });
+}
+
+EV_API void delete_CustomSecurityHandler(void* p) { destroy(p); }
+
+EV_API void* new_RMSSecurityHandler__SWIG_0() { return quiet<void*>(nullptr, [] { return new_handler(e_EncryptRMS); }); }
+
+EV_API int32_t RMSSecurityHandler_Initialize(void* self, void* encrypt_data, void* callback)
+{
+    return guard<int32_t>(M_Security, 0, [&] {
+        HandlerCore& h = as<SecurityHandlerHandle>(self)->h;
+        const RmsEncryptDataHandle* d = as<RmsEncryptDataHandle>(encrypt_data, "encrypt_data");
+        std::shared_ptr<SecurityCallbackFns> cb = callback_fns(callback);
+        if (d->license.empty()) return 0;
+        h.method = e_EncryptRMS;
+        h.std.meta = d->meta;
+        h.filter = k_rms_filter;
+        h.info = d->license;
+        h.entries["/PublishingLicense"] = QPDFObjectHandle::newUnicodeString(d->license).unparse();
+        QPDFObjectHandle euls = QPDFObjectHandle::newArray();
+        for (const std::string& e : d->euls) euls.appendItem(QPDFObjectHandle::newString(e));
+        h.entries["/ServerEULList"] = euls.unparse();
+        h.entries["/MicrosoftIRMVersion"] = QPDFObjectHandle::newReal(d->version, 2).unparse();
+        h.cb = cb;
+        h.initialized = true;
+        return 1;
+    });
+}
+
+EV_API void delete_RMSSecurityHandler(void* p) { destroy(p); }
+
+EV_API void* new_DRMSecurityHandler__SWIG_0() { return quiet<void*>(nullptr, [] { return new_handler(e_EncryptEvviriaDRM); }); }
+EV_API void* new_DRMSecurityHandler__SWIG_1(void* other) { return copy_handler(other); }
+
+EV_API int32_t DRMSecurityHandler_Initialize(void* self, void* encrypt_data, const char16_t* file_id, const char16_t* initial_key)
+{
+    return guard<int32_t>(M_Security, 0, [&] {
+        HandlerCore& h = as<SecurityHandlerHandle>(self)->h;
+        const DrmData& d = as<DrmEncryptDataHandle>(encrypt_data, "encrypt_data")->d;
+        std::string id = utf8(file_id), key = utf8(initial_key);
+        if (id.empty() || key.empty()) return 0;
+        h.method = e_EncryptEvviriaDRM;
+        h.std = StdData{d.meta, d.perms, d.cipher, d.key_length};
+        h.user = h.owner = key;
+        h.filter = k_drm_filter;
+        h.sub_filter = d.sub_filter;
+        h.entries["/FileID"] = QPDFObjectHandle::newUnicodeString(id).unparse();
+        h.initialized = true;
+        return 1;
+    });
+}
+
+EV_API int32_t DRMSecurityHandler_SetDRMValue(void* self, const char16_t* key, const char16_t* value)
+{
+    return guard<int32_t>(M_Security, 0, [&] {
+        HandlerCore& h = as<SecurityHandlerHandle>(self)->h;
+        std::string k = "/" + utf8(key);
+        if (k.size() == 1 || reserved_key(k)) return 0;
+        h.entries[k] = QPDFObjectHandle::newUnicodeString(utf8(value)).unparse();
+        return 1;
+    });
+}
+
+EV_API char16_t* DRMSecurityHandler_GetDRMValue(void* self, const char16_t* key)
+{
+    return quiet<char16_t*>(nullptr, [&] {
+        const HandlerCore& h = as<SecurityHandlerHandle>(self)->h;
+        auto it = h.entries.find("/" + utf8(key));
+        return dup_utf16(it == h.entries.end() ? std::string() : QPDFObjectHandle::parse(it->second).getUTF8Value());
+    });
+}
+
+EV_API int32_t DRMSecurityHandler_VerifyEncryptionParams(void* self)
+{
+    return guard<int32_t>(M_Security, 0, [&] {
+        const HandlerCore& h = as<SecurityHandlerHandle>(self)->h;
+        return h.initialized && valid_std(h.std) ? 1 : 0;
+    });
+}
+
+EV_API void delete_DRMSecurityHandler(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- custom and DRM security callbacks
+
+EV_API void* new_CustomSecurityCallback()
+{
+    return quiet<void*>(nullptr, [] {
+        auto* h = new SecurityCallbackHandle;
+        h->method = e_EncryptCustom;
+        return out(h);
+    });
+}
+
+EV_API void* CustomSecurityCallback_SWIGUpcast(void* p) { return p; }
+
+EV_API void CustomSecurityCallback_director_connect(
+    void* self, void (*release)(), int32_t (*get_type)(), void* (*create_context)(const char16_t*, const char16_t*, const char16_t*),
+    int32_t (*release_context)(void*), int32_t (*get_user_permissions)(void*, int32_t), int32_t (*is_owner)(void*),
+    int32_t (*get_decrypted_size)(void*, int32_t), void* (*start_decryptor)(void*, int32_t, int32_t),
+    int32_t (*decrypt_data)(void*, const void*, int32_t, void*, int32_t), int32_t (*finish_decryptor)(void*, void*, int32_t),
+    int32_t (*get_encrypted_size)(void*, int32_t, int32_t, const void*, int32_t),
+    int32_t (*encrypt_data)(void*, int32_t, int32_t, const void*, int32_t, void*, int32_t))
+{
+    quiet_void([&] {
+        SecurityCallbackFns& f = *as<SecurityCallbackHandle>(self)->fns;
+        f.release = release;
+        f.get_type = get_type;
+        f.create_context = create_context;
+        f.release_context = release_context;
+        f.get_user_permissions = get_user_permissions;
+        f.is_owner = is_owner;
+        f.get_decrypted_size = get_decrypted_size;
+        f.start_decryptor = start_decryptor;
+        f.decrypt_data = decrypt_data;
+        f.finish_decryptor = finish_decryptor;
+        f.get_encrypted_size = get_encrypted_size;
+        f.encrypt_data = encrypt_data;
+    });
+}
+
+EV_API void* new_DRMSecurityCallback()
+{
+    return quiet<void*>(nullptr, [] {
+        auto* h = new SecurityCallbackHandle;
+        h->method = e_EncryptEvviriaDRM;
+        return out(h);
+    });
+}
+
+EV_API void* DRMSecurityCallback_SWIGUpcast(void* p) { return p; }
+
+EV_API void DRMSecurityCallback_director_connect(void* self, void (*release)(), int32_t (*get_type)(),
+                                                 int32_t (*is_owner)(const char16_t*), int32_t (*user_permissions)(const char16_t*),
+                                                 int32_t (*cipher)(const char16_t*), int32_t (*key_length)(const char16_t*),
+                                                 char16_t* (*file_id)(const char16_t*), char16_t* (*initial_key)(const char16_t*))
+{
+    quiet_void([&] {
+        SecurityCallbackFns& f = *as<SecurityCallbackHandle>(self)->fns;
+        f.release = release;
+        f.get_type = get_type;
+        f.drm_is_owner = is_owner;
+        f.drm_user_permissions = user_permissions;
+        f.drm_cipher = cipher;
+        f.drm_key_length = key_length;
+        f.drm_file_id = file_id;
+        f.drm_initial_key = initial_key;
     });
 }

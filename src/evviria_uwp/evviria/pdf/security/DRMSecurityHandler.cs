@@ -56,6 +56,10 @@ internal sealed partial class DRMSecurityHandler2 : ISecurityHandler {
     return (evviria.pdf.EncryptionMethod)SecurityModulePINVOKE.SecurityHandler_GetSecurityType(swigCPtr);
   }
 
+  public static implicit operator SecurityHandler2(DRMSecurityHandler2 handler) {
+    return new SecurityHandler2(getCPtr(handler), false);
+  }
+
 }
 
 }

@@ -40,6 +40,10 @@ internal sealed partial class RMSSecurityHandler2 : ISecurityHandler {
     return (evviria.pdf.EncryptionMethod)SecurityModulePINVOKE.SecurityHandler_GetSecurityType(swigCPtr);
   }
 
+  public static implicit operator SecurityHandler2(RMSSecurityHandler2 handler) {
+    return new SecurityHandler2(getCPtr(handler), false);
+  }
+
 }
 
 }
