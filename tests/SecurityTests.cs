@@ -209,13 +209,14 @@ namespace Evviria.Tests
             Assert.False(Library2.UnregisterSecurityCallback("Adobe.PubSec"));
         }
     
-        // A host's own cipher (XOR with a key and the object number, one key byte in front), for
-        // the custom and the RMS handler.
+        // A host's own cipher (XOR with a key and the object number, one key byte in front), or
+        // the engine's with the host's key when the host names one; for the custom and RMS handlers.
         sealed class HostCipher : IRMSSecurityCallback
         {
             readonly EncryptType type;
             readonly byte key;
             public bool Refuse, Released;
+            public CipherType Cipher = CipherType.e_CipherNone;
             public readonly List<string> Contexts = new List<string>();
             public int Encrypted, Decrypted;
             public HostCipher(EncryptType type, byte key) { this.type = type; this.key = key; }
@@ -229,8 +230,8 @@ namespace Evviria.Tests
             public bool ReleaseContext(object context) => context != null;
             public int GetUserPermissions(object context, int user_permission) => user_permission & Print;
             public bool IsOwner(object context) => false;
-            public CipherType GetCipher(object context) => CipherType.e_CipherNone;
-            public string GetEncryptKey(object context) => "";
+            public CipherType GetCipher(object context) => Cipher;
+            public string GetEncryptKey(object context) => "host key " + key;
             public int GetEncryptedSize(object context, int obj_num, int gen_num, byte[] src_data) => src_data.Length + 1;
             public bool EncryptData(object context, int obj_num, int gen_num, byte[] src_data, byte[] out_dst_buffer)
             {
@@ -245,12 +246,12 @@ namespace Evviria.Tests
             {
                 var d = (List<byte>)decryptor;
                 d.AddRange(encrypted_data.Skip(1).Select(b => (byte)(b ^ key ^ d[0])));
-                return type == EncryptType.e_EncryptRMS ? d.Skip(1).ToArray() : null;   // a part now, or all at the end
+                return d.Skip(1).Take(3).ToArray();                               // a part now, the rest at the end
             }
             public string FinishDecryptor(object decryptor)
             {
                 Decrypted++;
-                return type == EncryptType.e_EncryptRMS ? "" : Encoding.Latin1.GetString(((List<byte>)decryptor).Skip(1).ToArray());
+                return Encoding.Latin1.GetString(((List<byte>)decryptor).Skip(4).ToArray());
             }
         }
 
@@ -291,12 +292,13 @@ namespace Evviria.Tests
             Assert.Equal(EncryptionMethod.e_EncryptCustom, customHandler.GetSecurityType());
             string customPath = EncryptContent(customHandler);
 
-            var rms = new HostCipher(EncryptType.e_EncryptRMS, 0x33);
+            var rms = new HostCipher(EncryptType.e_EncryptRMS, 0x33) { Cipher = CipherType.e_CipherAES };
             using var rmsData = new RMSEncryptData2(true, "<license/>", new List<IBuffer> { Buffer("eul") }, 1.0f);
             var rmsHandler = new RMSSecurityHandler2();
             Assert.True(rmsHandler.Initialize(rmsData, rms));
             string rmsPath = EncryptContent(rmsHandler);
-            Assert.True(custom.Encrypted >= 2 && rms.Encrypted >= 2);
+            Assert.True(custom.Encrypted >= 2);
+            Assert.Equal(0, rms.Encrypted);                                     // AES: the engine's
 
             using (var doc = new PdfDocument(customPath)) {
                 Assert.Equal(EncryptionMethod.e_EncryptCustom, doc.GetEncryptionType());
@@ -309,7 +311,7 @@ namespace Evviria.Tests
 
             var reader = new HostCipher(EncryptType.e_EncryptCustom, 0x5A);
             Assert.True(Library2.RegisterSecurityCallback("EvCustom", reader));
-            Assert.True(Library2.RegisterSecurityCallback("MicrosoftIRMServices", new HostCipher(EncryptType.e_EncryptRMS, 0x33)));
+            Assert.True(Library2.RegisterSecurityCallback("MicrosoftIRMServices", new HostCipher(EncryptType.e_EncryptRMS, 0x33) { Cipher = CipherType.e_CipherAES }));
             string resaved = TestPdf.TempPath("resaved.pdf");
             using (PdfDocument doc = TestPdf.Open(customPath)) {
                 Assert.Equal(new[] { "EvCustom|ev.xor|key 7" }, reader.Contexts);

@@ -137,6 +137,8 @@ struct SecurityCallbackFns {
     int32_t (*release_context)(void* context) = nullptr;
     int32_t (*get_user_permissions)(void* context, int32_t user_permissions) = nullptr;
     int32_t (*is_owner)(void* context) = nullptr;
+    int32_t (*get_cipher)(void* context) = nullptr;
+    char16_t* (*get_encrypt_key)(void* context) = nullptr;
     int32_t (*get_decrypted_size)(void* context, int32_t size) = nullptr;
     void* (*start_decryptor)(void* context, int32_t obj_num, int32_t gen_num) = nullptr;
     int32_t (*decrypt_data)(void* decryptor, const void* data, int32_t size, void* out, int32_t out_size) = nullptr;
@@ -687,16 +689,62 @@ std::string write_objects(QPDF& q, const std::string& encrypt)
            std::to_string(xref) + "\n%%EOF\n";
 }
 
-// A context of the host's callback, released when done.
+unsigned char* bytes_of(std::string& s) { return reinterpret_cast<unsigned char*>(&s[0]); }
+
+// The engine's own RC4 or AES-CBC under `key` (a key per object, as PDF's algorithm 1 makes it).
+std::string cipher_data(bool encrypt, int cipher, const std::string& key, int id, int gen, std::string data)
+{
+    bool aes = cipher == e_CipherAES;
+    std::string k = QPDF::compute_data_key(key, id, gen, aes, key.size() == 32 ? 5 : 4, key.size() == 32 ? 6 : 4);
+    auto c = QPDFCryptoProvider::getImpl();
+    if (!aes) {
+        c->RC4_init(bytes_of(k), int(k.size()));
+        c->RC4_process(bytes_of(data), data.size());
+        c->RC4_finalize();
+        return data;
+    }
+    std::string iv(16, '\0'), out;
+    if (encrypt) {
+        c->provideRandomData(bytes_of(iv), 16);
+        data.append(16 - data.size() % 16, char(16 - data.size() % 16));
+        out = iv;
+    } else {
+        if (data.size() < 32 || data.size() % 16) fail(e_ErrSecurityHandler, "object " + std::to_string(id) + " is no AES data");
+        iv = data.substr(0, 16);
+        data.erase(0, 16);
+    }
+    c->rijndael_init(encrypt, bytes_of(k), k.size(), true, bytes_of(iv));
+    std::string block(16, '\0');
+    for (size_t i = 0; i < data.size(); i += 16) {
+        c->rijndael_process(bytes_of(data) + i, bytes_of(block));
+        out += block;
+    }
+    c->rijndael_finalize();
+    size_t pad = encrypt ? 0 : size_t(static_cast<unsigned char>(out.back()));
+    if (pad > 16 || pad > out.size()) fail(e_ErrSecurityHandler, "the key does not decrypt object " + std::to_string(id));
+    out.resize(out.size() - pad);
+    return out;
+}
+
+// A context of the host's callback, released when done. Its cipher decides who encrypts:
+// none, the host's EncryptData/DecryptData; RC4 or AES, the engine with the host's key.
 struct HostContext {
     SecurityCallbackFns& f;
     void* context = nullptr;
+    int cipher = e_CipherNone;
+    std::string key;
     HostContext(SecurityCallbackFns& fns, const std::string& filter, const std::string& sub_filter, const std::string& info)
         : f(fns)
     {
         if (f.create_context && !f.released)
             context = f.create_context(utf16(filter).c_str(), utf16(sub_filter).c_str(), utf16(info).c_str());
         if (!context) fail(e_ErrSecurityHandler, "the security callback gave no context for filter " + filter);
+        cipher = f.get_cipher(context);
+        if (cipher != e_CipherNone) key = take16(f.get_encrypt_key(context));
+        if (cipher != e_CipherNone && key.empty()) {
+            f.release_context(context);
+            fail(e_ErrSecurityHandler, "the security callback gave no encryption key");
+        }
     }
     ~HostContext()
     {
@@ -704,6 +752,7 @@ struct HostContext {
     }
     std::string encrypt(int id, int gen, const std::string& data)
     {
+        if (cipher != e_CipherNone) return cipher_data(true, cipher, key, id, gen, data);
         int32_t n = f.get_encrypted_size(context, id, gen, data.data(), int32_t(data.size()));
         std::string out(size_t(std::max(n, 0)), '\0');
         if (n < 0 || !f.encrypt_data(context, id, gen, data.data(), int32_t(data.size()), &out[0], n))
@@ -712,6 +761,7 @@ struct HostContext {
     }
     std::string decrypt(int id, int gen, const std::string& data)
     {
+        if (cipher != e_CipherNone) return cipher_data(false, cipher, key, id, gen, data);
         int32_t cap = std::max(f.get_decrypted_size(context, int32_t(data.size())), 0);
         std::string out(size_t(cap), '\0');
         void* decryptor = f.start_decryptor(context, id, gen);
@@ -1534,7 +1584,7 @@ EV_API void* CustomSecurityCallback_SWIGUpcast(void* p) { return p; }
 EV_API void CustomSecurityCallback_director_connect(
     void* self, void (*release)(), int32_t (*get_type)(), void* (*create_context)(const char16_t*, const char16_t*, const char16_t*),
     int32_t (*release_context)(void*), int32_t (*get_user_permissions)(void*, int32_t), int32_t (*is_owner)(void*),
-    int32_t (*get_decrypted_size)(void*, int32_t), void* (*start_decryptor)(void*, int32_t, int32_t),
+    int32_t (*get_cipher)(void*), char16_t* (*get_encrypt_key)(void*), int32_t (*get_decrypted_size)(void*, int32_t), void* (*start_decryptor)(void*, int32_t, int32_t),
     int32_t (*decrypt_data)(void*, const void*, int32_t, void*, int32_t), int32_t (*finish_decryptor)(void*, void*, int32_t),
     int32_t (*get_encrypted_size)(void*, int32_t, int32_t, const void*, int32_t),
     int32_t (*encrypt_data)(void*, int32_t, int32_t, const void*, int32_t, void*, int32_t))
@@ -1547,6 +1597,8 @@ EV_API void CustomSecurityCallback_director_connect(
         f.release_context = release_context;
         f.get_user_permissions = get_user_permissions;
         f.is_owner = is_owner;
+        f.get_cipher = get_cipher;
+        f.get_encrypt_key = get_encrypt_key;
         f.get_decrypted_size = get_decrypted_size;
         f.start_decryptor = start_decryptor;
         f.decrypt_data = decrypt_data;

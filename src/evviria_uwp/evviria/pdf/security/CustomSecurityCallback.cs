@@ -17,6 +17,8 @@ internal class CustomSecurityCallback : global::evviria.pdf.security.SecurityCal
   private SwigDelegateCustomSecurityCallback_9 swigDelegate9;
   private SwigDelegateCustomSecurityCallback_10 swigDelegate10;
   private SwigDelegateCustomSecurityCallback_11 swigDelegate11;
+  private SwigDelegateCustomSecurityCallback_12 swigDelegate12;
+  private SwigDelegateCustomSecurityCallback_13 swigDelegate13;
 
   internal CustomSecurityCallback(global::System.IntPtr cPtr, bool cMemoryOwn) : base(SecurityModulePINVOKE.CustomSecurityCallback_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = cPtr;
@@ -45,7 +47,9 @@ internal class CustomSecurityCallback : global::evviria.pdf.security.SecurityCal
     swigDelegate9 = new SwigDelegateCustomSecurityCallback_9(SwigDirectorFinishDecryptor);
     swigDelegate10 = new SwigDelegateCustomSecurityCallback_10(SwigDirectorGetEncryptedSize);
     swigDelegate11 = new SwigDelegateCustomSecurityCallback_11(SwigDirectorEncryptData);
-    SecurityModulePINVOKE.CustomSecurityCallback_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3, swigDelegate4, swigDelegate5, swigDelegate6, swigDelegate7, swigDelegate8, swigDelegate9, swigDelegate10, swigDelegate11);
+    swigDelegate12 = new SwigDelegateCustomSecurityCallback_12(SwigDirectorGetCipher);
+    swigDelegate13 = new SwigDelegateCustomSecurityCallback_13(SwigDirectorGetEncryptKey);
+    SecurityModulePINVOKE.CustomSecurityCallback_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3, swigDelegate4, swigDelegate5, swigDelegate12, swigDelegate13, swigDelegate6, swigDelegate7, swigDelegate8, swigDelegate9, swigDelegate10, swigDelegate11);
   }
 
   private global::evviria.pdf.security.ICustomSecurityCallback SwigHost() {
@@ -104,6 +108,14 @@ internal class CustomSecurityCallback : global::evviria.pdf.security.SecurityCal
     return SwigHost().IsOwner(SwigObject(context, false));
   }
 
+  private int SwigDirectorGetCipher(global::System.IntPtr context) {
+    return (int)SwigHost().GetCipher(SwigObject(context, false));
+  }
+
+  private string SwigDirectorGetEncryptKey(global::System.IntPtr context) {
+    return SwigHost().GetEncryptKey(SwigObject(context, false));
+  }
+
   private int SwigDirectorGetDecryptedSize(global::System.IntPtr context, int src_data_size) {
     return SwigHost().GetDecryptedSize(SwigObject(context, false), src_data_size);
   }
@@ -143,6 +155,9 @@ internal class CustomSecurityCallback : global::evviria.pdf.security.SecurityCal
   internal delegate int SwigDelegateCustomSecurityCallback_9(global::System.IntPtr decryptor, global::System.IntPtr out_buffer, int out_size);
   internal delegate int SwigDelegateCustomSecurityCallback_10(global::System.IntPtr context, int obj_num, int gen_num, global::System.IntPtr src_data, int src_data_len);
   internal delegate bool SwigDelegateCustomSecurityCallback_11(global::System.IntPtr context, int obj_num, int gen_num, global::System.IntPtr src_data, int src_data_len, global::System.IntPtr out_dst_buffer, int out_dst_buffer_len);
+  internal delegate int SwigDelegateCustomSecurityCallback_12(global::System.IntPtr context);
+  [return: MarshalAs(UnmanagedType.LPWStr)]
+  internal delegate string SwigDelegateCustomSecurityCallback_13(global::System.IntPtr context);
 }
 
 }
