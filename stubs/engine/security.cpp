@@ -1,5 +1,6 @@
-// Stand-in for the Evviria SDK's native engine: evviria::pdf::security (password and
-// certificate security handlers, their encrypt data, the host's security callbacks) and
+// Stand-in for the Evviria SDK's native engine: evviria::pdf::security (password,
+// certificate, DRM, custom and RMS security handlers, their encrypt data, the host's
+// security callbacks) and
 // the PDFDoc entry points that read or change a document's encryption.
 //
 //  * Password encryption and decryption are qpdf's: a standard handler set on a document
@@ -15,6 +16,9 @@
 //    asks the host's security callback registered for the filter for the key of each
 //    envelope; a key whose file key decrypts /Perms opens the document (qpdf reads it with
 //    that file key, the dictionary put back in /Standard form for it).
+//  * DRM, custom and RMS: see "DRM, custom and RMS handlers" below. A file of their filters
+//    opens through the host's callback registered for the filter (Library_RegisterSecurity-
+//    Callback); without one qpdf refuses the filter (e_ErrUnsupported).
 //  * The document's pending security change (set handler / remove security) is engine
 //    state kept per qpdf document and applied by write_pdf through security_before_write.
 
@@ -511,8 +515,12 @@ std::string narrow_bytes(const char* s) { return s ? std::string(s) : std::strin
 // DRM: the standard handler's encryption (RC4/AES) with the host's initial key as password;
 // qpdf writes it and an incremental update then redefines the /Encrypt object with the DRM
 // filter and its entries. Opening puts it back in /Standard form the same way for qpdf.
-// Custom and RMS: the host's EncryptData/DecryptData run on every string and stream of the
-// file the stand-in writes itself (object numbers kept, as the callbacks take them).
+// Custom and RMS: the host's EncryptData/DecryptData (or, when its context names a cipher,
+// the engine's RC4/AES under the key it gives) run on every string and stream of the file
+// the stand-in writes itself (object numbers kept, as the data keys depend on them); the
+// /Encrypt dictionary carries the filter, the sub-filter and the handler's entries
+// (/EncryptInfo; RMS: /PublishingLicense, /ServerEULList, /MicrosoftIRMVersion). Opened,
+// the document keeps that dictionary in its trailer, /P as the host's callback answers.
 
 const char* const k_drm_filter = "EvviriaDRM";
 const char* const k_rms_filter = "MicrosoftIRMServices";
