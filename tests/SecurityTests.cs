@@ -293,7 +293,7 @@ namespace Evviria.Tests
             string customPath = EncryptContent(customHandler);
 
             var rms = new HostCipher(EncryptType.e_EncryptRMS, 0x33) { Cipher = CipherType.e_CipherAES };
-            using var rmsData = new RMSEncryptData2(true, "<license/>", new List<IBuffer> { Buffer("eul") }, 1.0f);
+            using var rmsData = new RMSEncryptData2(false, "<license/>", new List<IBuffer> { Buffer("eul 1"), Buffer("eul 2") }, 1.5f);
             var rmsHandler = new RMSSecurityHandler2();
             Assert.True(rmsHandler.Initialize(rmsData, rms));
             string rmsPath = EncryptContent(rmsHandler);
@@ -311,7 +311,8 @@ namespace Evviria.Tests
 
             var reader = new HostCipher(EncryptType.e_EncryptCustom, 0x5A);
             Assert.True(Library2.RegisterSecurityCallback("EvCustom", reader));
-            Assert.True(Library2.RegisterSecurityCallback("MicrosoftIRMServices", new HostCipher(EncryptType.e_EncryptRMS, 0x33) { Cipher = CipherType.e_CipherAES }));
+            var rmsReader = new HostCipher(EncryptType.e_EncryptRMS, 0x33) { Cipher = CipherType.e_CipherAES };
+            Assert.True(Library2.RegisterSecurityCallback("MicrosoftIRMServices", rmsReader));
             string resaved = TestPdf.TempPath("resaved.pdf");
             using (PdfDocument doc = TestPdf.Open(customPath)) {
                 Assert.Equal(new[] { "EvCustom|ev.xor|key 7" }, reader.Contexts);
@@ -325,7 +326,13 @@ namespace Evviria.Tests
             Assert.True(reader.Decrypted >= 4);
             using (PdfDocument doc = TestPdf.Open(rmsPath)) {
                 Assert.Equal(EncryptionMethod.e_EncryptRMS, doc.GetEncryptionType());
+                Assert.Equal(new[] { "MicrosoftIRMServices||<license/>" }, rmsReader.Contexts);
                 AssertContentReadsBack(doc);
+                using RMSEncryptData2 data = doc.GetRMSEncryptData();
+                Assert.False(data.is_encrypt_metadata);
+                Assert.Equal("<license/>", data.publish_license);
+                Assert.Equal(new[] { "eul 1", "eul 2" }, data.server_eul_list.Select(b => Encoding.ASCII.GetString(Bytes(b))));
+                Assert.Equal(1.5f, data.irm_version);
             }
             Assert.True(Library2.UnregisterSecurityCallback("EvCustom"));
             Assert.True(Library2.UnregisterSecurityCallback("MicrosoftIRMServices"));

@@ -75,15 +75,31 @@ struct CertData {
     int cipher = e_CipherNone;
     std::vector<std::string> envelopes;
 };
-struct CertEncryptDataHandle : Handle {
-    CertData d;
-    struct {  // what CertificateEncryptData_envelopes_get hands out (the C# SafeArray_StringArray)
+// A list of byte strings as the C# SafeArray_StringArray reads it; it stays the handle's.
+struct StringArray {
+    struct {
         int32_t count;
         const char** values;
         int32_t* lengths;
     } array{};
     std::vector<const char*> values;
     std::vector<int32_t> lengths;
+    void* of(const std::vector<std::string>& list)
+    {
+        values.clear();
+        lengths.clear();
+        for (const std::string& e : list) {
+            values.push_back(e.data());
+            lengths.push_back(int32_t(e.size()));
+        }
+        array = {int32_t(values.size()), values.data(), lengths.data()};
+        return &array;
+    }
+};
+
+struct CertEncryptDataHandle : Handle {
+    CertData d;
+    StringArray envelopes;  // CertificateEncryptData_envelopes_get
 };
 
 struct CustomEncryptDataHandle : Handle {
@@ -106,6 +122,7 @@ struct RmsEncryptDataHandle : Handle {
     std::string license;
     std::vector<std::string> euls;
     float version = 0;
+    StringArray eul_array;  // RMSEncryptData_server_eul_list_get
 };
 
 struct SecurityCallbackFns;
@@ -1383,14 +1400,7 @@ EV_API void* CertificateEncryptData_envelopes_get(void* self)
 {
     return quiet<void*>(nullptr, [&] {
         CertEncryptDataHandle* h = as<CertEncryptDataHandle>(self);
-        h->values.clear();
-        h->lengths.clear();
-        for (const std::string& e : h->d.envelopes) {
-            h->values.push_back(e.data());
-            h->lengths.push_back(int32_t(e.size()));
-        }
-        h->array = {int32_t(h->values.size()), h->values.data(), h->lengths.data()};
-        return static_cast<void*>(&h->array);
+        return h->envelopes.of(h->d.envelopes);
     });
 }
 
@@ -1442,6 +1452,45 @@ EV_API void* new_RMSEncryptData__SWIG_0(int32_t is_encrypt_metadata, const char1
         h->license = utf8(publish_license);
         for (int32_t i = 0; i < count; ++i) h->euls.emplace_back(values[i], size_t(lengths[i]));
         h->version = irm_version;
+        return out(h);
+    });
+}
+
+EV_API int32_t RMSEncryptData_is_encrypt_metadata_get(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<RmsEncryptDataHandle>(self)->meta ? 1 : 0; });
+}
+
+EV_API char16_t* RMSEncryptData_publish_license_get(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] { return dup_utf16(as<RmsEncryptDataHandle>(self)->license); });
+}
+
+EV_API void* RMSEncryptData_server_eul_list_get(void* self)
+{
+    return quiet<void*>(nullptr, [&] {
+        RmsEncryptDataHandle* h = as<RmsEncryptDataHandle>(self);
+        return h->eul_array.of(h->euls);
+    });
+}
+
+EV_API float RMSEncryptData_irm_version_get(void* self)
+{
+    return quiet<float>(0, [&] { return as<RmsEncryptDataHandle>(self)->version; });
+}
+
+EV_API void* PDFDoc_GetRMSEncryptData(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDF& q = loaded(self);
+        if (method_of(q) != e_EncryptRMS) fail(e_ErrInvalidType, "the document is not encrypted by the RMS security handler");
+        QPDFObjectHandle e = encrypt_dict(q);
+        auto* h = new RmsEncryptDataHandle;
+        h->meta = std_data_of(e).meta;
+        h->license = encrypt_info_of(e);
+        QPDFObjectHandle euls = e.getKey("/ServerEULList");
+        for (int i = 0; euls.isArray() && i < euls.getArrayNItems(); ++i) h->euls.push_back(euls.getArrayItem(i).getStringValue());
+        h->version = e.getKey("/MicrosoftIRMVersion").isNumber() ? float(e.getKey("/MicrosoftIRMVersion").getNumericValue()) : 0;
         return out(h);
     });
 }
