@@ -286,7 +286,7 @@ namespace Evviria.Tests
         public void CustomAndRmsEncryptionRunTheHostCipherAndReopenThroughItsCallback()
         {
             var custom = new HostCipher(EncryptType.e_EncryptCustom, 0x5A);
-            using var customData = new CustomEncryptData2(true, "EvCustom", "ev.xor");
+            using var customData = new CustomEncryptData2(false, "EvCustom", "ev.xor");
             var customHandler = new CustomSecurityHandler2();
             Assert.True(customHandler.Initialize(customData, custom, "key 7"));
             Assert.Equal(EncryptionMethod.e_EncryptCustom, customHandler.GetSecurityType());
@@ -318,6 +318,11 @@ namespace Evviria.Tests
                 Assert.Equal(new[] { "EvCustom|ev.xor|key 7" }, reader.Contexts);
                 Assert.True(doc.IsEncrypted());
                 Assert.Equal(EncryptionMethod.e_EncryptCustom, doc.GetEncryptionType());
+                using (CustomEncryptData2 data = doc.GetCustomEncryptData()) {
+                    Assert.False(data.get_is_encrypt_metadata());
+                    Assert.Equal("EvCustom", data.get_filter());
+                    Assert.Equal("ev.xor", data.get_sub_filter());
+                }
                 AssertContentReadsBack(doc);
                 Assert.True(doc.SaveAs(resaved, 0));                         // stays encrypted
             }

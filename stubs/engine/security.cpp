@@ -1415,6 +1415,35 @@ EV_API void* new_CustomEncryptData__SWIG_0(int32_t is_encrypt_metadata, const ch
     });
 }
 
+EV_API int32_t CustomEncryptData_is_encrypt_metadata_get(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<CustomEncryptDataHandle>(self)->meta ? 1 : 0; });
+}
+
+EV_API char16_t* CustomEncryptData_filter_get(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] { return dup_utf16(as<CustomEncryptDataHandle>(self)->filter); });
+}
+
+EV_API char16_t* CustomEncryptData_sub_filter_get(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] { return dup_utf16(as<CustomEncryptDataHandle>(self)->sub_filter); });
+}
+
+EV_API void* PDFDoc_GetCustomEncryptData(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDF& q = loaded(self);
+        if (method_of(q) != e_EncryptCustom) fail(e_ErrInvalidType, "the document is not encrypted by a custom security handler");
+        QPDFObjectHandle e = encrypt_dict(q);
+        auto* h = new CustomEncryptDataHandle;
+        h->meta = std_data_of(e).meta;
+        h->filter = name_of(e.getKey("/Filter"));
+        h->sub_filter = name_of(e.getKey("/SubFilter"));
+        return out(h);
+    });
+}
+
 EV_API void delete_CustomEncryptData(void* p) { destroy(p); }
 
 EV_API void* new_DRMEncryptData__SWIG_0(int32_t is_encrypt_metadata, const char16_t* sub_filter, int32_t cipher, int32_t key_length,
