@@ -526,6 +526,14 @@ StdData std_data_of(QPDFObjectHandle e)
 
 QPDF& loaded(void* doc) { return doc_of(doc).q(); }
 
+// The loaded document's /Encrypt dictionary, when `method` (`handler`) encrypts it.
+QPDFObjectHandle encrypt_dict_of(void* doc, int method, const std::string& handler)
+{
+    QPDF& q = loaded(doc);
+    if (method_of(q) != method) fail(e_ErrInvalidType, "the document is not encrypted by " + handler + " security handler");
+    return encrypt_dict(q);
+}
+
 std::string narrow_bytes(const char* s) { return s ? std::string(s) : std::string(); }
 
 // ---------------------------------------------------------------- DRM, custom and RMS handlers
@@ -1336,10 +1344,7 @@ EV_API int32_t PDFDoc_IsOwnerPassword__SWIG_1(void* self, const char16_t* passwo
 EV_API void* PDFDoc_GetCertificateEncryptData(void* self)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        QPDF& q = loaded(self);
-        if (method_of(q) != e_EncryptCertificate)
-            fail(e_ErrInvalidType, "the document is not encrypted by the certificate security handler");
-        QPDFObjectHandle e = encrypt_dict(q);
+        QPDFObjectHandle e = encrypt_dict_of(self, e_EncryptCertificate, "the certificate");
         auto* h = new CertEncryptDataHandle;
         h->d.meta = std_data_of(e).meta;
         h->d.cipher = e_CipherAES;  // the stand-in's certificate encryption is AES-256
@@ -1433,9 +1438,7 @@ EV_API char16_t* CustomEncryptData_sub_filter_get(void* self)
 EV_API void* PDFDoc_GetCustomEncryptData(void* self)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        QPDF& q = loaded(self);
-        if (method_of(q) != e_EncryptCustom) fail(e_ErrInvalidType, "the document is not encrypted by a custom security handler");
-        QPDFObjectHandle e = encrypt_dict(q);
+        QPDFObjectHandle e = encrypt_dict_of(self, e_EncryptCustom, "a custom");
         auto* h = new CustomEncryptDataHandle;
         h->meta = std_data_of(e).meta;
         h->filter = name_of(e.getKey("/Filter"));
@@ -1511,9 +1514,7 @@ EV_API float RMSEncryptData_irm_version_get(void* self)
 EV_API void* PDFDoc_GetRMSEncryptData(void* self)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        QPDF& q = loaded(self);
-        if (method_of(q) != e_EncryptRMS) fail(e_ErrInvalidType, "the document is not encrypted by the RMS security handler");
-        QPDFObjectHandle e = encrypt_dict(q);
+        QPDFObjectHandle e = encrypt_dict_of(self, e_EncryptRMS, "the RMS");
         auto* h = new RmsEncryptDataHandle;
         h->meta = std_data_of(e).meta;
         h->license = encrypt_info_of(e);
