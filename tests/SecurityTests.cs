@@ -326,8 +326,11 @@ namespace Evviria.Tests
                 AssertContentReadsBack(doc);
                 Assert.True(doc.SaveAs(resaved, 0));                         // stays encrypted
             }
-            using (PdfDocument doc = TestPdf.Open(resaved))
+            using (PdfDocument doc = TestPdf.Open(resaved)) {
+                Assert.Equal(EncryptionMethod.e_EncryptCustom, doc.GetEncryptionType());
                 AssertContentReadsBack(doc);
+            }
+            Assert.DoesNotContain("Secret", Encoding.Latin1.GetString(File.ReadAllBytes(resaved)));
             Assert.True(reader.Decrypted >= 4);
             using (PdfDocument doc = TestPdf.Open(rmsPath)) {
                 Assert.Equal(EncryptionMethod.e_EncryptRMS, doc.GetEncryptionType());
