@@ -14,6 +14,7 @@ namespace Evviria.Tests
     {
         const PdfValueKind Dests = (PdfValueKind)1;       // name tree type e_Dests
         const PdfValueKind PageLabels = (PdfValueKind)1;  // number tree type e_PageLabels
+        const PdfValueKind JavaScript = (PdfValueKind)2;  // name tree type e_JavaScript
 
         static IBuffer Buffer(byte[] bytes)
         {
@@ -55,8 +56,29 @@ namespace Evviria.Tests
                 Assert.Equal(PdfValueKind.e_String, doc.GetIndirectObject(noteNum).GetType());
                 sample.SetAtReference("Note", note, doc);
 
+                // The page's own dictionary: booleans, a float, a reference and an array placed by index.
+                PdfDictionary pageDict = doc.GetPage(0).GetDict();
+                Assert.Equal(PdfValueKind.e_Array, pageDict.GetElement("MediaBox").GetType());
+                pageDict.SetAtBoolean("EvOpen", true);
+                pageDict.SetAtFloat("UserUnit", 1.5f);
+                pageDict.SetAtInteger("EvTemp", 1);
+                pageDict.RemoveAt("EvTemp");
+                PdfObject reference = PdfObject.CreateReference(doc, noteNum);
+                Assert.Equal(PdfValueKind.e_Reference, reference.GetType());
+                Assert.Equal("a note", reference.GetDirectObject().GetWideString());
+                pageDict.SetAt("EvNote", reference);
+                PdfArray flags = PdfArray.Create();
+                flags.AddBoolean(false);                              // [false]
+                flags.AddInteger(9);                                  // [false 9]
+                flags.InsertAt(0, PdfObject.CreateFromBoolean(true)); // [true false 9]
+                flags.InsertAt(3, PdfObject.CreateFromInteger(4));    // [true false 9 4]
+                flags.SetAt(2, PdfObject.CreateFromName("Set"));      // [true false /Set 4]
+                flags.RemoveAt(1);                                    // [true /Set 4]
+                pageDict.SetAt("EvFlags", flags);
+
                 PdfStream stream = PdfStream.Create(PdfDictionary.Create());
                 stream.SetData(Buffer(data), (uint)data.Length);
+                Assert.Equal(StreamFilterKind.e_NoneDecode, stream.GetStreamFilter());
                 streamNum = doc.AddIndirectObject(stream);
                 Assert.Equal(PdfValueKind.e_Stream, doc.GetIndirectObject(streamNum).GetType());
 
@@ -68,10 +90,21 @@ namespace Evviria.Tests
                 Assert.Equal(0, dests.GetCount());
                 Assert.True(dests.Add("chapter2", PdfObject.CreateFromInteger(2)));
                 Assert.True(dests.Add("chapter1", PdfObject.CreateFromInteger(1)));
+                Assert.False(dests.IsEmpty());
+                var scripts = new PdfNameTree(doc, JavaScript);
+                Assert.True(scripts.IsEmpty());
+                Assert.True(scripts.Add("js", PdfObject.CreateFromString("app.alert(1)")));
+                Assert.False(scripts.IsEmpty());
+                Assert.True(scripts.RemoveAllObjs());
+                Assert.True(scripts.IsEmpty());
                 var labels = new PdfNumberTree(doc, PageLabels);
                 PdfDictionary label = PdfDictionary.Create();
                 label.SetAtName("S", "r");
                 Assert.True(labels.SetObj(0, label));
+                Assert.True(labels.SetObj(3, PdfDictionary.Create()));
+                Assert.True(labels.HasNumber(3));
+                Assert.True(labels.RemoveObj(3));
+                Assert.False(labels.RemoveObj(3));
 
                 Assert.True(doc.SaveAs(path, 0));
             }
@@ -99,7 +132,21 @@ namespace Evviria.Tests
             PdfObject noteRef = back.GetElement("Note");
             Assert.Equal("a note", reopened.GetIndirectObject(noteRef.GetObjNum()).GetWideString());
 
+            PdfDictionary pageBack = reopened.GetPage(0).GetDict();
+            Assert.True(pageBack.GetElement("EvOpen").GetBoolean());
+            Assert.Equal(1.5f, pageBack.GetElement("UserUnit").GetFloat());
+            Assert.False(pageBack.HasKey("EvTemp"));
+            PdfObject noteBack = pageBack.GetElement("EvNote");
+            Assert.Equal(PdfValueKind.e_Reference, noteBack.GetType());
+            Assert.Equal("a note", noteBack.GetDirectObject().GetWideString());
+            PdfArray flagsBack = pageBack.GetElement("EvFlags").GetArray();
+            Assert.Equal(3, flagsBack.GetElementCount());
+            Assert.True(flagsBack.GetElement(0).GetBoolean());
+            Assert.Equal("Set", flagsBack.GetElement(1).GetName());
+            Assert.Equal(4, flagsBack.GetElement(2).GetInteger());
+
             PdfStream s = reopened.GetCatalog().GetElement("EvStream").GetStream();
+            Assert.Equal(StreamFilterKind.e_FlateDecode, s.GetStreamFilter());   // saved compressed
             Assert.Equal(data.Length, s.GetDataSize(false));
             var got = new byte[data.Length];
             Assert.True(s.GetData(false, (uint)got.Length, got));
@@ -109,7 +156,12 @@ namespace Evviria.Tests
             Assert.Equal(2, tree.GetCount());
             Assert.Equal("chapter1", tree.GetName(0));
             Assert.Equal(2, tree.GetObj("chapter2").GetInteger());
-            Assert.Equal("r", new PdfNumberTree(reopened, PageLabels).GetObj(0).GetDict().GetElement("S").GetName());
+            var labelsBack = new PdfNumberTree(reopened, PageLabels);
+            Assert.Equal("r", labelsBack.GetObj(0).GetDict().GetElement("S").GetName());
+            Assert.True(labelsBack.HasNumber(0));
+            Assert.False(labelsBack.HasNumber(3));
+            Assert.True(new PdfNameTree(reopened, JavaScript).IsEmpty());
+            Assert.False(reopened.GetCatalog().GetElement("Names").GetDict().HasKey("JavaScript"));
         }
 
         [Fact]
@@ -121,6 +173,7 @@ namespace Evviria.Tests
             Assert.Null(doc.GetIndirectObject(9999));
             Assert.Null(new PdfNameTree(doc, Dests).GetObj("none"));
             Assert.Null(new PdfNumberTree(doc, PageLabels).GetObj(3));
+            Assert.Null(PdfObject.CreateReference(doc, 9999));
             Assert.Equal(0, doc.AddIndirectObject(null));
         }
 
@@ -151,6 +204,10 @@ namespace Evviria.Tests
             PdfArray arr = PdfArray.Create();
             arr.AddInteger(1);
             Assert.Throws<ArgumentOutOfRangeException>(() => arr.GetElement(1));
+            Assert.Throws<ArgumentOutOfRangeException>(() => arr.SetAt(1, PdfObject.CreateFromInteger(2)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => arr.InsertAt(2, PdfObject.CreateFromInteger(2)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => arr.RemoveAt(-1));
+            Assert.Throws<ApplicationException>(() => arr.GetElement(0).GetBoolean());
             Assert.Throws<ApplicationException>(() => PdfObject.CreateFromString("x").GetInteger());
             Assert.Throws<ArgumentNullException>(() => PdfDictionary.Create().SetAt("K", null));
             Assert.Throws<ArgumentException>(() => PdfDictionary.Create().SetAtInteger("", 1));

@@ -1,6 +1,7 @@
 // Stand-in for the Evviria SDK's native engine: evviria::pdf::objects (PDFObject,
 // PDFDictionary, PDFArray, PDFStream, PDFNameTree, PDFNumberTree) and the PDFDoc entry
-// points that reach a document's objects (catalog, trailer, info, indirect objects).
+// points that reach a document's objects (catalog, trailer, info, indirect objects, a
+// page's dictionary).
 // Every object is the qpdf object it stands for, in the document or free (made by a
 // Create* call and not yet put in a document). Handles are kept by the engine, one per
 // object (objects.h). Name trees live in the catalog's /Names dictionary under the key of
@@ -345,6 +346,45 @@ EV_API void* PDFObject_CreateFromName(const char16_t* s)
     return guard<void*>(M_Objects, nullptr, [&] { return free_handle(new_name(s)); });
 }
 
+EV_API void* PDFObject_CreateFromBoolean(int32_t v)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(QPDFObjectHandle::newBool(v != 0)); });
+}
+
+// A reference (type e_Reference) to the document's indirect object `object_number`;
+// NULL when the document has no such object.
+EV_API void* PDFObject_CreateReference(void* document, int32_t object_number)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        DocHandle* d = as<DocHandle>(document, "document");
+        QPDF& q = d->doc->q();
+        if (object_number <= 0) return nullptr;
+        QPDFObjectHandle o = q.getObjectByID(object_number, 0);
+        if (!o.isInitialized() || o.isNull()) return nullptr;
+        return make_handle(d->doc, o, true);
+    });
+}
+
+// The object itself: a reference gives the object it refers to. The wrapper does not
+// check for errors.
+EV_API void* PDFObject_GetDirectObject(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&]() -> void* {
+        if (!self) return nullptr;
+        PdfObjHandle& h = self_of(self);
+        return make_handle(object_doc(h), h.obj, false);
+    });
+}
+
+EV_API int32_t PDFObject_GetBoolean(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        QPDFObjectHandle o = self_of(self).obj;
+        if (!o.isBool()) fail(e_ErrInvalidType, "the object is not a boolean");
+        return o.getBoolValue() ? 1 : 0;
+    });
+}
+
 EV_API int32_t PDFObject_GetType(void* self)
 {
     return guard<int32_t>(M_Objects, k_Invalid, [&] {
@@ -561,7 +601,34 @@ EV_API void PDFDictionary_SetAtString(void* self, const char16_t* key, const cha
     });
 }
 
+EV_API void PDFDictionary_SetAtBoolean(void* self, const char16_t* key, int32_t v)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), QPDFObjectHandle::newBool(v != 0)); });
+}
+
+EV_API void PDFDictionary_SetAtFloat(void* self, const char16_t* key, float v)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), new_real(v)); });
+}
+
+EV_API void PDFDictionary_RemoveAt(void* self, const char16_t* key)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).removeKey(key_of(key)); });
+}
+
 // ---------------------------------------------------------------- PDFArray
+
+namespace {
+// The array, `index` checked: 0..count-1, or 0..count where an element is inserted.
+QPDFObjectHandle array_at(PdfObjHandle& h, int32_t index, bool insert = false)
+{
+    QPDFObjectHandle a = array_of(h);
+    int n = a.getArrayNItems();
+    if (index < 0 || index > n || (index == n && !insert))
+        fail_range("index", "index " + std::to_string(index) + " is out of range (count " + std::to_string(n) + ")");
+    return a;
+}
+}  // namespace
 
 EV_API void* PDFArray_Create()
 {
@@ -577,11 +644,7 @@ EV_API void* PDFArray_GetElement(void* self, int32_t index)
 {
     return guard<void*>(M_Objects, nullptr, [&] {
         PdfObjHandle& h = self_of(self);
-        QPDFObjectHandle a = array_of(h);
-        if (index < 0 || index >= a.getArrayNItems())
-            fail_range("index", "index " + std::to_string(index) + " is out of range (count " +
-                                    std::to_string(a.getArrayNItems()) + ")");
-        return element_handle(h, a.getArrayItem(index));
+        return element_handle(h, array_at(h, index).getArrayItem(index));
     });
 }
 
@@ -608,6 +671,34 @@ EV_API void PDFArray_AddString(void* self, const char16_t* v)
     });
 }
 
+EV_API void PDFArray_AddBoolean(void* self, int32_t v)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(QPDFObjectHandle::newBool(v != 0)); });
+}
+
+EV_API void PDFArray_InsertAt(void* self, int32_t index, void* element)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle a = array_at(h, index, true);
+        a.insertItem(index, for_container(h, value_of(element, "element")));
+    });
+}
+
+EV_API void PDFArray_SetAt(void* self, int32_t index, void* element)
+{
+    guard_void(M_Objects, [&] {
+        PdfObjHandle& h = self_of(self);
+        QPDFObjectHandle a = array_at(h, index);
+        a.setArrayItem(index, for_container(h, value_of(element, "element")));
+    });
+}
+
+EV_API void PDFArray_RemoveAt(void* self, int32_t index)
+{
+    guard_void(M_Objects, [&] { array_at(self_of(self), index).eraseItem(index); });
+}
+
 // ---------------------------------------------------------------- PDFStream
 
 EV_API void* PDFStream_Create(void* dictionary)
@@ -632,6 +723,23 @@ EV_API void* PDFStream_GetDictionary(void* self)
     return guard<void*>(M_Objects, nullptr, [&] {
         PdfObjHandle& h = self_of(self);
         return make_handle(object_doc(h), stream_of(h).getDict(), false);
+    });
+}
+
+// StreamFilterKind of the stream's /Filter (the last one of a filter array): e_NoneDecode
+// without one, e_Unknown for a filter the enum does not name.
+EV_API int32_t PDFStream_GetStreamFilter(void* self)
+{
+    return guard<int32_t>(M_Objects, -1, [&] {
+        static const char* const names[] = {"/ASCIIHexDecode", "/ASCII85Decode", "/LZWDecode", "/FlateDecode",
+                                            "/RunLengthDecode", "/CCITTFaxDecode", "/JBIG2Decode", "/DCTDecode",
+                                            "/JPXDecode", "/Crypt"};
+        QPDFObjectHandle f = stream_of(self_of(self)).getDict().getKey("/Filter");
+        if (f.isArray() && f.getArrayNItems() > 0) f = f.getArrayItem(f.getArrayNItems() - 1);
+        if (!f.isName()) return 0;
+        for (int i = 0; i < 10; ++i)
+            if (f.getName() == names[i]) return i + 1;
+        return -1;
     });
 }
 
@@ -733,6 +841,15 @@ EV_API int32_t PDFDoc_AddIndirectObject(void* self, void* pdf_object)
         o = o.isIndirect() ? adopt(q, o) : q.makeIndirectObject(adopt(q, o));
         rehome(v, d->doc, o);
         return int32_t(o.getObjectID());
+    });
+}
+
+// The page dictionary (PDFPage is a document object: its dictionary is the page).
+EV_API void* PDFPage_GetDict(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        return object_handle(p->doc, p->obj);
     });
 }
 
@@ -849,6 +966,26 @@ EV_API int32_t PDFNameTree_Rename(void* self, const char16_t* old_name, const ch
     });
 }
 
+EV_API int32_t PDFNameTree_IsEmpty(void* self)
+{
+    return guard<int32_t>(M_Objects, 1, [&] {
+        TreeHandle& t = tree_of(self, false);
+        QPDFObjectHandle root = tree_root(t, false);
+        return !root.isInitialized() || QPDFNameTreeObjectHelper(root, t.doc->q()).getAsMap().empty() ? 1 : 0;
+    });
+}
+
+// Removes the tree: its key goes from the catalog's /Names.
+EV_API int32_t PDFNameTree_RemoveAllObjs(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, false);
+        QPDFObjectHandle names = t.doc->q().getRoot().getKey("/Names");
+        if (names.isDictionary()) names.removeKey(name_tree_key(t.type));
+        return 1;
+    });
+}
+
 // ---------------------------------------------------------------- PDFNumberTree
 
 EV_API void* new_PDFNumberTree__SWIG_0(void* document, int32_t type)
@@ -881,3 +1018,20 @@ EV_API int32_t PDFNumberTree_SetObj(void* self, int32_t number, void* pdf_object
     });
 }
 
+EV_API int32_t PDFNumberTree_HasNumber(void* self, int32_t number)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, true);
+        QPDFObjectHandle root = tree_root(t, false);
+        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).hasIndex(number) ? 1 : 0;
+    });
+}
+
+EV_API int32_t PDFNumberTree_RemoveObj(void* self, int32_t number)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        TreeHandle& t = tree_of(self, true);
+        QPDFObjectHandle root = tree_root(t, false);
+        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).remove(number) ? 1 : 0;
+    });
+}
