@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using evviria.common;
+using evviria.common.fxcrt;
 using evviria.pdf;
 using evviria.pdf.graphics;
+using evviria.pdf.objects;
 using Xunit;
 
 namespace Evviria.Tests
@@ -39,6 +41,12 @@ namespace Evviria.Tests
             return page;
         }
 
+        static void AssertRect(GraphicsObject2 obj, float left, float bottom, float right, float top)
+        {
+            Rect r = obj.GetRect();
+            Assert.Equal(new[] { left, bottom, right, top }, new[] { r.left, r.bottom, r.right, r.top }, (a, b) => Math.Abs(a - b) < 0.01f);
+        }
+
         static List<GraphicsObject2> Objects(PdfPage page, GraphicsObjectType filter)
         {
             var list = new List<GraphicsObject2>();
@@ -58,6 +66,10 @@ namespace Evviria.Tests
                 Assert.Equal(new[] { GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypePath }, all.ConvertAll(o => o.GetType()));
                 Assert.Equal("Hello graphics", all[0].GetTextObject().GetText());
                 Assert.Null(all[1].GetTextObject());
+                AssertRect(all[0], 72, 720, 156, 732);                 // 14 glyphs, each half of 12 pt wide
+                AssertRect(all[1], 10, 10, 60, 60);
+                Assert.Equal(0xFF0000FFu, all[1].GetFillColor());
+                Assert.Equal(12, all[0].GetTextObject().GetTextState(page).font_size);
                 Assert.Equal(0, page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeImage));
 
                 var image = new Image2(WriteBmp());
@@ -68,7 +80,13 @@ namespace Evviria.Tests
                 Assert.NotEqual(0, pos);
                 TextObject2 text = TextObject2.Create();
                 text.SetText("Added text");
+                var state = new TextState2();
+                state.font = new Font2(StandardID.e_StdIDTimesB);
+                state.font_size = 24;
+                text.SetTextState(page, state, false, 0);
+                ((GraphicsObject2)text).SetFillColor(0x00FF00);
                 Assert.NotEqual(0, page.InsertGraphicsObject(pos, text));
+                Assert.True(page.AddImage(image, 0, new PointF2(100, 200), 40, 20, false));
                 Assert.True(page.GenerateContent());
                 Assert.True(doc.SaveAs(saved, 0));
             }
@@ -76,8 +94,20 @@ namespace Evviria.Tests
             using var reopened = new PdfDocument(saved);
             Assert.Equal(ErrorCode.e_ErrSuccess, reopened.LoadW(null));
             PdfPage back = ParsedPage(reopened, 0);
-            Assert.Equal(new[] { GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypePath, GraphicsObjectType.e_TypeImage, GraphicsObjectType.e_TypeText },
-                         Objects(back, GraphicsObjectType.e_TypeAll).ConvertAll(o => o.GetType()));
+            List<GraphicsObject2> backAll = Objects(back, GraphicsObjectType.e_TypeAll);
+            Assert.Equal(new[] { GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypePath, GraphicsObjectType.e_TypeImage, GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypeImage },
+                         backAll.ConvertAll(o => o.GetType()));
+            TextState2 added = backAll[3].GetTextObject().GetTextState(back);
+            Assert.NotNull(added.font);
+            Assert.Equal(24, added.font_size);
+            PdfDictionary fonts = back.GetDict().GetElement("Resources").GetDict().GetElement("Font").GetDict();
+            var baseFonts = new List<string>();
+            for (long f = fonts.MoveNext(0); f != 0; f = fonts.MoveNext(f)) baseFonts.Add(fonts.GetValue(f).GetDirectObject().GetDict().GetElement("BaseFont").GetName());
+            Assert.Contains("Times-Bold", baseFonts);
+            Assert.Equal(0xFF00FF00u, backAll[3].GetFillColor());
+            AssertRect(backAll[3], 0, 0, 120, 24);
+            AssertRect(backAll[4], 100, 200, 140, 220);
+            Assert.Equal(0xFF0000FFu, backAll[1].GetFillColor());
             Assert.Equal(new[] { "Hello graphics", "Added text" },
                          Objects(back, GraphicsObjectType.e_TypeText).ConvertAll(o => o.GetTextObject().GetText()));
             var stream = Objects(back, GraphicsObjectType.e_TypeImage)[0].GetImageObject().GetStream();
@@ -85,6 +115,90 @@ namespace Evviria.Tests
             var samples = new byte[stream.GetDataSize(false)];
             Assert.True(stream.GetData(false, (uint)samples.Length, samples));
             Assert.Equal(TopDownRgb, samples);
+        }
+
+        // A page drawing a 50 x 50 form in red, moved by (100, 100): "q 1 0 0 1 100 100 cm 1 0 0 rg /Fm1 Do Q".
+        static string FormPagePdf()
+        {
+            const string form = "0 0 50 50 re f", content = "q 1 0 0 1 100 100 cm 1 0 0 rg /Fm1 Do Q";
+            return HandWrittenPdf.Write(System.IO.Path.GetDirectoryName(TestPdf.TempPath("form.pdf")),
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /XObject << /Fm1 5 0 R >> >> /Contents 4 0 R >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+                "<< /Type /XObject /Subtype /Form /BBox [0 0 50 50] /Length " + form.Length + " >>\nstream\n" + form + "\nendstream");
+        }
+
+        [Fact]
+        public void ObjectsInsertedAfterAFormAreDrawnInTheirOwnPlaceAndColours()
+        {
+            string saved = TestPdf.TempPath("after-form.pdf");
+            using (var doc = TestPdf.Open(FormPagePdf()))
+            using (var source = TestPdf.Open(ContentPdf.WriteFile("source.pdf", Content))) {
+                PdfPage page = ParsedPage(doc, 0);
+                GraphicsObject2 form = Objects(page, GraphicsObjectType.e_TypeAll)[0];
+                Assert.NotNull(form.GetFormXObject());
+                AssertRect(form, 100, 100, 150, 150);
+                Assert.Equal(0xFFFF0000u, form.GetFillColor());
+
+                TextObject2 text = TextObject2.Create();
+                text.SetText("own");
+                ((GraphicsObject2)text).SetFillColor(0x0000FF);
+                long pos = page.InsertGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll), text);
+                PathObject2 boxes = PathObject2.CreateFromTextObject(page, text);
+                boxes.SetFillMode(FillMode.e_FillModeAlternate);
+                boxes.SetStrokeState(true);
+                ((GraphicsObject2)boxes).SetStrokeColor(0x00FF00);
+                page.InsertGraphicsObject(pos, boxes);
+
+                FormXObject2 imported = FormXObject2.Create(doc);
+                Assert.True(imported.ImportPageContent(ParsedPage(source, 0), false));
+                Assert.NotEqual(0, page.InsertGraphicsObject(0, imported));
+                Assert.True(page.GenerateContent());
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+
+            using var reopened = TestPdf.Open(saved);
+            PdfPage back = ParsedPage(reopened, 0);
+            List<GraphicsObject2> all = Objects(back, GraphicsObjectType.e_TypeAll);
+            Assert.Equal(new[] { GraphicsObjectType.e_TypeFormXObject, GraphicsObjectType.e_TypeFormXObject, GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypePath },
+                         all.ConvertAll(o => o.GetType()));
+            AssertRect(all[0], 0, 0, 612, 792);                       // the imported page
+            AssertRect(all[1], 100, 100, 150, 150);
+            Assert.Equal(0xFFFF0000u, all[1].GetFillColor());
+            AssertRect(all[2], 0, 0, 18, 12);                         // not moved by the form's cm
+            Assert.Equal(0xFF0000FFu, all[2].GetFillColor());         // not the form's red
+            AssertRect(all[3], 0, 0, 18, 12);
+            PathObject2 path = all[3].GetPathObject();
+            Assert.Equal(FillMode.e_FillModeAlternate, path.GetFillMode());
+            Assert.True(path.GetStrokeState());
+            Assert.Equal(0xFF00FF00u, all[3].GetStrokeColor());
+            Assert.Equal(0xFF0000FFu, all[3].GetFillColor());
+            PdfDictionary xobjects = back.GetDict().GetElement("Resources").GetDict().GetElement("XObject").GetDict();
+            PdfStream importedStream = xobjects.GetElement("FmEv1").GetDirectObject().GetStream();
+            var bytes = new byte[importedStream.GetDataSize(false)];
+            importedStream.GetData(false, (uint)bytes.Length, bytes);
+            Assert.Contains("(Hello graphics) Tj", System.Text.Encoding.Latin1.GetString(bytes));
+            Assert.True(importedStream.GetDictionary().GetElement("Resources").GetDict().GetElement("Font").GetDict().HasKey("F1"));
+        }
+
+        [Fact]
+        public void RemovedObjectsLeaveThePage()
+        {
+            string saved = TestPdf.TempPath("removed.pdf");
+            using (var doc = TestPdf.Open(ContentPdf.WriteFile("content.pdf", Content))) {
+                PdfPage page = ParsedPage(doc, 0);
+                long text = page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeText);
+                GraphicsObject2 path = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypePath));
+                Assert.True(page.RemoveGraphicsObjectByPosition(text));
+                Assert.False(page.RemoveGraphicsObjectByPosition(text));
+                Assert.True(page.RemoveGraphicsObject(path));
+                Assert.False(page.RemoveGraphicsObject(path));
+                Assert.True(page.GenerateContent());
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using var reopened = TestPdf.Open(saved);
+            Assert.Equal(0, ParsedPage(reopened, 0).GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll));
         }
 
         [Fact]

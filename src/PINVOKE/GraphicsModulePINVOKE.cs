@@ -302,6 +302,30 @@ class GraphicsModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ImageObject_SetImage")]
   public static extern void ImageObject_SetImage(global::System.IntPtr jarg1, global::System.IntPtr jarg2, int jarg3);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_Create")]
+  public static extern global::System.IntPtr PathObject_Create();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_CreateFromTextObject")]
+  public static extern global::System.IntPtr PathObject_CreateFromTextObject(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_GetFillMode")]
+  public static extern int PathObject_GetFillMode(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_GetPathData")]
+  public static extern global::System.IntPtr PathObject_GetPathData(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_GetStrokeState")]
+  public static extern bool PathObject_GetStrokeState(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_SetFillMode")]
+  public static extern void PathObject_SetFillMode(global::System.IntPtr jarg1, int jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_SetPathData")]
+  public static extern void PathObject_SetPathData(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PathObject_SetStrokeState")]
+  public static extern void PathObject_SetStrokeState(global::System.IntPtr jarg1, bool jarg2);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="TextObject_Create")]
   public static extern global::System.IntPtr TextObject_Create();
 

@@ -12,12 +12,17 @@
 // (WinAnsiEncoding, 12 pt) at its matrix, an image object paints its image XObject under
 // its matrix. An Image is a BMP file (uncompressed 24/32-bit) decoded into RGB samples.
 
+#include "font.h"
+#include "geometry.h"
 #include "objects.h"
+#include "render.h"
 
 #include <qpdf/Buffer.hh>
 #include <qpdf/Pl_Buffer.hh>
 #include <qpdf/QUtil.hh>
 
+#include <algorithm>
+#include <cmath>
 #include <cstring>
 #include <fstream>
 #include <iterator>
@@ -29,20 +34,39 @@ namespace {
 
 enum GfxType { g_All = 0, g_Text = 1, g_Path = 2, g_Image = 3, g_Shading = 4, g_Form = 5 };
 
+struct PathPt {                        // a point of a path, type: evviria.common.PathPointType
+    float x = 0, y = 0;
+    int type = 1;
+};
+enum { p_MoveTo = 1, p_LineTo = 2, p_LineToClose = 3, p_BezierTo = 4, p_BezierToClose = 5 };
+enum { f_None = 0, f_Alternate = 1, f_Winding = 2 };  // evviria.common.FillMode
+
+// A graphics object: its matrix maps its own space to the page (paths: user space, text: text
+// space at its first glyph, images: the unit square, forms: form space).
 struct GfxHandle : Handle {
     int type = 0;
     std::string raw;        // the object's content bytes (parsed, or made by GenerateContent)
+    std::string source;     // as parsed: the content drawn again by inline images and shadings
     std::string text;       // text objects: UTF-8
     bool dirty = false;     // content to be made from the fields by GenerateContent
-    double m[6] = {1, 0, 0, 1, 0, 0};
-    std::weak_ptr<DocCore> doc;        // image objects: the document of their XObject
-    QPDFObjectHandle xobject;          // image objects: the image XObject stream
+    Matrix m;
+    uint32_t fill = 0xFF000000, stroke = 0xFF000000;   // ARGB
+    double box[4] = {0, 0, 0, 0};      // text: its bounds in its own space (left, bottom, right, top)
+    std::vector<PathPt> path;          // paths
+    int fill_mode = f_None;
+    bool stroked = false;
+    QPDFObjectHandle font;             // text: the font dictionary (uninitialized: Helvetica)
+    double font_size = 12, char_space = 0, word_space = 0;
+    int render_mode = 0;
+    std::weak_ptr<DocCore> doc;        // image and form objects: the document of their XObject
+    QPDFObjectHandle xobject;          // image and form objects: the XObject stream
 };
 
 struct Seg {
     long id = 0;                       // 0: content between objects
     std::string raw;                   // id 0
     std::unique_ptr<GfxHandle> obj;    // id != 0
+    Matrix after;                      // the CTM after this content
 };
 
 struct PageList {
@@ -86,11 +110,63 @@ bool is_path_construction(const std::string& op)
 
 std::string decode_text(const std::string& bytes) { return QUtil::win_ansi_to_utf8(bytes); }
 
+uint32_t argb(std::vector<QPDFObjectHandle> args)
+{
+    std::vector<double> v;
+    for (QPDFObjectHandle& a : args)
+        if (a.isNumber()) v.push_back(std::clamp(a.getNumericValue(), 0.0, 1.0));
+    double r = 0, g = 0, b = 0;
+    if (v.size() == 1) r = g = b = v[0];
+    else if (v.size() == 3) r = v[0], g = v[1], b = v[2];
+    else if (v.size() == 4) r = (1 - v[0]) * (1 - v[3]), g = (1 - v[1]) * (1 - v[3]), b = (1 - v[2]) * (1 - v[3]);
+    return 0xFF000000u | uint32_t(std::lround(r * 255)) << 16 | uint32_t(std::lround(g * 255)) << 8 |
+           uint32_t(std::lround(b * 255));
+}
+
+Matrix inverse(const Matrix& m)
+{
+    double det = m.a * m.d - m.b * m.c;
+    if (det == 0) return Matrix();
+    return Matrix(m.d / det, -m.b / det, -m.c / det, m.a / det, (m.c * m.f - m.d * m.e) / det,
+                  (m.b * m.e - m.a * m.f) / det);
+}
+
+// The bounds of the box (left, bottom, right, top) mapped by m.
+void map_box(const double* box, const Matrix& m, double* out)
+{
+    for (int i = 0; i < 4; ++i) {
+        double x, y;
+        m.apply(box[i & 1 ? 2 : 0], box[i & 2 ? 3 : 1], x, y);
+        out[0] = i ? std::min(out[0], x) : x;
+        out[1] = i ? std::min(out[1], y) : y;
+        out[2] = i ? std::max(out[2], x) : x;
+        out[3] = i ? std::max(out[3], y) : y;
+    }
+}
+
+struct GState {
+    Matrix ctm;
+    uint32_t fill = 0xFF000000, stroke = 0xFF000000;
+    std::string font;                  // the /Font resource name of Tf
+    double font_size = 0, char_space = 0, word_space = 0, leading = 0, rise = 0;
+    int render_mode = 0;
+};
+
 // Parser callbacks building the item list of a content stream.
 struct Collector : QPDFObjectHandle::ParserCallbacks {
     const std::string& data;
     QPDFObjectHandle xobjects;  // the content's /Resources /XObject (may be null)
+    QPDFObjectHandle fonts;     // the content's /Resources /Font (may be null)
     std::vector<ContentItem> items;
+    std::vector<GfxHandle> objs;       // per item: what it draws with (type 0: nothing)
+    std::vector<Matrix> afters;        // per item: the CTM after it
+
+    std::vector<GState> stack{GState{}};
+    Matrix tm, tlm, text_m;            // text matrices; text_m: at the first glyph
+    bool shown = false;
+    double text_box[4] = {0, 0, 0, 0};  // page space
+    std::vector<PathPt> path;
+    double cx = 0, cy = 0;
 
     size_t operand_start = std::string::npos;
     std::vector<QPDFObjectHandle> operands;
@@ -100,17 +176,22 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
     bool have_line_y = false;
     double line_y = 0;
 
-    Collector(const std::string& d, QPDFObjectHandle x) : data(d), xobjects(x) {}
+    Collector(const std::string& d, QPDFObjectHandle x, QPDFObjectHandle f) : data(d), xobjects(x), fonts(f) {}
+
+    GState& gs() { return stack.back(); }
 
     void raw(size_t start, size_t end)
     {
         std::string s = data.substr(start, end - start);
         if (!items.empty() && items.back().type == 0) {
             items.back().raw += "\n" + s;
+            afters.back() = gs().ctm;
         } else {
             ContentItem it;
             it.raw = s;
             items.push_back(it);
+            objs.emplace_back();
+            afters.push_back(gs().ctm);
         }
     }
     void object(int type, size_t start, size_t end, std::string t = "", QPDFObjectHandle x = QPDFObjectHandle())
@@ -121,6 +202,106 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         it.raw = data.substr(start, end - start);
         it.text = std::move(t);
         items.push_back(it);
+        GfxHandle g;
+        g.m = gs().ctm;
+        g.fill = gs().fill;
+        g.stroke = gs().stroke;
+        if (type == g_Text) {
+            if (shown) g.m = text_m;
+            map_box(text_box, inverse(g.m), g.box);
+            if (fonts.isDictionary() && !gs().font.empty()) g.font = fonts.getKey(gs().font);
+            g.font_size = gs().font_size;
+            g.char_space = gs().char_space;
+            g.word_space = gs().word_space;
+            g.render_mode = gs().render_mode;
+        }
+        objs.push_back(g);
+        afters.push_back(gs().ctm);
+    }
+    void painted(const std::string& op)
+    {
+        if (op == "s" || op == "b" || op == "b*") close_figure();
+        GfxHandle& g = objs.back();
+        g.path.swap(path);
+        g.stroked = op == "S" || op == "s" || op[0] == 'B' || op[0] == 'b';
+        g.fill_mode = op == "S" || op == "s" ? f_None : op.back() == '*' ? f_Alternate : f_Winding;
+    }
+    void close_figure()
+    {
+        if (!path.empty() && (path.back().type == p_LineTo || path.back().type == p_BezierTo)) ++path.back().type;
+    }
+    void point(double x, double y, int type)
+    {
+        path.push_back(PathPt{float(x), float(y), type});
+        cx = x;
+        cy = y;
+    }
+    // One glyph run shown (the renderer's measure: a glyph is half the font size wide).
+    void run(double glyphs)
+    {
+        GState& g = gs();
+        double w = glyphs * (g.font_size * 0.5 + g.char_space), box[4] = {0, g.rise, w, g.rise + g.font_size}, b[4];
+        Matrix m = tm.then(g.ctm);
+        if (!shown) text_m = m;
+        map_box(box, m, b);
+        for (int i = 0; i < 4; ++i) text_box[i] = !shown ? b[i] : i < 2 ? std::min(text_box[i], b[i]) : std::max(text_box[i], b[i]);
+        shown = true;
+        tm = Matrix(1, 0, 0, 1, w, 0).then(tm);
+    }
+    double arg(std::vector<QPDFObjectHandle>& a, size_t i)
+    {
+        return i < a.size() && a[i].isNumber() ? a[i].getNumericValue() : 0.0;
+    }
+    // The graphics state, text position and path that the operator changes.
+    void track(const std::string& op, std::vector<QPDFObjectHandle>& a)
+    {
+        GState& g = gs();
+        if (op == "q") stack.push_back(g);
+        else if (op == "Q") { if (stack.size() > 1) stack.pop_back(); }
+        else if (op == "cm") g.ctm = Matrix(arg(a, 0), arg(a, 1), arg(a, 2), arg(a, 3), arg(a, 4), arg(a, 5)).then(g.ctm);
+        else if (op == "g" || op == "rg" || op == "k" || ((op == "sc" || op == "scn") && !a.empty() && a.back().isNumber())) g.fill = argb(a);
+        else if (op == "G" || op == "RG" || op == "K" || ((op == "SC" || op == "SCN") && !a.empty() && a.back().isNumber())) g.stroke = argb(a);
+        else if (op == "Tf") { g.font = !a.empty() && a[0].isName() ? a[0].getName() : ""; g.font_size = arg(a, 1); }
+        else if (op == "Tc") g.char_space = arg(a, 0);
+        else if (op == "Tw") g.word_space = arg(a, 0);
+        else if (op == "TL") g.leading = arg(a, 0);
+        else if (op == "Ts") g.rise = arg(a, 0);
+        else if (op == "Tr") g.render_mode = int(arg(a, 0));
+        else if (op == "BT") { tm = tlm = Matrix(); shown = false; }
+        else if (op == "Td" || op == "TD") {
+            if (op == "TD") g.leading = -arg(a, 1);
+            tm = tlm = Matrix(1, 0, 0, 1, arg(a, 0), arg(a, 1)).then(tlm);
+        }
+        else if (op == "Tm") tm = tlm = Matrix(arg(a, 0), arg(a, 1), arg(a, 2), arg(a, 3), arg(a, 4), arg(a, 5));
+        else if (op == "T*" || op == "'" || op == "\"") tm = tlm = Matrix(1, 0, 0, 1, 0, -g.leading).then(tlm);
+        if ((op == "Tj" || op == "'" || op == "\"") && !a.empty() && a.back().isString()) run(double(a.back().getStringValue().size()));
+        else if (op == "TJ" && !a.empty() && a[0].isArray()) {
+            for (QPDFObjectHandle e : a[0].aitems()) {
+                if (e.isString()) run(double(e.getStringValue().size()));
+                else if (e.isNumber()) tm = Matrix(1, 0, 0, 1, -e.getNumericValue() / 1000 * g.font_size, 0).then(tm);
+            }
+        }
+        else if (op == "m") point(arg(a, 0), arg(a, 1), p_MoveTo);
+        else if (op == "l") point(arg(a, 0), arg(a, 1), p_LineTo);
+        else if (op == "c" || op == "v" || op == "y") {
+            double x0 = cx, y0 = cy, v[4] = {arg(a, 0), arg(a, 1), arg(a, 2), arg(a, 3)};
+            double x1 = op == "v" ? x0 : v[0], y1 = op == "v" ? y0 : v[1];
+            double x2 = op == "c" ? v[2] : op == "v" ? v[0] : v[2], y2 = op == "c" ? v[3] : op == "v" ? v[1] : v[3];
+            double x3 = op == "c" ? arg(a, 4) : v[2], y3 = op == "c" ? arg(a, 5) : v[3];
+            point(x1, y1, p_BezierTo);
+            point(x2, y2, p_BezierTo);
+            point(x3, y3, p_BezierTo);
+        }
+        else if (op == "h") close_figure();
+        else if (op == "re") {
+            double x = arg(a, 0), y = arg(a, 1), w = arg(a, 2), h = arg(a, 3);
+            point(x, y, p_MoveTo);
+            point(x + w, y, p_LineTo);
+            point(x + w, y + h, p_LineTo);
+            point(x, y + h, p_LineToClose);
+            cx = x;
+            cy = y;
+        }
     }
     void newline()
     {
@@ -144,6 +325,7 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         operand_start = std::string::npos;
         std::vector<QPDFObjectHandle> args;
         args.swap(operands);
+        track(op, args);
 
         if (mode == Text) {
             if (op == "Tj" && args.size() == 1) {
@@ -177,10 +359,13 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         }
         if (mode == Path) {
             if (is_painting(op)) {
-                if (op == "n")
+                if (op == "n") {
                     raw(object_start, end);  // a clipping path only: no object
-                else
+                } else {
                     object(g_Path, object_start, end);
+                    painted(op);
+                }
+                path.clear();
                 mode = None;
             }
             return;
@@ -229,6 +414,24 @@ QPDFObjectHandle resources_of(QPDFObjectHandle content)
     return QPDFPageObjectHelper(content).getAttribute("/Resources", false);
 }
 
+// The items of `content` (page dictionary or form XObject stream); objs/afters (optional):
+// per item, what it draws with and the CTM after it.
+std::vector<ContentItem> collect(QPDFObjectHandle content, std::vector<GfxHandle>* objs, std::vector<Matrix>* afters)
+{
+    QPDFPageObjectHelper ph(content);
+    Pl_Buffer buf("page content");
+    ph.pipeContents(&buf);
+    std::shared_ptr<Buffer> b = buf.getBufferSharedPointer();
+    std::string data = b ? std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize()) : "";
+    QPDFObjectHandle res = resources_of(content);
+    Collector c(data, res.isDictionary() ? res.getKey("/XObject") : QPDFObjectHandle(),
+                res.isDictionary() ? res.getKey("/Font") : QPDFObjectHandle());
+    if (!data.empty()) ph.parseContents(&c);
+    if (objs) objs->swap(c.objs);
+    if (afters) afters->swap(c.afters);
+    return c.items;
+}
+
 // ---------------------------------------------------------------- page lists
 
 PageList* page_list(PageHandle& p, bool build)
@@ -240,15 +443,20 @@ PageList* page_list(PageHandle& p, bool build)
     if (it != store.pages.end()) return &it->second;
     if (!build) return nullptr;
     PageList& list = store.pages[p.obj.getObjGen()];
-    for (ContentItem& item : parse_content(p.obj)) {
+    std::vector<GfxHandle> objs;
+    std::vector<Matrix> afters;
+    std::vector<ContentItem> items = collect(p.obj, &objs, &afters);
+    for (size_t i = 0; i < items.size(); ++i) {
+        ContentItem& item = items[i];
         Seg s;
+        s.after = afters[i];
         if (item.type == 0) {
             s.raw = item.raw;
         } else {
             s.id = list.next_id++;
-            s.obj.reset(new GfxHandle);
+            s.obj.reset(new GfxHandle(objs[i]));
             s.obj->type = item.type;
-            s.obj->raw = item.raw;
+            s.obj->raw = s.obj->source = item.raw;
             s.obj->text = item.text;
             s.obj->xobject = item.xobject;
             s.obj->doc = p.doc;
@@ -289,9 +497,42 @@ std::string num(double v)
     return s;
 }
 
-std::string matrix_ops(const double* m)
+std::string matrix_ops(const Matrix& m)
 {
-    return num(m[0]) + " " + num(m[1]) + " " + num(m[2]) + " " + num(m[3]) + " " + num(m[4]) + " " + num(m[5]);
+    return num(m.a) + " " + num(m.b) + " " + num(m.c) + " " + num(m.d) + " " + num(m.e) + " " + num(m.f);
+}
+
+std::string colour_ops(uint32_t c, const char* op)
+{
+    return num(((c >> 16) & 255) / 255.0) + " " + num(((c >> 8) & 255) / 255.0) + " " + num((c & 255) / 255.0) + " " + op;
+}
+
+std::string path_ops(const GfxHandle& g)
+{
+    std::string ops;
+    const std::vector<PathPt>& p = g.path;
+    for (size_t i = 0; i < p.size(); ++i) {
+        int type = p[i].type;
+        if (type >= p_BezierTo && i + 2 < p.size()) {
+            type = p[i + 2].type;
+            for (int k = 0; k < 3; ++k, ++i) ops += num(p[i].x) + " " + num(p[i].y) + " ";
+            --i;
+            ops += "c";
+        } else {
+            ops += num(p[i].x) + " " + num(p[i].y) + (type == p_MoveTo ? " m" : " l");
+        }
+        ops += type == p_LineToClose || type == p_BezierToClose ? " h\n" : "\n";
+    }
+    if (g.fill_mode == f_None) return ops + (g.stroked ? "S" : "n");
+    return ops + (g.fill_mode == f_Alternate ? (g.stroked ? "B*" : "f*") : (g.stroked ? "B" : "f"));
+}
+
+QPDFObjectHandle helvetica()
+{
+    FontHandle f;
+    f.standard_id = 4;
+    f.base_font = standard_font_name(4);
+    return font_dictionary(f);
 }
 
 // A resource name of `kind` (/Font, /XObject) in `resources` for `value`: an entry that
@@ -315,35 +556,106 @@ std::string resource_name(QPDFObjectHandle resources, const char* kind, const st
     }
 }
 
-bool same_font(QPDFObjectHandle a, QPDFObjectHandle)
-{
-    return a.isDictionary() && a.getKey("/Subtype").isNameAndEquals("/Type1") &&
-           a.getKey("/BaseFont").isNameAndEquals("/Helvetica") &&
-           a.getKey("/Encoding").isNameAndEquals("/WinAnsiEncoding");
-}
-
 bool same_object(QPDFObjectHandle a, QPDFObjectHandle b)
 {
     return a.isIndirect() && b.isIndirect() && a.getObjGen() == b.getObjGen();
 }
 
-std::string make_content(GfxHandle& g, QPDF& q, QPDFObjectHandle resources)
+bool same_font(QPDFObjectHandle a, QPDFObjectHandle b)
 {
+    return same_object(a, b) || (!a.isIndirect() && !b.isIndirect() && a.unparse() == b.unparse());
+}
+
+// The content of a new or changed object, drawn after content that leaves the CTM `ambient`:
+// in its own graphics state (q..Q), at its own matrix, in its own colours.
+std::string make_content(GfxHandle& g, QPDF& q, QPDFObjectHandle resources, const Matrix& ambient)
+{
+    std::string body;
     if (g.type == g_Text) {
-        QPDFObjectHandle font = QPDFObjectHandle::parse("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica "
-                                                        "/Encoding /WinAnsiEncoding >>");
+        QPDFObjectHandle font = adopt(q, g.font.isInitialized() ? g.font : helvetica());
         std::string f = resource_name(resources, "/Font", "FEv", font, same_font);
         std::string shown = QUtil::utf8_to_win_ansi(g.text, '?');
-        return "BT\n" + f + " 12 Tf\n" + matrix_ops(g.m) + " Tm\n" +
-               QPDFObjectHandle::newString(shown).unparse() + " Tj\nET";
-    }
-    if (g.type == g_Image) {
-        if (!g.xobject.isInitialized()) fail(e_ErrInvalidData, "an image object has no image");
+        body = "BT\n" + f + " " + num(g.font_size) + " Tf\n" + num(g.char_space) + " Tc " + num(g.word_space) + " Tw " +
+               std::to_string(g.render_mode) + " Tr\n" + QPDFObjectHandle::newString(shown).unparse() + " Tj\nET";
+    } else if (g.type == g_Path) {
+        body = path_ops(g);
+    } else if (g.xobject.isInitialized()) {
         QPDFObjectHandle x = adopt(q, g.xobject);
-        std::string name = resource_name(resources, "/XObject", "ImEv", x, same_object);
-        return "q\n" + matrix_ops(g.m) + " cm\n" + name + " Do\nQ";
+        body = resource_name(resources, "/XObject", g.type == g_Form ? "FmEv" : "ImEv", x, same_object) + " Do";
+    } else if (g.type == g_Image && g.source.empty()) {
+        fail(e_ErrInvalidData, "an image object has no image");
+    } else {
+        body = g.source;
     }
-    return g.raw;
+    return "q\n" + matrix_ops(g.m.then(inverse(ambient))) + " cm\n" + colour_ops(g.fill, "rg") + " " +
+           colour_ops(g.stroke, "RG") + "\n" + body + "\nQ";
+}
+
+// The content of the page made from its list.
+void generate(PageHandle& p, PageList& l)
+{
+    QPDF& q = p.doc->q();
+    QPDFPageObjectHelper ph(p.obj);
+    QPDFObjectHandle resources = ph.getAttribute("/Resources", true);
+    if (!resources.isDictionary()) {
+        resources = QPDFObjectHandle::newDictionary();
+        p.obj.replaceKey("/Resources", resources);
+    }
+    std::string content;
+    Matrix ctm;
+    for (Seg& s : l.segs) {
+        if (s.id && s.obj->dirty) {
+            s.obj->raw = make_content(*s.obj, q, resources, ctm);
+            s.obj->dirty = false;
+            s.after = ctm;
+        }
+        ctm = s.after;
+        content += s.id ? s.obj->raw : s.raw;
+        content += "\n";
+    }
+    p.obj.replaceKey("/Contents", q.newStream(content));
+}
+
+// The bounds of the object on the page.
+void page_rect(GfxHandle& g, double* out)
+{
+    double box[4] = {0, 0, 0, 0};
+    if (g.type == g_Text) {
+        std::copy(g.box, g.box + 4, box);
+    } else if (g.type == g_Path) {
+        for (size_t i = 0; i < g.path.size(); ++i) {
+            const PathPt& p = g.path[i];
+            box[0] = i ? std::min(box[0], double(p.x)) : p.x;
+            box[1] = i ? std::min(box[1], double(p.y)) : p.y;
+            box[2] = i ? std::max(box[2], double(p.x)) : p.x;
+            box[3] = i ? std::max(box[3], double(p.y)) : p.y;
+        }
+    } else if (g.type == g_Image) {
+        box[2] = box[3] = 1;
+    } else if (g.type == g_Form) {
+        QPDFObjectHandle d = g.xobject.getDict();
+        QPDFObjectHandle b = d.getKey("/BBox"), fm = d.getKey("/Matrix");
+        if (b.isRectangle()) {
+            QPDFObjectHandle::Rectangle r = b.getArrayAsRectangle();
+            double bb[4] = {r.llx, r.lly, r.urx, r.ury};
+            Matrix m;
+            if (fm.isMatrix()) {
+                QPDFObjectHandle::Matrix x = fm.getArrayAsMatrix();
+                m = Matrix(x.a, x.b, x.c, x.d, x.e, x.f);
+            }
+            map_box(bb, m, box);
+        }
+    }
+    map_box(box, g.m, out);
+}
+
+// A text object's bounds in its own space when its content is made from its fields.
+void measure_text(GfxHandle& g)
+{
+    double w = double(QUtil::utf8_to_win_ansi(g.text, '?').size()) * (g.font_size * 0.5 + g.char_space);
+    g.box[0] = g.box[1] = 0;
+    g.box[2] = w;
+    g.box[3] = g.font_size;
 }
 
 // ---------------------------------------------------------------- images
@@ -396,22 +708,30 @@ void decode_bmp(const std::string& b, ImageHandle& img)
 
 ImageHandle& image_of(void* p, const char* param = "this") { return *as<ImageHandle>(p, param); }
 
+// An image XObject in q holding frame `frame_index` of the image.
+QPDFObjectHandle image_xobject(QPDF& q, void* image, int frame_index)
+{
+    ImageHandle& img = image_of(image, "image");
+    int frames = img.rgb.empty() ? 0 : 1;
+    if (frame_index < 0 || frame_index >= frames)
+        fail_range("frame_index", "frame " + std::to_string(frame_index) + " of an image with " +
+                                      std::to_string(frames) + " frame(s)");
+    QPDFObjectHandle x = q.newStream(img.rgb);
+    QPDFObjectHandle dict = x.getDict();
+    dict.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+    dict.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
+    dict.replaceKey("/Width", QPDFObjectHandle::newInteger(img.width));
+    dict.replaceKey("/Height", QPDFObjectHandle::newInteger(img.height));
+    dict.replaceKey("/ColorSpace", QPDFObjectHandle::newName("/DeviceRGB"));
+    dict.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
+    return x;
+}
+
 GfxHandle& gfx_of(void* p, const char* param = "this") { return *as<GfxHandle>(p, param); }
 
 }  // namespace
 
-std::vector<ContentItem> parse_content(QPDFObjectHandle content)
-{
-    QPDFPageObjectHelper ph(content);
-    Pl_Buffer buf("page content");
-    ph.pipeContents(&buf);
-    std::shared_ptr<Buffer> b = buf.getBufferSharedPointer();
-    std::string data = b ? std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize()) : "";
-    QPDFObjectHandle res = resources_of(content);
-    Collector c(data, res.isDictionary() ? res.getKey("/XObject") : QPDFObjectHandle());
-    if (!data.empty()) ph.parseContents(&c);
-    return c.items;
-}
+std::vector<ContentItem> parse_content(QPDFObjectHandle content) { return collect(content, nullptr, nullptr); }
 
 std::string page_text(QPDFObjectHandle page)
 {
@@ -479,6 +799,81 @@ EV_API void* GraphicsObject_GetImageObject(void* self)
     return self && g && g->type == g_Image ? self : nullptr;
 }
 
+EV_API void* GraphicsObject_GetFormXObject(void* self)
+{
+    auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(self));
+    return self && g && g->type == g_Form ? self : nullptr;
+}
+
+EV_API void* GraphicsObject_GetPathObject(void* self)
+{
+    auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(self));
+    return self && g && g->type == g_Path ? self : nullptr;
+}
+
+EV_API void* GraphicsObject_GetRect(void* self)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        double r[4];
+        page_rect(gfx_of(self), r);
+        return out(new RectFHandle(float(r[0]), float(r[1]), float(r[2]), float(r[3])));
+    });
+}
+
+EV_API void* GraphicsObject_GetMatrix(void* self)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] { return out(new MatrixHandle(gfx_of(self).m)); });
+}
+
+EV_API void GraphicsObject_SetMatrix(void* self, void* matrix)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.m = as<MatrixHandle>(matrix, "matrix")->m;
+        g.dirty = true;
+    });
+}
+
+// The object moved by `matrix` after its own (clip paths: the object has none of its own).
+EV_API int32_t GraphicsObject_Transform(void* self, void* matrix, int32_t /*need_transform_clippath*/)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.m = g.m.then(as<MatrixHandle>(matrix, "matrix")->m);
+        g.dirty = true;
+        return 1;
+    });
+}
+
+// The wrappers of the colour getters do not check for errors.
+EV_API uint32_t GraphicsObject_GetFillColor(void* self)
+{
+    return guard<uint32_t>(M_Graphics, 0, [&] { return gfx_of(self).fill; });
+}
+
+EV_API uint32_t GraphicsObject_GetStrokeColor(void* self)
+{
+    return guard<uint32_t>(M_Graphics, 0, [&] { return gfx_of(self).stroke; });
+}
+
+EV_API void GraphicsObject_SetFillColor(void* self, uint32_t color)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.fill = color | 0xFF000000u;
+        g.dirty = true;
+    });
+}
+
+EV_API void GraphicsObject_SetStrokeColor(void* self, uint32_t color)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.stroke = color | 0xFF000000u;
+        g.dirty = true;
+    });
+}
+
 // ---------------------------------------------------------------- TextObject
 
 EV_API void* TextObject_Create()
@@ -504,6 +899,124 @@ EV_API void TextObject_SetText(void* self, const char16_t* text)
         if (g.type != g_Text) fail(e_ErrInvalidType, "the object is not a text object");
         if (!text) fail_null("text");
         g.text = utf8(text);
+        measure_text(g);
+        g.dirty = true;
+    });
+}
+
+namespace {
+struct TextStateHandle : Handle {      // TextState
+    int version = 1;
+    std::unique_ptr<FontHandle> font;
+    float font_size = 0, charspace = 0, wordspace = 0;
+    int textmode = 0;
+    float origin[2] = {0, 0};
+    float textmatrix[4] = {1, 0, 0, 1};
+};
+
+TextStateHandle& text_state_of(void* p, const char* param = "this") { return *as<TextStateHandle>(p, param); }
+
+GfxHandle& text_of(void* p)
+{
+    GfxHandle& g = gfx_of(p);
+    if (g.type != g_Text) fail(e_ErrInvalidType, "the object is not a text object");
+    return g;
+}
+}  // namespace
+
+EV_API void* new_TextState__SWIG_0(int32_t version, void* font, float font_size, float charspace, float wordspace,
+                                   int32_t textmode, void* origin_position, const float* textmatrix)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        auto t = std::make_unique<TextStateHandle>();
+        t->version = version;
+        if (FontHandle* f = as_opt<FontHandle>(font, "font")) t->font.reset(new FontHandle(*f));
+        t->font_size = font_size;
+        t->charspace = charspace;
+        t->wordspace = wordspace;
+        t->textmode = textmode;
+        if (PointFHandle* o = as_opt<PointFHandle>(origin_position, "origin_position")) {
+            t->origin[0] = o->x;
+            t->origin[1] = o->y;
+        }
+        if (textmatrix) std::copy(textmatrix, textmatrix + 4, t->textmatrix);
+        return out(t.release());
+    });
+}
+
+EV_API void* new_TextState__SWIG_1() { return out(new TextStateHandle); }
+
+EV_API void delete_TextState(void* p) { destroy(p); }
+
+// The font belongs to the text state (the wrapper does not own it).
+EV_API void* TextState_font_get(void* self)
+{
+    return guard<void*>(M_Graphics, nullptr, [&]() -> void* {
+        TextStateHandle& t = text_state_of(self);
+        return t.font ? out(t.font.get()) : nullptr;
+    });
+}
+
+EV_API void TextState_font_set(void* self, void* font)
+{
+    guard_void(M_Graphics, [&] {
+        TextStateHandle& t = text_state_of(self);
+        FontHandle* f = as_opt<FontHandle>(font, "font");
+        t.font.reset(f ? new FontHandle(*f) : nullptr);
+    });
+}
+
+EV_API float TextState_font_size_get(void* self)
+{
+    return guard<float>(M_Graphics, 0.0f, [&] { return text_state_of(self).font_size; });
+}
+
+EV_API void TextState_font_size_set(void* self, float font_size)
+{
+    guard_void(M_Graphics, [&] { text_state_of(self).font_size = font_size; });
+}
+
+// The text state of a text object: its font (the standard font its /BaseFont names, else
+// StandardID -1), size, spacing, rendering mode and text matrix.
+EV_API void* TextObject_GetTextState(void* self, void* page)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        GfxHandle& g = text_of(self);
+        as<PageHandle>(page, "page");
+        auto t = std::make_unique<TextStateHandle>();
+        QPDFObjectHandle font = g.font.isInitialized() ? g.font : helvetica();
+        t->font.reset(new FontHandle);
+        if (font.getKey("/BaseFont").isName()) t->font->base_font = font.getKey("/BaseFont").getName().substr(1);
+        for (int id = 0; id < 14; ++id)
+            if (standard_font_name(id) == t->font->base_font) t->font->standard_id = id;
+        t->font_size = float(g.font_size);
+        t->charspace = float(g.char_space);
+        t->wordspace = float(g.word_space);
+        t->textmode = g.render_mode;
+        float m[6] = {float(g.m.a), float(g.m.b), float(g.m.c), float(g.m.d), float(g.m.e), float(g.m.f)};
+        std::copy(m, m + 4, t->textmatrix);
+        std::copy(m + 4, m + 6, t->origin);
+        return out(t.release());
+    });
+}
+
+// New content of the text object shows it in the state's font (a standard font) and size.
+EV_API void TextObject_SetTextState(void* self, void* page, void* text_state, int32_t /*is_italic*/, int32_t /*weight*/)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = text_of(self);
+        as<PageHandle>(page, "page");
+        TextStateHandle& t = text_state_of(text_state, "text_state");
+        if (!(t.font_size > 0)) fail_arg("text_state", "the font size must be positive");
+        if (t.font) {
+            if (t.font->base_font.empty()) fail_arg("text_state", "the font has no name");
+            g.font = font_dictionary(*t.font);
+        }
+        g.font_size = t.font_size;
+        g.char_space = t.charspace;
+        g.word_space = t.wordspace;
+        g.render_mode = t.textmode;
+        measure_text(g);
         g.dirty = true;
     });
 }
@@ -528,22 +1041,10 @@ EV_API void ImageObject_SetImage(void* self, void* image, int32_t frame_index)
     guard_void(M_Graphics, [&] {
         GfxHandle& g = gfx_of(self);
         if (g.type != g_Image) fail(e_ErrInvalidType, "the object is not an image object");
-        ImageHandle& img = image_of(image, "image");
-        int frames = img.rgb.empty() ? 0 : 1;
-        if (frame_index < 0 || frame_index >= frames)
-            fail_range("frame_index", "frame " + std::to_string(frame_index) + " of an image with " +
-                                          std::to_string(frames) + " frame(s)");
+        image_of(image, "image");
         DocPtr doc = g.doc.lock();
         if (!doc) fail(e_ErrHandle, "the document of this image object is gone");
-        QPDFObjectHandle x = doc->q().newStream(img.rgb);
-        QPDFObjectHandle dict = x.getDict();
-        dict.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-        dict.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
-        dict.replaceKey("/Width", QPDFObjectHandle::newInteger(img.width));
-        dict.replaceKey("/Height", QPDFObjectHandle::newInteger(img.height));
-        dict.replaceKey("/ColorSpace", QPDFObjectHandle::newName("/DeviceRGB"));
-        dict.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
-        g.xobject = x;
+        g.xobject = image_xobject(doc->q(), image, frame_index);
         g.dirty = true;
     });
 }
@@ -555,6 +1056,148 @@ EV_API void* ImageObject_GetStream(void* self)
         if (g.type != g_Image) fail(e_ErrInvalidType, "the object is not an image object");
         if (!g.xobject.isInitialized()) return nullptr;
         return object_handle(g.doc.lock(), g.xobject);
+    });
+}
+
+// ---------------------------------------------------------------- PathObject
+
+namespace {
+GfxHandle& path_of(void* p)
+{
+    GfxHandle& g = gfx_of(p);
+    if (g.type != g_Path) fail(e_ErrInvalidType, "the object is not a path object");
+    return g;
+}
+}  // namespace
+
+EV_API void* PathObject_Create()
+{
+    return guard<void*>(M_Graphics, nullptr, [] {
+        auto g = std::make_unique<GfxHandle>();
+        g->type = g_Path;
+        g->dirty = true;
+        return new_free_object(std::move(g));
+    });
+}
+
+// A path of the text's glyphs as the stand-in draws them: one rectangle per glyph, half
+// the font size wide and the font size high, in the text's space; filled in its colour.
+EV_API void* PathObject_CreateFromTextObject(void* page, void* text_obj)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        as<PageHandle>(page, "page");
+        GfxHandle& t = text_of(text_obj);
+        auto g = std::make_unique<GfxHandle>();
+        g->type = g_Path;
+        g->m = t.m;
+        g->fill = t.fill;
+        g->stroke = t.stroke;
+        g->fill_mode = f_Winding;
+        size_t glyphs = QUtil::utf8_to_win_ansi(t.text, '?').size();
+        double w = t.font_size * 0.5, step = w + t.char_space;
+        for (size_t i = 0; i < glyphs; ++i) {
+            float x = float(i * step), y = float(t.box[1]), r = float(i * step + w), top = float(t.box[1] + t.font_size);
+            g->path.push_back(PathPt{x, y, p_MoveTo});
+            g->path.push_back(PathPt{r, y, p_LineTo});
+            g->path.push_back(PathPt{r, top, p_LineTo});
+            g->path.push_back(PathPt{x, top, p_LineToClose});
+        }
+        g->dirty = true;
+        return new_free_object(std::move(g));
+    });
+}
+
+EV_API int32_t PathObject_GetFillMode(void* self)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] { return path_of(self).fill_mode; });
+}
+
+EV_API void PathObject_SetFillMode(void* self, int32_t fill_mode)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = path_of(self);
+        if (fill_mode < f_None || fill_mode > f_Winding) fail_range("fill_mode", "unknown fill mode " + std::to_string(fill_mode));
+        g.fill_mode = fill_mode;
+        g.dirty = true;
+    });
+}
+
+EV_API int32_t PathObject_GetStrokeState(void* self)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] { return path_of(self).stroked ? 1 : 0; });
+}
+
+EV_API void PathObject_SetStrokeState(void* self, int32_t is_stroke)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = path_of(self);
+        g.stroked = is_stroke != 0;
+        g.dirty = true;
+    });
+}
+
+// ---------------------------------------------------------------- FormXObject
+
+EV_API void* FormXObject_Create(void* document)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(document, "document");
+        QPDFObjectHandle x = d->doc->q().newStream(std::string());
+        QPDFObjectHandle dict = x.getDict();
+        dict.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+        dict.replaceKey("/Subtype", QPDFObjectHandle::newName("/Form"));
+        dict.replaceKey("/BBox", QPDFObjectHandle::parse("[0 0 0 0]"));
+        dict.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
+        auto g = std::make_unique<GfxHandle>();
+        g->type = g_Form;
+        g->doc = d->doc;
+        g->xobject = x;
+        g->dirty = true;
+        return new_free_object(std::move(g));
+    });
+}
+
+// The form becomes the page's content (qpdf's form XObject of the page: its contents,
+// resources, box and rotation), with the normal appearances of its visible annotations
+// drawn over it when is_annots_included.
+EV_API int32_t FormXObject_ImportPageContent(void* self, void* source_page, int32_t is_annots_included)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        GfxHandle& g = gfx_of(self);
+        if (g.type != g_Form) fail(e_ErrInvalidType, "the object is not a form XObject");
+        PageHandle* p = as<PageHandle>(source_page, "source_page");
+        DocPtr doc = g.doc.lock();
+        if (!doc) fail(e_ErrHandle, "the document of this form XObject is gone");
+        QPDF& q = doc->q();
+        QPDFPageObjectHelper ph(p->obj);
+        QPDFObjectHandle fx = ph.getFormXObjectForPage();  // a new stream of the page's document
+        std::shared_ptr<Buffer> b = fx.getStreamData(qpdf_dl_generalized);
+        std::string content(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+        if (is_annots_included) {
+            QPDFObjectHandle res = fx.getDict().getKey("/Resources");
+            res = res.isDictionary() ? res.shallowCopy() : QPDFObjectHandle::newDictionary();
+            QPDFObjectHandle xobjects = res.getKey("/XObject");
+            xobjects = xobjects.isDictionary() ? xobjects.shallowCopy() : QPDFObjectHandle::newDictionary();
+            int n = 0;
+            for (QPDFAnnotationObjectHelper& a : ph.getAnnotations()) {
+                QPDFObjectHandle ap = a.getAppearanceStream("/N");
+                if (!ap.isStream()) continue;
+                std::string name = "/AnEv" + std::to_string(++n);
+                xobjects.replaceKey(name, ap);
+                content += "\n" + a.getPageContentForAppearance(name, 0, 0, an_invisible | an_hidden);
+            }
+            res.replaceKey("/XObject", xobjects);
+            fx.getDict().replaceKey("/Resources", res);
+        }
+        if (p->doc.get() != doc.get()) {
+            doc->foreign.push_back(p->doc->pdf);
+            fx = q.copyForeignObject(fx);
+        }
+        QPDFObjectHandle dict = g.xobject.getDict();
+        for (const char* key : {"/BBox", "/Matrix", "/Resources"}) dict.replaceKey(key, fx.getDict().getKey(key));
+        g.xobject.replaceStreamData(content, QPDFObjectHandle::newNull(), QPDFObjectHandle::newNull());
+        g.dirty = true;
+        return 1;
     });
 }
 
@@ -630,27 +1273,67 @@ EV_API int32_t GraphicsObjects_GenerateContent(void* self)
         PageHandle* p = as<PageHandle>(self);
         PageList* l = page_list(*p, true);
         if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
-        QPDF& q = p->doc->q();
-        QPDFPageObjectHelper ph(p->obj);
-        QPDFObjectHandle resources = ph.getAttribute("/Resources", true);
-        if (!resources.isDictionary()) {
-            resources = QPDFObjectHandle::newDictionary();
-            p->obj.replaceKey("/Resources", resources);
-        }
-        std::string content;
-        for (Seg& s : l->segs) {
-            if (s.id) {
-                if (s.obj->dirty) {
-                    s.obj->raw = make_content(*s.obj, q, resources);
-                    s.obj->dirty = false;
-                }
-                content += s.obj->raw;
-            } else {
-                content += s.raw;
+        generate(*p, *l);
+        return 1;
+    });
+}
+
+namespace {
+// Takes the object at index i out of the page (it stays a free object, as made by Create).
+void remove_at(PageList& l, long i)
+{
+    std::lock_guard<std::mutex> lock(g_gfx_mu);
+    GfxHandle* g = l.segs[size_t(i)].obj.get();
+    free_objects()[g] = std::move(l.segs[size_t(i)].obj);
+    l.segs.erase(l.segs.begin() + i);
+}
+}  // namespace
+
+EV_API int32_t GraphicsObjects_RemoveGraphicsObject(void* self, void* graphics_object)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        PageList* l = list_of(self);
+        for (long i = 0; l && graphics_object && i < long(l->segs.size()); ++i)
+            if (l->segs[size_t(i)].id && out(l->segs[size_t(i)].obj.get()) == graphics_object) {
+                remove_at(*l, i);
+                return 1;
             }
-            content += "\n";
-        }
-        p->obj.replaceKey("/Contents", q.newStream(content));
+        return 0;
+    });
+}
+
+EV_API int32_t GraphicsObjects_RemoveGraphicsObjectByPosition(void* self, int64_t position)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        PageList* l = list_of(self);
+        long i = l ? find_index(*l, long(position)) : -1;
+        if (i < 0) return 0;
+        remove_at(*l, i);
+        return 1;
+    });
+}
+
+// A new image object at the end of the parsed page: the image's frame, its lower left corner at
+// `position`, `width` x `height` points.
+EV_API int32_t PDFPage_AddImage(void* self, void* image, int32_t frame_index, void* position, float width,
+                                float height, int32_t auto_generate_content)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        PointFHandle* at = as<PointFHandle>(position, "position");
+        PageList* l = page_list(*p, true);
+        if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
+        auto g = std::make_unique<GfxHandle>();
+        g->type = g_Image;
+        g->doc = p->doc;
+        g->xobject = image_xobject(p->doc->q(), image, frame_index);
+        g->m = Matrix(width, 0, 0, height, at->x, at->y);
+        g->dirty = true;
+        Seg s;
+        s.id = l->next_id++;
+        s.obj = std::move(g);
+        l->segs.push_back(std::move(s));
+        if (auto_generate_content) generate(*p, *l);
         return 1;
     });
 }
