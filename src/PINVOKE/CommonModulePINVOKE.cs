@@ -134,6 +134,22 @@ class CommonModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Bitmap_IsEmpty")]
   public static extern bool Bitmap_IsEmpty(global::System.IntPtr jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DateTime_GetLocalTime")]
+  public static extern global::System.IntPtr DateTime_GetLocalTime();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DateTime_GetUTCTime")]
+  public static extern global::System.IntPtr DateTime_GetUTCTime();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DateTime_IsValid")]
+  public static extern bool DateTime_IsValid(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DateTime_Set")]
+  public static extern void DateTime_Set(global::System.IntPtr jarg1, ushort jarg2, ushort jarg3, ushort jarg4, ushort jarg5, ushort jarg6, ushort jarg7, ushort jarg8, short jarg9, ushort jarg10);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DateTime_ToString")]
+  [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
+  public static extern string DateTime_ToString(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Image_AddFrame")]
   public static extern bool Image_AddFrame(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
 
@@ -413,6 +429,15 @@ class CommonModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Bitmap__SWIG_1")]
   public static extern global::System.IntPtr new_Bitmap__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DateTime__SWIG_0")]
+  public static extern global::System.IntPtr new_DateTime__SWIG_0();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DateTime__SWIG_1")]
+  public static extern global::System.IntPtr new_DateTime__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DateTime__SWIG_2")]
+  public static extern global::System.IntPtr new_DateTime__SWIG_2(ushort jarg1, ushort jarg2, ushort jarg3, ushort jarg4, ushort jarg5, ushort jarg6, ushort jarg7, short jarg8, ushort jarg9);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_DocEventCallback")]
   public static extern global::System.IntPtr new_DocEventCallback();

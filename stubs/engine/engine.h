@@ -210,6 +210,11 @@ struct StreamHandle : Handle {
     std::shared_ptr<StreamFns> fns = std::make_shared<StreamFns>();
 };
 
+// The whole of a host stream (GetSize, then ReadBlock at offset 0), and `data` written to
+// it from offset 0 then flushed (fileio.cpp). A failed or unconnected call throws e_ErrFile.
+std::string read_stream(StreamFns& s);
+void write_stream(StreamFns& s, const std::string& data);
+
 struct NotifierFns {
     void (*release)() = nullptr;
     void (*on_out_of_memory)() = nullptr;
@@ -217,6 +222,16 @@ struct NotifierFns {
 struct NotifierHandle : Handle {
     std::shared_ptr<NotifierFns> fns = std::make_shared<NotifierFns>();
 };
+
+// ---------------------------------------------------------------- dates (datetime.cpp)
+struct DateTimeHandle : Handle {          // DateTime (utc_minute_offset has the sign of utc_hour_offset)
+    uint16_t year = 0, month = 0, day = 0, hour = 0, minute = 0, second = 0, milliseconds = 0;
+    int16_t utc_hour_offset = 0;
+    uint16_t utc_minute_offset = 0;
+};
+std::string pdf_date(const DateTimeHandle& d);                 // "D:YYYYMMDDHHmmSS+HH'mm'"
+bool parse_pdf_date(const std::string& s, DateTimeHandle& d);  // false when `s` is no PDF date
+void* new_date(const std::string& pdf_date_string);            // a DateTime handle (all zero, invalid, for no date)
 
 // ---------------------------------------------------------------- documents
 struct DocCore {

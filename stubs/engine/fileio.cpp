@@ -140,6 +140,24 @@ std::shared_ptr<InputSource> reader_input(std::shared_ptr<ReaderFns> reader)
     return std::make_shared<ReaderInput>(std::move(reader));
 }
 
+std::string read_stream(StreamFns& s)
+{
+    if (!s.get_size || !s.read_block_at) fail(e_ErrFile, "file stream callback is not connected");
+    int32_t n = s.get_size();
+    std::string data(size_t(n > 0 ? n : 0), '\0');
+    if (!data.empty() && !s.read_block_at(&data[0], 0, uint32_t(data.size())))
+        fail(e_ErrFile, "the host stream could not read " + std::to_string(data.size()) + " bytes");
+    return data;
+}
+
+void write_stream(StreamFns& s, const std::string& data)
+{
+    if (!s.write_block || !s.flush) fail(e_ErrFile, "file stream callback is not connected");
+    if (!data.empty() && !s.write_block(data.data(), 0, uint32_t(data.size())))
+        fail(e_ErrFile, "the host stream could not write " + std::to_string(data.size()) + " bytes");
+    if (!s.flush()) fail(e_ErrFile, "the host stream could not flush");
+}
+
 }  // namespace ev
 
 using namespace ev;
@@ -199,3 +217,40 @@ EV_API void FileWriterCallback_director_connect(void* self, void (*release)(), i
 }
 
 EV_API void delete_FileWriterCallback(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- FileStreamCallback
+
+EV_API void* new_FileStreamCallback()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new StreamHandle); });
+}
+
+EV_API void FileStreamCallback_director_connect(void* self, void* (*retain)(), void (*release)(), int32_t (*get_size)(),
+                                                int32_t (*is_eof)(), int32_t (*get_position)(),
+                                                int32_t (*read_block_at)(void*, int32_t, uint32_t),
+                                                uint32_t (*read_block)(void*, uint32_t),
+                                                int32_t (*write_block)(const void*, int32_t, uint32_t),
+                                                int32_t (*flush)())
+{
+    guard_void(M_FXCRT, [&] {
+        StreamFns& f = *as<StreamHandle>(self)->fns;
+        f.retain = retain;
+        f.release = release;
+        f.get_size = get_size;
+        f.is_eof = is_eof;
+        f.get_position = get_position;
+        f.read_block_at = read_block_at;
+        f.read_block = read_block;
+        f.write_block = write_block;
+        f.flush = flush;
+    });
+}
+
+// The engine keeps one reference per stream: Retain answers the same stream (the SDK allows it)
+// without asking the host, whose director Retain (FileStreamCallback.SwigDirectorRetain) comes back here.
+EV_API void* FileStreamCallback_Retain(void* self)
+{
+    return guard<void*>(M_FXCRT, nullptr, [&] { return out(as<StreamHandle>(self)); });
+}
+
+EV_API void delete_FileStreamCallback(void* p) { destroy(p); }

@@ -1,6 +1,8 @@
-// Stand-in for the Evviria SDK's native engine: evviria::common::fxcrt PointF and RectF.
+// Stand-in for the Evviria SDK's native engine: evviria::common::fxcrt PointF, RectF and
+// FloatArray, and evviria::common::Path.
 
 #include "geometry.h"
+#include "render.h"
 
 namespace ev {
 
@@ -62,3 +64,209 @@ EV_API float RectF_top_get(void* self)
 }
 
 EV_API void delete_RectF(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- FloatArray
+
+EV_API void* new_FloatArray__SWIG_0()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new FloatArrayHandle); });
+}
+
+EV_API void* new_FloatArray__SWIG_1(void* other)
+{
+    return guard<void*>(M_FXCRT, nullptr, [&] { return out(new FloatArrayHandle(*as<FloatArrayHandle>(other, "other"))); });
+}
+
+EV_API int32_t FloatArray_GetSize(void* self)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] { return int32_t(as<FloatArrayHandle>(self)->values.size()); });
+}
+
+// Out of range: 0 (the wrapper checks for no error here).
+EV_API float FloatArray_GetAt(void* self, int32_t index)
+{
+    return guard<float>(M_FXCRT, 0.0f, [&] {
+        const std::vector<float>& v = as<FloatArrayHandle>(self)->values;
+        return index >= 0 && size_t(index) < v.size() ? v[size_t(index)] : 0.0f;
+    });
+}
+
+EV_API int32_t FloatArray_Add(void* self, float value)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] {
+        as<FloatArrayHandle>(self)->values.push_back(value);
+        return 1;
+    });
+}
+
+EV_API void delete_FloatArray(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- Path
+
+namespace {
+
+PathHandle& path_of(void* self) { return *as<PathHandle>(self); }
+
+size_t point_index(PathHandle& p, int32_t index)
+{
+    if (index < 0 || size_t(index) >= p.points.size())
+        fail_range("index", "point " + std::to_string(index) + " of " + std::to_string(p.points.size()));
+    return size_t(index);
+}
+
+PathHandle::Point point(void* p, const char* param, int type)
+{
+    PointFHandle* pt = as<PointFHandle>(p, param);
+    return PathHandle::Point{pt->x, pt->y, type};
+}
+
+// LineTo and BezierTo continue a figure: they need a current point.
+bool append(PathHandle& p, std::initializer_list<PathHandle::Point> points)
+{
+    if (p.points.empty()) return false;
+    p.points.insert(p.points.end(), points);
+    return true;
+}
+
+}  // namespace
+
+EV_API void* new_Path__SWIG_0()
+{
+    return guard<void*>(M_Common, nullptr, [] { return out(new PathHandle); });
+}
+
+EV_API void* new_Path__SWIG_1(void* other)
+{
+    return guard<void*>(M_Common, nullptr, [&] { return out(new PathHandle(*as<PathHandle>(other, "other"))); });
+}
+
+EV_API int32_t Path_IsEmpty(void* self)
+{
+    return guard<int32_t>(M_Common, 1, [&] { return path_of(self).points.empty() ? 1 : 0; });
+}
+
+EV_API int32_t Path_GetPointCount(void* self)
+{
+    return guard<int32_t>(M_Common, 0, [&] { return int32_t(path_of(self).points.size()); });
+}
+
+EV_API void* Path_GetPoint(void* self, int32_t index)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        PathHandle& p = path_of(self);
+        const PathHandle::Point& pt = p.points[point_index(p, index)];
+        return out(new PointFHandle(pt.x, pt.y));
+    });
+}
+
+EV_API int32_t Path_GetPointType(void* self, int32_t index)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        PathHandle& p = path_of(self);
+        return p.points[point_index(p, index)].type;
+    });
+}
+
+EV_API int32_t Path_SetPoint(void* self, int32_t index, void* point, int32_t type)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        PathHandle& p = path_of(self);
+        size_t i = point_index(p, index);
+        if (type < e_TypeMoveTo || type > e_TypeBezierToCloseFigure) fail_arg("type", "unknown point type " + std::to_string(type));
+        p.points[i] = ::point(point, "point", type);
+        return 1;
+    });
+}
+
+EV_API int32_t Path_MoveTo(void* self, void* point)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        path_of(self).points.push_back(::point(point, "point", e_TypeMoveTo));
+        return 1;
+    });
+}
+
+EV_API int32_t Path_LineTo(void* self, void* point)
+{
+    return guard<int32_t>(M_Common, 0, [&] { return append(path_of(self), {::point(point, "point", e_TypeLineTo)}) ? 1 : 0; });
+}
+
+EV_API int32_t Path_CubicBezierTo(void* self, void* point1, void* point2, void* point3)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        return append(path_of(self), {::point(point1, "point1", e_TypeBezierTo), ::point(point2, "point2", e_TypeBezierTo),
+                                      ::point(point3, "point3", e_TypeBezierTo)})
+                   ? 1 : 0;
+    });
+}
+
+// Closes the figure the last point ends (false when there is none or it is closed already).
+EV_API int32_t Path_CloseFigure(void* self)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        PathHandle& p = path_of(self);
+        if (p.points.empty()) return 0;
+        int& type = p.points.back().type;
+        if (type != e_TypeLineTo && type != e_TypeBezierTo) return 0;
+        type = type == e_TypeLineTo ? e_TypeLineToCloseFigure : e_TypeBezierToCloseFigure;
+        return 1;
+    });
+}
+
+EV_API int32_t Path_RemovePoint(void* self, int32_t index)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        PathHandle& p = path_of(self);
+        p.points.erase(p.points.begin() + std::ptrdiff_t(point_index(p, index)));
+        return 1;
+    });
+}
+
+EV_API int32_t Path_AppendRect(void* self, void* rect)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        RectFHandle* r = as<RectFHandle>(rect, "rect");
+        path_of(self).points.insert(path_of(self).points.end(),
+                                    {{r->left, r->bottom, e_TypeMoveTo}, {r->right, r->bottom, e_TypeLineTo},
+                                     {r->right, r->top, e_TypeLineTo}, {r->left, r->top, e_TypeLineToCloseFigure}});
+        return 1;
+    });
+}
+
+// The ellipse inside `rect`: four cubic Bézier quarters from its right-hand point, anticlockwise.
+EV_API int32_t Path_AppendEllipse(void* self, void* rect)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        RectFHandle* r = as<RectFHandle>(rect, "rect");
+        const float k = 0.5522848f;
+        float cx = (r->left + r->right) / 2, cy = (r->bottom + r->top) / 2;
+        float rx = (r->right - r->left) / 2, ry = (r->top - r->bottom) / 2, kx = k * rx, ky = k * ry;
+        int b = e_TypeBezierTo;
+        path_of(self).points.insert(path_of(self).points.end(),
+                                    {{cx + rx, cy, e_TypeMoveTo},
+                                     {cx + rx, cy + ky, b}, {cx + kx, cy + ry, b}, {cx, cy + ry, b},
+                                     {cx - kx, cy + ry, b}, {cx - rx, cy + ky, b}, {cx - rx, cy, b},
+                                     {cx - rx, cy - ky, b}, {cx - kx, cy - ry, b}, {cx, cy - ry, b},
+                                     {cx + kx, cy - ry, b}, {cx + rx, cy - ky, b}, {cx + rx, cy, e_TypeBezierToCloseFigure}});
+        return 1;
+    });
+}
+
+EV_API void Path_Transform(void* self, void* matrix)
+{
+    guard_void(M_Common, [&] {
+        const Matrix& m = as<MatrixHandle>(matrix, "matrix")->m;
+        for (PathHandle::Point& pt : path_of(self).points) {
+            double x, y;
+            m.apply(pt.x, pt.y, x, y);
+            pt.x = float(x), pt.y = float(y);
+        }
+    });
+}
+
+EV_API void Path_Clear(void* self)
+{
+    guard_void(M_Common, [&] { path_of(self).points.clear(); });
+}
+
+EV_API void delete_Path(void* p) { destroy(p); }

@@ -1,5 +1,6 @@
 // Stand-in for the Evviria SDK's native engine: the value types of evviria::common::fxcrt
-// that annotations (and other areas) pass by pointer: PointF and RectF. Each is a
+// that annotations (and other areas) pass by pointer: PointF, RectF, FloatArray and the
+// path of evviria::common (Path). Each is a
 // plain heap object (an ev::Handle) holding its numbers; geometry.cpp exports their
 // constructors, field getters and delete_ entry points (FXCRT module).
 #pragma once
@@ -18,6 +19,20 @@ struct RectFHandle : Handle {              // RectF (evviria.common.fxcrt.Rect)
     float left = 0, bottom = 0, right = 0, top = 0;
     RectFHandle() = default;
     RectFHandle(float l, float b, float r, float t) : left(l), bottom(b), right(r), top(t) {}
+};
+
+struct FloatArrayHandle : Handle {         // FloatArray (a dash array, ...)
+    std::vector<float> values;
+};
+
+// PathPointType values (evviria.common.PathPointType).
+enum PathPointType : int {
+    e_TypeMoveTo = 1, e_TypeLineTo = 2, e_TypeLineToCloseFigure = 3, e_TypeBezierTo = 4, e_TypeBezierToCloseFigure = 5
+};
+
+struct PathHandle : Handle {               // Path: its points in order, each with its PathPointType
+    struct Point { float x, y; int type; };
+    std::vector<Point> points;
 };
 
 // A RectF handle (owned by the caller) for a PDF rectangle array; a missing or

@@ -18,8 +18,6 @@ namespace ev {
 
 namespace {
 
-enum { e_TypeMoveTo = 1, e_TypeLineTo = 2, e_TypeLineToCloseFigure = 3, e_TypeBezierTo = 4, e_TypeBezierToCloseFigure = 5 };
-
 struct PSICallbackFns {
     void (*release)() = nullptr;
     void (*refresh)(void* psi, void* rect) = nullptr;

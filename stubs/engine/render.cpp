@@ -593,10 +593,21 @@ EV_API void* new_Bitmap__SWIG_0(int32_t width, int32_t height, int32_t format, v
             return 0;                                                        \
         }                                                                    \
     }
+EV_BITMAP_GET(GetWidth, width)
 EV_BITMAP_GET(GetHeight, height)
 EV_BITMAP_GET(GetBpp, bpp)
 EV_BITMAP_GET(GetPitch, pitch)
 #undef EV_BITMAP_GET
+
+EV_API int32_t Bitmap_IsEmpty(void* self)
+{
+    try {
+        BitmapHandle* b = as<BitmapHandle>(self);
+        return !b->bmp || !b->bmp->data ? 1 : 0;
+    } catch (...) {
+        return 1;
+    }
+}
 
 EV_API void* Bitmap_GetBuffer(void* self)
 {
@@ -613,6 +624,34 @@ EV_API void delete_Bitmap(void* p) { destroy(p); }
 // ---------------------------------------------------------------- Matrix2D
 
 EV_API void delete_Matrix2D(void* p) { destroy(p); }
+
+EV_API void* new_Matrix2D__SWIG_0()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new MatrixHandle(Matrix())); });
+}
+
+EV_API void* new_Matrix2D__SWIG_1(float a, float b, float c, float d, float e, float f)
+{
+    return guard<void*>(M_FXCRT, nullptr, [&] { return out(new MatrixHandle(Matrix(a, b, c, d, e, f))); });
+}
+
+#define EV_MATRIX_FIELD(Name)                                                                      \
+    EV_API float Matrix2D_##Name##_get(void* self)                                                 \
+    {                                                                                              \
+        return guard<float>(M_FXCRT, 0.0f, [&] { return float(as<MatrixHandle>(self)->m.Name); }); \
+    }                                                                                              \
+    EV_API void Matrix2D_##Name##_set(void* self, float value)                                     \
+    {                                                                                              \
+        guard_void(M_FXCRT, [&] { as<MatrixHandle>(self)->m.Name = value; });                      \
+    }
+EV_MATRIX_FIELD(a)
+EV_MATRIX_FIELD(b)
+EV_MATRIX_FIELD(c)
+EV_MATRIX_FIELD(d)
+EV_MATRIX_FIELD(e)
+EV_MATRIX_FIELD(f)
+#undef EV_MATRIX_FIELD
+
 
 EV_API void* PDFPage_GetDisplayMatrix(void* self, int32_t left, int32_t top, int32_t width, int32_t height, int32_t rotate)
 {
