@@ -87,6 +87,16 @@ namespace Evviria.Tests
                 ((GraphicsObject2)text).SetFillColor(0x00FF00);
                 Assert.NotEqual(0, page.InsertGraphicsObject(pos, text));
                 Assert.True(page.AddImage(image, 0, new PointF2(100, 200), 40, 20, false));
+                var square = new evviria.common.Path2();
+                square.MoveTo(new PointF2(0, 0));
+                square.LineTo(new PointF2(10, 0));
+                square.LineTo(new PointF2(10, 10));
+                square.CloseFigure();
+                PathObject2 pathObject = PathObject2.Create();
+                pathObject.SetPathData(square);
+                pathObject.SetFillMode(FillMode.e_FillModeWinding);
+                ((GraphicsObject2)pathObject).SetMatrix(new Matrix2D2(1, 0, 0, 1, 50, 50));
+                Assert.NotEqual(0, page.InsertGraphicsObject(page.GetLastGraphicsObjectPosition(GraphicsObjectType.e_TypeAll), pathObject));
                 Assert.True(page.GenerateContent());
                 Assert.True(doc.SaveAs(saved, 0));
             }
@@ -95,8 +105,13 @@ namespace Evviria.Tests
             Assert.Equal(ErrorCode.e_ErrSuccess, reopened.LoadW(null));
             PdfPage back = ParsedPage(reopened, 0);
             List<GraphicsObject2> backAll = Objects(back, GraphicsObjectType.e_TypeAll);
-            Assert.Equal(new[] { GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypePath, GraphicsObjectType.e_TypeImage, GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypeImage },
+            Assert.Equal(new[] { GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypePath, GraphicsObjectType.e_TypeImage, GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypeImage, GraphicsObjectType.e_TypePath },
                          backAll.ConvertAll(o => o.GetType()));
+            evviria.common.Path2 squareBack = backAll[5].GetPathObject().GetPathData();
+            Assert.Equal(3, squareBack.GetPointCount());
+            Assert.Equal(PathPointType.e_TypeLineToCloseFigure, squareBack.GetPointType(2));
+            Assert.Equal(FillMode.e_FillModeWinding, backAll[5].GetPathObject().GetFillMode());
+            AssertRect(backAll[5], 50, 50, 60, 60);
             TextState2 added = backAll[3].GetTextObject().GetTextState(back);
             Assert.NotNull(added.font);
             Assert.Equal(24, added.font_size);
@@ -140,15 +155,18 @@ namespace Evviria.Tests
                 Assert.NotNull(form.GetFormXObject());
                 AssertRect(form, 100, 100, 150, 150);
                 Assert.Equal(0xFFFF0000u, form.GetFillColor());
+                Assert.Equal(100, form.GetMatrix().e);
 
                 TextObject2 text = TextObject2.Create();
                 text.SetText("own");
                 ((GraphicsObject2)text).SetFillColor(0x0000FF);
+                ((GraphicsObject2)text).SetMatrix(new Matrix2D2(1, 0, 0, 1, 300, 400));
                 long pos = page.InsertGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll), text);
                 PathObject2 boxes = PathObject2.CreateFromTextObject(page, text);
                 boxes.SetFillMode(FillMode.e_FillModeAlternate);
                 boxes.SetStrokeState(true);
                 ((GraphicsObject2)boxes).SetStrokeColor(0x00FF00);
+                Assert.True(((GraphicsObject2)boxes).Transform(new Matrix2D2(1, 0, 0, 1, 0, -100), false));
                 page.InsertGraphicsObject(pos, boxes);
 
                 FormXObject2 imported = FormXObject2.Create(doc);
@@ -166,9 +184,10 @@ namespace Evviria.Tests
             AssertRect(all[0], 0, 0, 612, 792);                       // the imported page
             AssertRect(all[1], 100, 100, 150, 150);
             Assert.Equal(0xFFFF0000u, all[1].GetFillColor());
-            AssertRect(all[2], 0, 0, 18, 12);                         // not moved by the form's cm
+            AssertRect(all[2], 300, 400, 318, 412);                   // where its matrix puts it, not moved by the form's cm
+            Assert.Equal(400, all[2].GetMatrix().f, 2);
             Assert.Equal(0xFF0000FFu, all[2].GetFillColor());         // not the form's red
-            AssertRect(all[3], 0, 0, 18, 12);
+            AssertRect(all[3], 300, 300, 318, 312);                   // the text's glyph boxes, moved down by Transform
             PathObject2 path = all[3].GetPathObject();
             Assert.Equal(FillMode.e_FillModeAlternate, path.GetFillMode());
             Assert.True(path.GetStrokeState());

@@ -34,11 +34,7 @@ namespace {
 
 enum GfxType { g_All = 0, g_Text = 1, g_Path = 2, g_Image = 3, g_Shading = 4, g_Form = 5 };
 
-struct PathPt {                        // a point of a path, type: evviria.common.PathPointType
-    float x = 0, y = 0;
-    int type = 1;
-};
-enum { p_MoveTo = 1, p_LineTo = 2, p_LineToClose = 3, p_BezierTo = 4, p_BezierToClose = 5 };
+using PathPt = PathHandle::Point;
 enum { f_None = 0, f_Alternate = 1, f_Winding = 2 };  // evviria.common.FillMode
 
 // A graphics object: its matrix maps its own space to the page (paths: user space, text: text
@@ -228,7 +224,7 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
     }
     void close_figure()
     {
-        if (!path.empty() && (path.back().type == p_LineTo || path.back().type == p_BezierTo)) ++path.back().type;
+        if (!path.empty() && (path.back().type == e_TypeLineTo || path.back().type == e_TypeBezierTo)) ++path.back().type;
     }
     void point(double x, double y, int type)
     {
@@ -281,24 +277,24 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
                 else if (e.isNumber()) tm = Matrix(1, 0, 0, 1, -e.getNumericValue() / 1000 * g.font_size, 0).then(tm);
             }
         }
-        else if (op == "m") point(arg(a, 0), arg(a, 1), p_MoveTo);
-        else if (op == "l") point(arg(a, 0), arg(a, 1), p_LineTo);
+        else if (op == "m") point(arg(a, 0), arg(a, 1), e_TypeMoveTo);
+        else if (op == "l") point(arg(a, 0), arg(a, 1), e_TypeLineTo);
         else if (op == "c" || op == "v" || op == "y") {
             double x0 = cx, y0 = cy, v[4] = {arg(a, 0), arg(a, 1), arg(a, 2), arg(a, 3)};
             double x1 = op == "v" ? x0 : v[0], y1 = op == "v" ? y0 : v[1];
             double x2 = op == "c" ? v[2] : op == "v" ? v[0] : v[2], y2 = op == "c" ? v[3] : op == "v" ? v[1] : v[3];
             double x3 = op == "c" ? arg(a, 4) : v[2], y3 = op == "c" ? arg(a, 5) : v[3];
-            point(x1, y1, p_BezierTo);
-            point(x2, y2, p_BezierTo);
-            point(x3, y3, p_BezierTo);
+            point(x1, y1, e_TypeBezierTo);
+            point(x2, y2, e_TypeBezierTo);
+            point(x3, y3, e_TypeBezierTo);
         }
         else if (op == "h") close_figure();
         else if (op == "re") {
             double x = arg(a, 0), y = arg(a, 1), w = arg(a, 2), h = arg(a, 3);
-            point(x, y, p_MoveTo);
-            point(x + w, y, p_LineTo);
-            point(x + w, y + h, p_LineTo);
-            point(x, y + h, p_LineToClose);
+            point(x, y, e_TypeMoveTo);
+            point(x + w, y, e_TypeLineTo);
+            point(x + w, y + h, e_TypeLineTo);
+            point(x, y + h, e_TypeLineToCloseFigure);
             cx = x;
             cy = y;
         }
@@ -513,15 +509,15 @@ std::string path_ops(const GfxHandle& g)
     const std::vector<PathPt>& p = g.path;
     for (size_t i = 0; i < p.size(); ++i) {
         int type = p[i].type;
-        if (type >= p_BezierTo && i + 2 < p.size()) {
+        if (type >= e_TypeBezierTo && i + 2 < p.size()) {
             type = p[i + 2].type;
             for (int k = 0; k < 3; ++k, ++i) ops += num(p[i].x) + " " + num(p[i].y) + " ";
             --i;
             ops += "c";
         } else {
-            ops += num(p[i].x) + " " + num(p[i].y) + (type == p_MoveTo ? " m" : " l");
+            ops += num(p[i].x) + " " + num(p[i].y) + (type == e_TypeMoveTo ? " m" : " l");
         }
-        ops += type == p_LineToClose || type == p_BezierToClose ? " h\n" : "\n";
+        ops += type == e_TypeLineToCloseFigure || type == e_TypeBezierToCloseFigure ? " h\n" : "\n";
     }
     if (g.fill_mode == f_None) return ops + (g.stroked ? "S" : "n");
     return ops + (g.fill_mode == f_Alternate ? (g.stroked ? "B*" : "f*") : (g.stroked ? "B" : "f"));
@@ -1097,10 +1093,10 @@ EV_API void* PathObject_CreateFromTextObject(void* page, void* text_obj)
         double w = t.font_size * 0.5, step = w + t.char_space;
         for (size_t i = 0; i < glyphs; ++i) {
             float x = float(i * step), y = float(t.box[1]), r = float(i * step + w), top = float(t.box[1] + t.font_size);
-            g->path.push_back(PathPt{x, y, p_MoveTo});
-            g->path.push_back(PathPt{r, y, p_LineTo});
-            g->path.push_back(PathPt{r, top, p_LineTo});
-            g->path.push_back(PathPt{x, top, p_LineToClose});
+            g->path.push_back(PathPt{x, y, e_TypeMoveTo});
+            g->path.push_back(PathPt{r, y, e_TypeLineTo});
+            g->path.push_back(PathPt{r, top, e_TypeLineTo});
+            g->path.push_back(PathPt{x, top, e_TypeLineToCloseFigure});
         }
         g->dirty = true;
         return new_free_object(std::move(g));
@@ -1132,6 +1128,25 @@ EV_API void PathObject_SetStrokeState(void* self, int32_t is_stroke)
     guard_void(M_Graphics, [&] {
         GfxHandle& g = path_of(self);
         g.stroked = is_stroke != 0;
+        g.dirty = true;
+    });
+}
+
+// The path data, in the object's own space (a Path handle the caller owns).
+EV_API void* PathObject_GetPathData(void* self)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        auto p = std::make_unique<PathHandle>();
+        p->points = path_of(self).path;
+        return out(p.release());
+    });
+}
+
+EV_API void PathObject_SetPathData(void* self, void* path_data)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = path_of(self);
+        g.path = as<PathHandle>(path_data, "path_data")->points;
         g.dirty = true;
     });
 }
