@@ -1,16 +1,21 @@
 // Stand-in for the Evviria SDK's native engine: evviria::pdf::graphics (GraphicsObject,
-// TextObject, ImageObject), a page's graphics objects (GraphicsObjects entry points on
-// PDFPage) and evviria::common::Image.
+// TextObject, TextState, ImageObject, PathObject, FormXObject), a page's graphics objects
+// (GraphicsObjects entry points on PDFPage, PDFPage::AddImage) and evviria::common::Image.
 //
 // A page's graphics objects are what its content stream holds: text objects (BT..ET),
 // paths (construction up to the painting operator), images (Do of an image XObject, inline
 // images BI..EI), shadings (sh) and form XObjects (Do of a form), in content order; the
-// content between them (graphics state, clipping, marked content) is kept as it is. The
-// list of a parsed page is built on first use and kept with the document; positions are
-// ids of list entries (0: none). GenerateContent writes the list back as the page's content,
-// making the content of new or changed objects: a text object is shown in Helvetica
-// (WinAnsiEncoding, 12 pt) at its matrix, an image object paints its image XObject under
-// its matrix. An Image is a BMP file (uncompressed 24/32-bit) decoded into RGB samples.
+// content between them (graphics state, clipping, marked content) is kept as it is. Parsing
+// follows the graphics state (q/Q, cm, device colours, text state and position), so each
+// object has its matrix, fill and stroke colours, text font and size, path points and fill
+// mode; its bounds are those of its path, its image's unit square, its form's /BBox, or its
+// text's glyphs measured as the renderer draws them (half the font size wide). The list of a
+// parsed page is built on first use and kept with the document; positions are ids of list
+// entries (0: none). GenerateContent writes the list back as the page's content, making the
+// content of new or changed objects in their own graphics state: q, a cm taking the CTM the
+// content before them leaves to their matrix, their colours, then the text in its font
+// (Helvetica, 12 pt, unless a text state gives another), the path, or Do of the image or form
+// XObject, and Q. An Image is a BMP file (uncompressed 24/32-bit) decoded into RGB samples.
 
 #include "font.h"
 #include "geometry.h"
@@ -203,8 +208,10 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         g.fill = gs().fill;
         g.stroke = gs().stroke;
         if (type == g_Text) {
-            if (shown) g.m = text_m;
-            map_box(text_box, inverse(g.m), g.box);
+            if (shown) {
+                g.m = text_m;
+                map_box(text_box, inverse(g.m), g.box);
+            }
             if (fonts.isDictionary() && !gs().font.empty()) g.font = fonts.getKey(gs().font);
             g.font_size = gs().font_size;
             g.char_space = gs().char_space;
