@@ -228,6 +228,8 @@ namespace Evviria.Tests
             PdfPage page = doc.GetPage(0);
             Assert.Equal(0, page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll));
             Assert.Throws<ApplicationException>(() => page.GenerateContent());
+            Assert.Throws<ApplicationException>(() => page.AddImage(new Image2(WriteBmp()), 0, new PointF2(0, 0), 10, 10, true));
+            Assert.False(page.RemoveGraphicsObjectByPosition(1));
         }
 
         [Fact]
@@ -243,6 +245,10 @@ namespace Evviria.Tests
             Assert.Equal(first, page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll));
             Assert.Equal(0, page.InsertGraphicsObject(first, text));    // already in the page
             Assert.Equal(0, page.InsertGraphicsObject(first, (TextObject2)null));
+            Assert.Null(page.GetGraphicsObject(first).GetPathObject());           // a text object is no path
+            Assert.Null(page.GetGraphicsObject(first).GetFormXObject());
+            Assert.Throws<ArgumentException>(() => text.SetTextState(page, new TextState2(), false, 0));   // no font size
+            Assert.Throws<ArgumentOutOfRangeException>(() => PathObject2.Create().SetFillMode((FillMode)3));
         }
 
         [Fact]
