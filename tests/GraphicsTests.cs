@@ -186,6 +186,8 @@ namespace Evviria.Tests
             Assert.Equal(0xFFFF0000u, all[1].GetFillColor());
             AssertRect(all[2], 300, 400, 318, 412);                   // where its matrix puts it, not moved by the form's cm
             Assert.Equal(400, all[2].GetMatrix().f, 2);
+            Assert.Equal((0, 0, 255), RenderHelpers.PixelAt(back, 306, 406));   // drawn there, in blue
+            Assert.Equal((255, 0, 0), RenderHelpers.PixelAt(back, 125, 125));   // the form, in red
             Assert.Equal(0xFF0000FFu, all[2].GetFillColor());         // not the form's red
             AssertRect(all[3], 300, 300, 318, 312);                   // the text's glyph boxes, moved down by Transform
             PathObject2 path = all[3].GetPathObject();
