@@ -1,12 +1,11 @@
 // Stand-in for the Evviria SDK's native engine: the value types of evviria::common::fxcrt
-// that annotations (and other areas) pass by pointer: PointF, RectF and RectFArray. Each is a
+// that annotations (and other areas) pass by pointer: PointF, RectF, RectFArray, FloatArray
+// and the path of evviria::common (Path). Each is a
 // plain heap object (an ev::Handle) holding its numbers; geometry.cpp exports their
 // constructors, field getters and delete_ entry points (FXCRT module).
 #pragma once
 
 #include "engine.h"
-
-#include <vector>
 
 namespace ev {
 
@@ -24,6 +23,20 @@ struct RectFHandle : Handle {              // RectF (evviria.common.fxcrt.Rect)
 
 struct RectFArrayHandle : Handle {        // RectFArray
     std::vector<RectFHandle> rects;
+};
+
+struct FloatArrayHandle : Handle {         // FloatArray (a dash array, ...)
+    std::vector<float> values;
+};
+
+// PathPointType values (evviria.common.PathPointType).
+enum PathPointType : int {
+    e_TypeMoveTo = 1, e_TypeLineTo = 2, e_TypeLineToCloseFigure = 3, e_TypeBezierTo = 4, e_TypeBezierToCloseFigure = 5
+};
+
+struct PathHandle : Handle {               // Path: its points in order, each with its PathPointType
+    struct Point { float x, y; int type; };
+    std::vector<Point> points;
 };
 
 // A RectF handle (owned by the caller) for a PDF rectangle array; a missing or
