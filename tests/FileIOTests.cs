@@ -2,14 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using evviria.common;
+using evviria.common.file;
 using evviria.common.fxcrt;
 using evviria.pdf;
+using evviria.pdf.filespec;
 using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 18: host I/O: a host reader the engine reads through, a host writer it saves to,
-    // and a pause callback it asks between progressive steps.
+    // Job 18: host I/O: a host reader the engine reads through (also asynchronously), a host
+    // writer it saves to, a host stream it embeds from and exports to, and a pause callback
+    // it asks between progressive steps.
     public class FileIOTests
     {
         sealed class Reader : IFileReaderCallback
@@ -104,16 +107,146 @@ namespace Evviria.Tests
             Assert.Equal(400f, second.GetWidth());
         }
 
+        static Windows.Storage.StorageFile StorageFile(string path)
+        {
+            var op = Windows.Storage.StorageFile.GetFileFromPathAsync(path);
+            while (op.Status == Windows.Foundation.AsyncStatus.Started) { }
+            return op.GetResults();
+        }
+
+        // A 24-bit BMP of 3 x 2 pixels at 3780 pixels per metre (96 dpi) across, 5906 (150 dpi) down.
+        static byte[] Bmp()
+        {
+            var b = new byte[54 + 2 * 12];
+            void Put(int at, int v) { BitConverter.GetBytes(v).CopyTo(b, at); }
+            b[0] = (byte)'B'; b[1] = (byte)'M';
+            Put(2, b.Length); Put(10, 54); Put(14, 40); Put(18, 3); Put(22, 2);
+            b[26] = 1; b[28] = 24; Put(38, 3780); Put(42, 5906);
+            return b;
+        }
+
         [Fact]
         public void StorageFileThroughTheReaderAdapter()
         {
             string path = TestPdf.WriteFile("storage.pdf", new TestPdf.Page { Width = 320, Height = 240 });
-            var op = Windows.Storage.StorageFile.GetFileFromPathAsync(path);
-            while (op.Status == Windows.Foundation.AsyncStatus.Started) { }
-            using var doc = new PdfDocument(op.GetResults(), false, 0, 0);
+            using var doc = new PdfDocument(StorageFile(path), false, 0, 0);
             Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
             Assert.Equal(1, doc.GetPageCount());
             Assert.Equal(240f, doc.GetPage(0).GetHeight());
+
+            // an image read through the same adapter, and one from a buffer
+            string bmp = TestPdf.TempPath("image.bmp");
+            File.WriteAllBytes(bmp, Bmp());
+            using var image = new Image2(StorageFile(bmp), 0, 0, 0);
+            Assert.False(image.IsEmpty());
+            Assert.Equal(3, image.GetWidth());
+            Assert.Equal(2, image.GetHeight());
+            Assert.Equal(96, image.GetXDPI());
+            Assert.Equal(150, image.GetYDPI());
+            image.SetDPIs(300, 72);
+            Assert.Equal(300, image.GetXDPI());
+            var writer = new Windows.Storage.Streams.DataWriter();
+            writer.WriteBytes(Bmp());
+            Windows.Storage.Streams.IBuffer buffer = writer.DetachBuffer();
+            using var fromBuffer = new Image2(buffer, buffer.Length);
+            Assert.Equal(2, fromBuffer.GetHeight());
+            Assert.True(new Image2().IsEmpty());
+        }
+
+        // Serves the bytes the host has "downloaded"; AddDownloadHint downloads the range asked for.
+        sealed class AsyncReader : IAsyncReaderCallback
+        {
+            readonly byte[] data;
+            readonly bool[] arrived;
+            public int Hints;
+            public AsyncReader(byte[] data) { this.data = data; arrived = new bool[data.Length]; }
+            public int GetSize() => data.Length;
+            public bool IsDataAvail(long offset, uint size) => Array.TrueForAll(arrived[(int)offset..(int)(offset + size)], a => a);
+            public bool AddDownloadHint(long offset, uint size)
+            {
+                Hints++;
+                Array.Fill(arrived, true, (int)offset, (int)size);
+                return true;
+            }
+            public bool ReadBlock(byte[] buffer, long offset, uint size)
+            {
+                if (!IsDataAvail(offset, size)) return false;
+                Array.Copy(data, offset, buffer, 0, size);
+                return true;
+            }
+            public bool Release() => true;
+        }
+
+        [Fact]
+        public void AsyncReaderLoadsOnceTheHintedDataHasArrived()
+        {
+            var reader = new AsyncReader(TestPdf.Build(new TestPdf.Page(), new TestPdf.Page()));
+            using var doc = new PdfDocument(reader, true, 0);
+            Assert.Equal(ErrorCode.e_ErrDataNotReady, doc.LoadW(""));
+            Assert.Equal(1, reader.Hints);
+            Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
+            Assert.Equal(2, doc.GetPageCount());
+
+            // a byte-string password, progressively
+            var locked = new Reader(TestPdf.Build(new[] { new TestPdf.Page() }, "user-pw", "owner-pw"));
+            using var encrypted = new PdfDocument(locked, false, 0);
+            Assert.Throws<ApplicationException>(() => encrypted.StartLoad(System.Text.Encoding.ASCII.GetBytes("wrong"), false, null));
+            using (Progressive2 load = encrypted.StartLoad(System.Text.Encoding.ASCII.GetBytes("owner-pw"), false, null))
+                Assert.Equal(State.e_Finished, load.Continue());
+            Assert.Equal(1, encrypted.GetPageCount());
+        }
+
+        sealed class HostStream : IFileStreamCallback
+        {
+            public readonly MemoryStream Data;
+            public int Released, Flushes;
+            public bool FailReads;
+            public HostStream(byte[] data) { Data = new MemoryStream(); Data.Write(data); }
+            public IFileStreamCallback Retain() => this;
+            public void Release() => Released++;
+            public int GetSize() => (int)Data.Length;
+            public bool IsEOF() => Data.Position >= Data.Length;
+            public int GetPosition() => (int)Data.Position;
+            public bool ReadBlock(byte[] buffer, int offset, uint size)
+            {
+                if (FailReads || offset + size > Data.Length) return false;
+                Array.Copy(Data.GetBuffer(), offset, buffer, 0, size);
+                return true;
+            }
+            public bool WriteBlock(byte[] buffer, int offset, uint size)
+            {
+                Data.Position = offset;
+                Data.Write(buffer, 0, (int)size);
+                return true;
+            }
+            public bool Flush() { Flushes++; return true; }
+        }
+
+        [Fact]
+        public void HostStreamEmbeddedSavedAndExported()
+        {
+            byte[] content = new byte[5000];
+            new Random(3).NextBytes(content);
+            string saved = TestPdf.TempPath("stream.pdf");
+            using (PdfDocument doc = TestPdf.NewDocument(1)) {
+                using var spec = new FileSpec2(doc);
+                spec.SetFileName("stream.bin");
+                var failing = new HostStream(content) { FailReads = true };
+                Assert.False(spec.Embed(failing));
+                Assert.False(spec.IsEmbedded());
+                var stream = new HostStream(content);
+                Assert.True(spec.Embed(stream));
+                Assert.Equal(1, stream.Released);          // the engine is done with it
+                var attachment = new evviria.pdf.annots.FileAttachment2(doc.GetPage(0).AddAnnot(evviria.pdf.annots.AnnotSubtype.e_FileAttachment, new Rect(10, 10, 30, 30)));
+                Assert.True(attachment.SetFileSpec(spec));
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using PdfDocument reopened = TestPdf.Open(saved);
+            using FileSpec2 embedded = new evviria.pdf.annots.FileAttachment2(reopened.GetPage(0).GetAnnot(0)).GetFileSpec();
+            var exported = new HostStream(new byte[0]);
+            Assert.True(embedded.ExportToFileStream(exported));
+            Assert.Equal(content, exported.Data.ToArray());
+            Assert.Equal(1, exported.Flushes);
         }
 
         sealed class BrokenReader : IFileReaderCallback

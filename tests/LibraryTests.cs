@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 1: library start, licence, settings and the host notifier.
+    // Job 1: library start, licence, settings and the host callbacks.
     public class LibraryTests
     {
         sealed class Notifier : INotifierCallback
@@ -37,6 +37,98 @@ namespace Evviria.Tests
             Assert.Contains("notifier set", text);
             Assert.Contains("Release", text);
             Assert.Contains("Reinitialize: e_ErrInvalidLicense", text);
+        }
+
+        sealed class DocEvents : IDocEventCallback
+        {
+            public int WillOpen, Released;
+            public void OnDocWillOpen() => WillOpen++;
+            public void OnDocOpened(evviria.pdf.PDFDoc document, ErrorCode error_code) { }
+            public void OnDocSaved(evviria.pdf.PDFDoc document, ErrorCode error_code) { }
+            public void OnDocWillDestroy(evviria.pdf.PDFDoc document) { }
+            public void OnDocWillSave(evviria.pdf.PDFDoc document) { }
+            public bool Release() { Released++; return true; }
+        }
+
+        // The engine runs no JavaScript and has no PDFDoc to hand over: it only releases this one.
+        sealed class Actions : evviria.pdf.actions.IActionCallback
+        {
+            public int Released;
+            public bool Release() { Released++; return true; }
+            public int Alert(string msg, string title, int type, int icon) => 0;
+            public bool Beep(int type) => false;
+            public string BrowseFile() => null;
+            public bool ExecuteNamedAction(evviria.pdf.PDFDoc document, string named_action) => false;
+            public string GetAppInfo(evviria.pdf.actions.AppInfoType type) => null;
+            public int GetCurrentPage(evviria.pdf.PDFDoc document) => 0;
+            public bool GetDocChangeMark(evviria.pdf.PDFDoc document) => false;
+            public string GetFilePath(evviria.pdf.PDFDoc document) => null;
+            public evviria.pdf.actions.IdentityProperties GetIdentityProperties() => null;
+            public evviria.pdf.actions.Language GetLanguage() => default;
+            public evviria.pdf.PDFDoc GetOpenedDoc(int index) => null;
+            public int GetOpenedDocCount() => 0;
+            public Rotation GetPageRotation(evviria.pdf.PDFDoc document, int page_index) => default;
+            public bool InvalidateRect(evviria.pdf.PDFDoc document, int page_index, evviria.common.fxcrt.RectF pdf_rect) => false;
+            public bool LaunchURL(string url) => false;
+            public bool MailData(object data, evviria.pdf.actions.MailType data_type, bool is_ui, string to, string subject, string cc, string bcc, string message) => false;
+            public string PopupMenu(evviria.pdf.actions.MenuListArray menus) => null;
+            public bool Print(evviria.pdf.PDFDoc document, bool is_ui, Range page_range, bool is_silent, bool is_shrunk_to_fit, bool is_printed_as_image, bool is_reversed, bool is_to_print_annots) => false;
+            public string Response(string question, string title, string default_value, string label, bool is_password) => null;
+            public void SetCurrentPage(evviria.pdf.PDFDoc document, int page_index) { }
+            public bool SetDocChangeMark(evviria.pdf.PDFDoc document, bool change_mark) => false;
+            public bool SetPageRotation(evviria.pdf.PDFDoc document, int page_index, Rotation rotation) => false;
+            public bool SubmitForm(evviria.pdf.PDFDoc document, byte[] form_data, string url) => false;
+        }
+
+        [Fact]
+        public void DocEventsReachTheHostAndCallbacksAreHandedBack()
+        {
+            string log = TestPdf.TempPath("callbacks.log");
+            Library2.SetLogFile(log);
+            var replaced = new DocEvents();
+            var events = new DocEvents();
+            var actions = new Actions();
+            Assert.True(Library2.SetDocEventCallback(replaced));
+            Assert.True(Library2.SetDocEventCallback(events));
+            Assert.Equal(1, replaced.Released);
+            Assert.True(Library2.SetActionCallback(actions));
+            Assert.True(Library2.EnableJavaScript(false));
+
+            int before = events.WillOpen;
+            using (evviria.pdf.PdfDocument doc = TestPdf.Open(TestPdf.WriteFile("events.pdf", new TestPdf.Page())))
+                Assert.True(events.WillOpen > before);      // the load started
+
+            Library2.Release();
+            Assert.Equal(1, events.Released);
+            Assert.Equal(1, actions.Released);
+            Assert.Equal(ErrorCode.e_ErrInvalidLicense, Library2.Reinitialize());
+            Library2.SetLogFile("");
+            Assert.Contains("JavaScript disabled", File.ReadAllText(log));
+        }
+
+        // The date and path rules every area relies on.
+        [Fact]
+        public void DateAndPathRules()
+        {
+            var date = new PdfDateTime(2024, 2, 29, 23, 5, 9, 0, -5, 30);
+            Assert.True(date.IsValid());
+            Assert.Equal("D:20240229230509-05'30'", date.ToString());
+            date.Set(2023, 2, 29, 0, 0, 0, 0, 0, 0);
+            Assert.False(date.IsValid());
+            Assert.False(new PdfDateTime().IsValid());
+            Assert.EndsWith("+00'00'", PdfDateTime.GetUTCTime().ToString());
+
+            var path = new Path2();
+            Assert.False(path.LineTo(new evviria.common.fxcrt.PointF2(1, 1)));   // no current point
+            Assert.False(path.CloseFigure());
+            Assert.True(path.MoveTo(new evviria.common.fxcrt.PointF2(1, 2)));
+            Assert.True(path.CubicBezierTo(new evviria.common.fxcrt.PointF2(2, 2), new evviria.common.fxcrt.PointF2(3, 3), new evviria.common.fxcrt.PointF2(4, 5)));
+            Assert.True(path.CloseFigure());
+            Assert.False(path.CloseFigure());
+            Assert.Equal(PathPointType.e_TypeBezierToCloseFigure, path.GetPointType(3));
+            path.Transform(new evviria.common.fxcrt.Matrix2D2(2, 0, 0, 2, 10, 0));
+            Assert.Equal(18f, path.GetPoint(3).x);
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => path.GetPoint(4));
         }
 
         [Fact]

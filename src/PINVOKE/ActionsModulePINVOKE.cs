@@ -116,6 +116,9 @@ class ActionsModulePINVOKE {
   static ActionsModulePINVOKE() {
   }
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ActionCallback_director_connect")]
+  public static extern void ActionCallback_director_connect(global::System.IntPtr jarg1, ActionCallback.SwigDelegateActionCallback_0 jarg2);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Action_Create")]
   public static extern global::System.IntPtr Action_Create(global::System.IntPtr jarg1, int jarg2);
 

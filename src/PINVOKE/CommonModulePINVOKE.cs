@@ -150,6 +150,9 @@ class CommonModulePINVOKE {
   [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
   public static extern string DateTime_ToString(global::System.IntPtr jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DocEventCallback_director_connect")]
+  public static extern void DocEventCallback_director_connect(global::System.IntPtr jarg1, DocEventCallback.SwigDelegateDocEventCallback_0 jarg2, DocEventCallback.SwigDelegateDocEventCallback_1 jarg3);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Image_AddFrame")]
   public static extern bool Image_AddFrame(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
 

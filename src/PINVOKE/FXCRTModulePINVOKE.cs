@@ -116,6 +116,9 @@ class FXCRTModulePINVOKE {
   static FXCRTModulePINVOKE() {
   }
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="AsyncReaderCallback_director_connect")]
+  public static extern void AsyncReaderCallback_director_connect(global::System.IntPtr jarg1, global::evviria.common.file.AsyncReaderCallback.SwigDelegateAsyncReaderCallback_0 jarg2, global::evviria.common.file.AsyncReaderCallback.SwigDelegateAsyncReaderCallback_1 jarg3, global::evviria.common.file.AsyncReaderCallback.SwigDelegateAsyncReaderCallback_2 jarg4, global::evviria.common.file.AsyncReaderCallback.SwigDelegateAsyncReaderCallback_3 jarg5, global::evviria.common.file.AsyncReaderCallback.SwigDelegateAsyncReaderCallback_4 jarg6);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FileReaderCallback_GetSize")]
   public static extern int FileReaderCallback_GetSize(global::System.IntPtr jarg1);
 

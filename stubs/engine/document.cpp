@@ -45,7 +45,9 @@ std::shared_ptr<QPDF> open_pdf_file(const std::string& path, const std::string& 
 int load_document(DocCore& d, const std::string& password)
 {
     if (d.loaded()) return e_ErrSuccess;
+    if (d.source != DocCore::Source::New) notify_doc_will_open();
     try {
+        if (d.reader) d.reader->data_not_ready = false;
         auto q = std::make_shared<QPDF>();
         q->setSuppressWarnings(true);
         if (!security_open(d, *q, password)) switch (d.source) {
@@ -63,6 +65,7 @@ int load_document(DocCore& d, const std::string& password)
             break;
         }
         q->getAllPages();
+        if (d.reader && d.reader->data_not_ready) fail(e_ErrDataNotReady, "the host reader has data still to download");
         d.pdf = q;
         log("document loaded: " + std::to_string(q->getAllPages().size()) + " page(s)");
         return e_ErrSuccess;
@@ -256,14 +259,14 @@ EV_API int32_t PDFDoc_LoadW(void* self, const char16_t* password)
     return guard<int32_t>(M_PDF, e_ErrHandle, [&] { return load_document(doc_of(self), utf8(password)); });
 }
 
-EV_API void* PDFDoc_StartLoadW(void* self, const char16_t* password, int32_t is_cache_stream, void* pause)
+// StartLoad (byte-string password) and StartLoadW.
+static void* start_load(void* self, const std::string& pw, void* pause)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
         DocHandle* h = as<DocHandle>(self);
         auto p = std::make_unique<Progressive>();
         p->pause = pause_of(pause);
         DocPtr doc = h->doc;
-        std::string pw = utf8(password);
         p->step = [doc, pw](Progressive&) {
             int code = load_document(*doc, pw);
             if (code != e_ErrSuccess) fail(code, "the document could not be loaded");
@@ -271,6 +274,16 @@ EV_API void* PDFDoc_StartLoadW(void* self, const char16_t* password, int32_t is_
         };
         return start_progressive(std::move(p));
     });
+}
+
+EV_API void* PDFDoc_StartLoadW(void* self, const char16_t* password, int32_t is_cache_stream, void* pause)
+{
+    return start_load(self, utf8(password), pause);
+}
+
+EV_API void* PDFDoc_StartLoad(void* self, const char* password, int32_t is_cache_stream, void* pause)
+{
+    return start_load(self, narrow(password), pause);
 }
 
 // ---------------------------------------------------------------- pages

@@ -129,6 +129,7 @@ void guard_void(Module m, F&& f)
 // Library services (library.cpp).
 void log(const std::string& line);  // appends to the file given by Library_SetLogFile
 void notify_out_of_memory();        // NotifierCallback::OnOutOfMemory
+void notify_doc_will_open();        // DocEventCallback::OnDocWillOpen (a document load starts)
 
 // ---------------------------------------------------------------- strings
 std::string utf8(const char16_t* s);                 // NULL -> ""
@@ -174,6 +175,11 @@ struct ReaderFns {
     void (*release)() = nullptr;
     int32_t (*get_size)() = nullptr;
     int32_t (*read_block)(void* buffer, int32_t offset, uint32_t size) = nullptr;
+    // AsyncReaderCallback: asked before each block is read; a block not yet there is hinted,
+    // marks the load data_not_ready and fails it with e_ErrDataNotReady.
+    int32_t (*is_data_avail)(int64_t offset, uint32_t size) = nullptr;
+    int32_t (*add_download_hint)(int64_t offset, uint32_t size) = nullptr;
+    bool data_not_ready = false;
     bool released = false;
     void release_once();
 };

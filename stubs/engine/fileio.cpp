@@ -1,6 +1,6 @@
 // Stand-in for the Evviria SDK's native engine: the host I/O directors of
 // evviria::common::fxcrt (PauseCallback, FileReaderCallback, FileWriterCallback,
-// FileStreamCallback). The C# director objects hand their delegates to
+// FileStreamCallback, AsyncReaderCallback). The C# director objects hand their delegates to
 // <X>Callback_director_connect; the engine calls them where the SDK would: the
 // reader's GetSize/ReadBlock while a document loads, the writer's WriteBlock/Flush
 // while a document is saved, the pause's NeedToPauseNow between progressive steps.
@@ -117,6 +117,12 @@ class ReaderInput : public InputSource {
         if (!block_.empty() && at >= block_start_ && at < block_start_ + qpdf_offset_t(block_.size())) return;
         qpdf_offset_t start = (at / k_block) * k_block;
         size_t n = size_t(std::min(k_block, size_ - start));
+        if (reader_->is_data_avail && !reader_->is_data_avail(start, uint32_t(n))) {
+            reader_->data_not_ready = true;
+            if (reader_->add_download_hint) reader_->add_download_hint(start, uint32_t(n));
+            fail(e_ErrDataNotReady, "the host has not yet downloaded " + std::to_string(n) + " bytes at offset " +
+                                        std::to_string(start));
+        }
         std::vector<char> data(n);
         if (!reader_->read_block(data.data(), int32_t(start), uint32_t(n)))
             fail(e_ErrFile, "the host reader could not read " + std::to_string(n) + " bytes at offset " +
@@ -195,6 +201,30 @@ EV_API void FileReaderCallback_director_connect(void* self, void (*release)(), i
 }
 
 EV_API void delete_FileReaderCallback(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- AsyncReaderCallback
+
+EV_API void* new_AsyncReaderCallback()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new ReaderHandle); });
+}
+
+EV_API void AsyncReaderCallback_director_connect(void* self, void (*release)(), int32_t (*get_size)(),
+                                                 int32_t (*read_block)(void*, int32_t, uint32_t),
+                                                 int32_t (*is_data_avail)(int64_t, uint32_t),
+                                                 int32_t (*add_download_hint)(int64_t, uint32_t))
+{
+    guard_void(M_FXCRT, [&] {
+        ReaderFns& f = *as<ReaderHandle>(self)->fns;
+        f.release = release;
+        f.get_size = get_size;
+        f.read_block = read_block;
+        f.is_data_avail = is_data_avail;
+        f.add_download_hint = add_download_hint;
+    });
+}
+
+EV_API void delete_AsyncReaderCallback(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- FileWriterCallback
 

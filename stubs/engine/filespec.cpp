@@ -98,20 +98,51 @@ EV_API void FileSpec_SetFileName(void* self, const char16_t* file_name)
     });
 }
 
+// The file specification's /EF embedded-file stream holds `data` (Embed from a path or a host stream).
+static void embed(FileSpecHandle& s, const std::string& data)
+{
+    QPDFEFStreamObjectHelper ef = QPDFEFStreamObjectHelper::createEFStream(s.doc->q(), data);
+    ef.setModDate(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time()));
+    QPDFObjectHandle efd = QPDFObjectHandle::newDictionary();
+    efd.replaceKey("/F", ef.getObjectHandle());
+    efd.replaceKey("/UF", ef.getObjectHandle());
+    s.obj.replaceKey("/EF", efd);
+}
+
 EV_API int32_t FileSpec_Embed__SWIG_0(void* self, const char16_t* file_path)
 {
     return guard<int32_t>(M_FileSpec, 0, [&] {
         FileSpecHandle& s = spec_of(self);
         std::string path = utf8(file_path), data;
         if (!read_file(path, data)) return 0;
-        QPDFEFStreamObjectHelper ef = QPDFEFStreamObjectHelper::createEFStream(s.doc->q(), data);
-        ef.setModDate(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time()));
-        QPDFObjectHandle efd = QPDFObjectHandle::newDictionary();
-        efd.replaceKey("/F", ef.getObjectHandle());
-        efd.replaceKey("/UF", ef.getObjectHandle());
-        s.obj.replaceKey("/EF", efd);
+        embed(s, data);
         if (QPDFFileSpecObjectHelper(s.obj).getFilename().empty()) QPDFFileSpecObjectHelper(s.obj).setFilename(base_name(path));
         return 1;
+    });
+}
+
+// Embed and ExportToFileStream: `use` reads or writes the host stream, which is released after;
+// a failed read or write answers false.
+static int32_t with_stream(void* stream, const std::function<void(StreamFns&)>& use)
+{
+    std::shared_ptr<StreamFns> f = as<StreamHandle>(stream, "stream")->fns;
+    int32_t done = 1;
+    try {
+        use(*f);
+    } catch (const Error& e) {
+        if (e.code != e_ErrFile) throw;
+        done = 0;
+    }
+    if (f->release) f->release();
+    return done;
+}
+
+// The host stream is read whole (GetSize, ReadBlock) and embedded.
+EV_API int32_t FileSpec_Embed__SWIG_2(void* self, void* stream)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        FileSpecHandle& s = spec_of(self);
+        return with_stream(stream, [&](StreamFns& f) { embed(s, read_stream(f)); });
     });
 }
 
@@ -127,6 +158,18 @@ EV_API int64_t FileSpec_GetFileSize(void* self)
         if (!ef.isStream()) return 0;
         size_t size = QPDFEFStreamObjectHelper(ef).getSize();
         return int64_t(size ? size : ef.getStreamData(qpdf_dl_generalized)->getSize());
+    });
+}
+
+// The embedded file's decoded data written to the host stream (WriteBlock at 0, Flush).
+EV_API int32_t FileSpec_ExportToFileStream(void* self, void* stream)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        QPDFObjectHandle ef = embedded_stream(spec_of(self).obj);
+        if (!ef.isStream()) return 0;
+        std::shared_ptr<Buffer> b = ef.getStreamData(qpdf_dl_generalized);
+        std::string data(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+        return with_stream(stream, [&](StreamFns& f) { write_stream(f, data); });
     });
 }
 

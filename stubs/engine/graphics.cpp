@@ -351,6 +351,7 @@ std::string make_content(GfxHandle& g, QPDF& q, QPDFObjectHandle resources)
 struct ImageHandle : Handle {
     int type = 0;          // evviria.common.ImageType
     int width = 0, height = 0;
+    int x_dpi = 0, y_dpi = 0;
     std::string rgb;       // 8-bit RGB samples, top row first
 };
 
@@ -381,6 +382,8 @@ void decode_bmp(const std::string& b, ImageHandle& img)
     img.type = 1;  // e_BMP
     img.width = w;
     img.height = h;
+    img.x_dpi = int(int32_t(le32(b, 38)) * 0.0254 + 0.5);   // pixels per metre
+    img.y_dpi = int(int32_t(le32(b, 42)) * 0.0254 + 0.5);
     img.rgb.resize(size_t(w) * size_t(h) * 3);
     for (int y = 0; y < h; ++y) {
         size_t row = offset + stride * size_t(top_down ? y : h - 1 - y);
@@ -392,6 +395,21 @@ void decode_bmp(const std::string& b, ImageHandle& img)
             o[2] = b[px];
         }
     }
+}
+
+// An image from its file bytes (new_Image from a path, a buffer or a host reader).
+void* decode_image(const std::string& b)
+{
+    auto img = std::make_unique<ImageHandle>();
+    if (b.size() >= 2 && b.compare(0, 2, "BM") == 0)
+        decode_bmp(b, *img);
+    else if (b.size() >= 4 && (b.compare(0, 4, "\x89PNG") == 0 || b.compare(0, 2, "\xFF\xD8") == 0 ||
+                               b.compare(0, 4, "GIF8") == 0 || b.compare(0, 4, "II*\0", 4) == 0 ||
+                               b.compare(0, 4, "MM\0*", 4) == 0))
+        fail(e_ErrUnsupported, "this image format is not read; BMP is");
+    else
+        fail(e_ErrFormat, "the file is not an image");
+    return out(img.release());
 }
 
 ImageHandle& image_of(void* p, const char* param = "this") { return *as<ImageHandle>(p, param); }
@@ -430,27 +448,86 @@ using namespace ev;
 
 // ---------------------------------------------------------------- Image
 
+EV_API void* new_Image__SWIG_0()
+{
+    return guard<void*>(M_Common, nullptr, [] { return out(new ImageHandle); });
+}
+
 EV_API void* new_Image__SWIG_1(const char16_t* path)
 {
     return guard<void*>(M_Common, nullptr, [&] {
         if (!path) fail_null("path");
         std::ifstream f(utf8(path), std::ios::binary);
         if (!f) fail(e_ErrFile, "cannot open the image file " + utf8(path));
-        std::string b((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>());
-        auto img = std::make_unique<ImageHandle>();
-        if (b.size() >= 2 && b.compare(0, 2, "BM") == 0)
-            decode_bmp(b, *img);
-        else if (b.size() >= 4 && (b.compare(0, 4, "\x89PNG") == 0 || b.compare(0, 2, "\xFF\xD8") == 0 ||
-                                   b.compare(0, 4, "GIF8") == 0 || b.compare(0, 4, "II*\0", 4) == 0 ||
-                                   b.compare(0, 4, "MM\0*", 4) == 0))
-            fail(e_ErrUnsupported, "this image format is not read; BMP is");
-        else
-            fail(e_ErrFormat, "the file is not an image");
-        return out(img.release());
+        return decode_image(std::string((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>()));
+    });
+}
+
+EV_API void* new_Image__SWIG_2(const void* buffer, uint32_t length)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        if (!buffer) fail_null("buffer");
+        return decode_image(std::string(static_cast<const char*>(buffer), length));
+    });
+}
+
+// Read whole through the host reader, which is released once read.
+EV_API void* new_Image__SWIG_3(void* file_read)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        std::shared_ptr<ReaderFns> r = as<ReaderHandle>(file_read, "file_read")->fns;
+        std::string b;
+        {
+            std::shared_ptr<InputSource> in = reader_input(r);
+            in->seek(0, SEEK_END);
+            b.resize(size_t(in->tell()));
+            in->rewind();
+            if (in->read(&b[0], b.size()) != b.size()) fail(e_ErrFile, "the host reader gave less than its size");
+        }
+        r->release_once();
+        return decode_image(b);
     });
 }
 
 EV_API void delete_Image(void* p) { destroy(p); }
+
+EV_API int32_t Image_IsEmpty(void* self)
+{
+    try {
+        return image_of(self).rgb.empty() ? 1 : 0;
+    } catch (...) {
+        return 1;  // the wrapper does not check for a pending exception here
+    }
+}
+
+EV_API int32_t Image_GetWidth(void* self)
+{
+    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).width; });
+}
+
+EV_API int32_t Image_GetHeight(void* self)
+{
+    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).height; });
+}
+
+EV_API void Image_SetDPIs(void* self, int32_t x_dpi, int32_t y_dpi)
+{
+    guard_void(M_Common, [&] {
+        ImageHandle& img = image_of(self);
+        img.x_dpi = x_dpi;
+        img.y_dpi = y_dpi;
+    });
+}
+
+EV_API int32_t Image_GetXDPI(void* self)
+{
+    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).x_dpi; });
+}
+
+EV_API int32_t Image_GetYDPI(void* self)
+{
+    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).y_dpi; });
+}
 
 EV_API int32_t Image_GetFrameCount(void* self)
 {

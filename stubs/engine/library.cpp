@@ -1,5 +1,8 @@
 // Stand-in for the Evviria SDK's native engine: the library object (evviria::common::Library)
-// and the host notifier callback (NotifierCallback). The licence check always refuses:
+// and the host callbacks it holds: NotifierCallback, DocEventCallback (OnDocWillOpen when a
+// document load starts) and ActionCallback. The stand-in runs no JavaScript, and the other
+// document events and the action callback's members take a PDFDoc that the host cannot be
+// given here: of those two directors only Release and OnDocWillOpen are reached. The licence check always refuses:
 // Library_Initialize answers e_ErrInvalidLicense whatever the serial and key; no key is
 // made and nothing else in the stand-in depends on the answer.
 
@@ -14,12 +17,28 @@ namespace ev {
 
 namespace {
 
+struct DocEventFns {
+    void (*release)() = nullptr;
+    void (*on_doc_will_open)() = nullptr;
+};
+struct DocEventHandle : Handle {      // DocEventCallback
+    std::shared_ptr<DocEventFns> fns = std::make_shared<DocEventFns>();
+};
+struct ActionFns {
+    void (*release)() = nullptr;
+};
+struct ActionHandle : Handle {        // ActionCallback
+    std::shared_ptr<ActionFns> fns = std::make_shared<ActionFns>();
+};
+
 struct LibraryState {
     std::mutex mutex;
     std::ofstream log;
     std::string log_path;
     int cache_size = 0;
     std::shared_ptr<NotifierFns> notifier;
+    std::shared_ptr<DocEventFns> doc_event;
+    std::shared_ptr<ActionFns> action;
     std::string sn, key;  // as given to Initialize, checked again by Reinitialize
     bool released = false;
 };
@@ -33,12 +52,49 @@ LibraryState& lib()
 // The SDK's licence check. The stand-in has no key that passes it.
 int check_licence(const std::string& sn, const std::string& key) { return e_ErrInvalidLicense; }
 
-void release_notifier(std::shared_ptr<NotifierFns> n)
+template <class Fns>
+void release_callback(std::shared_ptr<Fns> n)
 {
     if (n && n->release) n->release();
 }
 
+// Library_Set<X>Callback: the library keeps the director's table in `slot` and releases the
+// one it replaces. A handle of another type or NULL answers false (the wrappers check for no error).
+template <class H, class Fns>
+int32_t set_callback(void* p, std::shared_ptr<Fns> LibraryState::*slot, const char* name)
+{
+    H* h = nullptr;
+    try {
+        h = as_opt<H>(p, name);
+    } catch (...) {
+        return 0;
+    }
+    if (!h) return 0;
+    std::shared_ptr<Fns> old;
+    {
+        LibraryState& s = lib();
+        std::lock_guard<std::mutex> lock(s.mutex);
+        if (s.*slot == h->fns) return 1;
+        old = std::move(s.*slot);
+        s.*slot = h->fns;
+    }
+    log(std::string(name) + " set");
+    release_callback(old);  // replaced: the library is done with the previous one
+    return 1;
+}
+
 }  // namespace
+
+void notify_doc_will_open()
+{
+    std::shared_ptr<DocEventFns> d;
+    {
+        LibraryState& s = lib();
+        std::lock_guard<std::mutex> lock(s.mutex);
+        d = s.doc_event;
+    }
+    if (d && d->on_doc_will_open) d->on_doc_will_open();
+}
 
 void log(const std::string& line)
 {
@@ -98,15 +154,20 @@ EV_API int32_t Library_Reinitialize()
 EV_API void Library_Release()
 {
     std::shared_ptr<NotifierFns> n;
+    std::shared_ptr<DocEventFns> d;
+    std::shared_ptr<ActionFns> a;
     {
         LibraryState& st = lib();
         std::lock_guard<std::mutex> lock(st.mutex);
         n = std::move(st.notifier);
-        st.notifier.reset();
+        d = std::move(st.doc_event);
+        a = std::move(st.action);
         st.released = true;
     }
     log("Release");
-    release_notifier(n);  // the library is done with the host's notifier
+    release_callback(n);  // the library is done with the host's callbacks
+    release_callback(d);
+    release_callback(a);
 }
 
 EV_API char16_t* Library_GetVersion()
@@ -138,23 +199,23 @@ EV_API void Library_SetLogFile(const char16_t* path)
 
 EV_API int32_t Library_SetNotifierCallback(void* notifier)
 {
-    NotifierHandle* h = nullptr;
-    try {
-        h = as_opt<NotifierHandle>(notifier, "notifier");
-    } catch (...) {
-        return 0;  // the wrapper does not check for a pending exception here
-    }
-    if (!h) return 0;
-    std::shared_ptr<NotifierFns> old;
-    {
-        LibraryState& st = lib();
-        std::lock_guard<std::mutex> lock(st.mutex);
-        if (st.notifier == h->fns) return 1;
-        old = std::move(st.notifier);
-        st.notifier = h->fns;
-    }
-    log("notifier set");
-    release_notifier(old);  // replaced: the library is done with the previous one
+    return set_callback<NotifierHandle>(notifier, &LibraryState::notifier, "notifier");
+}
+
+EV_API int32_t Library_SetDocEventCallback(void* callback)
+{
+    return set_callback<DocEventHandle>(callback, &LibraryState::doc_event, "doc event callback");
+}
+
+EV_API int32_t Library_SetActionCallback(void* action_callback)
+{
+    return set_callback<ActionHandle>(action_callback, &LibraryState::action, "action callback");
+}
+
+// The stand-in runs no JavaScript either way: the setting is taken and logged.
+EV_API int32_t Library_EnableJavaScript(int32_t enable_javascript)
+{
+    log(enable_javascript ? "JavaScript enabled" : "JavaScript disabled");
     return 1;
 }
 
@@ -175,3 +236,35 @@ EV_API void NotifierCallback_director_connect(void* self, void (*release)(), voi
 }
 
 EV_API void delete_NotifierCallback(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- DocEventCallback director
+
+EV_API void* new_DocEventCallback()
+{
+    return guard<void*>(M_Common, nullptr, [] { return out(new DocEventHandle); });
+}
+
+EV_API void DocEventCallback_director_connect(void* self, void (*release)(), void (*on_doc_will_open)())
+{
+    guard_void(M_Common, [&] {
+        DocEventHandle* h = as<DocEventHandle>(self);
+        h->fns->release = release;
+        h->fns->on_doc_will_open = on_doc_will_open;
+    });
+}
+
+EV_API void delete_DocEventCallback(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- ActionCallback director (Actions module)
+
+EV_API void* new_ActionCallback()
+{
+    return guard<void*>(M_Actions, nullptr, [] { return out(new ActionHandle); });
+}
+
+EV_API void ActionCallback_director_connect(void* self, void (*release)())
+{
+    guard_void(M_Actions, [&] { as<ActionHandle>(self)->fns->release = release; });
+}
+
+EV_API void delete_ActionCallback(void* p) { destroy(p); }

@@ -306,6 +306,31 @@ EV_API void WStringArray_Add(void* self, const char16_t* element)
     if (a) a->items.push_back(utf8(element));
 }
 
+EV_API void* new_WStringArray__SWIG_1(void* other)
+{
+    return guard<void*>(M_BasicTypes, nullptr, [&] { return out(new StringArrayHandle(*as<StringArrayHandle>(other, "other"))); });
+}
+
+// InsertAt, RemoveAt and RemoveAll are not followed by a pending-exception check in C#:
+// an index out of range changes nothing (InsertAt at the size appends).
+EV_API void WStringArray_InsertAt(void* self, uint32_t index, const char16_t* element)
+{
+    StringArrayHandle* a = dynamic_cast<StringArrayHandle*>(static_cast<Handle*>(self));
+    if (a && index <= a->items.size()) a->items.insert(a->items.begin() + std::ptrdiff_t(index), utf8(element));
+}
+
+EV_API void WStringArray_RemoveAt(void* self, uint32_t index)
+{
+    StringArrayHandle* a = dynamic_cast<StringArrayHandle*>(static_cast<Handle*>(self));
+    if (a && index < a->items.size()) a->items.erase(a->items.begin() + std::ptrdiff_t(index));
+}
+
+EV_API void WStringArray_RemoveAll(void* self)
+{
+    StringArrayHandle* a = dynamic_cast<StringArrayHandle*>(static_cast<Handle*>(self));
+    if (a) a->items.clear();
+}
+
 // ---------------------------------------------------------------- Metadata
 
 EV_API void* new_Metadata__SWIG_0(void* document)

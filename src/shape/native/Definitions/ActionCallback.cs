@@ -6,6 +6,8 @@ using System.Runtime.InteropServices;
 internal partial class ActionCallback : global::System.IDisposable {
   private global::System.IntPtr swigCPtr;
   protected bool swigCMemOwn;
+  private SwigDelegateActionCallback_0 swigDelegate0;
+  private global::System.Runtime.InteropServices.GCHandle gch;
   private IActionCallback derivedObj;
 
   internal ActionCallback(global::System.IntPtr cPtr, bool cMemoryOwn) {
@@ -35,8 +37,29 @@ internal partial class ActionCallback : global::System.IDisposable {
   }
 
   public ActionCallback(IActionCallback callback) : this(ActionsModulePINVOKE.new_ActionCallback(), true) {
+    SwigDirectorConnect();
     derivedObj = callback;
+    gch = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
   }
+
+  // The engine reaches Release; it runs no JavaScript, and the other members take a PDFDoc (see README).
+  private void SwigDirectorConnect() {
+    if (SwigDerivedClassHasMethod("Release", swigMethodTypes0)) swigDelegate0 = new SwigDelegateActionCallback_0(SwigDirectorRelease);
+    ActionsModulePINVOKE.ActionCallback_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
+    return true;
+  }
+
+  private void SwigDirectorRelease() {
+    derivedObj.Release();
+    gch.Free();
+  }
+
+  private static global::System.Type[] swigMethodTypes0 = new global::System.Type[] { };
+
+  internal delegate void SwigDelegateActionCallback_0();
 
 }
 
