@@ -1,9 +1,11 @@
 // Stand-in for the Evviria SDK's native engine: the host I/O directors of
 // evviria::common::fxcrt (PauseCallback, FileReaderCallback, FileWriterCallback,
-// FileStreamCallback, AsyncReaderCallback). The C# director objects hand their delegates to
-// <X>Callback_director_connect; the engine calls them where the SDK would: the
-// reader's GetSize/ReadBlock while a document loads, the writer's WriteBlock/Flush
-// while a document is saved, the pause's NeedToPauseNow between progressive steps.
+// FileStreamCallback) and AsyncReaderCallback. The C# director objects hand their delegates
+// to <X>Callback_director_connect; the engine calls them where the SDK would: the
+// reader's GetSize/ReadBlock while a document loads (an async reader's IsDataAvail and
+// AddDownloadHint before each block), the writer's WriteBlock/Flush while a document is
+// saved, a stream's GetSize/ReadBlock or WriteBlock/Flush where a file is embedded from it
+// or exported to it, the pause's NeedToPauseNow between progressive steps.
 
 #include "engine.h"
 

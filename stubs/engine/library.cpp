@@ -2,9 +2,9 @@
 // and the host callbacks it holds: NotifierCallback, DocEventCallback (OnDocWillOpen when a
 // document load starts) and ActionCallback. The stand-in runs no JavaScript, and the other
 // document events and the action callback's members take a PDFDoc that the host cannot be
-// given here: of those two directors only Release and OnDocWillOpen are reached. The licence check always refuses:
-// Library_Initialize answers e_ErrInvalidLicense whatever the serial and key; no key is
-// made and nothing else in the stand-in depends on the answer.
+// given here: of those two directors only Release and OnDocWillOpen are reached. The licence
+// check always refuses: Library_Initialize answers e_ErrInvalidLicense whatever the serial
+// and key; no key is made and nothing else in the stand-in depends on the answer.
 
 #include "engine.h"
 
