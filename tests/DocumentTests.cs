@@ -149,5 +149,43 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => unloaded.GetPage(1));
             Assert.Throws<ArgumentNullException>(() => new PdfDocument((IBuffer)null, 0));
         }
+
+        [Fact]
+        public void DocumentInformationAndPageBoxesSavedAndReadBack()
+        {
+            string path = HandWrittenPdf.Write(System.IO.Path.GetDirectoryName(TestPdf.TempPath("x")),
+                "<< /Type /Catalog /Pages 2 0 R /MarkInfo << /Marked true >> >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 400 500] /CropBox [10 20 390 480] >>");
+            string saved = TestPdf.TempPath("boxes.pdf");
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                Assert.False(doc.IsEmpty());
+                Assert.Equal((int)new FileInfo(path).Length, doc.GetFileSize());
+                Assert.Equal(17, doc.GetFileVersion());
+                Assert.Equal("%PDF-1.7", doc.GetHeader());
+                Assert.True(doc.IsTaggedPDF());
+                Assert.False(doc.IsLinearized());
+                Assert.Equal(-1, doc.GetUserPermissions());
+                PdfPage page = doc.GetPage(0);
+                Assert.Equal(390f, page.GetBox(PageBoxType.e_CropBox).right);
+                Assert.Equal(20f, page.GetBox(PageBoxType.e_TrimBox).bottom);    // no trim box: the crop box
+                page.SetBox(PageBoxType.e_ArtBox, new evviria.common.fxcrt.Rect(50, 60, 70, 80));
+                page.SetBox(PageBoxType.e_MediaBox, new evviria.common.fxcrt.Rect(0, 0, 600, 700));
+                Assert.Throws<ArgumentOutOfRangeException>(() => page.GetBox((PageBoxType)5));
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using PdfDocument reopened = TestPdf.Open(saved);
+            PdfPage back = reopened.GetPage(0);
+            Assert.Equal(80f, back.GetBox(PageBoxType.e_ArtBox).top);
+            Assert.Equal(700f, back.GetBox(PageBoxType.e_MediaBox).top);
+            Assert.Equal(480f, back.GetBox(PageBoxType.e_BleedBox).top);
+            Assert.Equal(0, new PdfDocument().GetFileSize());
+
+            using var locked = new PdfDocument(WriteBytes(TestPdf.Build(TwoPages, "user-pw", "owner-pw")));
+            Assert.Equal(ErrorCode.e_ErrPassword, locked.Load(System.Text.Encoding.ASCII.GetBytes("wrong")));
+            Assert.Equal(ErrorCode.e_ErrSuccess, locked.Load(System.Text.Encoding.ASCII.GetBytes("user-pw")));
+            Assert.Equal(-4, locked.GetUserPermissions());
+            Assert.Equal(14, locked.GetFileVersion());
+        }
     }
 }

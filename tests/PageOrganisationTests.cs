@@ -91,5 +91,55 @@ namespace Evviria.Tests
             Assert.True(range.IsEmpty());
             range.Close();
         }
+
+        [Fact]
+        public void MovePagesOfARange()
+        {
+            using var doc = new PdfDocument();
+            for (int i = 0; i < 4; i++) doc.InsertPage(i, 100f * (i + 1), 100f);
+            Assert.True(doc.MovePagesTo(new Range2(0, 2, Filter.e_Even), 2));     // p1 p3 p0 p2
+            Assert.False(doc.MovePagesTo(new Range2(0, 1, Filter.e_All), 3));     // would run past the end
+            string saved = TestPdf.TempPath("moved.pdf");
+            Assert.True(doc.SaveAs(saved, 0));
+            using PdfDocument reopened = TestPdf.Open(saved);
+            var widths = new float[4];
+            for (int i = 0; i < 4; i++) widths[i] = reopened.GetPage(i).GetWidth();
+            Assert.Equal(new[] { 200f, 400f, 100f, 300f }, widths);
+        }
+
+        // A page with a square annotation and a text field, both with appearances, a hidden
+        // square, and a 2 x 1 RGB thumbnail (red, blue).
+        [Fact]
+        public void FlattenDrawsAppearancesAndRemovesAnnotationsAndFieldsAndThumbnailLoads()
+        {
+            string path = HandWrittenPdf.Write(System.IO.Path.GetDirectoryName(TestPdf.TempPath("x")),
+                "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [5 0 R] >> >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 300] /Annots [4 0 R 5 0 R 7 0 R] /Thumb 8 0 R >>",
+                "<< /Type /Annot /Subtype /Square /Rect [10 10 60 60] /AP << /N 6 0 R >> >>",
+                "<< /FT /Tx /T (name) /Type /Annot /Subtype /Widget /Rect [100 100 200 120] /P 3 0 R /AP << /N 6 0 R >> >>",
+                "<< /Type /XObject /Subtype /Form /BBox [0 0 50 50] /Length 15 >>\nstream\n0 0 50 50 re f\nendstream",
+                "<< /Type /Annot /Subtype /Square /F 2 /Rect [10 10 60 60] /AP << /N 6 0 R >> >>",
+                "<< /Width 2 /Height 1 /ColorSpace /DeviceRGB /BitsPerComponent 8 /Length 6 >>\nstream\n\xff\x00\x00\x00\x00\xff\nendstream");
+            string saved = TestPdf.TempPath("flat.pdf");
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                PdfPage page = doc.GetPage(0);
+                using Bitmap2 thumb = page.LoadThumbnail();
+                Assert.Equal(2, thumb.GetWidth());
+                Assert.Equal(new byte[] { 0, 0, 255, 255, 0, 0 }, thumb.GetBuffer()[..6]);   // B G R
+                Assert.True(page.Flatten(true, 0));
+                Assert.Equal(0, page.GetAnnotCount());
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using PdfDocument reopened = TestPdf.Open(saved);
+            PdfPage back = reopened.GetPage(0);
+            Assert.Equal(0, back.GetAnnotCount());
+            Assert.Equal(0, new evviria.pdf.interform.InterForm(reopened).GetFieldCount(null));
+            using (Progressive2 parse = back.StartParse(0, null, false)) Finish(parse);
+            int forms = 0;
+            for (long pos = back.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeFormXObject); pos != 0;
+                 pos = back.GetNextGraphicsObjectPosition(pos, evviria.pdf.graphics.GraphicsObjectType.e_TypeFormXObject)) forms++;
+            Assert.Equal(2, forms);    // the hidden square is dropped, not drawn
+        }
     }
 }

@@ -6,6 +6,7 @@
 // always written. Import flags and the layer name are taken and not interpreted.
 
 #include "engine.h"
+#include "security.h"
 
 #include <qpdf/Buffer.hh>
 #include <qpdf/QPDFWriter.hh>
@@ -13,10 +14,27 @@
 #include <algorithm>
 #include <cstdio>
 #include <fstream>
+#include <map>
+#include <mutex>
 
 namespace ev {
 
 // ---------------------------------------------------------------- shared helpers
+
+namespace {
+
+// SetFileVersion: the version a save of the document writes in its header ("1.5"), by document.
+std::mutex g_version_mu;
+std::map<const QPDF*, std::string> g_versions;
+
+std::string file_version(QPDF& q)
+{
+    std::lock_guard<std::mutex> lock(g_version_mu);
+    auto it = g_versions.find(&q);
+    return it != g_versions.end() ? it->second : q.getPDFVersion();
+}
+
+}  // namespace
 
 QPDF& DocCore::q()
 {
@@ -27,6 +45,10 @@ QPDF& DocCore::q()
 DocCore::~DocCore()
 {
     foreign.clear();
+    if (pdf) {
+        std::lock_guard<std::mutex> lock(g_version_mu);
+        g_versions.erase(pdf.get());
+    }
     pdf.reset();  // the reader input goes with it
     if (reader) reader->release_once();
 }
@@ -78,6 +100,8 @@ std::string write_pdf(QPDF& q, int /*save_flags*/)
 {
     QPDFWriter w(q);
     w.setOutputMemory();
+    std::string version = file_version(q);
+    if (version != q.getPDFVersion()) w.forcePDFVersion(version);
     security_before_write(q, w);
     w.write();
     std::shared_ptr<Buffer> b = w.getBufferSharedPointer();
@@ -273,6 +297,75 @@ EV_API void* PDFDoc_StartLoadW(void* self, const char16_t* password, int32_t is_
     });
 }
 
+EV_API int32_t PDFDoc_Load(void* self, const char* password)
+{
+    return guard<int32_t>(M_PDF, e_ErrHandle, [&] { return load_document(doc_of(self), narrow(password)); });
+}
+
+// ---------------------------------------------------------------- document information
+// The wrappers of IsEmpty, GetFileSize, GetHeader and GetUserPermissions read no pending
+// exception: these never raise.
+
+EV_API int32_t PDFDoc_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<DocHandle>(self)->doc ? 0 : 1; });
+}
+
+// The size of the file (or buffer, or host file) the document was opened from; 0 for a new one.
+EV_API int32_t PDFDoc_GetFileSize(void* self)
+{
+    return quiet<int32_t>(0, [&] { return int32_t(source_bytes(doc_of(self)).size()); });
+}
+
+EV_API int32_t PDFDoc_IsLinearized(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return doc_of(self).q().isLinearized() ? 1 : 0; });
+}
+
+// A tagged PDF says so in the catalog's mark information (PDF 32000-1:2008, 14.7.1).
+EV_API int32_t PDFDoc_IsTaggedPDF(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle marked = doc_of(self).q().getRoot().getKey("/MarkInfo").getKeyIfDict("/Marked");
+        return marked.isBool() && marked.getBoolValue() ? 1 : 0;
+    });
+}
+
+EV_API char16_t* PDFDoc_GetHeader(void* self)
+{
+    return quiet<char16_t*>(dup_utf16(""), [&] { return dup_utf16("%PDF-" + file_version(doc_of(self).q())); });
+}
+
+// 14 for PDF 1.4, 20 for PDF 2.0: the version the document's header gives (or SetFileVersion set).
+EV_API int32_t PDFDoc_GetFileVersion(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        std::string v = file_version(doc_of(self).q());
+        size_t dot = v.find('.');
+        return int32_t(std::stoi(v.substr(0, dot)) * 10 + (dot == std::string::npos ? 0 : std::stoi(v.substr(dot + 1))));
+    });
+}
+
+EV_API void PDFDoc_SetFileVersion(void* self, int32_t version)
+{
+    guard_void(M_PDF, [&] {
+        QPDF& q = doc_of(self).q();
+        if (version < 10 || version > 20 || (version > 17 && version < 20))
+            fail_range("version", "no PDF version " + std::to_string(version) + " (10 to 17, 20)");
+        std::lock_guard<std::mutex> lock(g_version_mu);
+        g_versions[&q] = std::to_string(version / 10) + "." + std::to_string(version % 10);
+    });
+}
+
+// The permission bits of the /Encrypt dictionary's /P; all bits (-1) for a document not encrypted.
+EV_API int32_t PDFDoc_GetUserPermissions(void* self)
+{
+    return quiet<int32_t>(0, [&] {
+        int R = 0, P = 0;
+        return doc_of(self).q().isEncrypted(R, P) ? int32_t(P) : -1;
+    });
+}
+
 // ---------------------------------------------------------------- pages
 
 EV_API int32_t PDFDoc_GetPageCount(void* self)
@@ -344,6 +437,23 @@ EV_API int32_t PDFDoc_MovePageTo(void* self, void* page, int32_t dest_index)
         if (from == dest_index) return 1;
         q.removePage(p->obj);
         insert_page_at(q, p->obj, dest_index);
+        return 1;
+    });
+}
+
+// Moves the pages of the range, in the range's order, so that they stand from dest_index on.
+EV_API int32_t PDFDoc_MovePagesTo(void* self, void* page_range, int32_t dest_index)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDF& q = doc_of(self).q();
+        RangeHandle* r = as<RangeHandle>(page_range, "page_range");
+        std::vector<QPDFObjectHandle> pages = q.getAllPages(), moved;
+        std::set<int> seen;
+        for (int i : r->indexes(int(pages.size())))
+            if (seen.insert(i).second) moved.push_back(pages[size_t(i)]);
+        if (moved.empty() || dest_index < 0 || size_t(dest_index) + moved.size() > pages.size()) return 0;
+        for (QPDFObjectHandle& page : moved) q.removePage(page);
+        for (size_t i = 0; i < moved.size(); ++i) insert_page_at(q, moved[i], dest_index + int(i));
         return 1;
     });
 }

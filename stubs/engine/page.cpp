@@ -1,10 +1,18 @@
 // Stand-in for the Evviria SDK's native engine: evviria::pdf::PDFPage and PageBasicInfo.
 // A page is its page dictionary in the qpdf document: width and height come from its
 // CropBox (else MediaBox), rotation from /Rotate (both inherited through the page tree);
-// SetSize and SetRotation write those keys. Parsing a page (StartParse) parses each of
+// SetSize and SetRotation write those keys, SetBox the page boundaries (PDF 32000-1:2008, 14.11.2).
+// Flattening draws each annotation's normal appearance into the page content as a form XObject
+// and removes the annotation (a widget also from its form field); a thumbnail is the page's
+// /Thumb image (8-bit DeviceGray or DeviceRGB). Parsing a page (StartParse) parses each of
 // its content streams in turn with qpdf's content-stream parser, one stream per step.
 
 #include "engine.h"
+#include "geometry.h"
+#include "render.h"
+
+#include <qpdf/Buffer.hh>
+#include <qpdf/QPDFAnnotationObjectHelper.hh>
 
 #include <cmath>
 
@@ -38,6 +46,26 @@ void set_size(void* self, float width, float height)
     bool has_crop = !ph.getAttribute("/CropBox", false).isNull();
     p->obj.replaceKey("/MediaBox", QPDFObjectHandle::newFromRectangle(r));
     if (has_crop) p->obj.replaceKey("/CropBox", QPDFObjectHandle::newFromRectangle(r));
+}
+
+// PageBoxType values: e_MediaBox, e_CropBox, e_TrimBox, e_ArtBox, e_BleedBox.
+const char* box_key(int box_type)
+{
+    static const char* const keys[] = {"/MediaBox", "/CropBox", "/TrimBox", "/ArtBox", "/BleedBox"};
+    if (box_type < 0 || box_type > 4) fail_range("box_type", "unknown page box type " + std::to_string(box_type));
+    return keys[box_type];
+}
+
+// Takes `node` (a widget, or a field whose last widget went) out of the form: out of its
+// parent's /Kids, or of the form's /Fields at the top.
+void remove_form_node(QPDF& q, QPDFObjectHandle node)
+{
+    QPDFObjectHandle parent = node.getKey("/Parent");
+    QPDFObjectHandle list = parent.isDictionary() ? parent.getKey("/Kids") : q.getRoot().getKey("/AcroForm").getKeyIfDict("/Fields");
+    if (!list.isArray()) return;
+    for (int i = list.getArrayNItems() - 1; i >= 0; --i)
+        if (list.getArrayItem(i).isSameObjectAs(node)) list.eraseItem(i);
+    if (parent.isDictionary() && list.getArrayNItems() == 0) remove_form_node(q, parent);
 }
 
 }  // namespace
@@ -121,6 +149,101 @@ EV_API void PDFPage_SetSize__SWIG_1(void* self, int32_t size)
         float w, h;
         if (!paper_size(size, w, h)) fail_range("size", "unknown paper size " + std::to_string(size));
         set_size(self, w, h);
+    });
+}
+
+EV_API void* PDFPage_GetBox(void* self, int32_t box_type)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFPageObjectHelper ph(as<PageHandle>(self)->obj);
+        box_key(box_type);
+        // the boxes a page does not give default to the crop box, the crop box to the media box
+        QPDFObjectHandle box = box_type == 0 ? ph.getMediaBox() : box_type == 1 ? ph.getCropBox()
+                             : box_type == 2 ? ph.getTrimBox() : box_type == 3 ? ph.getArtBox() : ph.getBleedBox();
+        return new_rectf(box);
+    });
+}
+
+EV_API void PDFPage_SetBox(void* self, int32_t box_type, void* box)
+{
+    guard_void(M_PDF, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        const char* key = box_key(box_type);
+        RectFHandle* r = as<RectFHandle>(box, "box");
+        if (!(r->right > r->left) || !(r->top > r->bottom)) fail_arg("box", "the box is empty");
+        p->obj.replaceKey(key, QPDFObjectHandle::newFromRectangle(QPDFObjectHandle::Rectangle(r->left, r->bottom, r->right, r->top)));
+    });
+}
+
+// FlattenOptions: e_FlattenNoAnnot = 1 keeps the annotations, e_FlattenNoFormControl = 2 the widgets.
+// For display, what is hidden or not to be viewed is dropped; for print, what is not to be printed.
+EV_API int32_t PDFPage_Flatten(void* self, int32_t for_display, int32_t options)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        QPDF& q = p->doc->q();
+        QPDFObjectHandle annots = p->obj.getKey("/Annots");
+        if (!annots.isArray()) return 1;
+        QPDFPageObjectHelper ph(p->obj);
+        QPDFObjectHandle resources = ph.getAttribute("/Resources", true);
+        if (!resources.isDictionary()) {
+            p->obj.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
+            resources = p->obj.getKey("/Resources");
+        }
+        resources.mergeResources(QPDFObjectHandle::parse("<< /XObject << >> >>"));
+        int rotate = page_geometry(p->obj).rotation * 90, next = 0;
+        int required = for_display ? 0 : an_print, forbidden = an_invisible | an_hidden | (for_display ? an_no_view : 0);
+        std::string content;
+        std::set<QPDFObjGen> flattened;
+        QPDFObjectHandle kept = QPDFObjectHandle::newArray();
+        for (QPDFObjectHandle annot : annots.getArrayAsVector()) {
+            QPDFAnnotationObjectHelper ah(annot);
+            bool widget = annot.getKey("/Subtype").isNameAndEquals("/Widget");
+            QPDFObjectHandle ap = ah.getAppearanceStream("/N");
+            if ((options & (widget ? 2 : 1)) || !ap.isStream()) {
+                kept.appendItem(annot);
+                continue;
+            }
+            std::string name = resources.getUniqueResourceName("/Fxo", next);
+            std::string drawn = ah.getPageContentForAppearance(name, rotate, required, forbidden);
+            if (!drawn.empty()) resources.getKey("/XObject").replaceKey(name, ap);
+            content += drawn;
+            flattened.insert(annot.getObjGen());
+            if (widget) remove_form_node(q, annot);
+        }
+        QPDFObjectHandle remaining = QPDFObjectHandle::newArray();
+        for (QPDFObjectHandle annot : kept.getArrayAsVector())  // popups go with their flattened markup
+            if (!(annot.getKey("/Subtype").isNameAndEquals("/Popup") && flattened.count(annot.getKey("/Parent").getObjGen())))
+                remaining.appendItem(annot);
+        if (remaining.getArrayNItems()) p->obj.replaceKey("/Annots", remaining); else p->obj.removeKey("/Annots");
+        if (!content.empty()) {
+            ph.addPageContents(q.newStream("q\n"), true);
+            ph.addPageContents(q.newStream("\nQ\n" + content), false);
+        }
+        return 1;
+    });
+}
+
+// The page's thumbnail image as a 24-bit bitmap; an empty bitmap when the page has none.
+EV_API void* PDFPage_LoadThumbnail(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFObjectHandle thumb = as<PageHandle>(self)->obj.getKey("/Thumb");
+        if (!thumb.isStream()) return out(new BitmapHandle(std::make_shared<BitmapData>()));
+        QPDFObjectHandle d = thumb.getDict(), cs = d.getKey("/ColorSpace");
+        int comps = cs.isNameAndEquals("/DeviceRGB") ? 3 : cs.isNameAndEquals("/DeviceGray") ? 1 : 0;
+        QPDFObjectHandle bpc = d.getKey("/BitsPerComponent");
+        if (!comps || !bpc.isInteger() || bpc.getIntValue() != 8)
+            fail(e_ErrUnsupported, "only 8-bit DeviceGray and DeviceRGB thumbnails are read");
+        int w = d.getKey("/Width").getIntValueAsInt(), h = d.getKey("/Height").getIntValueAsInt();
+        std::shared_ptr<Buffer> data = thumb.getStreamData(qpdf_dl_generalized);
+        if (w <= 0 || h <= 0 || data->getSize() < size_t(w) * size_t(h) * size_t(comps)) fail(e_ErrFormat, "the thumbnail image is truncated");
+        Canvas canvas{make_bitmap(w, h, e_DIBRgb, nullptr, 0)};
+        const unsigned char* px = data->getBuffer();
+        for (int y = 0; y < h; ++y)
+            for (int x = 0; x < w; ++x, px += comps)
+                canvas.blend(x, y, Rgba{px[0] / 255.0, px[comps / 2] / 255.0, px[comps - 1] / 255.0, 1});
+        return out(new BitmapHandle(canvas.bmp));
     });
 }
 

@@ -593,6 +593,7 @@ EV_API void* new_Bitmap__SWIG_0(int32_t width, int32_t height, int32_t format, v
             return 0;                                                        \
         }                                                                    \
     }
+EV_BITMAP_GET(GetWidth, width)
 EV_BITMAP_GET(GetHeight, height)
 EV_BITMAP_GET(GetBpp, bpp)
 EV_BITMAP_GET(GetPitch, pitch)
