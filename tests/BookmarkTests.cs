@@ -104,5 +104,52 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => doc.InsertReadingBookmark(0, "no such page", 1));
             Assert.Throws<ArgumentOutOfRangeException>(() => doc.GetReadingBookmark(0));
         }
+
+        [Fact]
+        public void TitlesColoursStylesActionsAndMovesAreReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.NewDocument(2);
+            Bookmark2 root = doc.CreateRootBookmark();
+            Bookmark2 a = root.Insert("A", InsertPosition.e_PosLastChild);
+            Bookmark2 b = root.Insert("B", InsertPosition.e_PosLastChild);
+            Bookmark2 c = root.Insert("C", InsertPosition.e_PosLastChild);
+            Assert.True(a.GetDestination().IsEmpty());
+            b.SetTitle("Bee");
+            b.SetColor(0xFF8000);
+            b.SetStyle(3);
+            Action2 uri = Action2.Create(doc, Type2.e_TypeURI);
+            new URIAction2(uri).SetURI("https://example.org/b");
+            b.SetAction(uri);
+            c.SetAction(Action2.Create(doc, Type2.e_TypeJavaScript));
+            Assert.True(c.RemoveAction());
+            Assert.False(c.RemoveAction());
+            Assert.True(c.MoveTo(a, InsertPosition.e_PosFirstChild));      // A (C) Bee
+            Assert.True(a.MoveTo(b, InsertPosition.e_PosNextSibling));     // Bee A (C)
+            Assert.False(a.MoveTo(c, InsertPosition.e_PosLastChild));      // not under itself
+            Assert.False(root.MoveTo(a, InsertPosition.e_PosLastChild));
+            ReadingBookmark2 reading = doc.InsertReadingBookmark(0, "gone", 1);
+            doc.InsertReadingBookmark(1, "kept", 0);
+            Assert.True(doc.RemoveReadingBookmark(reading));
+            Assert.False(doc.RemoveReadingBookmark(reading));
+            string path = Path.Combine(dir, "edited.pdf");
+            Assert.True(doc.SaveAs(path, 0));
+
+            PdfDocument reopened = TestPdf.Open(path);
+            Bookmark2 readRoot = reopened.GetRootBookmark();
+            Assert.Equal(new[] { "Bee", "A", "  C" }, Walk(readRoot));
+            Bookmark2 bee = readRoot.GetFirstChild();
+            Assert.Equal(0xFF8000, bee.GetColor());
+            Assert.Equal(3, bee.GetStyle());
+            Assert.Equal("https://example.org/b", new URIAction2(bee.GetAction()).GetURI());
+            Assert.True(bee.IsFirstChild());
+            Assert.False(bee.IsLastChild());
+            Bookmark2 readC = bee.GetNextSibling().GetFirstChild();
+            Assert.True(readC.IsFirstChild() && readC.IsLastChild());
+            Assert.Equal("A", readC.GetParent().GetTitle());
+            Assert.True(readC.GetAction().IsEmpty());
+            Assert.Equal(0, readC.GetColor());
+            Assert.Equal(1, reopened.GetReadingBookmarkCount());
+            Assert.Equal("kept", reopened.GetReadingBookmark(0).GetTitle());
+        }
     }
 }

@@ -55,7 +55,8 @@ void* typed_action(void* action, int type)
     return new_action(a->doc, a->obj);
 }
 
-// An action handed in to be stored in `doc`: not empty and of the same document.
+}  // namespace
+
 QPDFObjectHandle action_for(const DocPtr& doc, void* action, const char* param)
 {
     ActionHandle* a = as<ActionHandle>(action, param);
@@ -63,6 +64,8 @@ QPDFObjectHandle action_for(const DocPtr& doc, void* action, const char* param)
     if (a->doc != doc) fail_arg(param, "the action belongs to another document");
     return a->obj;
 }
+
+namespace {
 
 float dest_number(void* self, int position)
 {
@@ -301,6 +304,13 @@ EV_API void* Destination_CreateXYZ(void* document, int32_t page_index, float lef
         a.appendItem(QPDFObjectHandle::newReal(zoom_factor, 4));
         return new_dest(h->doc, a);
     });
+}
+
+// The wrapper reads no pending exception: this never raises.
+EV_API int32_t Destination_IsEmpty(void* self)
+{
+    auto* d = dynamic_cast<DestHandle*>(static_cast<Handle*>(self));
+    return self && d && d->obj.isArray() ? 0 : 1;
 }
 
 EV_API int32_t Destination_GetPageIndex(void* self, void* document)

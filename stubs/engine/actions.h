@@ -19,6 +19,9 @@ struct DestHandle : DocObject {         // Destination (obj: the destination arr
 // the catalog's /Dests dictionary or /Names /Dests tree; a null handle when none is found.
 QPDFObjectHandle resolve_destination(QPDF& q, QPDFObjectHandle dest);
 
+// An action handed in to be stored in `doc`: not empty and of the same document.
+QPDFObjectHandle action_for(const DocPtr& doc, void* action, const char* param);
+
 // The destination handle's array, checked to belong to `doc` and not to be empty.
 QPDFObjectHandle destination_array(const DocPtr& doc, void* dest, const char* param);
 

@@ -84,6 +84,8 @@ void set_text(QPDFObjectHandle d, const char* key, const char16_t* value)
         d.replaceKey(key, QPDFObjectHandle::newUnicodeString(utf8(value)));
 }
 
+}  // namespace
+
 int rgb_of(QPDFObjectHandle d, const char* key)
 {
     QPDFObjectHandle c = d.getKey(key);
@@ -112,6 +114,8 @@ void set_rgb(QPDFObjectHandle d, const char* key, int color)
         a.appendItem(QPDFObjectHandle::newReal(((color >> shift) & 0xFF) / 255.0, 4));
     d.replaceKey(key, a);
 }
+
+namespace {
 
 // Handle checks for the wrapper families.
 DocObject& kind_of(void* p, bool (*ok)(int), const char* what)

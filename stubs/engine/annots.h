@@ -35,6 +35,9 @@ bool is_markup_subtype(int subtype);
 void* new_annot(const DocPtr& doc, QPDFObjectHandle dict);
 // The handle behind an annotation pointer; raises e_ErrHandle for an empty annotation.
 DocObject& annot_of(void* p, const char* param = "this");
+// A colour array (/C, /IC: gray, RGB or CMYK, 0 to 1) as 0xRRGGBB, 0 when missing; and back, as RGB.
+int rgb_of(QPDFObjectHandle d, const char* key);
+void set_rgb(QPDFObjectHandle d, const char* key, int color);
 // The page whose /Annots lists the annotation (its /P first), else a null handle.
 QPDFObjectHandle page_of_annot(DocObject& a);
 

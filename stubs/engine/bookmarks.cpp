@@ -1,12 +1,14 @@
 // Stand-in for the Evviria SDK's native engine: evviria::pdf::Bookmark and ReadingBookmark.
 // Bookmarks are the document outline: the catalog's /Outlines dictionary (the root bookmark)
 // and its outline items linked by /Parent /First /Last /Prev /Next, each with /Title and
-// /Dest (or a go-to /A); /Count is kept as the PDF rules say (visible descendants, negative
+// /Dest or an action /A, a colour /C and a style /F (1 italic, 2 bold); /Count is kept as the PDF rules say (visible descendants, negative
 // when an item is closed). Reading bookmarks are the application's private data in the
 // catalog's page-piece dictionary: /PieceInfo /Evviria /Private /ReadingBookmarks, an array
 // of dictionaries with /Title, /Page (the page) and /CreationDate, /ModDate.
 
 #include "actions.h"
+#include "annots.h"
+#include "security.h"
 
 #include <qpdf/QUtil.hh>
 
@@ -120,6 +122,26 @@ QPDFObjectHandle item_of(BookmarkHandle* b)
 {
     if (!b->obj.isDictionary()) fail(e_ErrHandle, "the bookmark is empty");
     return b->obj;
+}
+
+// Where Insert and MoveTo put an item relative to `item`: its parent and the sibling it goes
+// before (null: last).
+void place(QPDFObjectHandle item, int position, QPDFObjectHandle& parent, QPDFObjectHandle& before)
+{
+    before = null();
+    switch (position) {
+    case e_PosFirstChild: parent = item; before = item.getKey("/First"); break;
+    case e_PosLastChild: parent = item; break;
+    case e_PosPrevSibling: case e_PosNextSibling: case e_PosFirstSibling: case e_PosLastSibling:
+        if (is_root(item)) fail_arg("position", "the root bookmark has no siblings");
+        parent = item.getKey("/Parent");
+        if (position == e_PosPrevSibling) before = item;
+        else if (position == e_PosNextSibling) before = item.getKey("/Next");
+        else if (position == e_PosFirstSibling) before = parent.getKey("/First");
+        break;
+    default:
+        fail_range("position", "unknown insert position " + std::to_string(position));
+    }
 }
 
 // Is `item` in the document's outline (reached from the catalog's /Outlines)?
@@ -274,20 +296,8 @@ EV_API void* Bookmark_Insert(void* self, const char16_t* title, int32_t position
         BookmarkHandle* b = as<BookmarkHandle>(self);
         QPDFObjectHandle item = item_of(b);
         if (!title) fail_null("title");
-        QPDFObjectHandle parent, before = null();
-        switch (position) {
-        case e_PosFirstChild: parent = item; before = item.getKey("/First"); break;
-        case e_PosLastChild: parent = item; break;
-        case e_PosPrevSibling: case e_PosNextSibling: case e_PosFirstSibling: case e_PosLastSibling:
-            if (is_root(item)) fail_arg("position", "the root bookmark has no siblings");
-            parent = item.getKey("/Parent");
-            if (position == e_PosPrevSibling) before = item;
-            else if (position == e_PosNextSibling) before = item.getKey("/Next");
-            else if (position == e_PosFirstSibling) before = parent.getKey("/First");
-            break;
-        default:
-            fail_range("position", "unknown insert position " + std::to_string(position));
-        }
+        QPDFObjectHandle parent, before;
+        place(item, position, parent, before);
         QPDFObjectHandle added = QPDFObjectHandle::newDictionary();
         added.replaceKey("/Title", QPDFObjectHandle::newUnicodeString(utf8(title)));
         added = b->doc->q().makeIndirectObject(added);
@@ -319,6 +329,126 @@ EV_API void* Bookmark_GetDestination(void* self)
         if (dest.isNull() && action.isDictionary() && action.getKey("/S").isNameAndEquals("/GoTo"))
             dest = action.getKey("/D");
         return out(new DestHandle(b->doc, resolve_destination(b->doc->q(), dest)));
+    });
+}
+
+EV_API void* Bookmark_GetParent(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        BookmarkHandle* b = as<BookmarkHandle>(self);
+        return new_bookmark(b->doc, item_of(b).getKey("/Parent"));
+    });
+}
+
+EV_API int32_t Bookmark_IsFirstChild(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle item = item_of(as<BookmarkHandle>(self));
+        return !is_root(item) && !item.getKey("/Prev").isDictionary() ? 1 : 0;
+    });
+}
+
+EV_API int32_t Bookmark_IsLastChild(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle item = item_of(as<BookmarkHandle>(self));
+        return !is_root(item) && !item.getKey("/Next").isDictionary() ? 1 : 0;
+    });
+}
+
+EV_API void Bookmark_SetTitle(void* self, const char16_t* title)
+{
+    guard_void(M_PDF, [&] {
+        QPDFObjectHandle item = item_of(as<BookmarkHandle>(self));
+        if (!title) fail_null("title");
+        if (is_root(item)) fail(e_ErrUnsupported, "the root bookmark has no title");
+        item.replaceKey("/Title", QPDFObjectHandle::newUnicodeString(utf8(title)));
+    });
+}
+
+// The wrappers of GetColor and GetStyle read no pending exception: these never raise.
+EV_API int32_t Bookmark_GetColor(void* self)
+{
+    QPDFObjectHandle item = quiet(null(), [&] { return as<BookmarkHandle>(self)->obj; });
+    return item.isDictionary() ? rgb_of(item, "/C") : 0;  // no /C: black
+}
+
+EV_API void Bookmark_SetColor(void* self, int32_t color)
+{
+    guard_void(M_PDF, [&] {
+        QPDFObjectHandle item = item_of(as<BookmarkHandle>(self));
+        if (is_root(item)) fail(e_ErrUnsupported, "the root bookmark has no colour");
+        set_rgb(item, "/C", color);
+    });
+}
+
+EV_API int32_t Bookmark_GetStyle(void* self)
+{
+    QPDFObjectHandle item = quiet(null(), [&] { return as<BookmarkHandle>(self)->obj; });
+    QPDFObjectHandle flags = item.isDictionary() ? item.getKey("/F") : null();
+    return flags.isInteger() ? flags.getIntValueAsInt() & 3 : 0;
+}
+
+EV_API void Bookmark_SetStyle(void* self, int32_t style)
+{
+    guard_void(M_PDF, [&] {
+        QPDFObjectHandle item = item_of(as<BookmarkHandle>(self));
+        if (style < 0 || style > 3) fail_arg("style", "a bookmark style is normal, italic, bold or both");
+        if (is_root(item)) fail(e_ErrUnsupported, "the root bookmark has no style");
+        if (style) item.replaceKey("/F", QPDFObjectHandle::newInteger(style)); else item.removeKey("/F");
+    });
+}
+
+EV_API void* Bookmark_GetAction(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        BookmarkHandle* b = as<BookmarkHandle>(self);
+        QPDFObjectHandle action = item_of(b).getKey("/A");
+        return out(new ActionHandle(b->doc, action.isDictionary() ? action : null()));
+    });
+}
+
+EV_API void Bookmark_SetAction(void* self, void* action)
+{
+    guard_void(M_PDF, [&] {
+        BookmarkHandle* b = as<BookmarkHandle>(self);
+        QPDFObjectHandle item = item_of(b);
+        QPDFObjectHandle dict = action_for(b->doc, action, "action");
+        if (is_root(item)) fail(e_ErrUnsupported, "the root bookmark has no action");
+        item.removeKey("/Dest");  // an outline item has /Dest or /A, not both
+        item.replaceKey("/A", dict);
+    });
+}
+
+EV_API int32_t Bookmark_RemoveAction(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle item = item_of(as<BookmarkHandle>(self));
+        if (!item.hasKey("/A")) return 0;
+        item.removeKey("/A");
+        return 1;
+    });
+}
+
+// Moves the bookmark (with its children) to `position` relative to `dest_bookmark` in the same
+// outline; not under itself, and not the root.
+EV_API int32_t Bookmark_MoveTo(void* self, void* dest_bookmark, int32_t position)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        BookmarkHandle* b = as<BookmarkHandle>(self);
+        BookmarkHandle* d = as<BookmarkHandle>(dest_bookmark, "dest_bookmark");
+        QPDFObjectHandle item = item_of(b), dest = item_of(d);
+        if (b->doc != d->doc) fail_arg("dest_bookmark", "the bookmark belongs to another document");
+        QPDFObjectHandle parent, before;
+        place(dest, position, parent, before);
+        if (is_root(item) || !root_of(item).isSameObjectAs(root_of(dest))) return 0;
+        for (QPDFObjectHandle p = parent; p.isDictionary(); p = p.getKey("/Parent"))
+            if (p.isSameObjectAs(item)) return 0;
+        if (before.isSameObjectAs(item)) return 1;  // already there
+        unlink(item);
+        link(parent, item, before);
+        recount(root_of(parent), true);
+        return 1;
     });
 }
 
@@ -365,6 +495,22 @@ EV_API void* PDFDoc_InsertReadingBookmark(void* self, int32_t reading_bookmark_i
         dict = q.makeIndirectObject(dict);
         reading_list(q, true).insertItem(reading_bookmark_index, dict);
         return out(new ReadingBookmarkHandle(h->doc, dict));
+    });
+}
+
+EV_API int32_t PDFDoc_RemoveReadingBookmark(void* self, void* reading_bookmark)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        DocHandle* h = as<DocHandle>(self);
+        ReadingBookmarkHandle* r = reading_of(reading_bookmark);
+        if (r->doc != h->doc) fail_arg("reading_bookmark", "the reading bookmark belongs to another document");
+        QPDFObjectHandle list = reading_list(h->doc->q(), false);
+        for (int i = list.isArray() ? list.getArrayNItems() - 1 : -1; i >= 0; --i)
+            if (list.getArrayItem(i).isSameObjectAs(r->obj)) {
+                list.eraseItem(i);
+                return 1;
+            }
+        return 0;
     });
 }
 
