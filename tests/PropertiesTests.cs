@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using evviria.pdf;
 using ErrorCode = evviria.common.ErrorCode;
+using PdfDateTime = evviria.common.PdfDateTime;
 using StringArray = evviria.common.StringArray;
 using Xunit;
 
@@ -118,6 +119,82 @@ namespace Evviria.Tests
             PdfDocument wrapper = TestPdf.Open(wrapped);
             Assert.True(wrapper.IsWrapper());
             Assert.Equal("u", wrapper.GetWrapperData().get_uri());
+        }
+
+        [Fact]
+        public void DatesCustomKeysDisplayModeVersionLabelRangesAndPreferencesAreReadBack()
+        {
+            PdfDocument doc = TestPdf.NewDocument(3, 200, 200);
+            var metadata = new DocumentMetadata(doc);
+            metadata.SetCreationDateTime(new PdfDateTime(2024, 5, 6, 7, 8, 9, 0, 2, 30));
+            metadata.SetModifiedDateTime(new PdfDateTime(2025, 1, 2, 3, 4, 5, 0, -5, 0));
+            Assert.Throws<ArgumentException>(() => metadata.SetModifiedDateTime(new PdfDateTime()));
+            Assert.True(metadata.SetValues("Department", Values("QA")));
+            doc.SetDisplayMode(DisplayUseMode.e_DisplayUseOutlines);
+            doc.SetFileVersion(15);
+            Assert.Throws<ArgumentOutOfRangeException>(() => doc.SetFileVersion(18));
+            var labels = new PageLabels2(doc);
+            labels.SetPageLabel(0, LowerRoman, 1, "");
+            labels.SetPageLabel(1, Decimal, 5, "A-");
+            labels.RemovePageLabel(0);
+            var prefs = new DocViewerPrefs2(doc, null);
+            prefs.SetPrintScale(PrintScaleMode.e_PrintScaleNone);
+            prefs.SetReadingDirection(false);
+            prefs.SetNonFullScreenPageMode(DisplayUseMode.e_DisplayUseThumbs);
+            Assert.Throws<ArgumentException>(() => prefs.SetNonFullScreenPageMode(DisplayUseMode.e_DisplayFullScreen));
+            string saved = Path.GetTempFileName();
+            Assert.True(doc.SaveAs(saved, 0));
+
+            PdfDocument reopened = TestPdf.Open(saved);
+            metadata = new DocumentMetadata(reopened);
+            Assert.Equal("D:20240506070809+02'30'", metadata.GetCreationDateTime().ToString());
+            Assert.Equal("D:20250102030405-05'00'", metadata.GetModifiedDateTime().ToString());
+            StringArray custom = metadata.GetCustomerKeys();
+            Assert.Equal(1u, custom.GetSize());
+            Assert.Equal("Department", custom.GetAt(0));
+            Assert.Equal(DisplayUseMode.e_DisplayUseOutlines, reopened.GetDisplayMode());
+            Assert.Equal(15, reopened.GetFileVersion());
+            labels = new PageLabels2(reopened);
+            Assert.False(labels.HasPageLabel(0));
+            Assert.Throws<ApplicationException>(() => labels.GetPageLabelStyle(0));
+            Assert.Equal(Decimal, labels.GetPageLabelStyle(2));
+            Assert.Equal("A-", labels.GetPageLabelPrefix(2));
+            Assert.Equal(5, labels.GetPageLabelStart(2));
+            prefs = new DocViewerPrefs2(reopened, null);
+            Assert.Equal(PrintScaleMode.e_PrintScaleNone, prefs.GetPrintScale());
+            Assert.False(prefs.GetReadingDirection());
+            Assert.Equal(DisplayUseMode.e_DisplayUseThumbs, prefs.GetNonFullScreenPageMode());
+            Assert.False(new DocumentMetadata(TestPdf.NewDocument(1)).GetCreationDateTime().IsValid());   // no date
+        }
+
+        [Fact]
+        public void PayloadFileIsFoundAndReadAndWrapperOffsetPointsAtItsTrailer()
+        {
+            string payload = Path.Combine(Path.GetDirectoryName(TestPdf.TempPath("x")), "secret.pdf");
+            File.WriteAllBytes(payload, TestPdf.Build(new[] { new TestPdf.Page() }, "pw", null));
+            PdfDocument cover = TestPdf.NewDocument(1, 200, 200);
+            string wrapperPath = Path.GetTempFileName();
+            using (evviria.common.Progressive2 save = cover.StartSaveAsPayloadFile(wrapperPath, payload, "AESV3", "the report", 1.5f, 0, null))
+                Assert.Equal(evviria.common.State.e_Finished, save.Continue());
+            Assert.Equal(WrapperKind.e_WrapperNone, cover.GetWrapperType());
+            Assert.Equal(-1, cover.GetWrapperOffset());
+
+            PdfDocument wrapper = TestPdf.Open(wrapperPath);
+            Assert.Equal(WrapperKind.e_WrapperPDFV2, wrapper.GetWrapperType());
+            PayloadData data = wrapper.GetPayLoadData();
+            Assert.Equal("AESV3", data.get_crypto_filter());
+            Assert.Equal("secret.pdf", data.get_file_name());
+            Assert.Equal(new FileInfo(payload).Length, data.get_file_size());
+            Assert.Equal("the report", data.get_description());
+            Assert.Equal(1.5f, data.get_version());
+            Assert.Throws<ApplicationException>(() => cover.GetPayLoadData());
+
+            string wrapped = Path.GetTempFileName();
+            Assert.True(cover.SaveAsWrapperFile(wrapped, new WrapperData2(1, "t", "a", "u", "d"), 0, null));
+            PdfDocument evviriaWrapper = TestPdf.Open(wrapped);
+            Assert.Equal(WrapperKind.e_WrapperEvviria, evviriaWrapper.GetWrapperType());
+            long offset = evviriaWrapper.GetWrapperOffset();
+            Assert.StartsWith("trailer", System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(wrapped), (int)offset, 7));
         }
     }
 }

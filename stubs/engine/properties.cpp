@@ -8,15 +8,25 @@
 // given, else the catalog's). A wrapper file is the document written with a /Wrapper
 // dictionary in its trailer (version, type, application, URI, description), encrypted
 // with the given owner password and permissions when an owner password is given; a
-// document is a wrapper when its trailer holds that dictionary. WStringArray is the
+// document is a wrapper when its trailer holds that dictionary. A payload file (PDF 2.0
+// unencrypted wrapper document, ISO 32000-2, 7.6.7) is the document written with the payload
+// embedded: a file specification with /AFRelationship /EncryptedPayload and an /EP dictionary
+// (crypto filter /Subtype, /Version), listed in the catalog's /AF and /Names /EmbeddedFiles and
+// named by its /Collection. The display mode is the catalog's /PageMode. WStringArray is the
 // SDK's string array.
 
 #include "engine.h"
+#include "security.h"
 
+#include <qpdf/QPDFEFStreamObjectHelper.hh>
+#include <qpdf/QPDFEmbeddedFileDocumentHelper.hh>
+#include <qpdf/QPDFFileSpecObjectHelper.hh>
 #include <qpdf/QPDFWriter.hh>
 #include <qpdf/QUtil.hh>
 
 #include <algorithm>
+#include <fstream>
+#include <iterator>
 #include <map>
 
 namespace ev {
@@ -48,6 +58,12 @@ struct ViewerPrefsHandle : Handle {   // DocViewerPrefs
 struct WrapperDataHandle : Handle {   // WrapperData
     int version = 0;
     std::string type, app_id, uri, description;
+};
+
+struct PayloadHandle : Handle {       // PayLoadData
+    float version = 0;
+    std::string crypto_filter, file_name, description;
+    int64_t file_size = 0;
 };
 
 // ---------------------------------------------------------------- metadata
@@ -119,6 +135,22 @@ void set_values(QPDF& q, const std::string& key, const std::vector<std::string>&
         joined += (i ? "; " : "") + values[i];
     }
     info.replaceKey("/" + key, QPDFObjectHandle::newUnicodeString(joined));
+}
+
+void* get_date(void* self, const char* key)
+{
+    QPDFObjectHandle v = info_dict(as<MetadataHandle>(self)->doc->q(), false).getKeyIfDict(key);
+    return new_date(v.isString() ? v.getUTF8Value() : "");
+}
+
+void set_date(void* self, const char* key, void* date_time)
+{
+    MetadataHandle* m = as<MetadataHandle>(self);
+    DateTimeHandle* d = as<DateTimeHandle>(date_time, "date_time");
+    DateTimeHandle check;
+    if (!parse_pdf_date(pdf_date(*d), check) || d->month == 0 || d->day == 0)
+        fail_arg("date_time", "not a valid date");
+    info_dict(m->doc->q(), true).replaceKey(key, QPDFObjectHandle::newString(pdf_date(*d)));
 }
 
 // ---------------------------------------------------------------- page labels
@@ -206,6 +238,33 @@ void check_page_index(QPDF& q, int page_index)
     page_at(q, page_index, "page_index");
 }
 
+// The label dictionary of the labelling range holding the page; null when none does.
+QPDFObjectHandle range_label(void* self, int page_index)
+{
+    QPDF& q = as<PageLabelsHandle>(self)->doc->q();
+    check_page_index(q, page_index);
+    std::map<int, QPDFObjectHandle> labels = labels_of(q);
+    auto it = labels.upper_bound(page_index);
+    return it == labels.begin() ? QPDFObjectHandle::newNull() : std::prev(it)->second;
+}
+
+QPDFObjectHandle range_label_or_fail(void* self, int page_index)
+{
+    QPDFObjectHandle label = range_label(self, page_index);
+    if (label.isNull()) fail(e_ErrNotFound, "page " + std::to_string(page_index) + " has no page label");
+    return label;
+}
+
+// PageMode names (DisplayUseMode values): the catalog's /PageMode and /NonFullScreenPageMode.
+const char* const kPageModes[] = {"/UseNone", "/UseOutlines", "/UseThumbs", "/FullScreen", "/UseOC", "/UseAttachments"};
+
+int page_mode(QPDFObjectHandle name)
+{
+    for (int i = 0; i < 6; ++i)
+        if (name.isNameAndEquals(kPageModes[i])) return i;
+    return 0;
+}
+
 // ---------------------------------------------------------------- viewer preferences
 
 const char* const kUIKeys[] = {"/HideToolbar", "/HideMenubar", "/HideWindowUI",
@@ -270,6 +329,61 @@ std::string wrapper_string(QPDFObjectHandle w, const char* key)
 {
     QPDFObjectHandle v = w.getKey(key);
     return v.isString() ? v.getUTF8Value() : "";
+}
+
+// The file specification of the document's encrypted payload (in the catalog's /AF); null if none.
+QPDFObjectHandle payload_spec(QPDF& q)
+{
+    QPDFObjectHandle af = q.getRoot().getKey("/AF");
+    for (QPDFObjectHandle spec : af.isArray() ? af.getArrayAsVector() : std::vector<QPDFObjectHandle>())
+        if (spec.isDictionary() && spec.getKey("/AFRelationship").isNameAndEquals("/EncryptedPayload")) return spec;
+    return QPDFObjectHandle::newNull();
+}
+
+// Writes `q` as the wrapper document of the payload file, then takes the payload out again.
+std::string write_payload_wrapper(QPDF& q, const std::string& payload_path, const std::string& sub_type,
+                                  const std::string& description, float version, int save_flags)
+{
+    std::ifstream f(payload_path, std::ios::binary);
+    if (!f) fail(e_ErrFile, "cannot open the payload file " + payload_path);
+    std::string data((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>());
+    std::string name = payload_path.substr(payload_path.find_last_of("/\\") + 1);
+    QPDFEFStreamObjectHelper ef = QPDFEFStreamObjectHelper::createEFStream(q, data);
+    ef.setSubtype("application/pdf");
+    ef.getObjectHandle().getDict().replaceKey("/Params", QPDFObjectHandle::parse("<< /Size " + std::to_string(data.size()) + " >>"));
+    QPDFFileSpecObjectHelper spec = QPDFFileSpecObjectHelper::createFileSpec(q, name, ef);
+    spec.setDescription(description);
+    QPDFObjectHandle dict = spec.getObjectHandle();
+    dict.replaceKey("/AFRelationship", QPDFObjectHandle::newName("/EncryptedPayload"));
+    QPDFObjectHandle ep = QPDFObjectHandle::parse("<< /Type /EncryptedPayload >>");
+    ep.replaceKey("/Subtype", QPDFObjectHandle::newName("/" + sub_type));
+    ep.replaceKey("/Version", QPDFObjectHandle::newUnicodeString(pdf_number(version, 4)));
+    dict.replaceKey("/EP", ep);
+
+    QPDFObjectHandle root = q.getRoot();
+    QPDFObjectHandle af = root.getKey("/AF"), collection = root.getKey("/Collection");
+    QPDFEmbeddedFileDocumentHelper files(q);
+    std::shared_ptr<QPDFFileSpecObjectHelper> previous = files.getEmbeddedFile(name);
+    auto restore = [&] {
+        if (af.isNull()) root.removeKey("/AF"); else root.replaceKey("/AF", af);
+        if (collection.isNull()) root.removeKey("/Collection"); else root.replaceKey("/Collection", collection);
+        if (previous) files.replaceEmbeddedFile(name, *previous); else files.removeEmbeddedFile(name);
+    };
+    QPDFObjectHandle list = QPDFObjectHandle::newArray();
+    list.appendItem(dict);
+    root.replaceKey("/AF", list);
+    QPDFObjectHandle view = QPDFObjectHandle::parse("<< /Type /Collection /View /H >>");
+    view.replaceKey("/D", QPDFObjectHandle::newUnicodeString(name));
+    root.replaceKey("/Collection", view);
+    files.replaceEmbeddedFile(name, spec);
+    try {
+        std::string bytes = write_pdf(q, save_flags);
+        restore();
+        return bytes;
+    } catch (...) {
+        restore();
+        throw;
+    }
 }
 
 }  // namespace
@@ -547,3 +661,270 @@ EV_API void* PDFDoc_GetWrapperData(void* self)
         return out(w.release());
     });
 }
+
+// ---------------------------------------------------------------- Metadata: dates, customer keys
+
+EV_API void* Metadata_GetCreationDateTime(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return get_date(self, "/CreationDate"); });
+}
+
+EV_API void* Metadata_GetModifiedDateTime(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return get_date(self, "/ModDate"); });
+}
+
+EV_API void Metadata_SetCreationDateTime(void* self, void* date_time)
+{
+    guard_void(M_PDF, [&] { set_date(self, "/CreationDate", date_time); });
+}
+
+EV_API void Metadata_SetModifiedDateTime(void* self, void* date_time)
+{
+    guard_void(M_PDF, [&] { set_date(self, "/ModDate", date_time); });
+}
+
+// The keys of the information dictionary other than the standard ones.
+EV_API void* Metadata_GetCustomerKeys(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFObjectHandle info = info_dict(as<MetadataHandle>(self)->doc->q(), false);
+        auto a = std::make_unique<StringArrayHandle>();
+        for (const std::string& key : info.isDictionary() ? info.getKeys() : std::set<std::string>())
+            if (std::find(std::begin(kStandardKeys), std::end(kStandardKeys), key.substr(1)) == std::end(kStandardKeys))
+                a->items.push_back(key.substr(1));
+        return out(a.release());
+    });
+}
+
+// ---------------------------------------------------------------- PageLabels: a page's range
+
+EV_API int32_t PageLabels_GetPageLabelStyle(void* self, int32_t page_index)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle s = range_label_or_fail(self, page_index).getKey("/S");
+        for (int style = 1; style <= 5; ++style)
+            if (s.isNameAndEquals(kStyleNames[style])) return style;
+        return 0;
+    });
+}
+
+// No pending-exception check follows this call in C#: a page without a label gives "".
+EV_API char16_t* PageLabels_GetPageLabelPrefix(void* self, int32_t page_index)
+{
+    return quiet<char16_t*>(dup_utf16(""), [&] {
+        QPDFObjectHandle p = range_label(self, page_index).getKeyIfDict("/P");
+        return dup_utf16(p.isString() ? p.getUTF8Value() : "");
+    });
+}
+
+EV_API int32_t PageLabels_GetPageLabelStart(void* self, int32_t page_index)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle st = range_label_or_fail(self, page_index).getKey("/St");
+        return st.isInteger() ? st.getIntValueAsInt() : 1;
+    });
+}
+
+// Removes the labelling range that starts at the page.
+EV_API void PageLabels_RemovePageLabel(void* self, int32_t page_index)
+{
+    guard_void(M_PDF, [&] {
+        QPDF& q = as<PageLabelsHandle>(self)->doc->q();
+        check_page_index(q, page_index);
+        std::map<int, QPDFObjectHandle> labels = labels_of(q);
+        if (labels.erase(page_index)) write_labels(q, labels);
+    });
+}
+
+// ---------------------------------------------------------------- display mode, viewer preferences
+
+EV_API int32_t PDFDoc_GetDisplayMode(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return page_mode(doc_of(self).q().getRoot().getKey("/PageMode")); });
+}
+
+EV_API void PDFDoc_SetDisplayMode(void* self, int32_t display_mode)
+{
+    guard_void(M_PDF, [&] {
+        QPDF& q = doc_of(self).q();
+        if (display_mode < 0 || display_mode > 5) fail_range("display_mode", "unknown display mode " + std::to_string(display_mode));
+        q.getRoot().replaceKey("/PageMode", QPDFObjectHandle::newName(kPageModes[display_mode]));
+    });
+}
+
+EV_API int32_t DocViewerPrefs_GetPrintScale(void* self)
+{
+    return guard<int32_t>(M_PDF, 1, [&] {
+        return prefs_dict(as<ViewerPrefsHandle>(self), false).getKeyIfDict("/PrintScaling").isNameAndEquals("/None") ? 0 : 1;
+    });
+}
+
+EV_API void DocViewerPrefs_SetPrintScale(void* self, int32_t print_scale)
+{
+    guard_void(M_PDF, [&] {
+        ViewerPrefsHandle* h = as<ViewerPrefsHandle>(self);
+        if (print_scale != 0 && print_scale != 1) fail_arg("print_scale", "the print scale is None or AppDefault");
+        prefs_dict(h, true).replaceKey("/PrintScaling", QPDFObjectHandle::newName(print_scale ? "/AppDefault" : "/None"));
+    });
+}
+
+EV_API int32_t DocViewerPrefs_GetReadingDirection(void* self)
+{
+    return guard<int32_t>(M_PDF, 1, [&] {
+        return prefs_dict(as<ViewerPrefsHandle>(self), false).getKeyIfDict("/Direction").isNameAndEquals("/R2L") ? 0 : 1;
+    });
+}
+
+EV_API void DocViewerPrefs_SetReadingDirection(void* self, int32_t is_left_to_right)
+{
+    guard_void(M_PDF, [&] {
+        prefs_dict(as<ViewerPrefsHandle>(self), true).replaceKey("/Direction", QPDFObjectHandle::newName(is_left_to_right ? "/L2R" : "/R2L"));
+    });
+}
+
+EV_API int32_t DocViewerPrefs_GetNonFullScreenPageMode(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        return page_mode(prefs_dict(as<ViewerPrefsHandle>(self), false).getKeyIfDict("/NonFullScreenPageMode"));
+    });
+}
+
+// PDF 32000-1:2008, table 150: UseNone, UseOutlines, UseThumbs or UseOC.
+EV_API void DocViewerPrefs_SetNonFullScreenPageMode(void* self, int32_t display_mode)
+{
+    guard_void(M_PDF, [&] {
+        ViewerPrefsHandle* h = as<ViewerPrefsHandle>(self);
+        if (display_mode < 0 || display_mode > 4 || display_mode == 3)
+            fail_arg("display_mode", "the page mode out of full-screen mode is UseNone, UseOutlines, UseThumbs or UseOC");
+        prefs_dict(h, true).replaceKey("/NonFullScreenPageMode", QPDFObjectHandle::newName(kPageModes[display_mode]));
+    });
+}
+
+// ---------------------------------------------------------------- PDFDoc: wrapper type and offset, payload
+
+EV_API int32_t PDFDoc_GetWrapperType(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDF& q = doc_of(self).q();
+        if (q.getTrailer().getKey("/Wrapper").isDictionary()) return 1;  // e_WrapperEvviria
+        return payload_spec(q).isNull() ? 0 : 2;                         // e_WrapperPDFV2
+    });
+}
+
+// The wrapper reads no pending exception: this never raises. The offset in the file of the
+// trailer holding the /Wrapper dictionary; -1 for a document that is no wrapper.
+EV_API int64_t PDFDoc_GetWrapperOffset(void* self)
+{
+    return quiet<int64_t>(-1, [&]() -> int64_t {
+        DocCore& d = doc_of(self);
+        if (!d.q().getTrailer().getKey("/Wrapper").isDictionary()) return -1;
+        std::string bytes = source_bytes(d);
+        size_t key = bytes.rfind("/Wrapper");
+        if (key == std::string::npos) return -1;
+        size_t trailer = bytes.rfind("trailer", key);
+        return int64_t(trailer != std::string::npos ? trailer : key);
+    });
+}
+
+EV_API void* PDFDoc_StartSaveAsPayloadFile(void* self, const char16_t* file_path, const char16_t* payload_file_path,
+                                           const char16_t* sub_type, const char16_t* description, float version,
+                                           int32_t save_flags, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocPtr doc = as<DocHandle>(self)->doc;
+        doc->q();
+        if (!file_path) fail_null("file_path");
+        if (!payload_file_path) fail_null("payload_file_path");
+        if (!sub_type || !*sub_type) fail_arg("sub_type", "the payload's crypto filter is not named");
+        std::string path = utf8(file_path), payload = utf8(payload_file_path), filter = utf8(sub_type), desc = utf8(description);
+        auto p = std::make_unique<Progressive>();
+        PauseHandle* ph = as_opt<PauseHandle>(pause, "pause");
+        p->pause = ph ? ph->fns : nullptr;
+        p->step = [=](Progressive&) {
+            std::string bytes = write_payload_wrapper(doc->q(), payload, filter, desc, version, save_flags);
+            std::ofstream f(path, std::ios::binary | std::ios::trunc);
+            f.write(bytes.data(), std::streamsize(bytes.size()));
+            f.close();
+            if (!f) fail(e_ErrFile, "cannot write " + path);
+            return true;
+        };
+        return start_progressive(std::move(p));
+    });
+}
+
+EV_API void* PDFDoc_GetPayLoadData(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFObjectHandle spec = payload_spec(doc_of(self).q());
+        if (spec.isNull()) fail(e_ErrNotFound, "the document is not a PDF 2.0 wrapper of a payload");
+        QPDFFileSpecObjectHelper fs(spec);
+        QPDFObjectHandle ep = spec.getKey("/EP");
+        auto d = std::make_unique<PayloadHandle>();
+        QPDFObjectHandle version = ep.getKeyIfDict("/Version"), filter = ep.getKeyIfDict("/Subtype");
+        d->version = version.isString() ? std::strtof(version.getUTF8Value().c_str(), nullptr) : 0;
+        d->crypto_filter = filter.isName() ? filter.getName().substr(1) : "";
+        d->file_name = fs.getFilename();
+        d->description = fs.getDescription();
+        QPDFObjectHandle stream = fs.getEmbeddedFileStream();
+        d->file_size = stream.isStream() ? int64_t(QPDFEFStreamObjectHelper(stream).getSize()) : 0;
+        return out(d.release());
+    });
+}
+
+// ---------------------------------------------------------------- PayLoadData (its wrappers read no pending exception)
+
+namespace {
+PayloadHandle* payload(void* self) { return dynamic_cast<PayloadHandle*>(static_cast<Handle*>(self)); }
+PayloadHandle* set_payload(PayloadHandle* d, float version, const char16_t* crypto_filter, const char16_t* file_name,
+                           int64_t file_size, const char16_t* description)
+{
+    if (!d) return d;
+    d->version = version;
+    d->crypto_filter = utf8(crypto_filter);
+    d->file_name = utf8(file_name);
+    d->file_size = file_size;
+    d->description = utf8(description);
+    return d;
+}
+}  // namespace
+
+EV_API void* new_PayLoadData__SWIG_0() { return out(new PayloadHandle); }
+
+EV_API void* new_PayLoadData__SWIG_1(float version, const char16_t* crypto_filter, const char16_t* file_name,
+                                     int64_t file_size, const char16_t* description)
+{
+    return out(set_payload(new PayloadHandle, version, crypto_filter, file_name, file_size, description));
+}
+
+EV_API void* new_PayLoadData__SWIG_2(void* payload_data)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new PayloadHandle(*as<PayloadHandle>(payload_data, "payload_data"))); });
+}
+
+EV_API void PayLoadData_Set(void* self, float version, const char16_t* crypto_filter, const char16_t* file_name,
+                            int64_t file_size, const char16_t* description)
+{
+    set_payload(payload(self), version, crypto_filter, file_name, file_size, description);
+}
+
+EV_API float PayLoadData_version_get(void* self) { return payload(self) ? payload(self)->version : 0; }
+EV_API void PayLoadData_version_set(void* self, float value) { if (payload(self)) payload(self)->version = value; }
+EV_API int64_t PayLoadData_file_size_get(void* self) { return payload(self) ? payload(self)->file_size : 0; }
+EV_API void PayLoadData_file_size_set(void* self, int64_t value) { if (payload(self)) payload(self)->file_size = value; }
+
+#define EV_PAYLOAD_STRING(field)                                                              \
+    EV_API char16_t* PayLoadData_##field##_get(void* self)                                   \
+    {                                                                                         \
+        return payload(self) ? dup_utf16(payload(self)->field) : nullptr;                     \
+    }                                                                                         \
+    EV_API void PayLoadData_##field##_set(void* self, const char16_t* value)                 \
+    {                                                                                         \
+        if (payload(self)) payload(self)->field = utf8(value);                                \
+    }
+EV_PAYLOAD_STRING(crypto_filter)
+EV_PAYLOAD_STRING(file_name)
+EV_PAYLOAD_STRING(description)
+#undef EV_PAYLOAD_STRING
+
+EV_API void delete_PayLoadData(void* p) { destroy(p); }
