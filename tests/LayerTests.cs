@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using evviria.pdf;
+using evviria.pdf.graphics;
 using evviria.pdf.layer;
 using Xunit;
 using ErrorCode = evviria.common.ErrorCode;
@@ -106,6 +107,65 @@ namespace Evviria.Tests
             LayerNode2 foreign = new LayerTree2(TestPdf.NewDocument(1)).GetRootNode().AddChild(0, "elsewhere", true);
             var view = new LayerContext2(doc, LayerUsageKind.e_UsageView);
             Assert.Throws<ArgumentException>(() => view.SetVisible(foreign, false));
+        }
+
+        [Fact]
+        public void UsagesDefaultVisibilityGraphicsObjectsAndMovesAreReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.Open(ContentPdf.WriteFile("content.pdf", "BT /F1 12 Tf 72 720 Td (Hello) Tj ET\nq 10 10 50 50 re f Q\n"));
+            PdfPage page = ParsedPage(doc);
+            LayerNode2 root = new LayerTree2(doc).GetRootNode();
+            LayerNode2 a = root.AddChild(0, "A", true);
+            LayerNode2 b = root.AddChild(1, "B", true);
+            LayerNode2 group = root.AddChild(2, "Group", false);
+            root.AddChild(3, "C", true);
+            Assert.True(a.SetPrintUsage(new LayerPrintData2("Watermark", LayerState.e_StateOFF)));
+            Assert.True(b.SetZoomUsage(new LayerZoomData2(2f, 4f)));
+            Assert.True(a.SetDefaultVisible(false));
+            GraphicsObject2 text = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeText));
+            GraphicsObject2 path = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypePath));
+            Assert.True(a.AddGraphicsObject(page, text));
+            Assert.True(a.AddGraphicsObject(page, path));
+            Assert.True(a.RemoveGraphicsObject(path));
+            Assert.False(a.RemoveGraphicsObject(path));
+            Assert.True(page.GenerateContent());
+            Assert.True(a.IsInPage(page));
+            Assert.False(b.IsInPage(page));
+            Assert.True(b.MoveTo(group, 0));
+            Assert.False(group.MoveTo(group, 0));
+            Assert.True(root.RemoveChild(2));                              // C
+            var zoom = new LayerContext2(doc, LayerUsageKind.e_UsageZoom);
+            Assert.Equal(LayerUsageKind.e_UsageZoom, zoom.GetUsageType());
+            Assert.False(zoom.IsVisible(b));     // at 100%, below the zoom range 2 to 4
+            Assert.True(new LayerContext2(doc, LayerUsageKind.e_UsageView).IsVisible(b));
+            string file = Path.Combine(dir, "usages.pdf");
+            Assert.True(doc.SaveAs(file, 0));
+
+            PdfDocument reopened = TestPdf.Open(file);
+            LayerNode2 readRoot = new LayerTree2(reopened).GetRootNode();
+            Assert.Equal(2, readRoot.GetChildrenCount());
+            LayerNode2 readA = readRoot.GetChild(0);
+            LayerNode2 readB = readRoot.GetChild(1).GetChild(0);
+            Assert.Equal("B", readB.GetName());
+            LayerPrintData2 print = readA.GetPrintUsage();
+            Assert.Equal("Watermark", print.subtype);
+            Assert.Equal(LayerState.e_StateOFF, print.print_state);
+            Assert.False(new LayerContext2(reopened, LayerUsageKind.e_UsagePrint).IsVisible(readA));
+            Assert.False(new LayerContext2(reopened, LayerUsageKind.e_UsageDesign).IsVisible(readA));   // hidden by default
+            LayerZoomData2 range = readB.GetZoomUsage();
+            Assert.Equal(2f, range.min_factor);
+            Assert.Equal(4f, range.max_factor);
+            GraphicsObjectArray2 inA = readA.GetGraphicsObjects(ParsedPage(reopened));
+            Assert.Equal(1, inA.GetSize());
+            Assert.Equal(GraphicsObjectType.e_TypeText, inA.GetAt(0).GetType());
+        }
+
+        static PdfPage ParsedPage(PdfDocument doc)
+        {
+            PdfPage page = doc.GetPage(0);
+            using evviria.common.Progressive2 p = page.StartParse(0, null, false);
+            while (p.Continue() == evviria.common.State.e_ToBeContinued) { }
+            return page;
         }
     }
 }

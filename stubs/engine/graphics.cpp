@@ -15,7 +15,9 @@
 #include "objects.h"
 
 #include <qpdf/Buffer.hh>
+#include <qpdf/BufferInputSource.hh>
 #include <qpdf/Pl_Buffer.hh>
+#include <qpdf/QPDFTokenizer.hh>
 #include <qpdf/QUtil.hh>
 
 #include <cstring>
@@ -394,6 +396,68 @@ void decode_bmp(const std::string& b, ImageHandle& img)
     }
 }
 
+// ---------------------------------------------------------------- optional content
+
+struct GfxArrayHandle : Handle {       // GraphicsObjectArray (the objects stay the page's)
+    std::vector<GfxHandle*> items;
+};
+
+// For each entry of the list, the marked-content sequences open around it, outermost first:
+// the /Properties name of an /OC sequence, "" for others.
+std::vector<std::vector<std::string>> open_marks(const PageList& l)
+{
+    std::vector<std::vector<std::string>> at;
+    std::vector<std::string> stack;
+    for (const Seg& s : l.segs) {
+        at.push_back(stack);
+        if (s.id) continue;
+        auto in = std::make_shared<BufferInputSource>("content", s.raw);
+        QPDFTokenizer t;
+        std::vector<QPDFTokenizer::Token> operands;
+        for (;;) {
+            QPDFTokenizer::Token tok = t.readToken(in, "content", true);
+            if (tok.getType() == QPDFTokenizer::tt_eof || tok.getType() == QPDFTokenizer::tt_bad) break;
+            if (tok.getType() != QPDFTokenizer::tt_word) {
+                operands.push_back(tok);
+                continue;
+            }
+            if (tok.getValue() == "BMC") stack.push_back("");
+            else if (tok.getValue() == "BDC")
+                stack.push_back(operands.size() == 2 && operands[0].getValue() == "/OC" &&
+                                        operands[1].getType() == QPDFTokenizer::tt_name
+                                    ? operands[1].getValue() : "");
+            else if (tok.getValue() == "EMC" && !stack.empty()) stack.pop_back();
+            operands.clear();
+        }
+    }
+    return at;
+}
+
+bool names_layer(QPDFObjectHandle page, const std::string& name, QPDFObjectHandle ocg)
+{
+    if (name.empty()) return false;
+    QPDFObjectHandle v = QPDFPageObjectHelper(page).getAttribute("/Resources", false).getKeyIfDict("/Properties").getKeyIfDict(name);
+    return same_object(v, ocg);
+}
+
+long index_of(const PageList& l, const void* g)
+{
+    for (size_t i = 0; i < l.segs.size(); ++i)
+        if (l.segs[i].id && l.segs[i].obj.get() == g) return long(i);
+    return -1;
+}
+
+// Inserts raw content before entry i and after it.
+void wrap(PageList& l, long i, const std::string& before, const std::string& after)
+{
+    std::lock_guard<std::mutex> lock(g_gfx_mu);
+    Seg a, b;
+    a.raw = before;
+    b.raw = after;
+    l.segs.insert(l.segs.begin() + i + 1, std::move(b));
+    l.segs.insert(l.segs.begin() + i, std::move(a));
+}
+
 ImageHandle& image_of(void* p, const char* param = "this") { return *as<ImageHandle>(p, param); }
 
 GfxHandle& gfx_of(void* p, const char* param = "this") { return *as<GfxHandle>(p, param); }
@@ -411,6 +475,59 @@ std::vector<ContentItem> parse_content(QPDFObjectHandle content)
     Collector c(data, res.isDictionary() ? res.getKey("/XObject") : QPDFObjectHandle());
     if (!data.empty()) ph.parseContents(&c);
     return c.items;
+}
+
+bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg)
+{
+    PageHandle* p = as<PageHandle>(page, "page");
+    GfxHandle* g = as<GfxHandle>(graphics_object, "graphics_object");
+    PageList* l = page_list(*p, true);
+    if (!l) fail(e_ErrNotParsed, "the page is not parsed");
+    long i = index_of(*l, g);
+    if (i < 0) return false;
+    std::vector<std::vector<std::string>> marks = open_marks(*l);
+    for (const std::string& name : marks[size_t(i)])
+        if (names_layer(p->obj, name, ocg)) return true;  // already in the layer
+    QPDFObjectHandle resources = QPDFPageObjectHelper(p->obj).getAttribute("/Resources", true);
+    if (!resources.isDictionary()) {
+        p->obj.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
+        resources = p->obj.getKey("/Resources");
+    }
+    std::string name = resource_name(resources, "/Properties", "OC", ocg, same_object);
+    wrap(*l, i, "/OC " + name + " BDC", "EMC");
+    return true;
+}
+
+void* marked_objects(void* page, QPDFObjectHandle ocg)
+{
+    PageHandle* p = as<PageHandle>(page, "page");
+    PageList* l = page_list(*p, true);
+    if (!l) fail(e_ErrNotParsed, "the page is not parsed");
+    auto a = std::make_unique<GfxArrayHandle>();
+    std::vector<std::vector<std::string>> marks = open_marks(*l);
+    for (size_t i = 0; i < l->segs.size(); ++i)
+        for (const std::string& name : marks[i])
+            if (l->segs[i].id && names_layer(p->obj, name, ocg)) {
+                a->items.push_back(l->segs[i].obj.get());
+                break;
+            }
+    return out(a.release());
+}
+
+bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg)
+{
+    GfxHandle* g = as<GfxHandle>(graphics_object, "graphics_object");
+    GfxStore& store = doc_extra<GfxStore>(doc, "graphics");
+    for (auto& [og, list] : store.pages) {
+        long i = index_of(list, g);
+        if (i < 0) continue;
+        QPDFObjectHandle page = doc->q().getObjectByObjGen(og);
+        std::vector<std::string> open = open_marks(list)[size_t(i)];
+        if (open.empty() || !names_layer(page, open.back(), ocg)) return false;  // not directly in the layer
+        wrap(list, i, "EMC", "/OC " + open.back() + " BDC");
+        return true;
+    }
+    return false;
 }
 
 std::string page_text(QPDFObjectHandle page)
@@ -654,3 +771,20 @@ EV_API int32_t GraphicsObjects_GenerateContent(void* self)
         return 1;
     });
 }
+
+// ---------------------------------------------------------------- GraphicsObjectArray
+// Its wrappers read no pending exception: these never raise.
+
+EV_API int32_t GraphicsObjectArray_GetSize(void* self)
+{
+    auto* a = dynamic_cast<GfxArrayHandle*>(static_cast<Handle*>(self));
+    return self && a ? int32_t(a->items.size()) : 0;
+}
+
+EV_API void* GraphicsObjectArray_GetAt(void* self, int32_t index)
+{
+    auto* a = dynamic_cast<GfxArrayHandle*>(static_cast<Handle*>(self));
+    return self && a && index >= 0 && size_t(index) < a->items.size() ? out(a->items[size_t(index)]) : nullptr;
+}
+
+EV_API void delete_GraphicsObjectArray(void* p) { destroy(p); }

@@ -3,11 +3,15 @@
 // with its optional content groups (/OCGs) and default configuration /D. The layer tree is
 // /D /Order: a layer node is an OCG, whose children are the array that follows it there; a
 // node without a layer is a label array ("label" child child ...); the root is /Order itself.
-// Usage states are the OCG's /Usage entries (/View /ViewState, /Export /ExportState), listed
-// in /D /AS so that viewers apply them. A layer context is a set of visibility states for a
-// usage: taken from /D (/BaseState, /ON, /OFF) and the OCGs' usage for it, then set by the host.
+// Usage states are the OCG's /Usage entries (/View /ViewState, /Export /ExportState, /Print
+// /Subtype /PrintState, /Zoom /min /max), listed in /D /AS so that viewers apply them. A layer
+// context is a set of visibility states for a usage: taken from /D (/BaseState, /ON, /OFF) and
+// the OCGs' usage for it (a zoom context: at the magnification drawn at, 100% when asked
+// directly), then set by the host. A layer's graphics objects are the page content marked with
+// it (graphics.cpp).
 
 #include "engine.h"
+#include "objects.h"
 #include "render.h"
 
 #include <map>
@@ -110,6 +114,15 @@ struct TreeHandle : Handle {             // LayerTree
     explicit TreeHandle(DocPtr d) : doc(std::move(d)) {}
 };
 
+struct PrintDataHandle : Handle {        // LayerPrintData
+    std::string subtype;
+    int print_state = e_StateUndefined;
+};
+
+struct ZoomDataHandle : Handle {         // LayerZoomData (max_factor 0 or less: no maximum)
+    float min_factor = 0, max_factor = 0;
+};
+
 struct ContextHandle : Handle {          // LayerContext
     DocPtr doc;
     int usage;
@@ -182,8 +195,10 @@ int usage_state(QPDFObjectHandle ocg, const char* category, const char* key)
     return e_StateUndefined;
 }
 
-// Sets the usage state and lists the OCG in /D /AS for the event of that category.
-int set_usage(void* self, int32_t state, const char* category, const char* key)
+// Sets the usage state (or the given entry) and lists the OCG in /D /AS for the event of that
+// category (the category's own, unless given).
+int set_usage(void* self, int32_t state, const char* category, const char* key, QPDFObjectHandle entry = null(),
+              const char* event = nullptr)
 {
     NodeHandle* n = node_of(self);
     if (n->kind != NodeHandle::Layer) return 0;
@@ -200,8 +215,10 @@ int set_usage(void* self, int32_t state, const char* category, const char* key)
             usage = QPDFObjectHandle::newDictionary();
             ocg.replaceKey("/Usage", usage);
         }
-        QPDFObjectHandle entry = QPDFObjectHandle::newDictionary();
-        entry.replaceKey(key, name(state == e_StateON ? "/ON" : "/OFF"));
+        if (entry.isNull()) {
+            entry = QPDFObjectHandle::newDictionary();
+            entry.replaceKey(key, name(state == e_StateON ? "/ON" : "/OFF"));
+        }
         usage.replaceKey(category, entry);
     }
     // /D /AS: the usage application dictionary for this event and category.
@@ -212,11 +229,13 @@ int set_usage(void* self, int32_t state, const char* category, const char* key)
         config.replaceKey("/AS", as);
     }
     QPDFObjectHandle app = null();
+    if (!event) event = category;
     for (QPDFObjectHandle a : as.getArrayAsVector())
-        if (a.isDictionary() && a.getKey("/Event").isNameAndEquals(category)) app = a;
+        if (a.isDictionary() && a.getKey("/Event").isNameAndEquals(event) &&
+            a.getKey("/Category").getArrayItem(0).isNameAndEquals(category)) app = a;
     if (app.isNull()) {
         app = QPDFObjectHandle::newDictionary();
-        app.replaceKey("/Event", name(category));
+        app.replaceKey("/Event", name(event));
         QPDFObjectHandle categories = QPDFObjectHandle::newArray();
         categories.appendItem(name(category));
         app.replaceKey("/Category", categories);
@@ -227,7 +246,7 @@ int set_usage(void* self, int32_t state, const char* category, const char* key)
 }
 
 // The visibility of `ocg` in a context of this usage before the host sets any.
-bool initial_visibility(QPDF& q, QPDFObjectHandle ocg, int usage)
+bool initial_visibility(QPDF& q, QPDFObjectHandle ocg, int usage, double zoom = 1)
 {
     QPDFObjectHandle config = config_of(q);
     bool visible = !(config.isDictionary() && config.getKey("/BaseState").isNameAndEquals("/OFF"));
@@ -240,7 +259,42 @@ bool initial_visibility(QPDF& q, QPDFObjectHandle ocg, int usage)
     else if (usage == e_UsagePrint) state = usage_state(ocg, "/Print", "/PrintState");
     else if (usage == e_UsageExport) state = usage_state(ocg, "/Export", "/ExportState");
     if (state != e_StateUndefined) visible = state == e_StateON;
+    QPDFObjectHandle range = ocg.getKey("/Usage").getKeyIfDict("/Zoom");
+    if (usage == e_UsageZoom && range.isDictionary()) {  // ON from /min (default 0) up to /max (default none)
+        QPDFObjectHandle min = range.getKey("/min"), max = range.getKey("/max");
+        visible = zoom >= (min.isNumber() ? min.getNumericValue() : 0) && (!max.isNumber() || zoom < max.getNumericValue());
+    }
     return visible;
+}
+
+// The array holding `node` and where in it: the node's own entry (and, for a layer, the array
+// of its children right after it) is items [at, at + count).
+bool find_entry(NodeHandle* node, QPDFObjectHandle& array, int& at, int& count)
+{
+    array = node->container;
+    int n = array.isArray() ? array.getArrayNItems() : 0;
+    for (at = 0; at < n; ++at)
+        if (same(array.getArrayItem(at), node->obj)) break;
+    if (at == n) return false;
+    count = node->kind == NodeHandle::Layer && at + 1 < n && array.getArrayItem(at + 1).isArray() &&
+                    !starts_with_label(array.getArrayItem(at + 1))
+                ? 2 : 1;
+    return true;
+}
+
+// The OCGs in `item` (an OCG or an /Order array), into `out`.
+void collect_layers(QPDFObjectHandle item, std::vector<QPDFObjectHandle>& out, int depth = 0)
+{
+    if (item.isDictionary()) out.push_back(item);
+    else if (item.isArray() && depth < 32)
+        for (QPDFObjectHandle i : item.getArrayAsVector()) collect_layers(i, out, depth + 1);
+}
+
+NodeHandle* layer_of(void* self)
+{
+    NodeHandle* n = node_of(self);
+    if (n->kind != NodeHandle::Layer) fail(e_ErrUnsupported, "the layer node has no layer");
+    return n;
 }
 
 // The OCG of a node handed to a context: of the context's document; null for a node without layer.
@@ -253,13 +307,13 @@ QPDFObjectHandle context_layer(ContextHandle* c, void* layer)
 
 }  // namespace
 
-bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback)
+bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback, double zoom)
 {
     ContextHandle* c = as_opt<ContextHandle>(context, "layer_context");
     if (!c || !ocg.isIndirect()) return fallback;
     auto set = c->states.find(ocg.getObjGen());
     if (set != c->states.end()) return set->second;
-    return initial_visibility(c->doc->q(), ocg, c->usage);
+    return initial_visibility(c->doc->q(), ocg, c->usage, zoom);
 }
 
 }  // namespace ev
@@ -412,7 +466,229 @@ EV_API int32_t LayerNode_SetExportUsage(void* self, int32_t state)
     return guard<int32_t>(M_Layer, 0, [&] { return set_usage(self, state, "/Export", "/ExportState"); });
 }
 
+EV_API int32_t LayerNode_SetPrintUsage(void* self, void* data)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        PrintDataHandle* d = as<PrintDataHandle>(data, "data");
+        QPDFObjectHandle entry = QPDFObjectHandle::newDictionary();
+        if (!d->subtype.empty()) entry.replaceKey("/Subtype", name(("/" + d->subtype).c_str()));
+        if (d->print_state == e_StateON || d->print_state == e_StateOFF)
+            entry.replaceKey("/PrintState", name(d->print_state == e_StateON ? "/ON" : "/OFF"));
+        return set_usage(self, d->print_state, "/Print", "/PrintState", entry);
+    });
+}
+
+EV_API void* LayerNode_GetPrintUsage(void* self)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        NodeHandle* n = layer_of(self);
+        auto d = std::make_unique<PrintDataHandle>();
+        d->print_state = usage_state(n->obj, "/Print", "/PrintState");
+        QPDFObjectHandle subtype = n->obj.getKey("/Usage").getKeyIfDict("/Print").getKeyIfDict("/Subtype");
+        if (subtype.isName()) d->subtype = subtype.getName().substr(1);
+        return out(d.release());
+    });
+}
+
+// /Usage /Zoom, applied on the /View event (PDF 32000-1:2008, 8.11.4.4).
+EV_API int32_t LayerNode_SetZoomUsage(void* self, void* data)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        ZoomDataHandle* d = as<ZoomDataHandle>(data, "data");
+        if (d->min_factor < 0 || (d->max_factor > 0 && d->max_factor <= d->min_factor))
+            fail_arg("data", "the zoom range is empty");
+        QPDFObjectHandle entry = QPDFObjectHandle::newDictionary();
+        if (d->min_factor > 0) entry.replaceKey("/min", QPDFObjectHandle::newReal(d->min_factor, 4));
+        if (d->max_factor > 0) entry.replaceKey("/max", QPDFObjectHandle::newReal(d->max_factor, 4));
+        return set_usage(self, e_StateON, "/Zoom", nullptr, entry, "/View");
+    });
+}
+
+EV_API void* LayerNode_GetZoomUsage(void* self)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        QPDFObjectHandle range = layer_of(self)->obj.getKey("/Usage").getKeyIfDict("/Zoom");
+        auto d = std::make_unique<ZoomDataHandle>();
+        QPDFObjectHandle min = range.getKeyIfDict("/min"), max = range.getKeyIfDict("/max");
+        d->min_factor = min.isNumber() ? float(min.getNumericValue()) : 0;
+        d->max_factor = max.isNumber() ? float(max.getNumericValue()) : 0;
+        return out(d.release());
+    });
+}
+
+// A layer shown by default is in /D /ON, one hidden in /D /OFF.
+EV_API int32_t LayerNode_SetDefaultVisible(void* self, int32_t is_visible)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        if (n->kind != NodeHandle::Layer) return 0;
+        QPDFObjectHandle config = oc_properties(n->doc->q()).getKey("/D");
+        set_membership(config, "/ON", n->obj, is_visible != 0);
+        set_membership(config, "/OFF", n->obj, is_visible == 0);
+        return 1;
+    });
+}
+
+// Is the layer used by the page: named in its /Properties resources, or the /OC of one of its
+// XObjects or annotations?
+EV_API int32_t LayerNode_IsInPage(void* self, void* page)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        PageHandle* p = as<PageHandle>(page, "page");
+        if (p->doc != n->doc) fail_arg("page", "the page belongs to another document");
+        if (n->kind != NodeHandle::Layer) return 0;
+        auto uses = [&](QPDFObjectHandle oc) { return same(oc, n->obj) || contains(oc.getKeyIfDict("/OCGs"), n->obj); };
+        QPDFObjectHandle res = QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false);
+        QPDFObjectHandle props = res.getKeyIfDict("/Properties"), xobjects = res.getKeyIfDict("/XObject");
+        for (const std::string& k : props.isDictionary() ? props.getKeys() : std::set<std::string>())
+            if (uses(props.getKey(k))) return 1;
+        for (const std::string& k : xobjects.isDictionary() ? xobjects.getKeys() : std::set<std::string>())
+            if (xobjects.getKey(k).isStream() && uses(xobjects.getKey(k).getDict().getKey("/OC"))) return 1;
+        QPDFObjectHandle annots = p->obj.getKey("/Annots");
+        for (QPDFObjectHandle a : annots.isArray() ? annots.getArrayAsVector() : std::vector<QPDFObjectHandle>())
+            if (uses(a.getKeyIfDict("/OC"))) return 1;
+        return 0;
+    });
+}
+
+EV_API int32_t LayerNode_AddGraphicsObject(void* self, void* page, void* graphicsobject)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = layer_of(self);
+        if (as<PageHandle>(page, "page")->doc != n->doc) fail_arg("page", "the page belongs to another document");
+        return mark_object(page, graphicsobject, n->obj) ? 1 : 0;
+    });
+}
+
+EV_API void* LayerNode_GetGraphicsObjects(void* self, void* page)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        NodeHandle* n = layer_of(self);
+        if (as<PageHandle>(page, "page")->doc != n->doc) fail_arg("page", "the page belongs to another document");
+        return marked_objects(page, n->obj);
+    });
+}
+
+EV_API int32_t LayerNode_RemoveGraphicsObject(void* self, void* graphics_object)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = layer_of(self);
+        return unmark_object(n->doc, graphics_object, n->obj) ? 1 : 0;
+    });
+}
+
+// Removes the child (with its children) from the tree, and its layers from the document's
+// optional content.
+EV_API int32_t LayerNode_RemoveChild(void* self, int32_t index)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        int start;
+        QPDFObjectHandle array = children_array(n, start, false);
+        std::vector<Child> list = children(array, start);
+        if (index < 0 || size_t(index) >= list.size())
+            fail_range("index", "child index " + std::to_string(index) + " is out of range (children " +
+                                    std::to_string(list.size()) + ")");
+        NodeHandle child(n->doc, list[size_t(index)].obj, list[size_t(index)].kind, array);
+        QPDFObjectHandle holder;
+        int at, count;
+        find_entry(&child, holder, at, count);
+        std::vector<QPDFObjectHandle> layers;
+        for (int i = 0; i < count; ++i) collect_layers(holder.getArrayItem(at + i), layers);
+        for (int i = 0; i < count; ++i) holder.eraseItem(at);
+        QPDFObjectHandle props = oc_properties(n->doc->q());
+        for (QPDFObjectHandle ocg : layers)
+            for (const char* key : {"/ON", "/OFF"}) set_membership(props.getKey("/D"), key, ocg, false);
+        for (QPDFObjectHandle ocg : layers) {
+            QPDFObjectHandle ocgs = props.getKey("/OCGs");
+            for (int i = ocgs.getArrayNItems() - 1; i >= 0; --i)
+                if (same(ocgs.getArrayItem(i), ocg)) ocgs.eraseItem(i);
+        }
+        return 1;
+    });
+}
+
+// Moves the node (with its children) to be child `index` of `parent_layer_node`; not under itself.
+EV_API int32_t LayerNode_MoveTo(void* self, void* parent_layer_node, int32_t index)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        NodeHandle* parent = node_of(parent_layer_node, "parent_layer_node");
+        if (parent->doc != n->doc) fail_arg("parent_layer_node", "the node belongs to another document");
+        QPDFObjectHandle holder;
+        int at, count;
+        if (n->kind == NodeHandle::Root || !find_entry(n, holder, at, count)) return 0;
+        std::vector<QPDFObjectHandle> inside;
+        for (int i = 0; i < count; ++i) collect_layers(holder.getArrayItem(at + i), inside);
+        if (same(parent->obj, n->obj)) return 0;
+        for (QPDFObjectHandle ocg : inside)
+            if (same(ocg, parent->obj)) return 0;
+        int start;
+        std::vector<Child> list = children(children_array(parent, start, false), start);
+        if (index < 0 || size_t(index) > list.size())
+            fail_range("index", "child index " + std::to_string(index) + " is out of range (0 to " +
+                                    std::to_string(list.size()) + ")");
+        std::vector<QPDFObjectHandle> entry;
+        for (int i = 0; i < count; ++i) entry.push_back(holder.getArrayItem(at + i));
+        for (int i = 0; i < count; ++i) holder.eraseItem(at);
+        QPDFObjectHandle array = children_array(parent, start, true);
+        list = children(array, start);
+        int to = size_t(index) < list.size() ? list[size_t(index)].position : array.getArrayNItems();
+        for (int i = 0; i < count; ++i) array.insertItem(to + i, entry[size_t(i)]);
+        n->container = array;
+        return 1;
+    });
+}
+
 EV_API void delete_LayerNode(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- LayerPrintData, LayerZoomData
+
+EV_API void* new_LayerPrintData__SWIG_0(const char16_t* subtype, int32_t print_state)
+{
+    auto d = new PrintDataHandle;
+    d->subtype = utf8(subtype);
+    d->print_state = print_state;
+    return out(d);
+}
+
+// The member getters' wrappers read no pending exception: these never raise.
+EV_API char16_t* LayerPrintData_subtype_get(void* self)
+{
+    auto* d = dynamic_cast<PrintDataHandle*>(static_cast<Handle*>(self));
+    return dup_utf16(self && d ? d->subtype : "");
+}
+
+EV_API int32_t LayerPrintData_print_state_get(void* self)
+{
+    auto* d = dynamic_cast<PrintDataHandle*>(static_cast<Handle*>(self));
+    return self && d ? d->print_state : e_StateUndefined;
+}
+
+EV_API void delete_LayerPrintData(void* p) { destroy(p); }
+
+EV_API void* new_LayerZoomData__SWIG_1(float min_factor, float max_factor)
+{
+    auto d = new ZoomDataHandle;
+    d->min_factor = min_factor;
+    d->max_factor = max_factor;
+    return out(d);
+}
+
+EV_API float LayerZoomData_min_factor_get(void* self)
+{
+    auto* d = dynamic_cast<ZoomDataHandle*>(static_cast<Handle*>(self));
+    return self && d ? d->min_factor : 0;
+}
+
+EV_API float LayerZoomData_max_factor_get(void* self)
+{
+    auto* d = dynamic_cast<ZoomDataHandle*>(static_cast<Handle*>(self));
+    return self && d ? d->max_factor : 0;
+}
+
+EV_API void delete_LayerZoomData(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- LayerContext
 
@@ -425,6 +701,11 @@ EV_API void* new_LayerContext__SWIG_0(void* document, int32_t usage_type)
             fail_range("usage_type", "unknown layer usage type " + std::to_string(usage_type));
         return out(new ContextHandle(h->doc, usage_type));
     });
+}
+
+EV_API int32_t LayerContext_GetUsageType(void* self)
+{
+    return guard<int32_t>(M_Layer, 0, [&] { return as<ContextHandle>(self)->usage; });
 }
 
 EV_API int32_t LayerContext_Reset(void* self)

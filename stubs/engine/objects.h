@@ -71,4 +71,13 @@ std::vector<ContentItem> parse_content(QPDFObjectHandle page);
 // The text of a page: its text objects' text, one per line ("\r\n" between them).
 std::string page_text(QPDFObjectHandle page);
 
+// Graphics objects in optional content (graphics.cpp, for layers.cpp). An object of a parsed
+// page is in a layer when a marked-content sequence "/OC /Name BDC .. EMC" around it names the
+// layer's OCG through the page's /Properties resources. Marking wraps the object in such a
+// sequence; unmarking closes the sequence before it and opens it again after. GenerateContent
+// writes the page's content.
+bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg);     // false: not on the page
+void* marked_objects(void* page, QPDFObjectHandle ocg);                       // a GraphicsObjectArray
+bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg);  // false: not in the layer
+
 }  // namespace ev

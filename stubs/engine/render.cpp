@@ -232,9 +232,10 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
     std::vector<Polygon> path;                 // device space
     Matrix tm, tlm;
     int depth = 0;
+    double zoom;                               // page points to device pixels (1: 100%)
 
     Painter(Canvas& c, QPDF& q_, void* ctx, const Matrix& base, QPDFObjectHandle res)
-        : canvas(c), q(q_), layer_context(ctx)
+        : canvas(c), q(q_), layer_context(ctx), zoom(std::sqrt(std::fabs(base.a * base.d - base.b * base.c)))
     {
         stack.back().ctm = base;
         resources.push_back(res);
@@ -504,7 +505,7 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
             if (ops.size() >= 2 && ops[0].isName() && ops[0].getName() == "/OC") {
                 QPDFObjectHandle ocg = ops[1].isName() ? resource("/Properties", ops[1].getName()) : ops[1];
                 if (ocg.isDictionary() && ocg.getKey("/Type").isName() && ocg.getKey("/Type").getName() == "/OCG")
-                    hide = !context_layer_visible(layer_context, ocg, default_visible(q, ocg));
+                    hide = !context_layer_visible(layer_context, ocg, default_visible(q, ocg), zoom);
             }
             marked.push_back(hide);
             if (hide) ++hidden;

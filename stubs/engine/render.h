@@ -67,7 +67,8 @@ struct Canvas {
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
 // shows the optional content group `ocg`. The renderer's own answer is `fallback` (the
-// document's default configuration); layers.cpp answers from the context's states.
-bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback);
+// document's default configuration); layers.cpp answers from the context's states. `zoom` is
+// the magnification drawn at (1: 100%), which a zoom-usage context compares with /Zoom.
+bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback, double zoom = 1);
 
 }  // namespace ev
