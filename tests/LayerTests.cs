@@ -118,7 +118,7 @@ namespace Evviria.Tests
             LayerNode2 a = root.AddChild(0, "A", true);
             LayerNode2 b = root.AddChild(1, "B", true);
             LayerNode2 group = root.AddChild(2, "Group", false);
-            root.AddChild(3, "C", true);
+            LayerNode2 c = root.AddChild(3, "C", true);
             Assert.True(a.SetPrintUsage(new LayerPrintData2("Watermark", LayerState.e_StateOFF)));
             Assert.True(b.SetZoomUsage(new LayerZoomData2(2f, 4f)));
             Assert.True(a.SetDefaultVisible(false));
@@ -128,9 +128,10 @@ namespace Evviria.Tests
             Assert.True(a.AddGraphicsObject(page, path));
             Assert.True(a.RemoveGraphicsObject(path));
             Assert.False(a.RemoveGraphicsObject(path));
+            Assert.True(b.AddGraphicsObject(page, path));
             Assert.True(page.GenerateContent());
             Assert.True(a.IsInPage(page));
-            Assert.False(b.IsInPage(page));
+            Assert.False(c.IsInPage(page));
             Assert.True(b.MoveTo(group, 0));
             Assert.False(group.MoveTo(group, 0));
             Assert.True(root.RemoveChild(2));                              // C
@@ -158,6 +159,22 @@ namespace Evviria.Tests
             GraphicsObjectArray2 inA = readA.GetGraphicsObjects(ParsedPage(reopened));
             Assert.Equal(1, inA.GetSize());
             Assert.Equal(GraphicsObjectType.e_TypeText, inA.GetAt(0).GetType());
+            // B's square (10, 10)-(60, 60) in a zoom context: not drawn at 100%, drawn at 200%
+            PdfPage back = ParsedPage(reopened);
+            var zoomed = new LayerContext2(reopened, LayerUsageKind.e_UsageZoom);
+            Assert.Equal(255, BlueAt(back, zoomed, back.GetDisplayMatrix(0, -592, 612, 792, evviria.common.Rotation.e_Rotation0), 30, 160));
+            Assert.Equal(0, BlueAt(back, zoomed, back.GetDisplayMatrix(0, -1400, 1224, 1584, evviria.common.Rotation.e_Rotation0), 50, 100));
+        }
+
+        // The blue byte of device pixel (x, y) of the page drawn by `matrix` in a 200 x 200 bitmap.
+        static int BlueAt(PdfPage page, LayerContext2 context, evviria.common.fxcrt.Matrix2D2 matrix, int x, int y)
+        {
+            using var bitmap = new evviria.common.Bitmap2(200, 200, evviria.common.DIBFormat.e_DIBRgb32, null, 0);
+            var renderer = new evviria.common.Renderer2(bitmap, false);
+            renderer.SetLayerContext(context);
+            using (evviria.common.Progressive2 render = renderer.StartRender(page, matrix, null))
+                while (render.Continue() == evviria.common.State.e_ToBeContinued) { }
+            return bitmap.GetBuffer()[y * bitmap.GetPitch() + x * 4];
         }
 
         static PdfPage ParsedPage(PdfDocument doc)

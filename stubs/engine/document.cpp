@@ -3,7 +3,9 @@
 // empty one; pages are inserted, removed, moved and imported in its page tree, and it is
 // saved through QPDFWriter (to a path or the host's FileWriterCallback). Save flags are
 // taken and not interpreted: the sources define no values for them, a full rewrite is
-// always written. Import flags and the layer name are taken and not interpreted.
+// always written, in the header version SetFileVersion set (else qpdf's). Import flags and the
+// layer name are taken and not interpreted. The document information (version, header, size,
+// tagged, linearized, permissions) is read from the file qpdf opened.
 
 #include "engine.h"
 #include "security.h"
