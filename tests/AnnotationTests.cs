@@ -1,10 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using evviria.common;
 using evviria.common.fxcrt;
 using evviria.pdf;
+using evviria.pdf.actions;
 using evviria.pdf.annots;
 using Xunit;
+using static Evviria.Tests.RenderHelpers;
 
 namespace Evviria.Tests
 {
@@ -13,7 +16,7 @@ namespace Evviria.Tests
     {
         static PdfPage SaveAndReopen(PdfDocument doc, out PdfDocument reopened)
         {
-            string path = Path.GetTempFileName();
+            string path = System.IO.Path.GetTempFileName();
             Assert.True(doc.SaveAs(path, 0));
             reopened = new PdfDocument(path);
             Assert.Equal(evviria.common.ErrorCode.e_ErrSuccess, reopened.LoadW(""));
@@ -101,6 +104,103 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void TypedAnnotationsKeepTheirOwnPropertiesAfterSaveAndReopen()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 612f, 792f);
+            var circle = new Circle2(page.AddAnnot(AnnotSubtype.e_Circle, new Rect(100, 100, 200, 160)));
+            circle.SetFillColor(0x00FF00);
+            circle.SetBorderInfo(new BorderInfo2(3f, BorderStyle.e_Cloudy, 2f, 0f, null));
+            circle.SetUniqueID("circle-1");
+            var line = new Line2(page.AddAnnot(AnnotSubtype.e_Line, new Rect(50, 300, 250, 400)));
+            line.SetStartPoint(new PointF2(60, 310));
+            line.SetEndPoint(new PointF2(240, 390));
+            line.SetLineEndStyle(LineEndingStyle.e_EndingStyleOpenArrow);
+            var text = new FreeText2(page.AddAnnot(AnnotSubtype.e_FreeText, new Rect(300, 600, 500, 650)));
+            text.SetDefaultAppearance(new DefaultAppearance2(7, new Font2(StandardID.e_StdIDTimesB), 14f, 0x0000FF));
+            text.SetDefaultAppearance(new DefaultAppearance2(4, null, 9f, 0));   // only the size changes
+            text.SetAlignment(Alignment.e_AlignmentCenter);
+            new Stamp2(page.AddAnnot(AnnotSubtype.e_Stamp, new Rect(300, 100, 400, 140))).SetIconName("Approved");
+            new Caret2(page.AddAnnot(AnnotSubtype.e_Caret, new Rect(10, 10, 30, 30))).SetInnerRect(new Rect(12, 12, 28, 26));
+            var redact = new RedactAnnot(page.AddAnnot(AnnotSubtype.e_Redact, new Rect(72, 700, 300, 720)));
+            var quads = new QuadPointsArray2();
+            quads.Add(Quad(72, 700, 300, 720));
+            redact.SetQuadPoints(quads);
+            redact.SetFillColor(0x202020);
+            new FileAttachment2(page.AddAnnot(AnnotSubtype.e_FileAttachment, new Rect(560, 10, 580, 30))).SetIconName("Paperclip");
+            Action2 uri = Action2.Create(doc, Type2.e_TypeURI);
+            new URIAction2(uri).SetURI("https://example.org/annots");
+            new LinkAnnot(page.AddAnnot(AnnotSubtype.e_Link, new Rect(72, 80, 200, 95))).SetAction(uri);
+            var note = new Note2(page.AddAnnot(AnnotSubtype.e_Note, new Rect(500, 700, 520, 720)));
+            note.SetOpenStatus(true);
+            Note2 accepted = note.AddStateAnnot(ReviewStateModel.e_StateModelReview, ReviewState.e_StateAccepted);
+            Assert.True(accepted.IsStateAnnot());
+            accepted.SetState(ReviewState.e_StateRejected);
+            note.AddReply();
+
+            page = SaveAndReopen(doc, out _);
+            circle = new Circle2(page.GetAnnot(0));
+            Assert.Equal(0x00FF00, circle.GetFillColor());
+            BorderInfo2 border = circle.GetBorderInfo();
+            Assert.Equal((3f, BorderStyle.e_Cloudy), (border.width, border.style));
+            Assert.Equal("circle-1", circle.GetUniqueID());
+            line = new Line2(page.GetAnnot(1));
+            PointF2 start = line.GetStartPoint(), end = line.GetEndPoint();
+            Assert.Equal((60f, 310f, 240f, 390f), (start.x, start.y, end.x, end.y));
+            Assert.Equal((LineEndingStyle.e_EndingStyleNone, LineEndingStyle.e_EndingStyleOpenArrow), (line.GetLineStartStyle(), line.GetLineEndStyle()));
+            text = new FreeText2(page.GetAnnot(2));
+            DefaultAppearance2 da = text.GetDefaultAppearance();
+            Assert.Equal((7, 9f, 0x0000FF), (da.flags, da.text_size, da.text_color));
+            Assert.NotNull(da.font);
+            Assert.Equal(Alignment.e_AlignmentCenter, text.GetAlignment());
+            Assert.Equal("Approved", new Stamp2(page.GetAnnot(3)).GetIconName());
+            Rect inner = new Caret2(page.GetAnnot(4)).GetInnerRect();
+            Assert.Equal((12f, 12f, 28f, 26f), (inner.left, inner.bottom, inner.right, inner.top));
+            redact = new RedactAnnot(page.GetAnnot(5));
+            Assert.Equal((1u, 0x202020), (redact.GetQuadPoints().GetSize(), redact.GetFillColor()));
+            Assert.Equal("Paperclip", new FileAttachment2(page.GetAnnot(6)).GetIconName());
+            Assert.Equal("https://example.org/annots", new URIAction2(new LinkAnnot(page.GetAnnot(7)).GetAction()).GetURI());
+            note = new Note2(page.GetAnnot(8));
+            Assert.True(note.GetOpenStatus());
+            Assert.Equal((1, 0, 1), (note.GetStateAnnotCount(ReviewStateModel.e_StateModelReview),
+                                     note.GetStateAnnotCount(ReviewStateModel.e_StateModelMarked), note.GetReplyCount()));
+            Assert.Equal(ReviewState.e_StateRejected, note.GetStateAnnot(ReviewStateModel.e_StateModelReview, 0).GetState());
+            Assert.False(note.GetReply(0).IsStateAnnot());
+            Assert.Equal("Text", page.GetAnnot(9).GetDict().GetElement("Subtype").GetName());
+        }
+
+        [Fact]
+        public void ResetAppearanceStreamDrawsWhatTheAnnotationHolds()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 300f, 300f);
+            var square = new Square2(page.AddAnnot(AnnotSubtype.e_Square, new Rect(20, 20, 120, 120)));
+            square.SetFillColor(0x00FF00);
+            square.SetBorderColor(0x0000FF);
+            square.SetBorderInfo(new BorderInfo2(6f, BorderStyle.e_Solid, 0f, 0f, null));
+            var underline = new Underline2(page.AddAnnot(AnnotSubtype.e_Underline, new Rect(150, 200, 280, 228)));
+            var quads = new QuadPointsArray2();
+            quads.Add(Quad(150, 200, 280, 228));
+            underline.SetQuadPoints(quads);
+            underline.SetBorderColor(0xFF0000);
+            var text = new FreeText2(page.AddAnnot(AnnotSubtype.e_FreeText, new Rect(150, 20, 290, 60)));
+            text.SetContent("WWWWWWWWWW");
+            text.SetDefaultAppearance(new DefaultAppearance2(6, null, 20f, 0xFF00FF));
+            Assert.Equal((255, 255, 255), PixelAt(page, 70, 70));              // no appearance yet: nothing shows
+
+            Assert.True(square.ResetAppearanceStream());
+            Assert.True(underline.ResetAppearanceStream());
+            Assert.True(text.ResetAppearanceStream());
+            Assert.False(page.AddAnnot(AnnotSubtype.e_Popup, new Rect(0, 0, 10, 10)).ResetAppearanceStream());
+            page = SaveAndReopen(doc, out _);
+            Assert.Equal((0, 255, 0), PixelAt(page, 70, 70));                  // the fill
+            Assert.Equal((0, 0, 255), PixelAt(page, 22, 70));                  // the border, 6 wide
+            Assert.Equal((255, 0, 0), PixelAt(page, 215, 201));                // the underline at the quad's foot
+            Assert.Equal((255, 255, 255), PixelAt(page, 215, 214));
+            Assert.Equal((255, 0, 255), PixelAt(page, 220, 45));               // the text: its colour, from the left, top line
+        }
+
+        [Fact]
         public void RemovingAMarkupTakesItsPopupAndRepliesAlong()
         {
             var doc = new PdfDocument();
@@ -159,6 +259,19 @@ namespace Evviria.Tests
             var highlight = new Highlight2(page.AddAnnot(AnnotSubtype.e_Highlight, new Rect(0, 20, 10, 30)));
             Assert.Throws<ArgumentException>(() => highlight.SetQuadPoints(new QuadPointsArray2()));
             Assert.Equal(0u, highlight.GetQuadPoints().GetSize());
+
+            // a review state fits its model; only a state note has a state
+            Assert.Throws<ArgumentException>(() => square.AddStateAnnot(ReviewStateModel.e_StateModelMarked, ReviewState.e_StateAccepted));
+            Note2 marked = square.AddStateAnnot(ReviewStateModel.e_StateModelMarked, ReviewState.e_StateMarked);
+            Assert.Throws<ArgumentException>(() => marked.SetState(ReviewState.e_StateCompleted));
+            Assert.Throws<ApplicationException>(() => square.AddReply().SetState(ReviewState.e_StateMarked));
+            Assert.Throws<ArgumentOutOfRangeException>(() => square.GetStateAnnot(ReviewStateModel.e_StateModelReview, 0));
+            var caret = new Caret2(page.AddAnnot(AnnotSubtype.e_Caret, new Rect(10, 10, 30, 30)));
+            Assert.Throws<ArgumentException>(() => caret.SetInnerRect(new Rect(5, 12, 28, 26)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => new Line2(page.AddAnnot(AnnotSubtype.e_Line, new Rect(0, 0, 10, 10)))
+                                                                 .SetLineStartStyle((LineEndingStyle)12));
+            Assert.Throws<ArgumentNullException>(() => new DefaultAppearance2(1, null, 9f, 0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => square.SetBorderInfo(new BorderInfo2(1f, (BorderStyle)9, 0f, 0f, null)));
         }
     }
 }

@@ -4,6 +4,7 @@ using evviria.common;
 using evviria.common.fxcrt;
 using evviria.pdf;
 using evviria.pdf.annots;
+using evviria.pdf.objects;
 using evviria.pdf.psi;
 using Xunit;
 using static Evviria.Tests.RenderHelpers;
@@ -46,6 +47,7 @@ namespace Evviria.Tests
                 psi.SetColor(0xFF0000);
                 psi.SetDiameter(6);
                 psi.SetOpacity(1f);
+                Assert.True(psi.IsEmpty());
                 psi.AddPoint(new PointF2(100, 100), PathPointType.e_TypeMoveTo, 0.5f);
                 psi.AddPoint(new PointF2(200, 150), PathPointType.e_TypeLineTo, 0.5f);
                 psi.AddPoint(new PointF2(300, 120), PathPointType.e_TypeLineTo, 0.5f);
@@ -53,6 +55,7 @@ namespace Evviria.Tests
                 // each point refreshes its segment, grown by the pen's radius
                 Assert.Equal(new[] { (97f, 97f, 103f, 103f), (97f, 97f, 203f, 153f), (197f, 117f, 303f, 153f) }, host.Refreshed);
                 Assert.Equal(new[] { 103f, 203f, 303f }, host.InkRight);
+                Assert.False(psi.IsEmpty());
                 Rect contents = psi.GetContentsRect();
                 Assert.Equal((97f, 97f, 303f, 153f), (contents.left, contents.bottom, contents.right, contents.top));
 
@@ -70,6 +73,11 @@ namespace Evviria.Tests
             Assert.Equal(AnnotSubtype.e_PSInk, annot.GetType());
             Rect r = annot.GetRect();
             Assert.Equal((50f, 50f, 256f, 106f), (r.left, r.bottom, r.right, r.top));
+            // its ink list: one stroke of three points, canvas (100, 100) first at page (53, 103)
+            PdfArray inkList = annot.GetDict().GetElement("InkList").GetArray();
+            Assert.Equal(1, inkList.GetElementCount());
+            PdfArray stroke = inkList.GetElement(0).GetArray();
+            Assert.Equal((6, 53f, 103f), (stroke.GetElementCount(), stroke.GetElement(0).GetFloat(), stroke.GetElement(1).GetFloat()));
             // the contents rectangle maps one to one onto the annotation's (canvas y down, page y up):
             // canvas (200, 150) is page (153, 53); the stroke is red there, the page white elsewhere
             Assert.Equal((255, 0, 0), PixelAt(inked, 153, 53));

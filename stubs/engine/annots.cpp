@@ -16,10 +16,16 @@
 // exception is left pending.
 
 #include "annots.h"
+#include "actions.h"
+#include "font.h"
 #include "geometry.h"
+#include "objects.h"
+
+#include <qpdf/QUtil.hh>
 
 #include <array>
 #include <cmath>
+#include <sstream>
 
 namespace ev {
 
@@ -84,6 +90,13 @@ void set_text(QPDFObjectHandle d, const char* key, const char16_t* value)
         d.replaceKey(key, QPDFObjectHandle::newUnicodeString(utf8(value)));
 }
 
+void set_icon(QPDFObjectHandle d, const char16_t* icon_name)
+{
+    std::string name = utf8(icon_name);
+    if (name.empty()) fail_arg("icon_name", "the icon name is empty");
+    d.replaceKey("/Name", QPDFObjectHandle::newName("/" + name));
+}
+
 int rgb_of(QPDFObjectHandle d, const char* key)
 {
     QPDFObjectHandle c = d.getKey(key);
@@ -146,6 +159,23 @@ bool is_reply_of(QPDFObjectHandle candidate, QPDFObjectHandle markup)
     if (candidate.hasKey("/State")) return false;                 // a review state, not a reply
     QPDFObjectHandle rt = candidate.getKey("/RT");
     return !rt.isName() || rt.getName() == "/R";
+}
+
+// A note answering markup `a` (a reply, or a review state with the keys `d` holds),
+// on the markup's page after the page's other annotations.
+QPDFObjectHandle add_answer(DocObject& a, QPDFObjectHandle d)
+{
+    QPDFObjectHandle page = page_or_fail(a);
+    d.replaceKey("/Type", QPDFObjectHandle::newName("/Annot"));
+    d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Text"));
+    QPDFObjectHandle rect = a.obj.getKey("/Rect");
+    d.replaceKey("/Rect", rect.isRectangle() ? rect.shallowCopy()
+                                             : QPDFObjectHandle::newFromRectangle({0, 0, 0, 0}));
+    d.replaceKey("/P", page);
+    d.replaceKey("/IRT", a.obj);
+    d = a.doc->q().makeIndirectObject(d);
+    annots_array(page, true).appendItem(d);
+    return d;
 }
 
 std::vector<QPDFObjectHandle> replies_of(DocObject& a)
@@ -563,18 +593,7 @@ EV_API void* Markup_AddReply(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
         DocObject& a = markup_of(self);
-        QPDFObjectHandle page = page_or_fail(a);
-        QPDFObjectHandle d = QPDFObjectHandle::newDictionary();
-        d.replaceKey("/Type", QPDFObjectHandle::newName("/Annot"));
-        d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Text"));
-        QPDFObjectHandle rect = a.obj.getKey("/Rect");
-        d.replaceKey("/Rect", rect.isRectangle() ? rect.shallowCopy()
-                                                 : QPDFObjectHandle::newFromRectangle({0, 0, 0, 0}));
-        d.replaceKey("/P", page);
-        d.replaceKey("/IRT", a.obj);
-        d = a.doc->q().makeIndirectObject(d);
-        annots_array(page, true).appendItem(d);
-        return new_annot(a.doc, d);
+        return new_annot(a.doc, add_answer(a, QPDFObjectHandle::newDictionary()));
     });
 }
 
@@ -593,10 +612,7 @@ EV_API char16_t* Note_GetIconName(void* self)
 EV_API void Note_SetIconName(void* self, const char16_t* icon_name)
 {
     guard_void(M_Annots, [&] {
-        DocObject& a = kind_of(self, is<e_Note>, "note");
-        std::string name = utf8(icon_name);
-        if (name.empty()) fail_arg("icon_name", "the icon name is empty");
-        a.obj.replaceKey("/Name", QPDFObjectHandle::newName("/" + name));
+        set_icon(kind_of(self, is<e_Note>, "note").obj, icon_name);
     });
 }
 
@@ -741,3 +757,816 @@ EV_API void QuadPointsArray_Add(void* self, void* element)
 }
 
 EV_API void delete_QuadPointsArray(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- the typed wrappers' own entries
+//
+// A circle's, polygon's and redaction's fill colour /IC; a line's /L and its ending styles
+// /LE; a free text's default appearance /DA (its font in the AcroForm's /DR /Font) and
+// alignment /Q; stamp and file-attachment icons /Name; a caret's inner rectangle as /RD;
+// a redaction's /QuadPoints; a note's /Open; review states: notes answering the markup
+// (/IRT) with /State and /StateModel; the unique ID /NM; a link's action /A; the border
+// /BS (with /BE for cloudy borders). ResetAppearanceStream draws the annotation's normal
+// appearance /AP /N from those keys, in page space (/BBox is the /Rect).
+
+namespace ev {
+
+namespace {
+
+enum { e_FlagFont = 1, e_FlagTextColor = 2, e_FlagFontSize = 4 };            // DefaultAppearance flags
+enum { e_Solid = 0, e_Dashed = 1, e_UnderLine = 2, e_Beveled = 3, e_Inset = 4, e_Cloudy = 5 };   // BorderStyle
+const char kBorderStyleNames[] = "SDUBI";
+const char* const kEndingNames[] = {"None", "Square", "Circle", "Diamond", "OpenArrow", "ClosedArrow",
+                                    "Butt", "ROpenArrow", "RClosedArrow", "Slash"};
+// ReviewState (1..7) names; Marked and Unmarked belong to the model Marked (1), the rest to Review (2).
+const char* const kStateNames[] = {"", "Marked", "Unmarked", "Accepted", "Rejected", "Cancelled", "Completed", "None"};
+const char* const kStateModelNames[] = {"", "Marked", "Review"};
+int model_of_state(int state) { return state <= 2 ? 1 : 2; }
+
+struct BorderInfoHandle : Handle {         // BorderInfo
+    float width = 1, cloud_intensity = 0, dash_phase = 0;
+    int style = e_Solid;
+};
+
+struct DefaultAppearanceHandle : Handle {  // DefaultAppearance
+    int flags = 0;
+    FontHandle font;                       // standard_id -1: none
+    float text_size = 0;
+    int text_color = 0;
+};
+
+std::string name_of(QPDFObjectHandle d, const char* key, const char* fallback)
+{
+    QPDFObjectHandle n = d.getKey(key);
+    return n.isName() ? n.getName().substr(1) : fallback;
+}
+
+std::vector<double> numbers(QPDFObjectHandle a)
+{
+    std::vector<double> v;
+    if (a.isArray())
+        for (auto& item : a.aitems()) v.push_back(item.isNumber() ? item.getNumericValue() : 0.0);
+    return v;
+}
+
+QPDFObjectHandle::Rectangle rect_of(QPDFObjectHandle d)
+{
+    QPDFObjectHandle r = d.getKey("/Rect");
+    return r.isRectangle() ? r.getArrayAsRectangle() : QPDFObjectHandle::Rectangle(0, 0, 0, 0);
+}
+
+// ---- line endings
+
+int ending_of(QPDFObjectHandle d, int which)
+{
+    QPDFObjectHandle le = d.getKey("/LE");
+    QPDFObjectHandle n = le.isArray() && le.getArrayNItems() == 2 ? le.getArrayItem(which) : QPDFObjectHandle();
+    if (!n.isName()) return 0;
+    for (int i = 0; i < 10; ++i)
+        if (n.getName().substr(1) == kEndingNames[i]) return i;
+    return 0;
+}
+
+void set_ending(QPDFObjectHandle d, int which, int style)
+{
+    if (style < 0 || style > 9) fail_range("ending_style", "unknown line ending style " + std::to_string(style));
+    QPDFObjectHandle le = QPDFObjectHandle::newArray();
+    for (int i = 0; i < 2; ++i)
+        le.appendItem(QPDFObjectHandle::newName(std::string("/") + kEndingNames[i == which ? style : ending_of(d, i)]));
+    d.replaceKey("/LE", le);
+}
+
+void* line_point(QPDFObjectHandle d, int which)
+{
+    std::vector<double> l = numbers(d.getKey("/L"));
+    l.resize(4, 0.0);
+    return out(new PointFHandle(float(l[2 * which]), float(l[2 * which + 1])));
+}
+
+void set_line_point(QPDFObjectHandle d, int which, void* point)
+{
+    PointFHandle* p = as<PointFHandle>(point, "point");
+    std::vector<double> l = numbers(d.getKey("/L"));
+    l.resize(4, 0.0);
+    l[2 * which] = p->x;
+    l[2 * which + 1] = p->y;
+    QPDFObjectHandle a = QPDFObjectHandle::newArray();
+    for (double v : l) a.appendItem(QPDFObjectHandle::newReal(v, 4));
+    d.replaceKey("/L", a);
+}
+
+// ---- borders
+
+BorderInfoHandle border_of(QPDFObjectHandle d, std::vector<float>* dashes)
+{
+    BorderInfoHandle b;
+    QPDFObjectHandle bs = d.getKey("/BS"), border = d.getKey("/Border"), dash;
+    if (bs.isDictionary()) {
+        if (bs.getKey("/W").isNumber()) b.width = float(bs.getKey("/W").getNumericValue());
+        std::string s = name_of(bs, "/S", "S");
+        size_t i = std::string(kBorderStyleNames).find(s.empty() ? 'S' : s[0]);
+        b.style = s.size() == 1 && i != std::string::npos ? int(i) : e_Solid;
+        if (b.style == e_Dashed) dash = bs.getKey("/D");
+    } else if (border.isArray() && border.getArrayNItems() >= 3) {
+        b.width = float(numbers(border)[2]);
+        if (border.getArrayNItems() > 3 && border.getArrayItem(3).isArray()) {
+            b.style = e_Dashed;
+            dash = border.getArrayItem(3);
+        }
+    }
+    if (b.style == e_Dashed && dashes) {
+        for (double v : numbers(dash)) dashes->push_back(float(v));
+        if (!dash.isArray()) dashes->push_back(3);    // PDF's default dash
+    }
+    QPDFObjectHandle be = d.getKey("/BE");
+    if (be.isDictionary() && name_of(be, "/S", "S") == "C") {
+        b.style = e_Cloudy;
+        b.cloud_intensity = be.getKey("/I").isNumber() ? float(be.getKey("/I").getNumericValue()) : 0;
+    }
+    return b;
+}
+
+// ---- default appearance
+
+// The font name, size and colour of a /DA string; flags say which it holds.
+DefaultAppearanceHandle appearance_of(QPDF& q, QPDFObjectHandle d)
+{
+    DefaultAppearanceHandle da;
+    QPDFObjectHandle s = d.getKey("/DA");
+    std::istringstream in(s.isString() ? s.getUTF8Value() : "");
+    std::vector<std::string> ops;
+    for (std::string t; in >> t;) {
+        size_t n = ops.size();
+        if (t == "Tf" && n >= 2 && ops[n - 2][0] == '/') {
+            QPDFObjectHandle font = q.getRoot().getKey("/AcroForm").getKey("/DR").getKey("/Font").getKey(ops[n - 2]);
+            std::string base = font.isDictionary() ? name_of(font, "/BaseFont", "") : ops[n - 2].substr(1);
+            for (int id = 0; id < 14; ++id)
+                if (standard_font_name(id) == base) {
+                    da.font.standard_id = id;
+                    da.font.base_font = base;
+                    da.flags |= e_FlagFont;
+                }
+            da.text_size = float(std::atof(ops[n - 1].c_str()));
+            da.flags |= e_FlagFontSize;
+        } else if ((t == "rg" && n >= 3) || (t == "g" && n >= 1)) {
+            auto byte = [&](size_t back) { return int(std::lround(std::min(1.0, std::max(0.0, std::atof(ops[n - back].c_str()))) * 255)); };
+            da.text_color = t == "g" ? byte(1) * 0x010101 : (byte(3) << 16) | (byte(2) << 8) | byte(1);
+            da.flags |= e_FlagTextColor;
+        }
+        ops.push_back(t);
+    }
+    return da;
+}
+
+// ---- review states
+
+bool is_state_of(QPDFObjectHandle candidate, QPDFObjectHandle markup, int model)
+{
+    if (annot_subtype(candidate) != e_Note || !candidate.hasKey("/State")) return false;
+    QPDFObjectHandle irt = candidate.getKey("/IRT");
+    if (!irt.isDictionary() || !same(irt, markup)) return false;
+    return text_of(candidate, "/StateModel") == kStateModelNames[model];
+}
+
+std::vector<QPDFObjectHandle> states_of(DocObject& a, int model)
+{
+    if (model < 1 || model > 2) fail_range("model", "unknown review state model " + std::to_string(model));
+    std::vector<QPDFObjectHandle> out;
+    QPDFObjectHandle annots = annots_array(page_or_fail(a), false);
+    if (annots.isArray())
+        for (auto& item : annots.aitems())
+            if (is_state_of(item, a.obj, model)) out.push_back(item);
+    return out;
+}
+
+DocObject& state_note(void* self)
+{
+    DocObject& a = kind_of(self, is<e_Note>, "note");
+    if (!a.obj.hasKey("/State")) fail(e_ErrInvalidType, "the note is not a review state");
+    return a;
+}
+
+int state_of(QPDFObjectHandle d)
+{
+    std::string s = text_of(d, "/State");
+    for (int i = 1; i < 8; ++i)
+        if (s == kStateNames[i]) return i;
+    return 0;
+}
+
+void check_state(int model, int state)
+{
+    if (state < 1 || state > 7) fail_range("state", "unknown review state " + std::to_string(state));
+    if (model_of_state(state) != model) fail_arg("state", std::string("the state is not one of the model ") + kStateModelNames[model]);
+}
+
+// ---- appearance
+
+std::string num(double v) { return pdf_number(v, 3); }
+
+std::string colour_op(int rgb, const char* op, const char* end = "\n")
+{
+    return num(((rgb >> 16) & 0xFF) / 255.0) + " " + num(((rgb >> 8) & 0xFF) / 255.0) + " " + num((rgb & 0xFF) / 255.0) + " " + op + end;
+}
+
+std::string polyline(const std::vector<double>& v, bool close)
+{
+    std::string s;
+    for (size_t i = 0; i + 1 < v.size(); i += 2) s += num(v[i]) + " " + num(v[i + 1]) + (i ? " l\n" : " m\n");
+    return s.empty() ? s : s + (close ? "h\n" : "");
+}
+
+std::string ellipse(double l, double b, double r, double t)
+{
+    const double k = 0.5523;
+    double cx = (l + r) / 2, cy = (b + t) / 2, rx = (r - l) / 2, ry = (t - b) / 2;
+    auto pt = [&](double x, double y) { return num(x) + " " + num(y) + " "; };
+    return pt(r, cy) + "m\n" + pt(r, cy + k * ry) + pt(cx + k * rx, t) + pt(cx, t) + "c\n" + pt(cx - k * rx, t) + pt(l, cy + k * ry) +
+           pt(l, cy) + "c\n" + pt(l, cy - k * ry) + pt(cx - k * rx, b) + pt(cx, b) + "c\n" + pt(cx + k * rx, b) +
+           pt(r, cy - k * ry) + pt(r, cy) + "c\nh\n";
+}
+
+// Text lines in a box: font resource /F0, aligned 0 left, 1 centre, 2 right (a glyph taken
+// as half the font size wide, as the renderer measures it).
+std::string text_block(const std::string& text, double l, double b, double r, double t, double size, int align, int rgb)
+{
+    std::string s = "BT\n/F0 " + num(size) + " Tf\n" + colour_op(rgb, "rg");
+    std::istringstream lines(text);
+    double y = t - size;
+    for (std::string line; std::getline(lines, line) && y >= b - size; y -= size * 1.2) {
+        if (!line.empty() && line.back() == '\r') line.pop_back();
+        std::string ansi = QUtil::utf8_to_win_ansi(line, '?');
+        double w = ansi.size() * size / 2;
+        double x = align == 1 ? (l + r - w) / 2 : align == 2 ? r - 2 - w : l + 2;
+        s += "1 0 0 1 " + num(x) + " " + num(y) + " Tm " + QPDFObjectHandle::newString(ansi).unparse() + " Tj\n";
+    }
+    return s + "ET\n";
+}
+
+// The content of the annotation's normal appearance; false for kinds it does not draw.
+bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHandle font_res)
+{
+    int t = annot_subtype(d);
+    QPDFObjectHandle::Rectangle r = rect_of(d);
+    std::vector<float> dashes;
+    BorderInfoHandle border = border_of(d, &dashes);
+    double w = border.width, h = w / 2;
+    bool stroke = d.getKey("/C").isArray() && d.getKey("/C").getArrayNItems() > 0;
+    bool fill = d.getKey("/IC").isArray() && d.getKey("/IC").getArrayNItems() > 0;
+    int c = rgb_of(d, "/C"), ic = rgb_of(d, "/IC");
+    std::string dash;
+    if (!dashes.empty()) {
+        dash = "[";
+        for (float v : dashes) dash += num(v) + " ";
+        dash.back() = ']';
+        dash += " 0 d\n";
+    }
+    std::string pen = num(w) + " w\n" + dash + colour_op(c, "RG") + (fill ? colour_op(ic, "rg") : "");
+    const char* paint = fill && stroke && w > 0 ? "B\n" : fill ? "f\n" : stroke && w > 0 ? "S\n" : "n\n";
+    std::vector<double> quads = numbers(d.getKey("/QuadPoints"));
+    switch (t) {
+    case e_Square:
+        s = pen + num(r.llx + h) + " " + num(r.lly + h) + " " + num(r.urx - r.llx - w) + " " + num(r.ury - r.lly - w) + " re\n" + paint;
+        return true;
+    case e_Circle:
+        s = pen + ellipse(r.llx + h, r.lly + h, r.urx - h, r.ury - h) + paint;
+        return true;
+    case e_Line:
+        s = pen + polyline(numbers(d.getKey("/L")), false) + "S\n";
+        return true;
+    case e_Polygon:
+    case e_PolyLine:
+        s = pen + polyline(numbers(d.getKey("/Vertices")), t == e_Polygon) + (t == e_Polygon ? paint : "S\n");
+        return true;
+    case e_Ink:
+    case e_PSInk:
+        s = pen + "1 J 1 j\n";
+        for (auto& stroke_points : d.getKey("/InkList").aitems()) s += polyline(numbers(stroke_points), false) + "S\n";
+        return true;
+    case e_Highlight: case e_Underline: case e_StrikeOut: case e_Squiggly: case e_Redact:
+        if (quads.size() < 8) quads = {r.llx, r.ury, r.urx, r.ury, r.llx, r.lly, r.urx, r.lly};
+        s = t == e_Redact ? pen : colour_op(stroke ? c : 0xFFFF00, t == e_Highlight ? "rg" : "RG");
+        for (size_t i = 0; i + 7 < quads.size(); i += 8) {
+            const double* v = &quads[i];   // upper left, upper right, lower left, lower right
+            double height = std::hypot(v[0] - v[4], v[1] - v[5]), lw = std::max(1.0, height / 14);
+            if (t == e_Highlight || t == e_Redact) {
+                s += polyline({v[0], v[1], v[2], v[3], v[6], v[7], v[4], v[5]}, true) + (t == e_Highlight ? "f\n" : paint);
+            } else if (t == e_Squiggly) {
+                int n = std::max(2, int(std::hypot(v[6] - v[4], v[7] - v[5]) / (height / 6)));
+                std::vector<double> zig;
+                for (int k = 0; k <= n; ++k) {
+                    double f = double(k) / n, up = (k % 2) * height / 8 + lw;
+                    zig.push_back(v[4] + f * (v[6] - v[4]) + up * (v[0] - v[4]) / height);
+                    zig.push_back(v[5] + f * (v[7] - v[5]) + up * (v[1] - v[5]) / height);
+                }
+                s += num(lw) + " w\n" + polyline(zig, false) + "S\n";
+            } else {
+                double f = t == e_StrikeOut ? 0.5 : lw / 2 / height;   // up from the base line
+                s += num(lw) + " w\n" + polyline({v[4] + f * (v[0] - v[4]), v[5] + f * (v[1] - v[5]),
+                                                  v[6] + f * (v[2] - v[6]), v[7] + f * (v[3] - v[7])}, false) + "S\n";
+            }
+        }
+        return true;
+    case e_Caret:
+    case e_Note:
+    case e_FileAttachment:
+    case e_Stamp:
+    case e_Link:
+    case e_FreeText: {
+        std::vector<double> rd = numbers(d.getKey("/RD"));
+        rd.resize(4, 0.0);
+        double l = r.llx + rd[0], b = r.lly + rd[1], rt = r.urx - rd[2], tp = r.ury - rd[3];
+        if (t == e_Caret) {
+            s = colour_op(c, "rg") + polyline({l, b, (l + rt) / 2, tp, rt, b}, true) + "f\n";
+        } else if (t == e_Note || t == e_FileAttachment) {   // the icon: a filled sheet with a frame
+            s = "1 w\n0 0 0 RG\n" + colour_op(stroke ? c : 0xFFFF00, "rg") + num(l + 0.5) + " " + num(b + 0.5) + " " +
+                num(rt - l - 1) + " " + num(tp - b - 1) + " re\nB\n";
+        } else if (t == e_Link) {
+            s = w > 0 && stroke ? pen + num(l + h) + " " + num(b + h) + " " + num(rt - l - w) + " " + num(tp - b - w) + " re\nS\n" : "";
+        } else {
+            // a stamp: its frame and icon name in its colour; free text: background /C, frame and
+            // contents in the default appearance's colour and size
+            DefaultAppearanceHandle da = appearance_of(q, d);
+            int ink = t == e_Stamp ? (stroke ? c : 0xFF0000) : da.text_color;
+            double size = t == e_Stamp ? std::min(tp - b - 2 * w - 4, (rt - l - 2 * w - 4) * 2 / std::max<size_t>(1, name_of(d, "/Name", "Draft").size()))
+                                       : da.text_size > 0 ? da.text_size : 12;
+            s = (t == e_FreeText && stroke ? colour_op(c, "rg") + num(l) + " " + num(b) + " " + num(rt - l) + " " + num(tp - b) + " re\nf\n" : "");
+            if (w > 0) s += num(w) + " w\n" + dash + colour_op(ink, "RG") + num(l + h) + " " + num(b + h) + " " + num(rt - l - w) + " " + num(tp - b - w) + " re\nS\n";
+            std::string text = t == e_Stamp ? name_of(d, "/Name", "Draft") : text_of(d, "/Contents");
+            int align = t == e_Stamp ? 1 : d.getKey("/Q").isInteger() ? d.getKey("/Q").getIntValueAsInt() : 0;
+            double top = t == e_Stamp ? (b + tp + size) / 2 : tp - w;
+            s += text_block(text, l + w, b + w, rt - w, top, size, align, ink);
+            FontHandle f = da.font;
+            if (f.standard_id < 0) f.base_font = standard_font_name(f.standard_id = 4);   // Helvetica
+            font_res.replaceKey("/F0", font_dictionary(f));
+        }
+        return true;
+    }
+    default:
+        return false;
+    }
+}
+
+}  // namespace
+
+}  // namespace ev
+
+// ---------------------------------------------------------------- constructors of the other kinds
+
+#define EV_ANNOT_KIND(Native, Ok)                                                              \
+    EV_API void* new_##Native##__SWIG_1(void* annot)                                           \
+    {                                                                                          \
+        return guard<void*>(M_Annots, nullptr, [&] { return convert(annot, Ok); });           \
+    }                                                                                          \
+    EV_API void delete_##Native(void* p) { destroy(p); }
+EV_ANNOT_KIND(Circle, is<e_Circle>)
+EV_ANNOT_KIND(Underline, is<e_Underline>)
+EV_ANNOT_KIND(StrikeOut, is<e_StrikeOut>)
+EV_ANNOT_KIND(Squiggly, is<e_Squiggly>)
+EV_ANNOT_KIND(Line, is<e_Line>)
+EV_ANNOT_KIND(Polygon, is<e_Polygon>)
+EV_ANNOT_KIND(PolyLine, is<e_PolyLine>)
+EV_ANNOT_KIND(Ink, is<e_Ink>)
+EV_ANNOT_KIND(FreeText, is<e_FreeText>)
+EV_ANNOT_KIND(Stamp, is<e_Stamp>)
+EV_ANNOT_KIND(Caret, is<e_Caret>)
+EV_ANNOT_KIND(Redact, is<e_Redact>)
+#undef EV_ANNOT_KIND
+
+// ---------------------------------------------------------------- Annot: unique ID, dictionary, border, appearance
+
+EV_API char16_t* Annot_GetUniqueID(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        return dup_utf16(a ? text_of(a->obj, "/NM") : "");
+    });
+}
+
+EV_API void Annot_SetUniqueID(void* self, const char16_t* unique_id)
+{
+    guard_void(M_Annots, [&] { set_text(annot_of(self).obj, "/NM", unique_id); });
+}
+
+EV_API void* Annot_GetDict(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = annot_of(self);
+        return object_handle(a.doc, a.obj);
+    });
+}
+
+EV_API void* Annot_GetBorderInfo(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        return out(new BorderInfoHandle(border_of(annot_of(self).obj, nullptr)));
+    });
+}
+
+EV_API void Annot_SetBorderInfo(void* self, void* border)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = annot_of(self);
+        BorderInfoHandle* b = as<BorderInfoHandle>(border, "border");
+        if (!(b->width >= 0)) fail_arg("border", "the border width must not be negative");
+        if (b->style < e_Solid || b->style > e_Cloudy) fail_range("border", "unknown border style " + std::to_string(b->style));
+        QPDFObjectHandle bs = QPDFObjectHandle::newDictionary();
+        bs.replaceKey("/W", QPDFObjectHandle::newReal(b->width, 4));
+        bs.replaceKey("/S", QPDFObjectHandle::newName(std::string("/") + (b->style == e_Cloudy ? 'S' : kBorderStyleNames[b->style])));
+        a.obj.replaceKey("/BS", bs);
+        a.obj.removeKey("/Border");
+        if (b->style == e_Cloudy) {
+            QPDFObjectHandle be = QPDFObjectHandle::newDictionary();
+            be.replaceKey("/S", QPDFObjectHandle::newName("/C"));
+            be.replaceKey("/I", QPDFObjectHandle::newReal(b->cloud_intensity, 4));
+            a.obj.replaceKey("/BE", be);
+        } else {
+            a.obj.removeKey("/BE");
+        }
+    });
+}
+
+EV_API int32_t Annot_ResetAppearanceStream(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = annot_of(self);
+        QPDF& q = a.doc->q();
+        QPDFObjectHandle res = QPDFObjectHandle::parse("<< /Font << >> /ExtGState << /GS0 << >> >> >>");
+        std::string content;
+        if (!draw_appearance(q, a.obj, content, res.getKey("/Font"))) return 0;
+        QPDFObjectHandle ca = a.obj.getKey("/CA");
+        double opacity = ca.isNumber() ? ca.getNumericValue() : 1.0;
+        res.getKey("/ExtGState").getKey("/GS0").replaceKey("/CA", QPDFObjectHandle::newReal(opacity, 3));
+        res.getKey("/ExtGState").getKey("/GS0").replaceKey("/ca", QPDFObjectHandle::newReal(opacity, 3));
+        QPDFObjectHandle ap = q.newStream("/GS0 gs\n" + content);
+        ap.getDict().replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+        ap.getDict().replaceKey("/Subtype", QPDFObjectHandle::newName("/Form"));
+        ap.getDict().replaceKey("/BBox", QPDFObjectHandle::newArray(rect_of(a.obj)));
+        ap.getDict().replaceKey("/Resources", res);
+        QPDFObjectHandle apd = QPDFObjectHandle::newDictionary();
+        apd.replaceKey("/N", ap);
+        a.obj.replaceKey("/AP", apd);
+        return 1;
+    });
+}
+
+// ---------------------------------------------------------------- BorderInfo
+
+EV_API void* new_BorderInfo__SWIG_0(float width, int32_t style, float intensity, float dash_phase, void* dashes)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        auto* b = new BorderInfoHandle;
+        b->width = width;
+        b->style = style;
+        b->cloud_intensity = intensity;
+        b->dash_phase = dash_phase;
+        return out(b);
+    });
+}
+
+EV_API void* new_BorderInfo__SWIG_1()
+{
+    return guard<void*>(M_Annots, nullptr, [] { return out(new BorderInfoHandle); });
+}
+
+EV_API float BorderInfo_width_get(void* self)
+{
+    return guard<float>(M_Annots, 0.0f, [&] { return as<BorderInfoHandle>(self)->width; });
+}
+
+EV_API void BorderInfo_width_set(void* self, float width)
+{
+    guard_void(M_Annots, [&] { as<BorderInfoHandle>(self)->width = width; });
+}
+
+EV_API int32_t BorderInfo_style_get(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return as<BorderInfoHandle>(self)->style; });
+}
+
+EV_API void BorderInfo_style_set(void* self, int32_t style)
+{
+    guard_void(M_Annots, [&] { as<BorderInfoHandle>(self)->style = style; });
+}
+
+EV_API void delete_BorderInfo(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- Markup: review states
+
+EV_API int32_t Markup_GetStateAnnotCount(void* self, int32_t model)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return int32_t(states_of(markup_of(self), model).size()); });
+}
+
+EV_API void* Markup_GetStateAnnot(void* self, int32_t model, int32_t index)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = markup_of(self);
+        std::vector<QPDFObjectHandle> states = states_of(a, model);
+        if (index < 0 || size_t(index) >= states.size())
+            fail_range("index", "state annotation index " + std::to_string(index) + " is out of range");
+        return new_annot(a.doc, states[size_t(index)]);
+    });
+}
+
+EV_API void* Markup_AddStateAnnot(void* self, int32_t model, int32_t state)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = markup_of(self);
+        if (model < 1 || model > 2) fail_range("model", "unknown review state model " + std::to_string(model));
+        check_state(model, state);
+        QPDFObjectHandle d = QPDFObjectHandle::newDictionary();
+        d.replaceKey("/State", QPDFObjectHandle::newUnicodeString(kStateNames[state]));
+        d.replaceKey("/StateModel", QPDFObjectHandle::newUnicodeString(kStateModelNames[model]));
+        return new_annot(a.doc, add_answer(a, d));
+    });
+}
+
+// ---------------------------------------------------------------- Note: open status, review state
+
+EV_API int32_t Note_GetOpenStatus(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        QPDFObjectHandle o = kind_of(self, is<e_Note>, "note").obj.getKey("/Open");
+        return o.isBool() && o.getBoolValue() ? 1 : 0;
+    });
+}
+
+EV_API void Note_SetOpenStatus(void* self, int32_t status)
+{
+    guard_void(M_Annots, [&] { kind_of(self, is<e_Note>, "note").obj.replaceKey("/Open", QPDFObjectHandle::newBool(status != 0)); });
+}
+
+EV_API int32_t Note_IsStateAnnot(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        QPDFObjectHandle d = kind_of(self, is<e_Note>, "note").obj;
+        return d.hasKey("/State") && d.getKey("/IRT").isDictionary() ? 1 : 0;
+    });
+}
+
+EV_API int32_t Note_GetState(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return state_of(state_note(self).obj); });
+}
+
+EV_API void Note_SetState(void* self, int32_t state)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = state_note(self).obj;
+        check_state(text_of(d, "/StateModel") == "Marked" ? 1 : 2, state);
+        d.replaceKey("/State", QPDFObjectHandle::newUnicodeString(kStateNames[state]));
+    });
+}
+
+// ---------------------------------------------------------------- Circle, Redact: fill colours
+
+EV_API int32_t Circle_GetFillColor(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject* a = quiet(self);
+        return a ? rgb_of(a->obj, "/IC") : 0;
+    });
+}
+
+EV_API void Circle_SetFillColor(void* self, int32_t color)
+{
+    guard_void(M_Annots, [&] { set_rgb(kind_of(self, is<e_Circle>, "circle").obj, "/IC", color); });
+}
+
+EV_API int32_t Redact_GetFillColor(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject* a = quiet(self);
+        return a ? rgb_of(a->obj, "/IC") : 0;
+    });
+}
+
+EV_API void Redact_SetFillColor(void* self, int32_t color)
+{
+    guard_void(M_Annots, [&] { set_rgb(kind_of(self, is<e_Redact>, "redaction").obj, "/IC", color); });
+}
+
+EV_API void* Redact_GetQuadPoints(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        return quads_from_pdf(kind_of(self, is<e_Redact>, "redaction").obj.getKey("/QuadPoints"));
+    });
+}
+
+EV_API void Redact_SetQuadPoints(void* self, void* quad_points_array)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = kind_of(self, is<e_Redact>, "redaction");
+        a.obj.replaceKey("/QuadPoints", quads_to_pdf(*as<QuadPointsArrayHandle>(quad_points_array, "quad_points_array")));
+    });
+}
+
+// ---------------------------------------------------------------- Line
+
+EV_API void* Line_GetStartPoint(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return line_point(kind_of(self, is<e_Line>, "line").obj, 0); });
+}
+
+EV_API void Line_SetStartPoint(void* self, void* point)
+{
+    guard_void(M_Annots, [&] { set_line_point(kind_of(self, is<e_Line>, "line").obj, 0, point); });
+}
+
+EV_API void* Line_GetEndPoint(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return line_point(kind_of(self, is<e_Line>, "line").obj, 1); });
+}
+
+EV_API void Line_SetEndPoint(void* self, void* point)
+{
+    guard_void(M_Annots, [&] { set_line_point(kind_of(self, is<e_Line>, "line").obj, 1, point); });
+}
+
+EV_API int32_t Line_GetLineStartStyle(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return ending_of(kind_of(self, is<e_Line>, "line").obj, 0); });
+}
+
+EV_API void Line_SetLineStartStyle(void* self, int32_t ending_style)
+{
+    guard_void(M_Annots, [&] { set_ending(kind_of(self, is<e_Line>, "line").obj, 0, ending_style); });
+}
+
+EV_API int32_t Line_GetLineEndStyle(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return ending_of(kind_of(self, is<e_Line>, "line").obj, 1); });
+}
+
+EV_API void Line_SetLineEndStyle(void* self, int32_t ending_style)
+{
+    guard_void(M_Annots, [&] { set_ending(kind_of(self, is<e_Line>, "line").obj, 1, ending_style); });
+}
+
+// ---------------------------------------------------------------- FreeText, DefaultAppearance
+
+EV_API int32_t FreeText_GetAlignment(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        QPDFObjectHandle q = kind_of(self, is<e_FreeText>, "free text").obj.getKey("/Q");
+        return q.isInteger() ? q.getIntValueAsInt() : 0;
+    });
+}
+
+EV_API void FreeText_SetAlignment(void* self, int32_t alignment)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = kind_of(self, is<e_FreeText>, "free text");
+        if (alignment < 0 || alignment > 2) fail_range("alignment", "unknown alignment " + std::to_string(alignment));
+        a.obj.replaceKey("/Q", QPDFObjectHandle::newInteger(alignment));
+    });
+}
+
+EV_API void* FreeText_GetDefaultAppearance(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = kind_of(self, is<e_FreeText>, "free text");
+        return out(new DefaultAppearanceHandle(appearance_of(a.doc->q(), a.obj)));
+    });
+}
+
+EV_API int32_t FreeText_SetDefaultAppearance(void* self, void* default_ap)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = kind_of(self, is<e_FreeText>, "free text");
+        DefaultAppearanceHandle* da = as<DefaultAppearanceHandle>(default_ap, "default_ap");
+        if (da->flags & ~(e_FlagFont | e_FlagTextColor | e_FlagFontSize)) fail_arg("default_ap", "unknown flags " + std::to_string(da->flags));
+        if ((da->flags & e_FlagFontSize) && !(da->text_size >= 0)) fail_arg("default_ap", "the text size must not be negative");
+        // what the flags leave out stays as the annotation had it
+        DefaultAppearanceHandle now = appearance_of(a.doc->q(), a.obj);
+        if (da->flags & e_FlagFont) now.font = da->font;
+        if (da->flags & e_FlagFontSize) now.text_size = da->text_size;
+        if (da->flags & e_FlagTextColor) now.text_color = da->text_color;
+        if (now.font.standard_id < 0) now.font.base_font = standard_font_name(now.font.standard_id = 4);   // Helvetica
+        QPDFObjectHandle acroform = a.doc->q().getRoot().getKey("/AcroForm");
+        if (!acroform.isDictionary()) {
+            acroform = a.doc->q().makeIndirectObject(QPDFObjectHandle::parse("<< /Fields [ ] >>"));
+            a.doc->q().getRoot().replaceKey("/AcroForm", acroform);
+        }
+        if (!acroform.getKey("/DR").isDictionary()) acroform.replaceKey("/DR", QPDFObjectHandle::newDictionary());
+        QPDFObjectHandle dr = acroform.getKey("/DR");
+        if (!dr.getKey("/Font").isDictionary()) dr.replaceKey("/Font", QPDFObjectHandle::newDictionary());
+        dr.getKey("/Font").replaceKey("/" + now.font.base_font, font_dictionary(now.font));
+        a.obj.replaceKey("/DA", QPDFObjectHandle::newString("/" + now.font.base_font + " " + num(now.text_size) + " Tf " + colour_op(now.text_color, "rg", "")));
+        return 1;
+    });
+}
+
+EV_API void* new_DefaultAppearance__SWIG_0(int32_t flags, void* font, float text_size, int32_t text_color)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        auto da = std::make_unique<DefaultAppearanceHandle>();
+        FontHandle* f = as_opt<FontHandle>(font, "font");
+        if ((flags & e_FlagFont) && !f) fail_null("font");
+        da->flags = flags;
+        if (f) da->font = *f;
+        da->text_size = text_size;
+        da->text_color = text_color & 0xFFFFFF;
+        return out(da.release());
+    });
+}
+
+EV_API int32_t DefaultAppearance_flags_get(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return as<DefaultAppearanceHandle>(self)->flags; });
+}
+
+EV_API void* DefaultAppearance_font_get(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&]() -> void* {
+        DefaultAppearanceHandle* da = as<DefaultAppearanceHandle>(self);
+        return da->font.standard_id >= 0 ? out(&da->font) : nullptr;
+    });
+}
+
+EV_API float DefaultAppearance_text_size_get(void* self)
+{
+    return guard<float>(M_Annots, 0.0f, [&] { return as<DefaultAppearanceHandle>(self)->text_size; });
+}
+
+EV_API int32_t DefaultAppearance_text_color_get(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return as<DefaultAppearanceHandle>(self)->text_color; });
+}
+
+EV_API void delete_DefaultAppearance(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- Stamp, FileAttachment, Caret, Link
+
+EV_API char16_t* Stamp_GetIconName(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        return dup_utf16(a ? name_of(a->obj, "/Name", "Draft") : "");   // PDF's default stamp
+    });
+}
+
+EV_API void Stamp_SetIconName(void* self, const char16_t* icon_name)
+{
+    guard_void(M_Annots, [&] { set_icon(kind_of(self, is<e_Stamp>, "stamp").obj, icon_name); });
+}
+
+EV_API char16_t* FileAttachment_GetIconName(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        return dup_utf16(a ? name_of(a->obj, "/Name", "PushPin") : "");   // PDF's default icon
+    });
+}
+
+EV_API void FileAttachment_SetIconName(void* self, const char16_t* icon_name)
+{
+    guard_void(M_Annots, [&] { set_icon(kind_of(self, is<e_FileAttachment>, "file attachment").obj, icon_name); });
+}
+
+EV_API void* Caret_GetInnerRect(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        QPDFObjectHandle d = kind_of(self, is<e_Caret>, "caret").obj;
+        QPDFObjectHandle::Rectangle r = rect_of(d);
+        std::vector<double> rd = numbers(d.getKey("/RD"));
+        rd.resize(4, 0.0);
+        return out(new RectFHandle(float(r.llx + rd[0]), float(r.lly + rd[1]), float(r.urx - rd[2]), float(r.ury - rd[3])));
+    });
+}
+
+EV_API void Caret_SetInnerRect(void* self, void* inner_rect)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = kind_of(self, is<e_Caret>, "caret").obj;
+        RectFHandle* in = as<RectFHandle>(inner_rect, "inner_rect");
+        QPDFObjectHandle::Rectangle r = rect_of(d);
+        double rd[4] = {in->left - r.llx, in->bottom - r.lly, r.urx - in->right, r.ury - in->top};
+        if (*std::min_element(rd, rd + 4) < 0 || in->right < in->left || in->top < in->bottom)
+            fail_arg("inner_rect", "the inner rectangle does not lie within the annotation's rectangle");
+        QPDFObjectHandle a = QPDFObjectHandle::newArray();
+        for (double v : rd) a.appendItem(QPDFObjectHandle::newReal(v, 4));
+        d.replaceKey("/RD", a);
+    });
+}
+
+EV_API void* Link_GetAction(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = kind_of(self, is<e_Link>, "link");
+        QPDFObjectHandle action = a.obj.getKey("/A");
+        return out(new ActionHandle(a.doc, action.isDictionary() ? action : QPDFObjectHandle::newNull()));
+    });
+}
+
+EV_API void Link_SetAction(void* self, void* action)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = kind_of(self, is<e_Link>, "link");
+        ActionHandle* act = as<ActionHandle>(action, "action");
+        if (!act->obj.isDictionary()) fail_arg("action", "the action is empty");
+        if (act->doc != a.doc) fail_arg("action", "the action belongs to another document");
+        a.obj.replaceKey("/A", act->obj);
+        a.obj.removeKey("/Dest");   // a link has an action or a destination
+    });
+}

@@ -183,6 +183,15 @@ EV_API void PSI_AddPoint(void* self, void* point, int32_t type, float pressure)
     });
 }
 
+// Empty: no ink on the canvas (the wrapper does not look for a pending exception here).
+EV_API int32_t PSI_IsEmpty(void* self)
+{
+    return guard<int32_t>(M_PSI, 1, [&] {
+        PSIHandle* h = as_opt<PSIHandle>(self);
+        return !h || !h->psi || h->psi->points.empty() ? 1 : 0;
+    });
+}
+
 EV_API void* PSI_GetContentsRect(void* self)
 {
     return guard<void*>(M_PSI, nullptr, [&] {
