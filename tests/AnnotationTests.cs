@@ -137,6 +137,24 @@ namespace Evviria.Tests
             Assert.True(accepted.IsStateAnnot());
             accepted.SetState(ReviewState.e_StateRejected);
             note.AddReply();
+            circle.SetModifiedDateTime(new PdfDateTime(2026, 12, 10, 19, 30, 5, 0, -5, 30));
+            circle.SetCreationDateTime(new PdfDateTime(2026, 1, 2, 3, 4, 5, 0, 0, 0));
+            var dashes = new DashArray();
+            dashes.Add(4f);
+            dashes.Add(2f);
+            line.SetBorderInfo(new BorderInfo2(2f, BorderStyle.e_Dashed, 0f, 0f, dashes));
+            var polygon = new Polygon2(page.AddAnnot(AnnotSubtype.e_Polygon, new Rect(400, 300, 500, 400)));
+            var vertexes = new PointFArray2();
+            foreach (var (x, y) in new[] { (400f, 300f), (500f, 300f), (450f, 400f) }) vertexes.Add(new PointF2(x, y));
+            polygon.SetVertexes(vertexes);
+            var ink = new InkAnnot(page.AddAnnot(AnnotSubtype.e_Ink, new Rect(100, 400, 300, 500)));
+            var strokes = new Path2();
+            strokes.MoveTo(new PointF2(100, 400));
+            strokes.LineTo(new PointF2(200, 500));
+            strokes.CubicBezierTo(new PointF2(220, 500), new PointF2(240, 480), new PointF2(250, 450));
+            strokes.MoveTo(new PointF2(150, 420));
+            strokes.LineTo(new PointF2(300, 420));
+            ink.SetInkList(strokes);
 
             page = SaveAndReopen(doc, out _);
             circle = new Circle2(page.GetAnnot(0));
@@ -144,10 +162,14 @@ namespace Evviria.Tests
             BorderInfo2 border = circle.GetBorderInfo();
             Assert.Equal((3f, BorderStyle.e_Cloudy), (border.width, border.style));
             Assert.Equal("circle-1", circle.GetUniqueID());
+            Assert.Equal("D:20261210193005-05'30'", circle.GetModifiedDateTime().ToString());
+            Assert.Equal("D:20260102030405+00'00'", circle.GetCreationDateTime().ToString());
             line = new Line2(page.GetAnnot(1));
             PointF2 start = line.GetStartPoint(), end = line.GetEndPoint();
             Assert.Equal((60f, 310f, 240f, 390f), (start.x, start.y, end.x, end.y));
             Assert.Equal((LineEndingStyle.e_EndingStyleNone, LineEndingStyle.e_EndingStyleOpenArrow), (line.GetLineStartStyle(), line.GetLineEndStyle()));
+            border = line.GetBorderInfo();
+            Assert.Equal((2f, BorderStyle.e_Dashed, 2, 4f, 2f), (border.width, border.style, border.dashes.GetSize(), border.dashes.GetAt(0), border.dashes.GetAt(1)));
             text = new FreeText2(page.GetAnnot(2));
             DefaultAppearance2 da = text.GetDefaultAppearance();
             Assert.Equal((7, 9f, 0x0000FF), (da.flags, da.text_size, da.text_color));
@@ -167,6 +189,13 @@ namespace Evviria.Tests
             Assert.Equal(ReviewState.e_StateRejected, note.GetStateAnnot(ReviewStateModel.e_StateModelReview, 0).GetState());
             Assert.False(note.GetReply(0).IsStateAnnot());
             Assert.Equal("Text", page.GetAnnot(9).GetDict().GetElement("Subtype").GetName());
+            vertexes = new Polygon2(page.GetAnnot(11)).GetVertexes();
+            Assert.Equal((3, 450f, 400f), (vertexes.GetSize(), vertexes.GetAt(2).x, vertexes.GetAt(2).y));
+            // two strokes; the curve by its end point
+            strokes = new InkAnnot(page.GetAnnot(12)).GetInkList();
+            Assert.Equal(5, strokes.GetPointCount());
+            Assert.Equal((250f, 450f, PathPointType.e_TypeLineTo), (strokes.GetPoint(2).x, strokes.GetPoint(2).y, strokes.GetPointType(2)));
+            Assert.Equal(PathPointType.e_TypeMoveTo, strokes.GetPointType(3));
         }
 
         [Fact]
@@ -186,11 +215,19 @@ namespace Evviria.Tests
             var text = new FreeText2(page.AddAnnot(AnnotSubtype.e_FreeText, new Rect(150, 20, 290, 60)));
             text.SetContent("WWWWWWWWWW");
             text.SetDefaultAppearance(new DefaultAppearance2(6, null, 20f, 0xFF00FF));
+            var ink = new InkAnnot(page.AddAnnot(AnnotSubtype.e_Ink, new Rect(20, 140, 120, 180)));
+            var stroke = new Path2();
+            stroke.MoveTo(new PointF2(20, 160));
+            stroke.LineTo(new PointF2(120, 160));
+            ink.SetInkList(stroke);
+            ink.SetBorderColor(0xFF0000);
+            ink.SetBorderInfo(new BorderInfo2(4f, BorderStyle.e_Solid, 0f, 0f, null));
             Assert.Equal((255, 255, 255), PixelAt(page, 70, 70));              // no appearance yet: nothing shows
 
             Assert.True(square.ResetAppearanceStream());
             Assert.True(underline.ResetAppearanceStream());
             Assert.True(text.ResetAppearanceStream());
+            Assert.True(ink.ResetAppearanceStream());
             Assert.False(page.AddAnnot(AnnotSubtype.e_Popup, new Rect(0, 0, 10, 10)).ResetAppearanceStream());
             page = SaveAndReopen(doc, out _);
             Assert.Equal((0, 255, 0), PixelAt(page, 70, 70));                  // the fill
@@ -198,6 +235,7 @@ namespace Evviria.Tests
             Assert.Equal((255, 0, 0), PixelAt(page, 215, 201));                // the underline at the quad's foot
             Assert.Equal((255, 255, 255), PixelAt(page, 215, 214));
             Assert.Equal((255, 0, 255), PixelAt(page, 220, 45));               // the text: its colour, from the left, top line
+            Assert.Equal(((255, 0, 0), (255, 255, 255)), (PixelAt(page, 70, 161), PixelAt(page, 70, 165)));   // the ink, 4 wide
         }
 
         [Fact]
@@ -272,6 +310,7 @@ namespace Evviria.Tests
                                                                  .SetLineStartStyle((LineEndingStyle)12));
             Assert.Throws<ArgumentNullException>(() => new DefaultAppearance2(1, null, 9f, 0));
             Assert.Throws<ArgumentOutOfRangeException>(() => square.SetBorderInfo(new BorderInfo2(1f, (BorderStyle)9, 0f, 0f, null)));
+            Assert.Throws<ArgumentException>(() => square.SetModifiedDateTime(new PdfDateTime()));
         }
     }
 }

@@ -785,6 +785,7 @@ int model_of_state(int state) { return state <= 2 ? 1 : 2; }
 struct BorderInfoHandle : Handle {         // BorderInfo
     float width = 1, cloud_intensity = 0, dash_phase = 0;
     int style = e_Solid;
+    FloatArrayHandle dashes;               // the dashed border's dash array
 };
 
 struct DefaultAppearanceHandle : Handle {  // DefaultAppearance
@@ -812,6 +813,43 @@ QPDFObjectHandle::Rectangle rect_of(QPDFObjectHandle d)
 {
     QPDFObjectHandle r = d.getKey("/Rect");
     return r.isRectangle() ? r.getArrayAsRectangle() : QPDFObjectHandle::Rectangle(0, 0, 0, 0);
+}
+
+void set_date(QPDFObjectHandle d, const char* key, void* date_time)
+{
+    DateTimeHandle* t = as<DateTimeHandle>(date_time, "date_time");
+    if (!t->year || !t->month || !t->day) fail_arg("date_time", "the date is not valid");
+    d.replaceKey(key, QPDFObjectHandle::newString(pdf_date(*t)));
+}
+
+// Points of a PDF number array (x y x y ...) and back.
+void* point_array(QPDFObjectHandle a)
+{
+    auto* arr = new PointFArrayHandle;
+    std::vector<double> v = numbers(a);
+    for (size_t i = 0; i + 1 < v.size(); i += 2) arr->points.emplace_back(float(v[i]), float(v[i + 1]));
+    return out(arr);
+}
+
+QPDFObjectHandle numbers_of(const std::vector<PointFHandle>& points)
+{
+    QPDFObjectHandle a = QPDFObjectHandle::newArray();
+    for (auto& p : points) {
+        a.appendItem(QPDFObjectHandle::newReal(p.x, 4));
+        a.appendItem(QPDFObjectHandle::newReal(p.y, 4));
+    }
+    return a;
+}
+
+void* vertexes_of(void* self, bool (*ok)(int))
+{
+    return point_array(kind_of(self, ok, "polygon or polyline").obj.getKey("/Vertices"));
+}
+
+void set_vertexes(void* self, bool (*ok)(int), void* vertexes)
+{
+    DocObject& a = kind_of(self, ok, "polygon or polyline");
+    a.obj.replaceKey("/Vertices", numbers_of(as<PointFArrayHandle>(vertexes, "vertexes")->points));
 }
 
 // ---- line endings
@@ -856,7 +894,7 @@ void set_line_point(QPDFObjectHandle d, int which, void* point)
 
 // ---- borders
 
-BorderInfoHandle border_of(QPDFObjectHandle d, std::vector<float>* dashes)
+BorderInfoHandle border_of(QPDFObjectHandle d)
 {
     BorderInfoHandle b;
     QPDFObjectHandle bs = d.getKey("/BS"), border = d.getKey("/Border"), dash;
@@ -873,9 +911,9 @@ BorderInfoHandle border_of(QPDFObjectHandle d, std::vector<float>* dashes)
             dash = border.getArrayItem(3);
         }
     }
-    if (b.style == e_Dashed && dashes) {
-        for (double v : numbers(dash)) dashes->push_back(float(v));
-        if (!dash.isArray()) dashes->push_back(3);    // PDF's default dash
+    if (b.style == e_Dashed) {
+        for (double v : numbers(dash)) b.dashes.values.push_back(float(v));
+        if (!dash.isArray()) b.dashes.values.push_back(3);    // PDF's default dash
     }
     QPDFObjectHandle be = d.getKey("/BE");
     if (be.isDictionary() && name_of(be, "/S", "S") == "C") {
@@ -1007,8 +1045,8 @@ bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHand
 {
     int t = annot_subtype(d);
     QPDFObjectHandle::Rectangle r = rect_of(d);
-    std::vector<float> dashes;
-    BorderInfoHandle border = border_of(d, &dashes);
+    BorderInfoHandle border = border_of(d);
+    const std::vector<float>& dashes = border.dashes.values;
     double w = border.width, h = w / 2;
     bool stroke = d.getKey("/C").isArray() && d.getKey("/C").getArrayNItems() > 0;
     bool fill = d.getKey("/IC").isArray() && d.getKey("/IC").getArrayNItems() > 0;
@@ -1147,6 +1185,26 @@ EV_API void Annot_SetUniqueID(void* self, const char16_t* unique_id)
     guard_void(M_Annots, [&] { set_text(annot_of(self).obj, "/NM", unique_id); });
 }
 
+EV_API void* Annot_GetModifiedDateTime(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return new_date(text_of(annot_of(self).obj, "/M")); });
+}
+
+EV_API void Annot_SetModifiedDateTime(void* self, void* date_time)
+{
+    guard_void(M_Annots, [&] { set_date(annot_of(self).obj, "/M", date_time); });
+}
+
+EV_API void* Markup_GetCreationDateTime(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return new_date(text_of(markup_of(self).obj, "/CreationDate")); });
+}
+
+EV_API void Markup_SetCreationDateTime(void* self, void* date_time)
+{
+    guard_void(M_Annots, [&] { set_date(markup_of(self).obj, "/CreationDate", date_time); });
+}
+
 EV_API void* Annot_GetDict(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
@@ -1158,7 +1216,7 @@ EV_API void* Annot_GetDict(void* self)
 EV_API void* Annot_GetBorderInfo(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        return out(new BorderInfoHandle(border_of(annot_of(self).obj, nullptr)));
+        return out(new BorderInfoHandle(border_of(annot_of(self).obj)));
     });
 }
 
@@ -1172,6 +1230,11 @@ EV_API void Annot_SetBorderInfo(void* self, void* border)
         QPDFObjectHandle bs = QPDFObjectHandle::newDictionary();
         bs.replaceKey("/W", QPDFObjectHandle::newReal(b->width, 4));
         bs.replaceKey("/S", QPDFObjectHandle::newName(std::string("/") + (b->style == e_Cloudy ? 'S' : kBorderStyleNames[b->style])));
+        if (b->style == e_Dashed && !b->dashes.values.empty()) {
+            QPDFObjectHandle dash = QPDFObjectHandle::newArray();
+            for (float v : b->dashes.values) dash.appendItem(QPDFObjectHandle::newReal(v, 4));
+            bs.replaceKey("/D", dash);
+        }
         a.obj.replaceKey("/BS", bs);
         a.obj.removeKey("/Border");
         if (b->style == e_Cloudy) {
@@ -1219,6 +1282,7 @@ EV_API void* new_BorderInfo__SWIG_0(float width, int32_t style, float intensity,
         b->style = style;
         b->cloud_intensity = intensity;
         b->dash_phase = dash_phase;
+        if (dashes) b->dashes = *as<FloatArrayHandle>(dashes, "dashes");
         return out(b);
     });
 }
@@ -1246,6 +1310,17 @@ EV_API int32_t BorderInfo_style_get(void* self)
 EV_API void BorderInfo_style_set(void* self, int32_t style)
 {
     guard_void(M_Annots, [&] { as<BorderInfoHandle>(self)->style = style; });
+}
+
+// The border's own dash array (the wrapper does not own it).
+EV_API void* BorderInfo_dashes_get(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return out(&as<BorderInfoHandle>(self)->dashes); });
+}
+
+EV_API void BorderInfo_dashes_set(void* self, void* dashes)
+{
+    guard_void(M_Annots, [&] { as<BorderInfoHandle>(self)->dashes = *as<FloatArrayHandle>(dashes, "dashes"); });
 }
 
 EV_API void delete_BorderInfo(void* p) { destroy(p); }
@@ -1568,5 +1643,65 @@ EV_API void Link_SetAction(void* self, void* action)
         if (act->doc != a.doc) fail_arg("action", "the action belongs to another document");
         a.obj.replaceKey("/A", act->obj);
         a.obj.removeKey("/Dest");   // a link has an action or a destination
+    });
+}
+
+// ---------------------------------------------------------------- Polygon, PolyLine: vertexes; Ink: ink list
+
+EV_API void* Polygon_GetVertexes(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return vertexes_of(self, is<e_Polygon>); });
+}
+
+EV_API void Polygon_SetVertexes(void* self, void* vertexes)
+{
+    guard_void(M_Annots, [&] { set_vertexes(self, is<e_Polygon>, vertexes); });
+}
+
+EV_API void* PolyLine_GetVertexes(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return vertexes_of(self, is<e_PolyLine>); });
+}
+
+EV_API void PolyLine_SetVertexes(void* self, void* vertexes)
+{
+    guard_void(M_Annots, [&] { set_vertexes(self, is<e_PolyLine>, vertexes); });
+}
+
+// The ink list as a path: each stroke a move-to and line-tos.
+EV_API void* Ink_GetInkList(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        auto path = std::make_unique<PathHandle>();
+        for (auto& stroke : kind_of(self, is<e_Ink>, "ink").obj.getKey("/InkList").aitems()) {
+            std::vector<double> v = numbers(stroke);
+            for (size_t i = 0; i + 1 < v.size(); i += 2)
+                path->points.push_back({float(v[i]), float(v[i + 1]), i ? e_TypeLineTo : e_TypeMoveTo});
+        }
+        return out(path.release());
+    });
+}
+
+// Each figure of the path a stroke of its points (a Bezier segment by its end point).
+EV_API void Ink_SetInkList(void* self, void* ink_list)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = kind_of(self, is<e_Ink>, "ink");
+        PathHandle* path = as<PathHandle>(ink_list, "ink_list");
+        QPDFObjectHandle ink = QPDFObjectHandle::newArray();
+        std::vector<PointFHandle> stroke;
+        int bezier = 0;
+        for (size_t i = 0; i <= path->points.size(); ++i) {
+            if (i == path->points.size() || path->points[i].type == e_TypeMoveTo) {
+                if (!stroke.empty()) ink.appendItem(numbers_of(stroke));
+                stroke.clear();
+                if (i == path->points.size()) break;
+            }
+            const PathHandle::Point& p = path->points[i];
+            bool curve = p.type == e_TypeBezierTo || p.type == e_TypeBezierToCloseFigure;
+            bezier = curve ? bezier + 1 : 0;
+            if (!curve || bezier % 3 == 0) stroke.emplace_back(p.x, p.y);
+        }
+        a.obj.replaceKey("/InkList", ink);
     });
 }

@@ -101,6 +101,38 @@ EV_API int32_t FloatArray_Add(void* self, float value)
 
 EV_API void delete_FloatArray(void* p) { destroy(p); }
 
+// ---------------------------------------------------------------- PointFArray
+
+EV_API void* new_PointFArray__SWIG_0()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new PointFArrayHandle); });
+}
+
+EV_API int32_t PointFArray_GetSize(void* self)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] { return int32_t(as<PointFArrayHandle>(self)->points.size()); });
+}
+
+// Out of range: the point (0, 0) (the wrapper checks for no error here).
+EV_API void* PointFArray_GetAt(void* self, int32_t index)
+{
+    return guard<void*>(M_FXCRT, nullptr, [&] {
+        const std::vector<PointFHandle>& v = as<PointFArrayHandle>(self)->points;
+        return out(index >= 0 && size_t(index) < v.size() ? new PointFHandle(v[size_t(index)].x, v[size_t(index)].y) : new PointFHandle);
+    });
+}
+
+EV_API int32_t PointFArray_Add(void* self, void* element)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] {
+        PointFHandle* p = as<PointFHandle>(element, "newElement");
+        as<PointFArrayHandle>(self)->points.emplace_back(p->x, p->y);
+        return 1;
+    });
+}
+
+EV_API void delete_PointFArray(void* p) { destroy(p); }
+
 // ---------------------------------------------------------------- Path
 
 namespace {

@@ -1,6 +1,6 @@
 // Stand-in for the Evviria SDK's native engine: the value types of evviria::common::fxcrt
-// that annotations (and other areas) pass by pointer: PointF, RectF, FloatArray and the
-// path of evviria::common (Path). Each is a
+// that annotations (and other areas) pass by pointer: PointF, RectF, FloatArray, PointFArray and
+// the path of evviria::common (Path). Each is a
 // plain heap object (an ev::Handle) holding its numbers; geometry.cpp exports their
 // constructors, field getters and delete_ entry points (FXCRT module).
 #pragma once
@@ -33,6 +33,10 @@ enum PathPointType : int {
 struct PathHandle : Handle {               // Path: its points in order, each with its PathPointType
     struct Point { float x, y; int type; };
     std::vector<Point> points;
+};
+
+struct PointFArrayHandle : Handle {        // PointFArray (vertexes, ...)
+    std::vector<PointFHandle> points;
 };
 
 // A RectF handle (owned by the caller) for a PDF rectangle array; a missing or
