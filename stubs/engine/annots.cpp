@@ -1125,7 +1125,7 @@ bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHand
             // contents in the default appearance's colour and size
             DefaultAppearanceHandle da = appearance_of(q, d);
             int ink = t == e_Stamp ? (stroke ? c : 0xFF0000) : da.text_color;
-            double size = t == e_Stamp ? std::min(tp - b - 2 * w - 4, (rt - l - 2 * w - 4) * 2 / std::max<size_t>(1, name_of(d, "/Name", "Draft").size()))
+            double size = t == e_Stamp ? std::max(1.0, std::min(tp - b - 2 * w - 4, (rt - l - 2 * w - 4) * 2 / std::max<size_t>(1, name_of(d, "/Name", "Draft").size())))
                                        : da.text_size > 0 ? da.text_size : 12;
             s = (t == e_FreeText && stroke ? colour_op(c, "rg") + num(l) + " " + num(b) + " " + num(rt - l) + " " + num(tp - b) + " re\nf\n" : "");
             if (w > 0) s += num(w) + " w\n" + dash + colour_op(ink, "RG") + num(l + h) + " " + num(b + h) + " " + num(rt - l - w) + " " + num(tp - b - w) + " re\nS\n";
