@@ -783,9 +783,9 @@ const char* const kStateModelNames[] = {"", "Marked", "Review"};
 int model_of_state(int state) { return state <= 2 ? 1 : 2; }
 
 struct BorderInfoHandle : Handle {         // BorderInfo
-    float width = 1, cloud_intensity = 0, dash_phase = 0;
+    float width = 1, cloud_intensity = 0;
     int style = e_Solid;
-    FloatArrayHandle dashes;               // the dashed border's dash array
+    FloatArrayHandle dashes;               // the dashed border's dash array (a /BS /D has no phase)
 };
 
 struct DefaultAppearanceHandle : Handle {  // DefaultAppearance
@@ -1281,7 +1281,6 @@ EV_API void* new_BorderInfo__SWIG_0(float width, int32_t style, float intensity,
         b->width = width;
         b->style = style;
         b->cloud_intensity = intensity;
-        b->dash_phase = dash_phase;
         if (dashes) b->dashes = *as<FloatArrayHandle>(dashes, "dashes");
         return out(b);
     });
