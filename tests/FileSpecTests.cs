@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using evviria.common;
 using evviria.common.fxcrt;
@@ -26,6 +27,10 @@ namespace Evviria.Tests
             return path;
         }
 
+        // The first page's dictionary and its first annotation's, reached from the catalog.
+        static PdfDictionary PageDict(PdfDocument doc) => doc.GetCatalog().GetElement("Pages").GetDict().GetElement("Kids").GetArray().GetElement(0).GetDict();
+        static PdfDictionary AnnotDict(PdfDocument doc) => PageDict(doc).GetElement("Annots").GetArray().GetElement(0).GetDict();
+
         static PdfDocument NewDocument()
         {
             var doc = new PdfDocument();
@@ -43,6 +48,8 @@ namespace Evviria.Tests
             string notesPath = WriteFile("notes.txt", notes);
             string dataPath = WriteFile("data.bin", data);
             string saved = TestPdf.TempPath("attachments.pdf");
+            string removed = TestPdf.TempPath("removed.pdf");
+            byte[] md5 = MD5.HashData(data);
             using (PdfDocument doc = NewDocument()) {
                 PdfPage page = doc.GetPage(0);
                 using var attachments = new Attachments2(doc, new PdfNameTree(doc, EmbeddedFilesTree));
@@ -54,20 +61,30 @@ namespace Evviria.Tests
                 Assert.False(spec.IsEmbedded());
                 Assert.True(spec.Embed(dataPath));
                 Assert.True(spec.IsEmbedded());
-                var attachment = new FileAttachment2(page.AddAnnot(AnnotSubtype.e_FileAttachment, new Rect(10, 10, 30, 30)));
+                spec.SetDescription("Raw measurements é");
+                spec.SetSubtype("application/octet-stream");
+                spec.SetChecksum(md5);
+                spec.SetAssociteFileRelationship(RelationshipKind.e_RelationshipData);
+                Annot2 annot = page.AddAnnot(AnnotSubtype.e_FileAttachment, new Rect(10, 10, 30, 30));
+                var attachment = new FileAttachment2(annot);
                 Assert.True(attachment.SetFileSpec(spec));
                 using var associated = new AssociatedFiles2(doc);
                 associated.AssociateFile(page, spec);
+                associated.AssociateFile(annot, spec);
+                associated.AssociateFile(doc.GetCatalog(), spec);
+                Assert.True(attachments.AddEmbeddedFile("measurements", spec));
+                Assert.False(attachments.AddEmbeddedFile("notes", spec));
                 Assert.True(doc.SaveAs(saved, 0));
             }
 
             using (var doc = new PdfDocument(saved)) {
                 Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
                 using var tree = new PdfNameTree(doc, EmbeddedFilesTree);
-                Assert.Equal(1, tree.GetCount());
+                Assert.Equal(2, tree.GetCount());
                 using var attachments = new Attachments2(doc, tree);
-                Assert.Equal(1, attachments.GetCount());
-                Assert.Equal("notes", attachments.GetKey(0));
+                Assert.Equal(2, attachments.GetCount());
+                Assert.Equal("measurements", attachments.GetKey(0));
+                Assert.Equal("notes", attachments.GetKey(1));
                 using (FileSpec2 spec = attachments.GetEmbeddedFile("notes"))
                     Assert.Equal("notes.txt", spec.GetFileName());
                 string extracted = TestPdf.TempPath("extracted.txt");
@@ -79,9 +96,36 @@ namespace Evviria.Tests
                 Assert.Equal("measurements.bin", annotSpec.GetFileName());
                 Assert.True(annotSpec.IsEmbedded());
                 Assert.Equal(data.Length, annotSpec.GetFileSize());
+                Assert.Equal("Raw measurements é", annotSpec.GetDescription());
+                Assert.Equal("application/octet-stream", annotSpec.GetSubtype());
+                Assert.Equal(Convert.ToHexString(md5).ToLowerInvariant(), annotSpec.GetChecksum());
+                Assert.Equal(RelationshipKind.e_RelationshipData, annotSpec.GetAssociteFileRelationship());
+                string exported = TestPdf.TempPath("exported.bin");
+                Assert.True(annotSpec.ExportToFile(exported));
+                Assert.Equal(data, File.ReadAllBytes(exported));
+
+                using var associated = new AssociatedFiles2(doc);
+                foreach (PdfObject owner in new PdfObject[] { doc.GetCatalog(), PageDict(doc), AnnotDict(doc) }) {
+                    Assert.Equal(1, associated.GetAssociatedFilesCount(owner));
+                    using FileSpec2 af = associated.GetAssociatedFile(owner, 0);
+                    Assert.Equal("measurements.bin", af.GetFileName());
+                }
+                Assert.Equal(0, associated.GetAssociatedFilesCount(doc.GetCatalog().GetElement("Pages").GetDict()));
+                Assert.Throws<ArgumentOutOfRangeException>(() => associated.GetAssociatedFile(doc.GetCatalog(), 1));
+
+                Assert.True(attachments.RemoveEmbeddedFile("notes"));
+                Assert.False(attachments.RemoveEmbeddedFile("notes"));
+                Assert.True(doc.SaveAs(removed, 0));
+            }
+            using (PdfDocument doc = TestPdf.Open(removed)) {
+                using var attachments = new Attachments2(doc, null);
+                Assert.Equal(1, attachments.GetCount());
+                Assert.Equal("measurements", attachments.GetKey(0));
+                Assert.True(attachments.RemoveAllEmbeddedFiles());
+                Assert.Equal(0, attachments.GetCount());
             }
             string text = Encoding.Latin1.GetString(File.ReadAllBytes(saved));
-            Assert.Contains("/AFRelationship /Unspecified", text);
+            Assert.Contains("/AFRelationship /Data", text);
             Assert.Matches(@"/AF \[ \d+ 0 R \]", text);
         }
 
@@ -104,6 +148,8 @@ namespace Evviria.Tests
             using var spec = new FileSpec2(doc);
             Assert.False(spec.Embed(TestPdf.TempPath("missing.bin")));
             Assert.False(spec.IsEmbedded());
+            Assert.Throws<ApplicationException>(() => spec.SetSubtype("text/plain"));
+            Assert.False(spec.ExportToFile(TestPdf.TempPath("none.bin")));
         }
 
         [Fact]

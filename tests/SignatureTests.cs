@@ -1,10 +1,14 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.RegularExpressions;
 using evviria.common;
 using evviria.common.fxcrt;
 using evviria.pdf;
+using evviria.pdf.objects;
 using evviria.pdf.signature;
 using Xunit;
 
@@ -21,6 +25,74 @@ namespace Evviria.Tests
             string path = TestPdf.TempPath("signer.pfx");
             File.WriteAllBytes(path, new byte[] { 0x30, 0x82, 0x01 });
             return path;
+        }
+
+        const int APFlagLabel = 0x2, APFlagReason = 0x4, APFlagSigner = 0x40;
+
+        // A PKCS#12 file of a self-signed certificate, protected by "pw".
+        static string RealCertificateFile()
+        {
+            using RSA rsa = RSA.Create(2048);
+            var request = new CertificateRequest("CN=Alice Signer, O=Evviria Tests", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            using X509Certificate2 cert = request.CreateSelfSigned(new DateTimeOffset(2026, 1, 2, 0, 0, 0, TimeSpan.Zero), new DateTimeOffset(2027, 1, 2, 0, 0, 0, TimeSpan.Zero));
+            string path = TestPdf.TempPath("alice.pfx");
+            File.WriteAllBytes(path, cert.Export(X509ContentType.Pfx, "pw"));
+            return path;
+        }
+
+        // The normal appearance's content of the first page's first annotation.
+        static string Appearance(PdfDocument doc)
+        {
+            PdfDictionary page = doc.GetCatalog().GetElement("Pages").GetDict().GetElement("Kids").GetArray().GetElement(0).GetDict();
+            PdfStream ap = page.GetElement("Annots").GetArray().GetElement(0).GetDict().GetElement("AP").GetDict().GetElement("N").GetStream();
+            var data = new byte[ap.GetDataSize(false)];
+            Assert.True(ap.GetData(false, (uint)data.Length, data));
+            return Encoding.Latin1.GetString(data);
+        }
+
+        // A host's handler: the digest is SHA-256 of the ranges read through the engine's reader,
+        // the "signature" is the digest after a marker.
+        sealed class HostHandler : ISignatureCallback
+        {
+            byte[] digest;
+            public int SignCalls, VerifyCalls;
+
+            public bool StartCalcDigest(IFileReaderCallback file, int[] byte_range_array, Signature signature, object client_data)
+            {
+                using var sha = IncrementalHash.CreateHash(HashAlgorithmName.SHA256);
+                for (int i = 0; i < byte_range_array.Length; i += 2) {
+                    var part = new byte[byte_range_array[i + 1]];
+                    Assert.True(file.ReadBlock(part, byte_range_array[i], (uint)part.Length));
+                    sha.AppendData(part);
+                }
+                digest = sha.GetHashAndReset();
+                Assert.Equal("client", client_data);
+                return true;
+            }
+            public State ContinueCalcDigest(object client_data, IPauseCallback pause) => State.e_Finished;
+            public byte[] GetDigest(object client_data) => digest;
+            public bool Release() => true;
+            public byte[] Sign(Windows.Storage.Streams.IBuffer digest, string cert_path, byte[] cert_password, DigestAlgorithm digest_algorithm, object client_data)
+            {
+                SignCalls++;
+                Assert.Equal(DigestAlgorithm.e_DigestSHA384, digest_algorithm);
+                return Encoding.ASCII.GetBytes("SIG:" + Encoding.ASCII.GetString(cert_password)).Concat(Bytes(digest)).ToArray();
+            }
+            public int VerifySigState(Windows.Storage.Streams.IBuffer digest, Windows.Storage.Streams.IBuffer signed_data, object client_data)
+            {
+                VerifyCalls++;
+                bool valid = Bytes(signed_data).SequenceEqual(Encoding.ASCII.GetBytes("SIG:pw").Concat(Bytes(digest)));
+                return Signed | (valid ? VerifyValid : VerifyInvalid);
+            }
+            public bool IsNeedPadData() => false;
+            public CertValidity CheckCertificateValidity(string cert_path, byte[] cert_password, object client_data) => CertValidity.e_CertValid;
+
+            static byte[] Bytes(Windows.Storage.Streams.IBuffer buffer)
+            {
+                var bytes = new byte[buffer.Length];
+                Windows.Storage.Streams.DataReader.FromBuffer(buffer).ReadBytes(bytes);
+                return bytes;
+            }
         }
 
         static PdfDocument NewDocumentWithSignatureField(out Signature2 sig)
@@ -42,8 +114,9 @@ namespace Evviria.Tests
                 sig.SetSubFilter("adbe.pkcs7.detached");
                 sig.SetKeyValue(SignatureKeyName.e_KeyNameSigner, "Alice");
                 sig.SetKeyValue(SignatureKeyName.e_KeyNameReason, "Approval");
+                sig.SetAppearanceFlags(APFlagLabel | APFlagSigner | APFlagReason);
                 Assert.False(sig.IsSigned());
-                using Progressive2 progress = sig.StartSign(CertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, path, null, null);
+                using Progressive2 progress = sig.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, path, null, null);
                 Assert.Equal(State.e_Finished, progress.Continue());
             }
             return path;
@@ -85,9 +158,28 @@ namespace Evviria.Tests
                 Assert.Equal("adbe.pkcs7.detached", sig.GetSubFilter());
                 Assert.Equal("Alice", sig.GetKeyValue(SignatureKeyName.e_KeyNameSigner));
                 Assert.Equal("Approval", sig.GetKeyValue(SignatureKeyName.e_KeyNameReason));
+                Assert.Equal("Sig1", sig.GetName());
+                Assert.Contains("(Signed by: Alice) Tj", Appearance(doc));
+                Assert.Contains("(Reason: Approval) Tj", Appearance(doc));
+                Assert.Equal("CN=Alice Signer,O=Evviria Tests", sig.GetCertificateInfo("Subject"));
+                Assert.Equal(sig.GetCertificateInfo("Subject"), sig.GetCertificateInfo("Issuer"));
+                Assert.Equal("Jan  2 00:00:00 2027 GMT", sig.GetCertificateInfo("ValidPeriodTo"));
+                var range = new int[4];
+                Assert.True(sig.GetByteRangeArray(range));
+                Assert.Equal(new FileInfo(path).Length, range[2] + range[3]);
+                Assert.Equal(0, range[0]);
+                Assert.Equal(2 + 2 * 512, range[2] - range[1]);
                 using Progressive2 progress = sig.StartVerify(null, null);
                 Assert.Equal(State.e_Finished, progress.Continue());
                 Assert.Equal(Signed | VerifyValid, sig.GetState());
+
+                string removed = TestPdf.TempPath("removed.pdf");
+                doc.RemoveSignature(sig);
+                Assert.Equal(0, doc.GetSignatureCount());
+                Assert.True(doc.SaveAs(removed, 0));
+                using PdfDocument reopened = TestPdf.Open(removed);
+                Assert.Equal(0, reopened.GetSignatureCount());
+                Assert.Equal(0, reopened.GetPage(0).GetAnnotCount());
             }
             byte[] signedBytes = File.ReadAllBytes(path);
             Assert.Equal(Signed | VerifyInvalid, VerifyState(Replace(signedBytes, @"\(Alice\)", m => "(Blice)")));
@@ -111,6 +203,7 @@ namespace Evviria.Tests
         {
             string path = TestPdf.TempPath("unsigned.pdf");
             using (PdfDocument doc = NewDocumentWithSignatureField(out Signature2 sig)) {
+                sig.SetAppearanceContent("0 0 1 rg 0 0 100 50 re f");
                 sig.Dispose();
                 Assert.True(doc.SaveAs(path, 0));
             }
@@ -119,6 +212,9 @@ namespace Evviria.Tests
             Assert.Equal(1, reopened.GetSignatureCount());
             Signature2 field = reopened.GetSignature(0);
             Assert.False(field.IsSigned());
+            Assert.Equal("0 0 1 rg 0 0 100 50 re f", Appearance(reopened));
+            Assert.False(field.GetByteRangeArray(new int[4]));
+            Assert.Equal("", field.GetCertificateInfo("Issuer"));
             using Progressive2 progress = field.StartVerify(null, null);
             Assert.Equal(Unsigned, field.GetState());
             Assert.Throws<ArgumentOutOfRangeException>(() => reopened.GetSignature(1));
@@ -132,10 +228,43 @@ namespace Evviria.Tests
                 string target = TestPdf.TempPath("out.pdf");
                 Assert.Throws<IOException>(() => sig.StartSign(TestPdf.TempPath("missing.pfx"), new byte[0], InternalDigestAlgorithm.e_DigestSHA256, target, null, null));
                 Assert.Throws<ApplicationException>(() => sig.StartSign(CertificateFile(), new byte[0], InternalDigestAlgorithm.e_DigestSHA1, target, null, null));
+                Assert.Throws<ApplicationException>(() => sig.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("wrong"), InternalDigestAlgorithm.e_DigestSHA256, target, null, null));
                 Assert.False(File.Exists(target));
             }
             using var rect = new Rect(0, 0, 10, 10);
             Assert.Throws<ArgumentException>(() => doc.GetPage(0).AddSignature(rect, "Sig1"));
+        }
+
+        [Fact]
+        public void AHostHandlerSignsAndVerifiesItsFilter()
+        {
+            var handler = new HostHandler();
+            Assert.True(Library2.RegisterSignatureCallback("Evviria.Host", "host.sha256", handler));
+            string path = TestPdf.TempPath("host-signed.pdf");
+            using (PdfDocument doc = NewDocumentWithSignatureField(out Signature2 sig)) {
+                sig.SetFilter("Evviria.Host");
+                sig.SetSubFilter("host.sha256");
+                sig.SetKeyValue(SignatureKeyName.e_KeyNameSigner, "Alice");
+                using Progressive2 progress = sig.StartSign(CertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA384, path, "client", null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+            }
+            Assert.Equal(1, handler.SignCalls);
+            using (var doc = TestPdf.Open(path)) {
+                Signature2 sig = doc.GetSignature(0);
+                using Progressive2 progress = sig.StartVerify("client", null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+                Assert.Equal(Signed | VerifyValid, sig.GetState());
+            }
+            byte[] changed = Replace(File.ReadAllBytes(path), @"\(Alice\)", m => "(Blice)");
+            string changedPath = TestPdf.TempPath("host-changed.pdf");
+            File.WriteAllBytes(changedPath, changed);
+            using (var doc = TestPdf.Open(changedPath)) {
+                Signature2 sig = doc.GetSignature(0);
+                using Progressive2 progress = sig.StartVerify("client", null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+                Assert.Equal(Signed | VerifyInvalid, sig.GetState());
+            }
+            Assert.Equal(2, handler.VerifyCalls);
         }
 
         [Fact]
@@ -154,6 +283,16 @@ namespace Evviria.Tests
                     Assert.Equal(1, TimeStampServerMgr2.GetServerIndex(def));
                 }
                 Assert.Throws<ArgumentException>(() => TimeStampServerMgr2.AddServer("", "http://127.0.0.1:3/tsa", "", ""));
+                using (TimeStampServer2 got = TimeStampServerMgr2.GetServer(1))
+                    Assert.Equal(1, TimeStampServerMgr2.GetServerIndex(got));
+                Assert.Throws<ArgumentOutOfRangeException>(() => TimeStampServerMgr2.GetServer(2));
+                TimeStampServerMgr2.RemoveServer(second);
+                Assert.Equal(1, TimeStampServerMgr2.GetServerCount());
+                using (TimeStampServer2 none = TimeStampServerMgr2.GetDefaultServer())
+                    Assert.True(none.IsEmpty());
+                Assert.Throws<ArgumentException>(() => TimeStampServerMgr2.RemoveServer(second));
+                TimeStampServerMgr2.RemoveServer(0);
+                Assert.Equal(0, TimeStampServerMgr2.GetServerCount());
 
                 TimeStampServerMgr2.Release();
                 Assert.Throws<ApplicationException>(() => TimeStampServerMgr2.GetServerCount());

@@ -33,9 +33,11 @@ namespace Evviria.Tests
                 Assert.False(page.HasWatermark());
 
                 // "DRAFT", 20 points, five glyphs half the size wide, in the page's centre, half opaque
-                Watermark2 text = Draft(doc, Settings(Position.e_PosCenter, 0, 1, 0, 50));
+                WatermarkSettings2 half = Settings(Position.e_PosCenter, 0, 1, 0, 50);
+                Watermark2 text = Draft(doc, half);
                 Assert.Equal(50f, text.GetWidth());
                 Assert.Equal(20f, text.GetHeight());
+                Assert.Equal(((InsertPosition)Position.e_PosCenter, 50), (half.get_position(), half.get_opacity()));
                 Assert.True(text.InsertToPage(page));
                 Assert.True(page.HasWatermark());
 
@@ -84,6 +86,29 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void APageOfAnotherDocumentIsAWatermark()
+        {
+            string saved = TestPdf.TempPath("page-watermark.pdf");
+            using (var source = TestPdf.Open(TestPdf.WriteFile("square.pdf", new TestPdf.Page { Width = 200, Height = 200 })))
+            using (var doc = new PdfDocument()) {
+                PdfPage page = doc.InsertPage(0, 600, 400);
+                var settings = new WatermarkSettings2();
+                settings.Set((InsertPosition)Position.e_PosBottomRight, -10, 20, 0, 0.5f, 0.5f, 0, 100);
+                var watermark = new Watermark2(doc, source.GetPage(0), settings);
+                Assert.Equal(200 * settings.get_scale_x(), watermark.GetWidth());
+                Assert.True(watermark.InsertToPage(page));
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using (PdfDocument doc = TestPdf.Open(saved)) {
+                // the blue square (10, 10)..(60, 60) at half size, from the corner (490, 20)
+                PdfPage page = doc.GetPage(0);
+                Assert.True(page.HasWatermark());
+                Assert.Equal((0, 0, 255), PixelAt(page, 505, 35));
+                Assert.Equal((255, 255, 255), PixelAt(page, 525, 35));
+            }
+        }
+
+        [Fact]
         public void WatermarkErrors()
         {
             using var doc = new PdfDocument();
@@ -91,7 +116,9 @@ namespace Evviria.Tests
             WatermarkSettings2 settings = Settings(Position.e_PosCenter, 0, 1, 0, 100);
 
             // default text properties have no font
-            Assert.Throws<ArgumentException>(() => new Watermark2(doc, "X", new WatermarkTextProperties2(), settings, 0, 0, 0));
+            var none = new WatermarkTextProperties2();
+            Assert.Null(none.get_font());
+            Assert.Throws<ArgumentException>(() => new Watermark2(doc, "X", none, settings, 0, 0, 0));
             Assert.Throws<ArgumentException>(() => Draft(doc, settings, ""));
             Assert.Throws<ArgumentOutOfRangeException>(() => Draft(doc, Settings((Position)9, 0, 1, 0, 100)));
             Assert.Throws<ArgumentOutOfRangeException>(() => Draft(doc, Settings(Position.e_PosCenter, 0, 1, 0, 101)));

@@ -275,6 +275,9 @@ class SignatureModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="TimeStampServer_SendTimeStampRequest")]
   public static extern int TimeStampServer_SendTimeStampRequest(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="SignatureCallback_director_connect")]
+  public static extern void SignatureCallback_director_connect(global::System.IntPtr jarg1, SignatureCallback.SwigDelegateSignatureCallback_0 jarg2, SignatureCallback.SwigDelegateSignatureCallback_1 jarg3, SignatureCallback.SwigDelegateSignatureCallback_2 jarg4, SignatureCallback.SwigDelegateSignatureCallback_3 jarg5, SignatureCallback.SwigDelegateSignatureCallback_4 jarg6, SignatureCallback.SwigDelegateSignatureCallback_5 jarg7, SignatureCallback.SwigDelegateSignatureCallback_6 jarg8, SignatureCallback.SwigDelegateSignatureCallback_7 jarg9);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Signature")]
   public static extern void delete_Signature(global::System.IntPtr jarg1);
 

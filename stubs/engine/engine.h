@@ -180,6 +180,10 @@ struct ReaderFns {
 struct ReaderHandle : Handle {
     std::shared_ptr<ReaderFns> fns = std::make_shared<ReaderFns>();
 };
+// The engine's own bytes handed to a host callback as a FileReaderCallback (FileReaderCallback_*).
+struct BytesReaderHandle : ReaderHandle {
+    std::string bytes;
+};
 // A qpdf input that reads through the host reader (GetSize once, ReadBlock per block).
 std::shared_ptr<InputSource> reader_input(std::shared_ptr<ReaderFns> reader);
 

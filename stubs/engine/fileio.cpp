@@ -6,6 +6,7 @@
 // while a document is saved, the pause's NeedToPauseNow between progressive steps.
 
 #include "engine.h"
+#include "security.h"
 
 #include <qpdf/InputSource.hh>
 
@@ -177,6 +178,28 @@ EV_API void FileReaderCallback_director_connect(void* self, void (*release)(), i
 }
 
 EV_API void delete_FileReaderCallback(void* p) { destroy(p); }
+
+// Calls on a FileReaderCallback the engine handed out: its own bytes, or the host's reader.
+EV_API int32_t FileReaderCallback_GetSize(void* self)
+{
+    return quiet<int32_t>(0, [&] {
+        ReaderHandle* r = as<ReaderHandle>(self);
+        if (auto* b = dynamic_cast<BytesReaderHandle*>(r)) return int32_t(b->bytes.size());
+        return r->fns->get_size ? r->fns->get_size() : 0;
+    });
+}
+
+EV_API int32_t FileReaderCallback_ReadBlock(void* self, void* buffer, int32_t offset, uint32_t size)
+{
+    return quiet<int32_t>(0, [&] {
+        ReaderHandle* r = as<ReaderHandle>(self);
+        auto* b = dynamic_cast<BytesReaderHandle*>(r);
+        if (!b) return r->fns->read_block ? r->fns->read_block(buffer, offset, size) : 0;
+        if (offset < 0 || size_t(offset) + size > b->bytes.size()) return 0;
+        std::copy_n(b->bytes.data() + offset, size, static_cast<char*>(buffer));
+        return 1;
+    });
+}
 
 // ---------------------------------------------------------------- FileWriterCallback
 

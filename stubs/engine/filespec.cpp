@@ -7,6 +7,7 @@
 
 #include "annots.h"
 #include "engine.h"
+#include "objects.h"
 #include "security.h"
 
 #include <qpdf/QPDFEFStreamObjectHelper.hh>
@@ -58,6 +59,53 @@ QPDFObjectHandle embedded_stream(QPDFObjectHandle spec)
 }
 
 AttachmentsHandle& attachments_of(void* p) { return *as<AttachmentsHandle>(p); }
+
+// Writes an embedded file stream's data to a file; false when `ef` is no stream.
+bool export_stream(QPDFObjectHandle ef, const std::string& path)
+{
+    if (!ef.isStream()) return false;
+    std::shared_ptr<Buffer> data = ef.getStreamData(qpdf_dl_generalized);
+    std::ofstream f(path, std::ios::binary | std::ios::trunc);
+    if (!f.write(reinterpret_cast<const char*>(data->getBuffer()), std::streamsize(data->getSize())))
+        fail(e_ErrFile, "cannot write '" + path + "'");
+    return true;
+}
+
+// The embedded file stream of a file specification that has one.
+QPDFEFStreamObjectHelper embedded_of(FileSpecHandle& s)
+{
+    QPDFObjectHandle ef = embedded_stream(s.obj);
+    if (!ef.isStream()) fail(e_ErrNotFound, "the file specification has no embedded file");
+    return QPDFEFStreamObjectHelper(ef);
+}
+
+// RelationshipKind, as /AFRelationship names (PDF 2.0, 7.11.3).
+const char* const k_relationships[] = {"/Unspecified", "/Source", "/Data", "/Alternative", "/Supplement",
+                                       "/EncryptedPayload", "/FormData", "/Schema"};
+
+// Adds the file specification to the object's /AF array (once).
+void associate_file(AssociatedFilesHandle* h, const DocPtr& owner, QPDFObjectHandle target, void* file_spec)
+{
+    FileSpecHandle& s = spec_of(file_spec, "file_spec");
+    if (owner != h->doc || s.doc != h->doc) fail_arg("file_spec", "the object and the file specification must belong to the document");
+    if (!s.obj.getKey("/AFRelationship").isName()) s.obj.replaceKey("/AFRelationship", QPDFObjectHandle::newName("/Unspecified"));
+    QPDFObjectHandle af = target.getKey("/AF");
+    if (!af.isArray()) {
+        af = QPDFObjectHandle::newArray();
+        target.replaceKey("/AF", af);
+    }
+    for (int i = 0; i < af.getArrayNItems(); ++i)
+        if (af.getArrayItem(i).isIndirect() && af.getArrayItem(i).getObjGen() == s.obj.getObjGen()) return;
+    af.appendItem(s.obj);
+}
+
+// The /AF array of a PDF object (a catalog, page or annotation dictionary).
+QPDFObjectHandle af_of(void* pdf_object)
+{
+    QPDFObjectHandle o = object_of(pdf_object, "pdf_object").obj;
+    QPDFObjectHandle af = o.isDictionary() ? o.getKey("/AF") : QPDFObjectHandle();
+    return af.isArray() ? af : QPDFObjectHandle::newArray();
+}
 
 }  // namespace
 
@@ -130,6 +178,73 @@ EV_API int64_t FileSpec_GetFileSize(void* self)
     });
 }
 
+EV_API char16_t* FileSpec_GetDescription(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] {
+        QPDFObjectHandle d = spec_of(self).obj.getKey("/Desc");
+        return dup_utf16(d.isString() ? d.getUTF8Value() : std::string());
+    });
+}
+
+EV_API void FileSpec_SetDescription(void* self, const char16_t* description)
+{
+    guard_void(M_FileSpec, [&] { spec_of(self).obj.replaceKey("/Desc", QPDFObjectHandle::newUnicodeString(utf8(description))); });
+}
+
+// The embedded file's MIME type (its stream's /Subtype).
+EV_API char16_t* FileSpec_GetSubtype(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] { return dup_utf16(embedded_of(spec_of(self)).getSubtype()); });
+}
+
+EV_API void FileSpec_SetSubtype(void* self, const char16_t* subtype)
+{
+    guard_void(M_FileSpec, [&] { embedded_of(spec_of(self)).setSubtype(utf8(subtype)); });
+}
+
+// The MD5 checksum in the embedded file's /Params /CheckSum: 16 bytes (PDF 7.11.4.2), read
+// back as hexadecimal.
+EV_API char16_t* FileSpec_GetChecksum(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] { return dup_utf16(QUtil::hex_encode(embedded_of(spec_of(self)).getChecksum())); });
+}
+
+EV_API void FileSpec_SetChecksum(void* self, const unsigned char* checksum)
+{
+    guard_void(M_FileSpec, [&] {
+        QPDFObjectHandle dict = embedded_of(spec_of(self)).getObjectHandle().getDict();
+        if (!checksum) fail_null("checksum");
+        if (!dict.getKey("/Params").isDictionary()) dict.replaceKey("/Params", QPDFObjectHandle::newDictionary());
+        dict.getKey("/Params").replaceKey("/CheckSum", QPDFObjectHandle::newString(std::string(reinterpret_cast<const char*>(checksum), 16)));
+    });
+}
+
+EV_API int32_t FileSpec_GetAssociteFileRelationship(void* self)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        QPDFObjectHandle r = spec_of(self).obj.getKey("/AFRelationship");
+        for (int i = 0; r.isName() && i < 8; ++i)
+            if (r.getName() == k_relationships[i]) return int32_t(i);
+        return int32_t(0);
+    });
+}
+
+EV_API void FileSpec_SetAssociteFileRelationship(void* self, int32_t relationship)
+{
+    guard_void(M_FileSpec, [&] {
+        FileSpecHandle& s = spec_of(self);
+        if (relationship < 0 || relationship > 7) fail_range("associfile_relationship", "unknown relationship " + std::to_string(relationship));
+        s.obj.replaceKey("/AFRelationship", QPDFObjectHandle::newName(k_relationships[relationship]));
+    });
+}
+
+EV_API int32_t FileSpec_ExportToFile(void* self, const char16_t* path)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        return export_stream(embedded_stream(spec_of(self).obj), utf8(path)) ? 1 : 0;
+    });
+}
+
 EV_API void delete_FileSpec(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- Attachments
@@ -182,6 +297,38 @@ EV_API int32_t Attachments_AddFromFilePath(void* self, const char16_t* key, cons
     });
 }
 
+EV_API int32_t Attachments_AddEmbeddedFile(void* self, const char16_t* key, void* file_spec)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        AttachmentsHandle& a = attachments_of(self);
+        FileSpecHandle& s = spec_of(file_spec, "file_spec");
+        std::string name = utf8(key);
+        if (name.empty()) fail_arg("key", "the attachment key is empty");
+        if (s.doc != a.doc) fail_arg("file_spec", "the file specification belongs to another document");
+        QPDFEmbeddedFileDocumentHelper files(a.doc->q());
+        if (files.getEmbeddedFile(name)) return 0;
+        files.replaceEmbeddedFile(name, QPDFFileSpecObjectHelper(s.obj));
+        return 1;
+    });
+}
+
+EV_API int32_t Attachments_RemoveEmbeddedFile(void* self, const char16_t* key)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        return QPDFEmbeddedFileDocumentHelper(attachments_of(self).doc->q()).removeEmbeddedFile(utf8(key)) ? 1 : 0;
+    });
+}
+
+EV_API int32_t Attachments_RemoveAllEmbeddedFiles(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDF& q = attachments_of(self).doc->q();
+        QPDFObjectHandle names = q.getRoot().getKey("/Names");
+        if (names.isDictionary()) names.removeKey("/EmbeddedFiles");
+        return 1;
+    });
+}
+
 EV_API void* Attachments_GetEmbeddedFile(void* self, const char16_t* key)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
@@ -197,14 +344,7 @@ EV_API int32_t Attachments_ExtractEmbeddedFileTo(void* self, const char16_t* key
     return guard<int32_t>(M_PDF, 0, [&] {
         AttachmentsHandle& a = attachments_of(self);
         auto spec = QPDFEmbeddedFileDocumentHelper(a.doc->q()).getEmbeddedFile(utf8(key));
-        QPDFObjectHandle ef = spec ? spec->getEmbeddedFileStream() : QPDFObjectHandle();
-        if (!ef.isStream()) return 0;
-        std::shared_ptr<Buffer> data = ef.getStreamData(qpdf_dl_generalized);
-        std::string path = utf8(dst_file_path);
-        std::ofstream f(path, std::ios::binary | std::ios::trunc);
-        if (!f.write(reinterpret_cast<const char*>(data->getBuffer()), std::streamsize(data->getSize())))
-            fail(e_ErrFile, "cannot write '" + path + "'");
-        return 1;
+        return export_stream(spec ? spec->getEmbeddedFileStream() : QPDFObjectHandle(), utf8(dst_file_path)) ? 1 : 0;
     });
 }
 
@@ -258,19 +398,44 @@ EV_API void* new_AssociatedFiles__SWIG_1(void* pdf_doc)
 EV_API void AssociatedFiles_AssociateFile__SWIG_2(void* self, void* page, void* file_spec)
 {
     guard_void(M_FileSpec, [&] {
-        AssociatedFilesHandle* h = as<AssociatedFilesHandle>(self);
         PageHandle* p = as<PageHandle>(page, "page");
-        FileSpecHandle& s = spec_of(file_spec, "file_spec");
-        if (p->doc != h->doc || s.doc != h->doc) fail_arg("file_spec", "the page and the file specification must belong to the document");
-        if (!s.obj.getKey("/AFRelationship").isName()) s.obj.replaceKey("/AFRelationship", QPDFObjectHandle::newName("/Unspecified"));
-        QPDFObjectHandle af = p->obj.getKey("/AF");
-        if (!af.isArray()) {
-            af = QPDFObjectHandle::newArray();
-            p->obj.replaceKey("/AF", af);
-        }
-        for (int i = 0; i < af.getArrayNItems(); ++i)
-            if (af.getArrayItem(i).isIndirect() && af.getArrayItem(i).getObjGen() == s.obj.getObjGen()) return;
-        af.appendItem(s.obj);
+        associate_file(as<AssociatedFilesHandle>(self), p->doc, p->obj, file_spec);
+    });
+}
+
+EV_API void AssociatedFiles_AssociateFile__SWIG_0(void* self, void* pdf_object, void* file_spec)
+{
+    guard_void(M_FileSpec, [&] {
+        PdfObjHandle& o = object_of(pdf_object, "pdf_object");
+        if (!o.obj.isDictionary()) fail_arg("pdf_object", "files are associated with a dictionary");
+        associate_file(as<AssociatedFilesHandle>(self), object_doc(o), o.obj, file_spec);
+    });
+}
+
+EV_API void AssociatedFiles_AssociateFile__SWIG_5(void* self, void* annot, void* file_spec)
+{
+    guard_void(M_FileSpec, [&] {
+        DocObject& a = annot_of(annot, "annot");
+        associate_file(as<AssociatedFilesHandle>(self), a.doc, a.obj, file_spec);
+    });
+}
+
+EV_API int32_t AssociatedFiles_GetAssociatedFilesCount__SWIG_0(void* self, void* pdf_object)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        as<AssociatedFilesHandle>(self);
+        return int32_t(af_of(pdf_object).getArrayNItems());
+    });
+}
+
+EV_API void* AssociatedFiles_GetAssociatedFile__SWIG_0(void* self, void* pdf_object, int32_t index)
+{
+    return guard<void*>(M_FileSpec, nullptr, [&] {
+        AssociatedFilesHandle* h = as<AssociatedFilesHandle>(self);
+        QPDFObjectHandle af = af_of(pdf_object);
+        if (index < 0 || index >= af.getArrayNItems())
+            fail_range("index", "associated file index " + std::to_string(index) + " is out of range (count " + std::to_string(af.getArrayNItems()) + ")");
+        return out(new FileSpecHandle(h->doc, af.getArrayItem(index)));
     });
 }
 

@@ -307,7 +307,7 @@ EV_API int32_t Field_GetType(void* self)
 EV_API char16_t* Field_GetName(void* self)
 {
     return guard<char16_t*>(M_InterForm, nullptr, [&] {
-        return dup_utf16(QPDFFormFieldObjectHelper(as<FieldHandle>(self)->obj).getFullyQualifiedName());
+        return dup_utf16(QPDFFormFieldObjectHelper(as<DocObject>(self)->obj).getFullyQualifiedName());
     });
 }
 

@@ -8,8 +8,13 @@
 //  * Signing writes the document (qpdf, no object streams) with a /Contents placeholder,
 //    fills /ByteRange with the two ranges around it and /Contents with the digest
 //    (SHA-256/384/512, qpdf's crypto provider) of those ranges: one length byte, then the
-//    digest. No certificate is read beyond checking that its file can be read: the stand-in
-//    makes no PKCS#7 signature.
+//    digest. The stand-in makes no PKCS#7 signature: a PKCS#12 certificate file (OpenSSL) only
+//    gives its certificate, kept DER-encoded in /Cert for GetCertificateInfo.
+//  * A host's signature callback registered for the signature's /Filter and /SubFilter
+//    computes the digest over the byte ranges (reading the file through a FileReaderCallback),
+//    signs it into /Contents and verifies it instead.
+//  * An appearance (/AP /N) is drawn when the appearance flags or content are set, and again
+//    when signing: the content as given, or a line per flagged value in Helvetica.
 //  * Verifying reads the bytes of the file the document was opened from and recomputes the
 //    digest of the signed ranges: valid, invalid, or a byte range the file does not hold;
 //    bytes after the signed ranges (a later incremental update) add e_StateVerifyChange.
@@ -24,9 +29,14 @@
 #include <qpdf/QPDFWriter.hh>
 #include <qpdf/QUtil.hh>
 
+#include <openssl/pkcs12.h>
+#include <openssl/x509.h>
+
 #include <algorithm>
 #include <cstdio>
+#include <cmath>
 #include <fstream>
+#include <map>
 #include <mutex>
 
 namespace ev {
@@ -49,7 +59,64 @@ const char* const k_range_placeholder = "1111111111";
 struct SignatureHandle : DocObject {  // Signature (obj is the field dictionary)
     using DocObject::DocObject;
     uint32_t verified = 0;              // the state StartVerify found, 0 before
+    int ap_flags = 0;                   // SetAppearanceFlags
+    std::string ap_content;             // SetAppearanceContent
 };
+
+// Signature::APFlags
+enum APFlag : int {
+    e_APFlagLabel = 0x2, e_APFlagReason = 0x4, e_APFlagSigningTime = 0x8, e_APFlagDN = 0x10,
+    e_APFlagLocation = 0x20, e_APFlagSigner = 0x40, e_APFlagText = 0x100
+};
+
+// ---------------------------------------------------------------- host signature callbacks
+
+struct SignatureFns {
+    int32_t (*start_calc_digest)(void* file, const int32_t* byte_range, int32_t count, void* signature, void* client_data) = nullptr;
+    int32_t (*continue_calc_digest)(void* client_data, void* pause) = nullptr;
+    int32_t (*get_digest)(void* client_data, void* buffer, int32_t size) = nullptr;
+    int32_t (*release)() = nullptr;
+    int32_t (*sign)(const void* digest, int32_t digest_size, const char16_t* cert_path, const void* password, int32_t password_size,
+                    int32_t digest_algorithm, void* client_data, void* buffer, int32_t size) = nullptr;
+    int32_t (*verify_sig_state)(const void* digest, int32_t digest_size, const void* signed_data, int32_t signed_size, void* client_data) = nullptr;
+    int32_t (*is_need_pad_data)() = nullptr;
+    int32_t (*check_certificate_validity)(const char16_t* cert_path, const void* password, int32_t password_size, void* client_data) = nullptr;
+};
+struct SignatureCallbackHandle : Handle {
+    std::shared_ptr<SignatureFns> fns = std::make_shared<SignatureFns>();
+};
+struct SignatureCallbacks {
+    std::mutex mu;
+    std::map<std::pair<std::string, std::string>, std::shared_ptr<SignatureFns>> by_filter;
+};
+SignatureCallbacks& signature_callbacks()
+{
+    static auto* c = new SignatureCallbacks;  // never destroyed: finalizers may run late
+    return *c;
+}
+
+// A host answer of bytes: its size first, then the bytes.
+template <class F>
+std::string host_bytes(F&& call, const char* what)
+{
+    int32_t n = call(nullptr, 0);
+    if (n < 0) fail(e_ErrUnknown, std::string("the signature callback gave no ") + what);
+    std::string r(size_t(n), '\0');
+    call(&r[0], n);
+    return r;
+}
+
+// The host's digest of the byte ranges of `bytes`.
+std::string host_digest(SignatureFns& f, const std::string& bytes, const int32_t ranges[4], void* client_data)
+{
+    auto reader = std::make_unique<BytesReaderHandle>();
+    reader->bytes = bytes;
+    if (!f.start_calc_digest(out(reader.get()), ranges, 4, nullptr, client_data))
+        fail(e_ErrUnknown, "the signature callback did not start the digest");
+    for (int32_t state; (state = f.continue_calc_digest(client_data, nullptr)) != e_Finished;)
+        if (state != e_ToBeContinued) fail(e_ErrUnknown, "the signature callback failed to compute the digest");
+    return host_bytes([&](void* b, int32_t n) { return f.get_digest(client_data, b, n); }, "digest");
+}
 
 SignatureHandle& sig_of(void* p) { return *as<SignatureHandle>(p); }
 
@@ -122,6 +189,93 @@ std::string name_value(QPDFObjectHandle v, const char* key)
     return n.isName() ? n.getName().substr(1) : std::string();
 }
 
+// The host callback registered for the signature's filter and sub-filter, if any.
+std::shared_ptr<SignatureFns> callback_for(QPDFObjectHandle v)
+{
+    SignatureCallbacks& c = signature_callbacks();
+    std::lock_guard<std::mutex> lock(c.mu);
+    auto it = c.by_filter.find({name_value(v, "/Filter"), name_value(v, "/SubFilter")});
+    return it == c.by_filter.end() ? nullptr : it->second;
+}
+
+void draw_appearance(SignatureHandle& s)
+{
+    QPDF& q = s.doc->q();
+    QPDFObjectHandle::Rectangle r = s.obj.getKey("/Rect").getArrayAsRectangle();
+    double w = std::fabs(r.urx - r.llx), h = std::fabs(r.ury - r.lly);
+    std::string content = s.ap_content;
+    if (content.empty()) {
+        static const struct { int flag; const char* label; const char* key; } lines[] = {
+            {e_APFlagSigner, "Signed by: ", "/Name"}, {e_APFlagReason, "Reason: ", "/Reason"},
+            {e_APFlagLocation, "Location: ", "/Location"}, {e_APFlagDN, "DN: ", "/DN"},
+            {e_APFlagSigningTime, "Date: ", "/M"}, {e_APFlagText, "", "/Text"}};
+        QPDFObjectHandle v = sig_dict(s, false);
+        content = "BT /Helv 8 Tf\n";
+        double y = h - 10;
+        for (const auto& l : lines) {
+            if (!(s.ap_flags & l.flag)) continue;
+            QPDFObjectHandle value = v.isDictionary() ? v.getKey(l.key) : QPDFObjectHandle();
+            std::string text = std::string((s.ap_flags & e_APFlagLabel) ? l.label : "") + (value.isString() ? value.getUTF8Value() : "");
+            content += "1 0 0 1 2 " + pdf_number(y, 2) + " Tm " + QPDFObjectHandle::newString(text).unparse() + " Tj\n";
+            y -= 10;
+        }
+        content += "ET\n";
+    }
+    QPDFObjectHandle ap = q.newStream(content);
+    ap.getDict().replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+    ap.getDict().replaceKey("/Subtype", QPDFObjectHandle::newName("/Form"));
+    ap.getDict().replaceKey("/BBox", QPDFObjectHandle::newArray(QPDFObjectHandle::Rectangle(0, 0, w, h)));
+    ap.getDict().replaceKey("/Resources", QPDFObjectHandle::parse("<< /Font << /Helv << /Type /Font /Subtype /Type1 /BaseFont /Helvetica >> >> >>"));
+    QPDFObjectHandle apd = QPDFObjectHandle::newDictionary();
+    apd.replaceKey("/N", ap);
+    s.obj.replaceKey("/AP", apd);
+}
+
+// The certificate of a PKCS#12 file, DER-encoded; empty when the file is not PKCS#12.
+std::string certificate_der(const std::string& path, const std::string& password)
+{
+    BIO* in = BIO_new_file(path.c_str(), "rb");
+    PKCS12* p12 = in ? d2i_PKCS12_bio(in, nullptr) : nullptr;
+    BIO_free(in);
+    if (!p12) return std::string();
+    EVP_PKEY* key = nullptr;
+    X509* cert = nullptr;
+    int ok = PKCS12_parse(p12, password.c_str(), &key, &cert, nullptr);
+    PKCS12_free(p12);
+    EVP_PKEY_free(key);
+    if (!ok || !cert) {
+        X509_free(cert);
+        fail(e_ErrCertificate, "cannot open the certificate '" + path + "' with the password");
+    }
+    unsigned char* der = nullptr;
+    int n = i2d_X509(cert, &der);
+    std::string r = n > 0 ? std::string(reinterpret_cast<char*>(der), size_t(n)) : std::string();
+    OPENSSL_free(der);
+    X509_free(cert);
+    return r;
+}
+
+// GetCertificateInfo's keys read from the /Cert certificate.
+std::string certificate_info(const std::string& der, const std::string& key)
+{
+    const unsigned char* p = reinterpret_cast<const unsigned char*>(der.data());
+    X509* cert = d2i_X509(nullptr, &p, long(der.size()));
+    if (!cert) return std::string();
+    BIO* b = BIO_new(BIO_s_mem());
+    if (key == "Issuer" || key == "Subject")
+        X509_NAME_print_ex(b, key == "Issuer" ? X509_get_issuer_name(cert) : X509_get_subject_name(cert), 0, XN_FLAG_RFC2253);
+    else if (key == "SerialNumber")
+        i2a_ASN1_INTEGER(b, X509_get0_serialNumber(cert));
+    else if (key == "ValidPeriodFrom" || key == "ValidPeriodTo")
+        ASN1_TIME_print(b, key == "ValidPeriodFrom" ? X509_get0_notBefore(cert) : X509_get0_notAfter(cert));
+    char* data = nullptr;
+    long n = BIO_get_mem_data(b, &data);
+    std::string r(data ? data : "", size_t(n > 0 ? n : 0));
+    BIO_free(b);
+    X509_free(cert);
+    return r;
+}
+
 void set_name(SignatureHandle& s, const char* key, const char16_t* value)
 {
     std::string n = utf8(value);
@@ -130,7 +284,9 @@ void set_name(SignatureHandle& s, const char* key, const char16_t* value)
 }
 
 // Sign: write the document with placeholders, fill the byte range and the digest.
-std::string signed_bytes(SignatureHandle& s, int bits)
+// host: the host's signing (the signed bytes for the byte ranges of the file), or empty.
+std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
+                         const std::function<std::string(const std::string&, const int32_t*)>& host)
 {
     QPDF& q = s.doc->q();
     QPDFObjectHandle v = sig_dict(s, true);
@@ -140,6 +296,8 @@ std::string signed_bytes(SignatureHandle& s, int bits)
     std::string placeholder = std::string("[0 ") + k_range_placeholder + " " + k_range_placeholder + " " + k_range_placeholder + "]";
     v.replaceKey("/ByteRange", QPDFObjectHandle::parse(placeholder));
     v.replaceKey("/Contents", QPDFObjectHandle::newString(std::string(k_contents_length, '\0')));
+    if (!cert.empty()) v.replaceKey("/Cert", QPDFObjectHandle::newString(cert));
+    if (s.ap_flags || !s.ap_content.empty()) draw_appearance(s);
     q.getRoot().getKey("/AcroForm").replaceKey("/SigFlags", QPDFObjectHandle::newInteger(3));
 
     QPDFWriter w(q);
@@ -171,13 +329,20 @@ std::string signed_bytes(SignatureHandle& s, int bits)
         bytes.replace(p + n.size(), 10 - n.size(), std::string(10 - n.size(), ' '));
         p += 10;
     }
-    std::string digest = digest_of(bits, bytes.substr(0, cs), bytes.substr(ce));
-    std::string contents = QUtil::hex_encode(std::string(1, char(digest.size())) + digest);
+    std::string contents;
+    if (host) {
+        const int32_t r[4] = {0, int32_t(cs), int32_t(ce), int32_t(bytes.size() - ce)};
+        contents = QUtil::hex_encode(host(bytes, r));
+        if (contents.size() > 2 * k_contents_length) fail(e_ErrUnknown, "the signed data does not fit the signature contents");
+    } else {
+        std::string digest = digest_of(bits, bytes.substr(0, cs), bytes.substr(ce));
+        contents = QUtil::hex_encode(std::string(1, char(digest.size())) + digest);
+    }
     bytes.replace(cs + 1, contents.size(), contents);
     return bytes;
 }
 
-uint32_t verify_bytes(QPDFObjectHandle v, const std::string& bytes)
+uint32_t verify_bytes(QPDFObjectHandle v, const std::string& bytes, void* client_data)
 {
     QPDFObjectHandle br = v.getKey("/ByteRange");
     std::vector<long long> r;
@@ -187,6 +352,13 @@ uint32_t verify_bytes(QPDFObjectHandle v, const std::string& bytes)
         size_t(r[2] + r[3]) > bytes.size())
         return e_StateSigned | e_StateVerifyErrorByteRange;
     std::string contents = v.getKey("/Contents").getStringValue();
+    if (std::shared_ptr<SignatureFns> host = callback_for(v)) {
+        const int32_t ranges[4] = {int32_t(r[0]), int32_t(r[1]), int32_t(r[2]), int32_t(r[3])};
+        std::string digest = host_digest(*host, bytes, ranges, client_data);
+        contents.erase(contents.find_last_not_of('\0') + 1);
+        uint32_t state = uint32_t(host->verify_sig_state(digest.data(), int32_t(digest.size()), contents.data(), int32_t(contents.size()), client_data));
+        return size_t(r[2] + r[3]) < bytes.size() ? state | e_StateVerifyChange : state;
+    }
     size_t len = contents.empty() ? 0 : size_t(static_cast<unsigned char>(contents[0]));
     int bits = len == 32 ? 256 : len == 48 ? 384 : len == 64 ? 512 : 0;
     if (!bits || contents.size() < 1 + len) return e_StateSigned | e_StateVerifyErrorData;
@@ -220,6 +392,12 @@ struct TimeStampServerHandle : Handle {  // TimeStampServer (empty: no server)
 void require_initialized(TsManager& m)
 {
     if (!m.initialized) fail(47 /* e_ErrTimeStampServerMgrNotInit */, "the time-stamp server manager is not initialized");
+}
+
+void remove_server(TsManager& m, size_t index)
+{
+    if (m.def == m.servers[index]) m.def.reset();
+    m.servers.erase(m.servers.begin() + long(index));
 }
 
 }  // namespace
@@ -337,6 +515,103 @@ EV_API int32_t Signature_GetState(void* self)
     });
 }
 
+EV_API int32_t Signature_GetByteRangeArray(void* self, int32_t* out_byte_range_array)
+{
+    return guard<int32_t>(M_Signature, 0, [&] {
+        QPDFObjectHandle v = sig_dict(sig_of(self), false);
+        QPDFObjectHandle br = v.isDictionary() ? v.getKey("/ByteRange") : QPDFObjectHandle();
+        if (!br.isArray() || br.getArrayNItems() != 4) return 0;
+        for (int i = 0; i < 4; ++i)
+            if (!br.getArrayItem(i).isInteger()) return 0;
+        for (int i = 0; i < 4; ++i) out_byte_range_array[i] = int32_t(br.getArrayItem(i).getIntValue());
+        return 1;
+    });
+}
+
+EV_API char16_t* Signature_GetCertificateInfo(void* self, const char16_t* key)
+{
+    return quiet<char16_t*>(nullptr, [&] {
+        QPDFObjectHandle v = sig_dict(sig_of(self), false);
+        QPDFObjectHandle cert = v.isDictionary() ? v.getKey("/Cert") : QPDFObjectHandle();
+        return dup_utf16(cert.isString() ? certificate_info(cert.getStringValue(), utf8(key)) : std::string());
+    });
+}
+
+EV_API void Signature_SetAppearanceFlags(void* self, int32_t appearance_flags)
+{
+    guard_void(M_Signature, [&] {
+        SignatureHandle& s = sig_of(self);
+        s.ap_flags = appearance_flags;
+        draw_appearance(s);
+    });
+}
+
+EV_API void Signature_SetAppearanceContent(void* self, const char16_t* appearance_content)
+{
+    guard_void(M_Signature, [&] {
+        SignatureHandle& s = sig_of(self);
+        s.ap_content = utf8(appearance_content);
+        draw_appearance(s);
+    });
+}
+
+// The signature field leaves the form (its parent's /Kids or /AcroForm /Fields) and its widgets
+// leave the pages' /Annots.
+EV_API void PDFDoc_RemoveSignature(void* self, void* signature)
+{
+    guard_void(M_PDF, [&] {
+        DocHandle* d = as<DocHandle>(self);
+        SignatureHandle& s = sig_of(signature);
+        QPDF& q = d->doc->q();
+        if (s.doc != d->doc) fail_arg("signature", "the signature belongs to another document");
+        auto remove_from = [](QPDFObjectHandle items, QPDFObjGen og) {
+            for (int i = items.isArray() ? items.getArrayNItems() - 1 : -1; i >= 0; --i)
+                if (items.getArrayItem(i).getObjGen() == og) items.eraseItem(i);
+        };
+        QPDFObjectHandle parent = s.obj.getKey("/Parent");
+        remove_from(parent.isDictionary() ? parent.getKey("/Kids") : q.getRoot().getKey("/AcroForm").getKey("/Fields"), s.obj.getObjGen());
+        std::vector<QPDFObjectHandle> widgets{s.obj};
+        if (s.obj.getKey("/Kids").isArray()) widgets = s.obj.getKey("/Kids").getArrayAsVector();
+        for (QPDFObjectHandle page : pages_of(q))
+            for (QPDFObjectHandle w : widgets) remove_from(page.getKey("/Annots"), w.getObjGen());
+    });
+}
+
+// ---------------------------------------------------------------- host signature callbacks
+
+EV_API void* new_SignatureCallback()
+{
+    return guard<void*>(M_Signature, nullptr, [] { return out(new SignatureCallbackHandle); });
+}
+
+EV_API void SignatureCallback_director_connect(void* self, decltype(SignatureFns::start_calc_digest) start_calc_digest,
+                                               decltype(SignatureFns::continue_calc_digest) continue_calc_digest,
+                                               decltype(SignatureFns::get_digest) get_digest, decltype(SignatureFns::release) release,
+                                               decltype(SignatureFns::sign) sign, decltype(SignatureFns::verify_sig_state) verify_sig_state,
+                                               decltype(SignatureFns::is_need_pad_data) is_need_pad_data,
+                                               decltype(SignatureFns::check_certificate_validity) check_certificate_validity)
+{
+    guard_void(M_Signature, [&] {
+        *as<SignatureCallbackHandle>(self)->fns = SignatureFns{start_calc_digest, continue_calc_digest, get_digest, release,
+                                                               sign, verify_sig_state, is_need_pad_data, check_certificate_validity};
+    });
+}
+
+EV_API void delete_SignatureCallback(void* p) { destroy(p); }
+
+EV_API int32_t Library_RegisterSignatureCallback(const char16_t* filter, const char16_t* sub_filter, void* signature_callback)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        std::shared_ptr<SignatureFns> fns = as<SignatureCallbackHandle>(signature_callback, "signature_callback")->fns;
+        std::string f = utf8(filter), sf = utf8(sub_filter);
+        if (f.empty()) fail_arg("filter", "the filter is empty");
+        SignatureCallbacks& c = signature_callbacks();
+        std::lock_guard<std::mutex> lock(c.mu);
+        c.by_filter[{f, sf}] = fns;
+        return 1;
+    });
+}
+
 // ---------------------------------------------------------------- sign and verify
 
 EV_API void* Signature_StartSign__SWIG_0(void* self, const char16_t* cert_path, const char* cert_password, int32_t digest_algorithm,
@@ -354,11 +629,25 @@ EV_API void* Signature_StartSign__SWIG_0(void* self, const char16_t* cert_path, 
         if (q.isEncrypted()) fail(e_ErrUnsupported, "signing an encrypted document is not supported");
         if (!std::ifstream(cert, std::ios::binary)) fail(e_ErrFile, "cannot read the certificate '" + cert + "'");
         int bits = digest_algorithm == e_DigestSHA256 ? 256 : digest_algorithm == e_DigestSHA384 ? 384 : 512;
+        std::string password = narrow(cert_password), der = certificate_der(cert, password);
+        std::function<std::string(const std::string&, const int32_t*)> host_sign;
+        if (std::shared_ptr<SignatureFns> host = callback_for(sig_dict(*s, false))) {
+            std::u16string cert16 = utf16(cert);
+            host_sign = [host, cert16, password, digest_algorithm, client_data](const std::string& bytes, const int32_t* r) {
+                std::string digest = host_digest(*host, bytes, r, client_data);
+                return host_bytes([&](void* b, int32_t n) {
+                    return host->sign(digest.data(), int32_t(digest.size()), cert16.c_str(), password.data(), int32_t(password.size()),
+                                      digest_algorithm, client_data, b, n);
+                }, "signed data");
+            };
+        }
         auto p = std::make_unique<Progressive>();
         p->pause = pause ? as<PauseHandle>(pause, "pause")->fns : nullptr;
         SignatureHandle sig(s->doc, s->obj);
-        p->step = [sig, bits, path](Progressive&) mutable {
-            std::string bytes = signed_bytes(sig, bits);
+        sig.ap_flags = s->ap_flags;
+        sig.ap_content = s->ap_content;
+        p->step = [sig, bits, path, der, host_sign](Progressive&) mutable {
+            std::string bytes = signed_bytes(sig, bits, der, host_sign);
             std::ofstream f(path, std::ios::binary | std::ios::trunc);
             if (!f.write(bytes.data(), std::streamsize(bytes.size()))) fail(e_ErrFile, "cannot write '" + path + "'");
             return true;
@@ -373,14 +662,14 @@ EV_API void* Signature_StartVerify(void* self, void* client_data, void* pause)
         SignatureHandle* s = as<SignatureHandle>(self);
         auto p = std::make_unique<Progressive>();
         p->pause = pause ? as<PauseHandle>(pause, "pause")->fns : nullptr;
-        p->step = [s](Progressive&) {
+        p->step = [s, client_data](Progressive&) {
             QPDFObjectHandle v = sig_dict(*s, false);
             if (!is_signed(v))
                 s->verified = e_StateUnsigned;
             else if (s->doc->source == DocCore::Source::New)
                 s->verified = e_StateSigned | e_StateVerifyErrorData;
             else
-                s->verified = verify_bytes(v, source_bytes(*s->doc));
+                s->verified = verify_bytes(v, source_bytes(*s->doc), client_data);
             return true;
         };
         return start_progressive(std::move(p));
@@ -433,6 +722,45 @@ EV_API int32_t TimeStampServerMgr_GetServerCount()
         std::lock_guard<std::mutex> lock(m.mu);
         require_initialized(m);
         return int32_t(m.servers.size());
+    });
+}
+
+EV_API void* TimeStampServerMgr_GetServer(int32_t index)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        if (index < 0 || size_t(index) >= m.servers.size())
+            fail_range("index", "server index " + std::to_string(index) + " is out of range (count " + std::to_string(m.servers.size()) + ")");
+        auto* h = new TimeStampServerHandle;
+        h->server = m.servers[size_t(index)];
+        return out(h);
+    });
+}
+
+EV_API void TimeStampServerMgr_RemoveServer__SWIG_0(int32_t index)
+{
+    guard_void(M_Signature, [&] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        if (index < 0 || size_t(index) >= m.servers.size())
+            fail_range("index", "server index " + std::to_string(index) + " is out of range (count " + std::to_string(m.servers.size()) + ")");
+        remove_server(m, size_t(index));
+    });
+}
+
+EV_API void TimeStampServerMgr_RemoveServer__SWIG_1(void* server)
+{
+    guard_void(M_Signature, [&] {
+        std::shared_ptr<TsServer> s = as<TimeStampServerHandle>(server, "server")->server;
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        auto it = std::find(m.servers.begin(), m.servers.end(), s);
+        if (!s || it == m.servers.end()) fail_arg("server", "the server is not in the time-stamp server manager");
+        remove_server(m, size_t(it - m.servers.begin()));
     });
 }
 

@@ -15,6 +15,7 @@
 
 #include "font.h"
 #include "render.h"
+#include "security.h"
 
 #include <qpdf/Pl_Buffer.hh>
 #include <qpdf/QPDFPageObjectHelper.hh>
@@ -112,6 +113,19 @@ QPDFObjectHandle new_form(QPDF& q, double w, double h, const std::string& conten
     d.replaceKey("/BBox", QPDFObjectHandle::newArray(QPDFObjectHandle::Rectangle(0, 0, w, h)));
     d.replaceKey("/Resources", resources);
     return form;
+}
+
+void assign(SettingsHandle& s, int32_t position, float offset_x, float offset_y, int32_t flags, float scale_x, float scale_y,
+            float rotation, int32_t opacity)
+{
+    s.position = position;
+    s.offset_x = offset_x;
+    s.offset_y = offset_y;
+    s.flags = flags;
+    s.scale_x = scale_x;
+    s.scale_y = scale_y;
+    s.rotation = rotation;
+    s.opacity = opacity;
 }
 
 void check_settings(const SettingsHandle& s)
@@ -371,14 +385,7 @@ EV_API void* new_WatermarkSettings__SWIG_0(int32_t position, float offset_x, flo
 {
     try {
         auto s = new SettingsHandle;
-        s->position = position;
-        s->offset_x = offset_x;
-        s->offset_y = offset_y;
-        s->flags = flags;
-        s->scale_x = scale_x;
-        s->scale_y = scale_y;
-        s->rotation = rotation;
-        s->opacity = opacity;
+        assign(*s, position, offset_x, offset_y, flags, scale_x, scale_y, rotation, opacity);
         return out(s);
     } catch (...) {
         return nullptr;
@@ -386,6 +393,34 @@ EV_API void* new_WatermarkSettings__SWIG_0(int32_t position, float offset_x, flo
 }
 
 EV_API void delete_WatermarkSettings(void* p) { destroy(p); }
+
+EV_API void* new_WatermarkSettings__SWIG_1()
+{
+    try {
+        return out(new SettingsHandle);
+    } catch (...) {
+        return nullptr;
+    }
+}
+
+EV_API void WatermarkSettings_Set(void* self, int32_t position, float offset_x, float offset_y, int32_t flags, float scale_x,
+                                  float scale_y, float rotation, int32_t opacity)
+{
+    quiet_void([&] {
+        assign(*as<SettingsHandle>(self), position, offset_x, offset_y, flags, scale_x, scale_y, rotation, opacity);
+    });
+}
+
+#define EV_SETTINGS_GET(T, field) \
+    EV_API T WatermarkSettings_##field##_get(void* self) { return quiet<T>(T(), [&] { return T(as<SettingsHandle>(self)->field); }); }
+EV_SETTINGS_GET(int32_t, position)
+EV_SETTINGS_GET(float, offset_x)
+EV_SETTINGS_GET(float, offset_y)
+EV_SETTINGS_GET(int32_t, flags)
+EV_SETTINGS_GET(float, scale_x)
+EV_SETTINGS_GET(float, scale_y)
+EV_SETTINGS_GET(float, rotation)
+EV_SETTINGS_GET(int32_t, opacity)
 
 // ---------------------------------------------------------------- WatermarkTextProperties
 
@@ -419,6 +454,20 @@ EV_API void* new_WatermarkTextProperties__SWIG_1()
 }
 
 EV_API void delete_WatermarkTextProperties(void* p) { destroy(p); }
+
+// The font stays the properties' own: the wrapper does not own the handle it gets.
+EV_API void* WatermarkTextProperties_font_get(void* self)
+{
+    return quiet<void*>(nullptr, [&] { return out(as<TextPropertiesHandle>(self)->font.get()); });
+}
+
+#define EV_TEXT_GET(T, name, field) \
+    EV_API T WatermarkTextProperties_##name##_get(void* self) { return quiet<T>(T(), [&] { return T(as<TextPropertiesHandle>(self)->field); }); }
+EV_TEXT_GET(float, font_size, font_size)
+EV_TEXT_GET(int32_t, color, color)
+EV_TEXT_GET(int32_t, font_style, style)
+EV_TEXT_GET(float, line_space, line_space)
+EV_TEXT_GET(int32_t, alignment, alignment)
 
 // ---------------------------------------------------------------- Watermark
 
@@ -512,6 +561,33 @@ EV_API void* new_Watermark__SWIG_1(void* document, void* bitmap, void* settings)
         w->width = float(bd.width);    // a pixel per point
         w->height = float(bd.height);
         w->form = new_form(q, w->width, w->height, "q " + num(w->width) + " 0 0 " + num(w->height) + " 0 0 cm /Im0 Do Q\n", res);
+        w->settings = *s;
+        return out(w);
+    });
+}
+
+// A page of any loaded document drawn as a form XObject of `document` (copied in when foreign).
+EV_API void* new_Watermark__SWIG_3(void* document, void* page, void* settings)
+{
+    return guard<void*>(M_Watermark, nullptr, [&] {
+        QPDF& q = loaded(document);
+        PageHandle* p = as<PageHandle>(page, "page");
+        SettingsHandle* s = as<SettingsHandle>(settings, "settings");
+        check_settings(*s);
+        QPDFPageObjectHelper helper(p->obj);
+        QPDFObjectHandle::Rectangle box = helper.getTrimBox().getArrayAsRectangle();
+        QPDFObjectHandle form = helper.getFormXObjectForPage(false);
+        form.getDict().replaceKey("/Matrix", QPDFObjectHandle::newArray(QPDFObjectHandle::Matrix(1, 0, 0, 1, -box.llx, -box.lly)));
+        DocPtr doc = as<DocHandle>(document, "document")->doc;
+        if (p->doc != doc) {
+            form = q.copyForeignObject(form);
+            doc->foreign.push_back(p->doc->pdf);
+        }
+        auto w = new WatermarkHandle;
+        w->doc = doc;
+        w->form = form;
+        w->width = float(box.urx - box.llx);
+        w->height = float(box.ury - box.lly);
         w->settings = *s;
         return out(w);
     });
