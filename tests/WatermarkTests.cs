@@ -85,8 +85,22 @@ namespace Evviria.Tests
             Assert.Equal((255, 255, 255), PixelAt(page, 30, 100));
         }
 
+        // A 2 x 1 BMP file: blue, red.
+        static string WriteBmp()
+        {
+            var b = new System.IO.MemoryStream();
+            var w = new System.IO.BinaryWriter(b);
+            w.Write((byte)'B'); w.Write((byte)'M'); w.Write(54 + 8); w.Write(0); w.Write(54);
+            w.Write(40); w.Write(2); w.Write(1); w.Write((short)1); w.Write((short)24); w.Write(0);
+            w.Write(8); w.Write(2835); w.Write(2835); w.Write(0); w.Write(0);
+            w.Write(new byte[] { 255, 0, 0, 0, 0, 255, 0, 0 });
+            string path = TestPdf.TempPath("blue-red.bmp");
+            System.IO.File.WriteAllBytes(path, b.ToArray());
+            return path;
+        }
+
         [Fact]
-        public void APageOfAnotherDocumentIsAWatermark()
+        public void APageOfAnotherDocumentAndAnImageFileAreWatermarks()
         {
             string saved = TestPdf.TempPath("page-watermark.pdf");
             using (var source = TestPdf.Open(TestPdf.WriteFile("square.pdf", new TestPdf.Page { Width = 200, Height = 200 })))
@@ -97,6 +111,10 @@ namespace Evviria.Tests
                 var watermark = new Watermark2(doc, source.GetPage(0), settings);
                 Assert.Equal(200 * settings.get_scale_x(), watermark.GetWidth());
                 Assert.True(watermark.InsertToPage(page));
+                // the image ten times its size in the top left corner
+                var image = new Watermark2(doc, new Image2(WriteBmp()), 0, Settings(Position.e_PosTopLeft, 0, 10, 0, 100), 0, 0);
+                Assert.Equal(20f, image.GetWidth());
+                Assert.True(image.InsertToPage(page));
                 Assert.True(doc.SaveAs(saved, 0));
             }
             using (PdfDocument doc = TestPdf.Open(saved)) {
@@ -105,6 +123,8 @@ namespace Evviria.Tests
                 Assert.True(page.HasWatermark());
                 Assert.Equal((0, 0, 255), PixelAt(page, 505, 35));
                 Assert.Equal((255, 255, 255), PixelAt(page, 525, 35));
+                Assert.Equal((0, 0, 255), PixelAt(page, 5, 395));
+                Assert.Equal((255, 0, 0), PixelAt(page, 15, 395));
             }
         }
 
@@ -122,6 +142,7 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentException>(() => Draft(doc, settings, ""));
             Assert.Throws<ArgumentOutOfRangeException>(() => Draft(doc, Settings((Position)9, 0, 1, 0, 100)));
             Assert.Throws<ArgumentOutOfRangeException>(() => Draft(doc, Settings(Position.e_PosCenter, 0, 1, 0, 101)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => new Watermark2(doc, new Image2(WriteBmp()), 1, settings, 0, 0));
 
             using var other = new PdfDocument();
             PdfPage foreign = other.InsertPage(0, 100, 100);

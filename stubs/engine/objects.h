@@ -70,5 +70,7 @@ struct ContentItem {
 std::vector<ContentItem> parse_content(QPDFObjectHandle page);
 // The text of a page: its text objects' text, one per line ("\r\n" between them).
 std::string page_text(QPDFObjectHandle page);
+// Frame `frame_index` of an Image handle as an image XObject of q (watermarks draw it).
+QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
 
 }  // namespace ev

@@ -14,6 +14,7 @@
 // type), then moved by the offsets (points, x right, y up).
 
 #include "font.h"
+#include "objects.h"
 #include "render.h"
 #include "security.h"
 
@@ -560,6 +561,27 @@ EV_API void* new_Watermark__SWIG_1(void* document, void* bitmap, void* settings)
         w->doc = as<DocHandle>(document, "document")->doc;
         w->width = float(bd.width);    // a pixel per point
         w->height = float(bd.height);
+        w->form = new_form(q, w->width, w->height, "q " + num(w->width) + " 0 0 " + num(w->height) + " 0 0 cm /Im0 Do Q\n", res);
+        w->settings = *s;
+        return out(w);
+    });
+}
+
+// An image's frame drawn a pixel per point.
+EV_API void* new_Watermark__SWIG_2(void* document, void* image, int32_t frame_index, void* settings)
+{
+    return guard<void*>(M_Watermark, nullptr, [&] {
+        QPDF& q = loaded(document);
+        SettingsHandle* s = as<SettingsHandle>(settings, "settings");
+        check_settings(*s);
+        QPDFObjectHandle x = image_stream(q, image, frame_index);
+        QPDFObjectHandle res = QPDFObjectHandle::newDictionary();
+        res.replaceKey("/XObject", QPDFObjectHandle::newDictionary());
+        res.getKey("/XObject").replaceKey("/Im0", x);
+        auto w = new WatermarkHandle;
+        w->doc = as<DocHandle>(document, "document")->doc;
+        w->width = float(x.getDict().getKey("/Width").getIntValue());
+        w->height = float(x.getDict().getKey("/Height").getIntValue());
         w->form = new_form(q, w->width, w->height, "q " + num(w->width) + " 0 0 " + num(w->height) + " 0 0 cm /Im0 Do Q\n", res);
         w->settings = *s;
         return out(w);
