@@ -31,6 +31,26 @@ namespace Evviria.Tests
         static PdfDictionary PageDict(PdfDocument doc) => doc.GetCatalog().GetElement("Pages").GetDict().GetElement("Kids").GetArray().GetElement(0).GetDict();
         static PdfDictionary AnnotDict(PdfDocument doc) => PageDict(doc).GetElement("Annots").GetArray().GetElement(0).GetDict();
 
+        // A host's stream over bytes, read only.
+        sealed class HostStream : IFileStreamCallback
+        {
+            readonly byte[] data;
+            public HostStream(byte[] data) { this.data = data; }
+            public IFileStreamCallback Retain() => this;
+            public void Release() { }
+            public int GetSize() => data.Length;
+            public bool IsEOF() => true;
+            public int GetPosition() => 0;
+            public bool ReadBlock(byte[] buffer, int offset, uint size)
+            {
+                if (offset + size > data.Length) return false;
+                Array.Copy(data, offset, buffer, 0, size);
+                return true;
+            }
+            public bool WriteBlock(byte[] buffer, int offset, uint size) => false;
+            public bool Flush() => true;
+        }
+
         static PdfDocument NewDocument()
         {
             var doc = new PdfDocument();
@@ -65,6 +85,12 @@ namespace Evviria.Tests
                 spec.SetSubtype("application/octet-stream");
                 spec.SetChecksum(md5);
                 spec.SetAssociteFileRelationship(RelationshipKind.e_RelationshipData);
+                spec.SetCreationDateTime(new PdfDateTime(2025, 12, 31, 23, 59, 58, 0, -5, 30));
+                spec.SetModifiedDateTime(new PdfDateTime(2026, 1, 1, 0, 0, 1, 0, 0, 0));
+                using var streamed = new FileSpec2(doc);
+                streamed.SetFileName("streamed.txt");
+                Assert.True(streamed.Embed(new HostStream(notes)));
+                Assert.True(attachments.AddEmbeddedFile("streamed", streamed));
                 Annot2 annot = page.AddAnnot(AnnotSubtype.e_FileAttachment, new Rect(10, 10, 30, 30));
                 var attachment = new FileAttachment2(annot);
                 Assert.True(attachment.SetFileSpec(spec));
@@ -80,15 +106,17 @@ namespace Evviria.Tests
             using (var doc = new PdfDocument(saved)) {
                 Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
                 using var tree = new PdfNameTree(doc, EmbeddedFilesTree);
-                Assert.Equal(2, tree.GetCount());
+                Assert.Equal(3, tree.GetCount());
                 using var attachments = new Attachments2(doc, tree);
-                Assert.Equal(2, attachments.GetCount());
+                Assert.Equal(3, attachments.GetCount());
                 Assert.Equal("measurements", attachments.GetKey(0));
                 Assert.Equal("notes", attachments.GetKey(1));
                 using (FileSpec2 spec = attachments.GetEmbeddedFile("notes"))
                     Assert.Equal("notes.txt", spec.GetFileName());
                 string extracted = TestPdf.TempPath("extracted.txt");
                 Assert.True(attachments.ExtractEmbeddedFileTo("notes", extracted));
+                Assert.Equal(notes, File.ReadAllBytes(extracted));
+                Assert.True(attachments.ExtractEmbeddedFileTo("streamed", extracted));
                 Assert.Equal(notes, File.ReadAllBytes(extracted));
 
                 var attachment = new FileAttachment2(doc.GetPage(0).GetAnnot(0));
@@ -100,6 +128,8 @@ namespace Evviria.Tests
                 Assert.Equal("application/octet-stream", annotSpec.GetSubtype());
                 Assert.Equal(Convert.ToHexString(md5).ToLowerInvariant(), annotSpec.GetChecksum());
                 Assert.Equal(RelationshipKind.e_RelationshipData, annotSpec.GetAssociteFileRelationship());
+                Assert.Equal("D:20251231235958-05'30'", annotSpec.GetCreationDateTime().ToString());
+                Assert.Equal("D:20260101000001+00'00'", annotSpec.GetModifiedDateTime().ToString());
                 string exported = TestPdf.TempPath("exported.bin");
                 Assert.True(annotSpec.ExportToFile(exported));
                 Assert.Equal(data, File.ReadAllBytes(exported));
@@ -119,7 +149,7 @@ namespace Evviria.Tests
             }
             using (PdfDocument doc = TestPdf.Open(removed)) {
                 using var attachments = new Attachments2(doc, null);
-                Assert.Equal(1, attachments.GetCount());
+                Assert.Equal(2, attachments.GetCount());
                 Assert.Equal("measurements", attachments.GetKey(0));
                 Assert.True(attachments.RemoveAllEmbeddedFiles());
                 Assert.Equal(0, attachments.GetCount());

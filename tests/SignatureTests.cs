@@ -27,7 +27,7 @@ namespace Evviria.Tests
             return path;
         }
 
-        const int APFlagLabel = 0x2, APFlagReason = 0x4, APFlagSigner = 0x40;
+        const int APFlagLabel = 0x2, APFlagReason = 0x4, APFlagSigningTime = 0x8, APFlagSigner = 0x40;
 
         // A PKCS#12 file of a self-signed certificate, protected by "pw".
         static string RealCertificateFile()
@@ -114,7 +114,8 @@ namespace Evviria.Tests
                 sig.SetSubFilter("adbe.pkcs7.detached");
                 sig.SetKeyValue(SignatureKeyName.e_KeyNameSigner, "Alice");
                 sig.SetKeyValue(SignatureKeyName.e_KeyNameReason, "Approval");
-                sig.SetAppearanceFlags(APFlagLabel | APFlagSigner | APFlagReason);
+                sig.SetSignTime(new PdfDateTime(2026, 3, 4, 5, 6, 7, 0, 1, 30));
+                sig.SetAppearanceFlags(APFlagLabel | APFlagSigner | APFlagReason | APFlagSigningTime);
                 Assert.False(sig.IsSigned());
                 using Progressive2 progress = sig.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, path, null, null);
                 Assert.Equal(State.e_Finished, progress.Continue());
@@ -161,6 +162,8 @@ namespace Evviria.Tests
                 Assert.Equal("Sig1", sig.GetName());
                 Assert.Contains("(Signed by: Alice) Tj", Appearance(doc));
                 Assert.Contains("(Reason: Approval) Tj", Appearance(doc));
+                Assert.Contains("(Date: D:20260304050607+01'30') Tj", Appearance(doc));
+                Assert.Equal("D:20260304050607+01'30'", sig.GetSignTime().ToString());
                 Assert.Equal("CN=Alice Signer,O=Evviria Tests", sig.GetCertificateInfo("Subject"));
                 Assert.Equal(sig.GetCertificateInfo("Subject"), sig.GetCertificateInfo("Issuer"));
                 Assert.Equal("Jan  2 00:00:00 2027 GMT", sig.GetCertificateInfo("ValidPeriodTo"));
@@ -215,6 +218,7 @@ namespace Evviria.Tests
             Assert.Equal("0 0 1 rg 0 0 100 50 re f", Appearance(reopened));
             Assert.False(field.GetByteRangeArray(new int[4]));
             Assert.Equal("", field.GetCertificateInfo("Issuer"));
+            Assert.False(field.GetSignTime().IsValid());
             using Progressive2 progress = field.StartVerify(null, null);
             Assert.Equal(Unsigned, field.GetState());
             Assert.Throws<ArgumentOutOfRangeException>(() => reopened.GetSignature(1));

@@ -71,6 +71,17 @@ bool export_stream(QPDFObjectHandle ef, const std::string& path)
     return true;
 }
 
+// `data` as the specification's embedded file (/EF /F and /UF), modified now.
+void embed(FileSpecHandle& s, const std::string& data)
+{
+    QPDFEFStreamObjectHelper ef = QPDFEFStreamObjectHelper::createEFStream(s.doc->q(), data);
+    ef.setModDate(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time()));
+    QPDFObjectHandle efd = QPDFObjectHandle::newDictionary();
+    efd.replaceKey("/F", ef.getObjectHandle());
+    efd.replaceKey("/UF", ef.getObjectHandle());
+    s.obj.replaceKey("/EF", efd);
+}
+
 // The embedded file stream of a file specification that has one.
 QPDFEFStreamObjectHelper embedded_of(FileSpecHandle& s)
 {
@@ -152,13 +163,18 @@ EV_API int32_t FileSpec_Embed__SWIG_0(void* self, const char16_t* file_path)
         FileSpecHandle& s = spec_of(self);
         std::string path = utf8(file_path), data;
         if (!read_file(path, data)) return 0;
-        QPDFEFStreamObjectHelper ef = QPDFEFStreamObjectHelper::createEFStream(s.doc->q(), data);
-        ef.setModDate(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time()));
-        QPDFObjectHandle efd = QPDFObjectHandle::newDictionary();
-        efd.replaceKey("/F", ef.getObjectHandle());
-        efd.replaceKey("/UF", ef.getObjectHandle());
-        s.obj.replaceKey("/EF", efd);
+        embed(s, data);
         if (QPDFFileSpecObjectHelper(s.obj).getFilename().empty()) QPDFFileSpecObjectHelper(s.obj).setFilename(base_name(path));
+        return 1;
+    });
+}
+
+// The whole of the host's stream, embedded.
+EV_API int32_t FileSpec_Embed__SWIG_2(void* self, void* stream)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        FileSpecHandle& s = spec_of(self);
+        embed(s, read_stream(*as<StreamHandle>(stream, "stream")->fns));
         return 1;
     });
 }
@@ -217,6 +233,27 @@ EV_API void FileSpec_SetChecksum(void* self, const unsigned char* checksum)
         if (!dict.getKey("/Params").isDictionary()) dict.replaceKey("/Params", QPDFObjectHandle::newDictionary());
         dict.getKey("/Params").replaceKey("/CheckSum", QPDFObjectHandle::newString(std::string(reinterpret_cast<const char*>(checksum), 16)));
     });
+}
+
+// The embedded file's dates: its /Params /CreationDate and /ModDate.
+EV_API void* FileSpec_GetCreationDateTime(void* self)
+{
+    return guard<void*>(M_FileSpec, nullptr, [&] { return new_date(embedded_of(spec_of(self)).getCreationDate()); });
+}
+
+EV_API void FileSpec_SetCreationDateTime(void* self, void* date_time)
+{
+    guard_void(M_FileSpec, [&] { embedded_of(spec_of(self)).setCreationDate(pdf_date(*as<DateTimeHandle>(date_time, "date_time"))); });
+}
+
+EV_API void* FileSpec_GetModifiedDateTime(void* self)
+{
+    return guard<void*>(M_FileSpec, nullptr, [&] { return new_date(embedded_of(spec_of(self)).getModDate()); });
+}
+
+EV_API void FileSpec_SetModifiedDateTime(void* self, void* date_time)
+{
+    guard_void(M_FileSpec, [&] { embedded_of(spec_of(self)).setModDate(pdf_date(*as<DateTimeHandle>(date_time, "date_time"))); });
 }
 
 EV_API int32_t FileSpec_GetAssociteFileRelationship(void* self)

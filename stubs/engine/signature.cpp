@@ -292,7 +292,7 @@ std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
     QPDFObjectHandle v = sig_dict(s, true);
     if (!v.getKey("/Filter").isName()) v.replaceKey("/Filter", QPDFObjectHandle::newName("/Adobe.PPKLite"));
     if (!v.getKey("/SubFilter").isName()) v.replaceKey("/SubFilter", QPDFObjectHandle::newName("/adbe.pkcs7.detached"));
-    v.replaceKey("/M", QPDFObjectHandle::newString(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time())));
+    if (!v.getKey("/M").isString()) v.replaceKey("/M", QPDFObjectHandle::newString(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time())));
     std::string placeholder = std::string("[0 ") + k_range_placeholder + " " + k_range_placeholder + " " + k_range_placeholder + "]";
     v.replaceKey("/ByteRange", QPDFObjectHandle::parse(placeholder));
     v.replaceKey("/Contents", QPDFObjectHandle::newString(std::string(k_contents_length, '\0')));
@@ -512,6 +512,24 @@ EV_API int32_t Signature_GetState(void* self)
         SignatureHandle& s = sig_of(self);
         if (s.verified) return int32_t(s.verified);
         return int32_t(is_signed(sig_dict(s, false)) ? e_StateSigned : e_StateUnsigned);
+    });
+}
+
+// The signing time, /M of the signature dictionary.
+EV_API void* Signature_GetSignTime(void* self)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        QPDFObjectHandle v = sig_dict(sig_of(self), false);
+        QPDFObjectHandle m = v.isDictionary() ? v.getKey("/M") : QPDFObjectHandle();
+        return new_date(m.isString() ? m.getUTF8Value() : std::string());
+    });
+}
+
+EV_API void Signature_SetSignTime(void* self, void* sign_time)
+{
+    guard_void(M_Signature, [&] {
+        SignatureHandle& s = sig_of(self);
+        sig_dict(s, true).replaceKey("/M", QPDFObjectHandle::newString(pdf_date(*as<DateTimeHandle>(sign_time, "sign_time"))));
     });
 }
 
