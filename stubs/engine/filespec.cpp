@@ -2,7 +2,8 @@
 // associated files), evviria::pdf::Attachments (the document's /EmbeddedFiles name tree) and
 // the file specification of a file-attachment annotation. All are the PDF structures a
 // file holds, made and read through qpdf's helpers: a /Filespec dictionary with /F and /UF,
-// its /EF embedded-file stream (/Params /Size, /ModDate), the catalog's /Names
+// /Desc and /AFRelationship, its /EF embedded-file stream (/Subtype, /Params /Size,
+// /CreationDate, /ModDate, /CheckSum), the catalog's /Names
 // /EmbeddedFiles tree, an annotation's /FS and an object's /AF array.
 
 #include "annots.h"

@@ -4,7 +4,8 @@
 //
 // A watermark is a form XObject in the document: its text in a standard font (a line per "\n",
 // aligned, optionally underlined; a glyph counted half the font size wide, as the renderer
-// draws it) or a bitmap's pixels as an image. Inserted on a page it is either page content,
+// draws it), a bitmap's pixels or an Image's frame as an image (a pixel per point), or a page
+// of any document (its form XObject, qpdf). Inserted on a page it is either page content,
 // a marked-content sequence "/Artifact << /Type /Pagination /Subtype /Watermark >> BDC ... EMC"
 // (PDF 14.8.2.2) drawing the form under an ExtGState with the opacity, behind the page's
 // content or on top of it; or (e_FlagASAnnot) a /Watermark annotation (PDF 12.5.6.22) whose
