@@ -41,6 +41,8 @@ DocPtr object_doc(PdfObjHandle& h);
 // `obj` made usable inside document q: indirect objects (streams) of another QPDF are
 // copied in, recursively through direct arrays and dictionaries.
 QPDFObjectHandle adopt(QPDF& q, QPDFObjectHandle obj);
+// Frame `frame_index` of an Image handle as an image XObject of q (watermarks draw it).
+QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
 
 struct DocExtra {
     virtual ~DocExtra() = default;
@@ -70,7 +72,5 @@ struct ContentItem {
 std::vector<ContentItem> parse_content(QPDFObjectHandle page);
 // The text of a page: its text objects' text, one per line ("\r\n" between them).
 std::string page_text(QPDFObjectHandle page);
-// Frame `frame_index` of an Image handle as an image XObject of q (watermarks draw it).
-QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
 
 }  // namespace ev
