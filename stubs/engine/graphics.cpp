@@ -974,20 +974,7 @@ EV_API int32_t Image_GetFrameCount(void* self)
     return guard<int32_t>(M_Common, 0, [&] { return image_of(self).rgb.empty() ? 0 : 1; });
 }
 
-QPDFObjectHandle ev::image_stream(QPDF& q, void* image, int frame_index)
-{
-    ImageHandle& img = image_of(image, "image");
-    if (frame_index < 0 || frame_index >= (img.rgb.empty() ? 0 : 1))
-        fail_range("frame_index", "frame " + std::to_string(frame_index) + " is not in the image");
-    QPDFObjectHandle x = q.newStream(img.rgb);
-    x.getDict().replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-    x.getDict().replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
-    x.getDict().replaceKey("/Width", QPDFObjectHandle::newInteger(img.width));
-    x.getDict().replaceKey("/Height", QPDFObjectHandle::newInteger(img.height));
-    x.getDict().replaceKey("/ColorSpace", QPDFObjectHandle::newName("/DeviceRGB"));
-    x.getDict().replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
-    return x;
-}
+QPDFObjectHandle ev::image_stream(QPDF& q, void* image, int frame_index) { return image_xobject(q, image, frame_index); }
 
 // ---------------------------------------------------------------- GraphicsObject
 
