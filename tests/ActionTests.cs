@@ -1,8 +1,12 @@
 using System;
 using System.IO;
 using ErrorCode = evviria.common.ErrorCode;
+using StringArray = evviria.common.StringArray;
 using evviria.pdf;
 using evviria.pdf.actions;
+using evviria.pdf.annots;
+using evviria.pdf.filespec;
+using evviria.pdf.interform;
 using Xunit;
 
 namespace Evviria.Tests
@@ -110,6 +114,148 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentNullException>(() => doc.SetOpenAction(null));
             Assert.Throws<ArgumentException>(() => new GotoAction2(Action2.Create(doc, Type2.e_TypeGoto)).SetDestination(Destination2.CreateFitPage(other, 0)));
             Assert.Throws<ArgumentOutOfRangeException>(() => Destination2.CreateFitPage(doc, 1));
+        }
+
+        // One page with a text field "name" merged with its widget, and an empty second page.
+        string WriteFieldPdf() => HandWrittenPdf.Write(dir,
+            "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [4 0 R] >> >>",
+            "<< /Type /Pages /Kids [3 0 R 5 0 R] /Count 2 >>",
+            "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Annots [4 0 R] >>",
+            "<< /FT /Tx /T (name) /Type /Annot /Subtype /Widget /Rect [10 10 100 30] /P 3 0 R >>",
+            "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] >>");
+
+        [Fact]
+        public void TypedSubActionsAndFieldAndAnnotTriggersAreReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.Open(WriteFieldPdf());
+            Action2 open = Action2.Create(doc, Type2.e_TypeGoto);
+            new GotoAction2(open).SetDestination(Destination2.CreateFitRect(doc, 1, 10, 20, 300, 400));
+            var names = new StringArray();
+            names.Add("name");
+            Action2 named = Action2.Create(doc, Type2.e_TypeNamed);
+            new NamedAction2(named).SetName("NextPage");
+            Action2 hide = Action2.Create(doc, Type2.e_TypeHide);
+            new HideAction2(hide).SetFieldNames(names);
+            new HideAction2(hide).SetHideState(false);
+            Action2 launch = Action2.Create(doc, Type2.e_TypeLaunch);
+            var tool = new FileSpec2(doc);
+            tool.SetFileName("tool.exe");
+            var launchAction = new LaunchAction2(launch);
+            launchAction.SetFileSpec(tool);
+            launchAction.SetWinLaunchParameter("tool.exe", "C:\\tools", "print", "-v");
+            launchAction.SetNewWindowFlag(NewWindowFlag.e_NewWindowFlagTrue);
+            Action2 remote = Action2.Create(doc, Type2.e_TypeGoToR);
+            var other = new FileSpec2(doc);
+            other.SetFileName("other.pdf");
+            new RemoteGotoAction2(remote).SetFileSpec(other);
+            new RemoteGotoAction2(remote).SetDestination(Destination2.CreateFitBHorz(doc, 1, 500));
+            Action2 embedded = Action2.Create(doc, Type2.e_TypeGoToE);
+            var target = new EmbeddedGotoTarget2(doc);
+            target.SetRelationship("C");
+            target.SetAttachedFileName("inner.pdf");
+            new EmbeddedGotoAction2(embedded).SetTarget(target);
+            new EmbeddedGotoAction2(embedded).SetDestinationName("chapter");
+            open.InsertSubAction(0, remote);
+            open.InsertSubAction(0, named);
+            open.InsertSubAction(1, launch);
+            open.InsertSubAction(3, embedded);
+            open.InsertSubAction(4, hide);
+            Assert.True(doc.SetOpenAction(open));
+
+            Action2 reset = Action2.Create(doc, Type2.e_TypeResetForm);
+            new ResetFormAction2(reset).SetFieldNames(names);
+            new ResetFormAction2(reset).SetFlags(1);
+            Action2 submit = Action2.Create(doc, Type2.e_TypeSubmitForm);
+            new SubmitFormAction2(submit).SetURL("https://example.org/submit");
+            new SubmitFormAction2(submit).SetFlags(4);
+            new AdditionalAction2(new InterForm(doc).GetField(0, "name"), 0, 0).SetAction(TriggerType.e_TriggerFieldKeyStroke, reset);
+            new AdditionalAction2(doc.GetPage(0).GetAnnot(0), 0, 0, 0).SetAction(TriggerType.e_TriggerAnnotMouseButtonReleased, submit);
+            string path = Path.Combine(dir, "typed.pdf");
+            Assert.True(doc.SaveAs(path, 0));
+
+            PdfDocument reopened = TestPdf.Open(path);
+            Action2 readOpen = reopened.GetOpenAction();
+            Destination2 rect = new GotoAction2(readOpen).GetDestination();
+            Assert.Equal(ZoomType.e_ZoomFitRect, rect.GetZoomMode());
+            Assert.Equal(new[] { 10f, 20f, 300f, 400f }, new[] { rect.GetLeft(), rect.GetBottom(), rect.GetRight(), rect.GetTop() });
+            Assert.Equal(5, readOpen.GetSubActionCount());
+            Assert.Equal("NextPage", new NamedAction2(readOpen.GetSubAction(0)).GetName());
+            var readLaunch = new LaunchAction2(readOpen.GetSubAction(1));
+            Assert.Equal("tool.exe", readLaunch.GetFileSpec().GetFileName());
+            Assert.Equal(new[] { "tool.exe", "C:\\tools", "print", "-v" },
+                new[] { readLaunch.GetWinFileName(), readLaunch.GetWinDefaultDirectory(), readLaunch.GetWinAppOperation(), readLaunch.GetWinAppParameter() });
+            Assert.Equal(NewWindowFlag.e_NewWindowFlagTrue, readLaunch.GetNewWindowFlag());
+            var readRemote = new RemoteGotoAction2(readOpen.GetSubAction(2));
+            Assert.Equal("other.pdf", readRemote.GetFileSpec().GetFileName());
+            Assert.Equal(NewWindowFlag.e_NewWindowFlagNone, readRemote.GetNewWindowFlag());
+            Destination2 remoteDest = readRemote.GetDestination();
+            Assert.Equal(1, remoteDest.GetPageIndex(reopened));
+            Assert.Equal(ZoomType.e_ZoomFitBHorz, remoteDest.GetZoomMode());
+            Assert.Equal(500f, remoteDest.GetTop());
+            var readEmbedded = new EmbeddedGotoAction2(readOpen.GetSubAction(3));
+            Assert.Equal("chapter", readEmbedded.GetDestinationName());
+            Assert.True(readEmbedded.GetDestination().IsEmpty());
+            Assert.Equal("C", readEmbedded.GetTarget().GetRelationship());
+            Assert.Equal("inner.pdf", readEmbedded.GetTarget().GetAttachedFileName());
+            var readHide = new HideAction2(readOpen.GetSubAction(4));
+            Assert.Equal("name", readHide.GetFieldNames().GetAt(0));
+            Assert.False(readHide.GetHideState());
+
+            var readReset = new ResetFormAction2(new AdditionalAction2(new InterForm(reopened).GetField(0, "name"), 0, 0).GetAction(TriggerType.e_TriggerFieldKeyStroke));
+            Assert.Equal(1u, readReset.GetFieldNames().GetSize());
+            Assert.Equal(1, readReset.GetFlags());
+            var readSubmit = new SubmitFormAction2(new AdditionalAction2(reopened.GetPage(0).GetAnnot(0), 0, 0, 0).GetAction(TriggerType.e_TriggerAnnotMouseButtonReleased));
+            Assert.Equal("https://example.org/submit", readSubmit.GetURL());
+            Assert.Equal(4, readSubmit.GetFlags());
+        }
+
+        [Fact]
+        public void SubActionsStayInRangeAndInTheirDocument()
+        {
+            PdfDocument doc = TestPdf.NewDocument(1);
+            Action2 action = Action2.Create(doc, Type2.e_TypeGoto);
+            Action2 named = Action2.Create(doc, Type2.e_TypeNamed);
+            Action2 js = Action2.Create(doc, Type2.e_TypeJavaScript);
+            Assert.Throws<ArgumentOutOfRangeException>(() => action.InsertSubAction(1, named));
+            Assert.Throws<ArgumentException>(() => action.InsertSubAction(0, Action2.Create(TestPdf.NewDocument(1), Type2.e_TypeNamed)));
+            action.InsertSubAction(0, named);
+            Assert.Throws<ArgumentOutOfRangeException>(() => action.GetSubAction(1));
+            Assert.Throws<ArgumentOutOfRangeException>(() => action.SetSubAction(1, js));
+            action.SetSubAction(0, js);
+            Assert.Equal(Type2.e_TypeJavaScript, action.GetSubAction(0).GetType());
+            action.InsertSubAction(1, named);
+            action.RemoveSubAction(0);
+            Assert.Equal(Type2.e_TypeNamed, action.GetSubAction(0).GetType());
+            action.RemoveAllSubActions();
+            Assert.Equal(0, action.GetSubActionCount());
+        }
+
+        [Fact]
+        public void DestinationsHoldTheNumbersOfTheirFit()
+        {
+            PdfDocument doc = TestPdf.NewDocument(1);
+            Destination2 horz = Destination2.CreateFitHorz(doc, 0, 700);
+            Assert.Equal((ZoomType.e_ZoomFitHorz, 0f, 700f), (horz.GetZoomMode(), horz.GetLeft(), horz.GetTop()));
+            Destination2 vert = Destination2.CreateFitVert(doc, 0, 50);
+            Assert.Equal((ZoomType.e_ZoomFitVert, 50f, 0f), (vert.GetZoomMode(), vert.GetLeft(), vert.GetTop()));
+            Destination2 bvert = Destination2.CreateFitBVert(doc, 0, 60);
+            Assert.Equal((ZoomType.e_ZoomFitBVert, 60f, 0f), (bvert.GetZoomMode(), bvert.GetLeft(), bvert.GetRight()));
+            Destination2 bbox = Destination2.CreateFitBBox(doc, 0);
+            Assert.Equal((ZoomType.e_ZoomFitBBox, 0f), (bbox.GetZoomMode(), bbox.GetLeft()));
+            Assert.False(bbox.IsEmpty());
+            Assert.Throws<ArgumentOutOfRangeException>(() => Destination2.CreateFitRect(doc, 1, 0, 0, 1, 1));
+        }
+
+        [Fact]
+        public void FieldAndAnnotTriggersTakeOnlyTheirOwn()
+        {
+            PdfDocument doc = TestPdf.Open(WriteFieldPdf());
+            Action2 js = Action2.Create(doc, Type2.e_TypeJavaScript);
+            var field = new AdditionalAction2(new InterForm(doc).GetField(0, "name"), 0, 0);
+            Assert.Throws<ArgumentException>(() => field.SetAction(TriggerType.e_TriggerAnnotCursorEnter, js));
+            var annot = new AdditionalAction2(doc.GetPage(0).GetAnnot(0), 0, 0, 0);
+            Assert.Throws<ArgumentException>(() => annot.SetAction(TriggerType.e_TriggerFieldValueChanged, js));
+            Assert.Throws<ArgumentException>(() => new LaunchAction2(Action2.Create(doc, Type2.e_TypeLaunch)).SetWinLaunchParameter("a.exe", "", "run", ""));
         }
     }
 }

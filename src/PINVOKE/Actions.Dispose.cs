@@ -270,4 +270,19 @@ partial class URIAction2 {
   }
 }
 
+partial class SubmitFormAction2 {
+  public void Dispose() {
+    lock(this) {
+      if (swigCPtr != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          ActionsModulePINVOKE.delete_SubmitFormAction(swigCPtr);
+        }
+        swigCPtr = global::System.IntPtr.Zero;
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+}
+
 }

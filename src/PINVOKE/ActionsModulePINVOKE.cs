@@ -501,6 +501,19 @@ class ActionsModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ResetFormAction_SetFlags")]
   public static extern void ResetFormAction_SetFlags(global::System.IntPtr jarg1, int jarg2);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="SubmitFormAction_GetURL")]
+  [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
+  public static extern string SubmitFormAction_GetURL(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="SubmitFormAction_SetURL")]
+  public static extern void SubmitFormAction_SetURL(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="SubmitFormAction_GetFlags")]
+  public static extern int SubmitFormAction_GetFlags(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="SubmitFormAction_SetFlags")]
+  public static extern void SubmitFormAction_SetFlags(global::System.IntPtr jarg1, int jarg2);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="URIAction_GetURI")]
   [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
   public static extern string URIAction_GetURI(global::System.IntPtr jarg1);
@@ -561,6 +574,9 @@ class ActionsModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_ResetFormAction")]
   public static extern void delete_ResetFormAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_SubmitFormAction")]
+  public static extern void delete_SubmitFormAction(global::System.IntPtr jarg1);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_URIAction")]
   public static extern void delete_URIAction(global::System.IntPtr jarg1);
@@ -651,6 +667,9 @@ class ActionsModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_ResetFormAction")]
   public static extern global::System.IntPtr new_ResetFormAction(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_SubmitFormAction")]
+  public static extern global::System.IntPtr new_SubmitFormAction(global::System.IntPtr jarg1);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_URIAction")]
   public static extern global::System.IntPtr new_URIAction(global::System.IntPtr jarg1);

@@ -1,12 +1,18 @@
-// Stand-in for the Evviria SDK's native engine: evviria::pdf::actions (Action, GotoAction,
-// JavaScriptAction, URIAction, AdditionalAction, Destination) and the document's open action.
+// Stand-in for the Evviria SDK's native engine: evviria::pdf::actions (Action and its
+// sub-actions, the typed actions, AdditionalAction, Destination, EmbeddedGotoTarget) and the
+// document's open action.
 // An action is its action dictionary in the document (/S names the type), a destination the
 // destination array [page /Fit ...], additional actions the owner's /AA dictionary, and the
-// open action the catalog's /OpenAction. The typed wrappers share the Action's dictionary.
+// open action the catalog's /OpenAction. The typed wrappers share the Action's dictionary;
+// sub-actions are its /Next. Actions into other files (GoToR, GoToE) give pages by index.
 
 #include "actions.h"
+#include "annots.h"
+#include "filespec.h"
+#include "forms.h"
 
 #include <qpdf/Buffer.hh>
+#include <qpdf/QPDFFormFieldObjectHelper.hh>
 #include <qpdf/QPDFNameTreeObjectHelper.hh>
 
 namespace ev {
@@ -20,7 +26,10 @@ const char* const k_action_names[] = {
     "/JavaScript",  "/SetOCGState", "/Rendition", "/Trans",  "/GoTo3DView",
 };
 const int k_action_type_count = int(sizeof(k_action_names) / sizeof(k_action_names[0]));
-enum { e_TypeUnknown = 0, e_TypeGoto = 1, e_TypeURI = 6, e_TypeJavaScript = 14 };
+enum {
+    e_TypeUnknown = 0, e_TypeGoto = 1, e_TypeGoToR = 2, e_TypeGoToE = 3, e_TypeLaunch = 4, e_TypeURI = 6,
+    e_TypeHide = 9, e_TypeNamed = 10, e_TypeSubmitForm = 11, e_TypeResetForm = 12, e_TypeJavaScript = 14
+};
 
 int action_type(QPDFObjectHandle dict)
 {
@@ -67,7 +76,7 @@ QPDFObjectHandle action_for(const DocPtr& doc, void* action, const char* param)
 float dest_number(void* self, int position)
 {
     QPDFObjectHandle d = as<DestHandle>(self)->obj;
-    if (!d.isArray() || position >= d.getArrayNItems()) return 0;
+    if (!d.isArray() || position < 0 || position >= d.getArrayNItems()) return 0;
     QPDFObjectHandle v = d.getArrayItem(position);
     return v.isNumber() ? float(v.getNumericValue()) : 0;
 }
@@ -80,8 +89,141 @@ int dest_position(QPDFObjectHandle d, char what)
     if (fit == "/XYZ") return what == 'l' ? 2 : what == 't' ? 3 : 4;
     if (fit == "/FitH" || fit == "/FitBH") return what == 't' ? 2 : -1;
     if (fit == "/FitV" || fit == "/FitBV") return what == 'l' ? 2 : -1;
-    if (fit == "/FitR") return what == 'l' ? 2 : what == 't' ? 5 : -1;
+    if (fit == "/FitR") return what == 'l' ? 2 : what == 'b' ? 3 : what == 'r' ? 4 : what == 't' ? 5 : -1;
     return -1;
+}
+
+// A destination [page /fit numbers...] to page `page_index` of `document`.
+void* new_fit_dest(void* document, int page_index, const char* fit, std::initializer_list<float> numbers)
+{
+    DocHandle* h = as<DocHandle>(document, "document");
+    QPDFObjectHandle a = QPDFObjectHandle::newArray();
+    a.appendItem(page_at(h->doc->q(), page_index, "page_index"));
+    a.appendItem(QPDFObjectHandle::newName(fit));
+    for (float n : numbers) a.appendItem(QPDFObjectHandle::newReal(n, 4));
+    return new_dest(h->doc, a);
+}
+
+// The sub-actions of an action: its /Next, one action dictionary or an array of them.
+std::vector<QPDFObjectHandle> sub_actions(QPDFObjectHandle dict)
+{
+    QPDFObjectHandle next = dict.getKey("/Next");
+    if (next.isDictionary()) return {next};
+    std::vector<QPDFObjectHandle> out;
+    if (next.isArray())
+        for (auto& a : next.aitems())
+            if (a.isDictionary()) out.push_back(a);
+    return out;
+}
+
+void set_sub_actions(QPDFObjectHandle dict, const std::vector<QPDFObjectHandle>& subs)
+{
+    if (subs.empty()) return dict.removeKey("/Next");
+    dict.replaceKey("/Next", QPDFObjectHandle::newArray(subs));
+}
+
+void check_sub_index(int index, size_t count, bool insert)
+{
+    if (index < 0 || size_t(index) > count || (!insert && size_t(index) == count))
+        fail_range("index", "sub-action index " + std::to_string(index) + " is out of range (" +
+                                std::to_string(count) + " sub-action(s))");
+}
+
+// A remote destination: the page given by its index, as a destination into another file holds it.
+QPDFObjectHandle remote_destination(void* dest)
+{
+    DestHandle* d = as<DestHandle>(dest, "destination");
+    if (!d->obj.isArray()) fail_arg("destination", "the destination is empty");
+    QPDFObjectHandle a = d->obj.shallowCopy();
+    if (a.getArrayNItems() > 0 && a.getArrayItem(0).isDictionary())
+        a.setArrayItem(0, QPDFObjectHandle::newInteger(page_index(d->doc->q(), a.getArrayItem(0))));
+    return a;
+}
+
+// /NewWindow as a NewWindowFlag: false 0, true 1, absent 2.
+int32_t new_window_flag(void* self)
+{
+    QPDFObjectHandle v = action_dict(self).getKey("/NewWindow");
+    return v.isBool() ? int32_t(v.getBoolValue()) : 2;
+}
+
+void set_new_window_flag(void* self, int32_t flag)
+{
+    QPDFObjectHandle dict = action_dict(self);
+    if (flag < 0 || flag > 2) fail_range("flag", "unknown new-window flag " + std::to_string(flag));
+    if (flag == 2) return dict.removeKey("/NewWindow");
+    dict.replaceKey("/NewWindow", QPDFObjectHandle::newBool(flag == 1));
+}
+
+// The file specification under `key` as a FileSpec handle; a string one becomes a dictionary.
+void* file_spec_at(void* self, const char* key)
+{
+    ActionHandle* a = as<ActionHandle>(self);
+    QPDFObjectHandle dict = action_dict(self);
+    QPDFObjectHandle fs = dict.getKey(key);
+    if (fs.isString()) {
+        QPDFObjectHandle spec = QPDFObjectHandle::newDictionary();
+        spec.replaceKey("/Type", QPDFObjectHandle::newName("/Filespec"));
+        spec.replaceKey("/F", fs);
+        dict.replaceKey(key, fs = spec);
+    }
+    return out(new FileSpecHandle(a->doc, fs.isDictionary() ? fs : QPDFObjectHandle()));
+}
+
+void set_file_spec(void* self, const char* key, void* file_spec)
+{
+    ActionHandle* a = as<ActionHandle>(self);
+    QPDFObjectHandle dict = action_dict(self);
+    FileSpecHandle* fs = as<FileSpecHandle>(file_spec, "file_specification");
+    if (!fs->obj.isDictionary()) fail_arg("file_specification", "the file specification is empty");
+    if (fs->doc != a->doc) fail_arg("file_specification", "the file specification belongs to another document");
+    dict.replaceKey(key, fs->obj);
+}
+
+// A field list of a reset-form or hide action (/Fields, /T): names, or field dictionaries
+// given by their full names.
+void* field_names(void* self, const char* key)
+{
+    QPDFObjectHandle v = action_dict(self).getKey(key);
+    auto* names = new StringArrayHandle;
+    for (auto& item : v.isArray() ? v.getArrayAsVector() : std::vector<QPDFObjectHandle>{v}) {
+        if (item.isString()) names->items.push_back(item.getUTF8Value());
+        if (item.isDictionary()) names->items.push_back(QPDFFormFieldObjectHelper(item).getFullyQualifiedName());
+    }
+    return out(names);
+}
+
+void set_field_names(void* self, const char* key, void* field_names)
+{
+    QPDFObjectHandle dict = action_dict(self);
+    StringArrayHandle* names = as<StringArrayHandle>(field_names, "field_names");
+    QPDFObjectHandle list = QPDFObjectHandle::newArray();
+    for (auto& n : names->items) list.appendItem(QPDFObjectHandle::newUnicodeString(n));
+    dict.replaceKey(key, list);
+}
+
+int32_t int_at(void* self, const char* key)
+{
+    QPDFObjectHandle v = action_dict(self).getKey(key);
+    return v.isInteger() ? v.getIntValueAsInt() : 0;
+}
+
+std::string text_at(QPDFObjectHandle dict, const char* key)
+{
+    QPDFObjectHandle v = dict.isDictionary() ? dict.getKey(key) : QPDFObjectHandle::newNull();
+    if (v.isName()) return v.getName().substr(1);
+    return v.isString() ? v.getUTF8Value() : std::string();
+}
+
+struct TargetHandle : DocObject {       // EmbeddedGotoTarget (obj: the target dictionary, null when empty)
+    using DocObject::DocObject;
+};
+
+QPDFObjectHandle target_dict(void* self)
+{
+    TargetHandle* t = as<TargetHandle>(self);
+    if (!t->obj.isDictionary()) fail(e_ErrHandle, "the embedded go-to target is empty");
+    return t->obj;
 }
 
 // AdditionalAction: the owner kinds and the /AA key each TriggerType stands for there.
@@ -186,6 +328,60 @@ EV_API int32_t Action_GetType(void* self)
     return guard<int32_t>(M_Actions, e_TypeUnknown, [&] { return action_type(as<ActionHandle>(self)->obj); });
 }
 
+EV_API int32_t Action_GetSubActionCount(void* self)
+{
+    return guard<int32_t>(M_Actions, 0, [&] { return int32_t(sub_actions(action_dict(self)).size()); });
+}
+
+EV_API void* Action_GetSubAction(void* self, int32_t index)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        std::vector<QPDFObjectHandle> subs = sub_actions(action_dict(self));
+        check_sub_index(index, subs.size(), false);
+        return new_action(as<ActionHandle>(self)->doc, subs[size_t(index)]);
+    });
+}
+
+EV_API void Action_InsertSubAction(void* self, int32_t index, void* sub_action)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle dict = action_dict(self);
+        QPDFObjectHandle sub = action_for(as<ActionHandle>(self)->doc, sub_action, "sub_action");
+        std::vector<QPDFObjectHandle> subs = sub_actions(dict);
+        check_sub_index(index, subs.size(), true);
+        subs.insert(subs.begin() + index, sub);
+        set_sub_actions(dict, subs);
+    });
+}
+
+EV_API void Action_SetSubAction(void* self, int32_t index, void* sub_action)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle dict = action_dict(self);
+        QPDFObjectHandle sub = action_for(as<ActionHandle>(self)->doc, sub_action, "sub_action");
+        std::vector<QPDFObjectHandle> subs = sub_actions(dict);
+        check_sub_index(index, subs.size(), false);
+        subs[size_t(index)] = sub;
+        set_sub_actions(dict, subs);
+    });
+}
+
+EV_API void Action_RemoveSubAction(void* self, int32_t index)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle dict = action_dict(self);
+        std::vector<QPDFObjectHandle> subs = sub_actions(dict);
+        check_sub_index(index, subs.size(), false);
+        subs.erase(subs.begin() + index);
+        set_sub_actions(dict, subs);
+    });
+}
+
+EV_API void Action_RemoveAllSubActions(void* self)
+{
+    guard_void(M_Actions, [&] { action_dict(self).removeKey("/Next"); });
+}
+
 EV_API void delete_Action(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- GotoAction
@@ -280,26 +476,13 @@ EV_API void delete_URIAction(void* p) { destroy(p); }
 
 EV_API void* Destination_CreateFitPage(void* document, int32_t page_index)
 {
-    return guard<void*>(M_Actions, nullptr, [&] {
-        DocHandle* h = as<DocHandle>(document, "document");
-        QPDFObjectHandle a = QPDFObjectHandle::newArray();
-        a.appendItem(page_at(h->doc->q(), page_index, "page_index"));
-        a.appendItem(QPDFObjectHandle::newName("/Fit"));
-        return new_dest(h->doc, a);
-    });
+    return guard<void*>(M_Actions, nullptr, [&] { return new_fit_dest(document, page_index, "/Fit", {}); });
 }
 
 EV_API void* Destination_CreateXYZ(void* document, int32_t page_index, float left, float top, float zoom_factor)
 {
     return guard<void*>(M_Actions, nullptr, [&] {
-        DocHandle* h = as<DocHandle>(document, "document");
-        QPDFObjectHandle a = QPDFObjectHandle::newArray();
-        a.appendItem(page_at(h->doc->q(), page_index, "page_index"));
-        a.appendItem(QPDFObjectHandle::newName("/XYZ"));
-        a.appendItem(QPDFObjectHandle::newReal(left, 4));
-        a.appendItem(QPDFObjectHandle::newReal(top, 4));
-        a.appendItem(QPDFObjectHandle::newReal(zoom_factor, 4));
-        return new_dest(h->doc, a);
+        return new_fit_dest(document, page_index, "/XYZ", {left, top, zoom_factor});
     });
 }
 
@@ -337,6 +520,62 @@ EV_API float Destination_GetZoomFactor(void* self)
     return guard<float>(M_Actions, 0.f, [&] { return dest_number(self, dest_position(as<DestHandle>(self)->obj, 'z')); });
 }
 
+EV_API void* Destination_CreateFitHorz(void* document, int32_t page_index, float top)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return new_fit_dest(document, page_index, "/FitH", {top}); });
+}
+
+EV_API void* Destination_CreateFitVert(void* document, int32_t page_index, float left)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return new_fit_dest(document, page_index, "/FitV", {left}); });
+}
+
+EV_API void* Destination_CreateFitRect(void* document, int32_t page_index, float left, float bottom, float right, float top)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        return new_fit_dest(document, page_index, "/FitR", {left, bottom, right, top});
+    });
+}
+
+EV_API void* Destination_CreateFitBBox(void* document, int32_t page_index)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return new_fit_dest(document, page_index, "/FitB", {}); });
+}
+
+EV_API void* Destination_CreateFitBHorz(void* document, int32_t page_index, float top)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return new_fit_dest(document, page_index, "/FitBH", {top}); });
+}
+
+EV_API void* Destination_CreateFitBVert(void* document, int32_t page_index, float left)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return new_fit_dest(document, page_index, "/FitBV", {left}); });
+}
+
+EV_API int32_t Destination_IsEmpty(void* self)
+{
+    try {
+        return as<DestHandle>(self)->obj.isArray() ? 0 : 1;
+    } catch (...) {
+        return 1;  // the wrapper does not look for a pending exception here
+    }
+}
+
+EV_API float Destination_GetLeft(void* self)
+{
+    return guard<float>(M_Actions, 0.f, [&] { return dest_number(self, dest_position(as<DestHandle>(self)->obj, 'l')); });
+}
+
+EV_API float Destination_GetRight(void* self)
+{
+    return guard<float>(M_Actions, 0.f, [&] { return dest_number(self, dest_position(as<DestHandle>(self)->obj, 'r')); });
+}
+
+EV_API float Destination_GetBottom(void* self)
+{
+    return guard<float>(M_Actions, 0.f, [&] { return dest_number(self, dest_position(as<DestHandle>(self)->obj, 'b')); });
+}
+
 EV_API void delete_Destination(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- AdditionalAction
@@ -346,6 +585,22 @@ EV_API void* new_AdditionalAction__SWIG_1(void* page)
     return guard<void*>(M_Actions, nullptr, [&] {
         PageHandle* p = as<PageHandle>(page, "page");
         return out(new AAHandle(p->doc, p->obj, Owner::Page));
+    });
+}
+
+EV_API void* new_AdditionalAction__SWIG_2(void* field)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        FieldHandle* f = as<FieldHandle>(field, "field");
+        return out(new AAHandle(f->doc, f->obj, Owner::Field));
+    });
+}
+
+EV_API void* new_AdditionalAction__SWIG_3(void* annot)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        DocObject& a = annot_of(annot, "annot");
+        return out(new AAHandle(a.doc, a.obj, Owner::Annot));
     });
 }
 
@@ -436,3 +691,350 @@ EV_API int32_t PDFDoc_RemoveOpenAction(void* self)
         return 1;
     });
 }
+
+// ---------------------------------------------------------------- NamedAction
+
+EV_API void* new_NamedAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeNamed); });
+}
+
+EV_API char16_t* NamedAction_GetName(void* self)
+{
+    return guard<char16_t*>(M_Actions, nullptr, [&] { return dup_utf16(text_at(action_dict(self), "/N")); });
+}
+
+EV_API void NamedAction_SetName(void* self, const char16_t* name)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle dict = action_dict(self);
+        if (!name || !*name) fail_arg("name", "the name is empty");
+        dict.replaceKey("/N", QPDFObjectHandle::newName("/" + utf8(name)));
+    });
+}
+
+EV_API void delete_NamedAction(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- ResetFormAction, SubmitFormAction, HideAction
+
+EV_API void* new_ResetFormAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeResetForm); });
+}
+
+EV_API void* ResetFormAction_GetFieldNames(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return field_names(self, "/Fields"); });
+}
+
+EV_API void ResetFormAction_SetFieldNames(void* self, void* names)
+{
+    guard_void(M_Actions, [&] { set_field_names(self, "/Fields", names); });
+}
+
+EV_API int32_t ResetFormAction_GetFlags(void* self)
+{
+    return guard<int32_t>(M_Actions, 0, [&] { return int_at(self, "/Flags"); });
+}
+
+EV_API void ResetFormAction_SetFlags(void* self, int32_t flags)
+{
+    guard_void(M_Actions, [&] { action_dict(self).replaceKey("/Flags", QPDFObjectHandle::newInteger(flags)); });
+}
+
+EV_API void delete_ResetFormAction(void* p) { destroy(p); }
+
+EV_API void* new_SubmitFormAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeSubmitForm); });
+}
+
+// The URL is the /F of a URL file specification (<< /FS /URL /F (url) >>).
+EV_API char16_t* SubmitFormAction_GetURL(void* self)
+{
+    return guard<char16_t*>(M_Actions, nullptr, [&] {
+        QPDFObjectHandle f = action_dict(self).getKey("/F");
+        return dup_utf16(f.isString() ? f.getUTF8Value() : text_at(f, "/F"));
+    });
+}
+
+EV_API void SubmitFormAction_SetURL(void* self, const char16_t* url)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle dict = action_dict(self);
+        if (!url) fail_null("url");
+        QPDFObjectHandle spec = QPDFObjectHandle::newDictionary();
+        spec.replaceKey("/FS", QPDFObjectHandle::newName("/URL"));
+        spec.replaceKey("/F", QPDFObjectHandle::newString(utf8(url)));
+        dict.replaceKey("/F", spec);
+    });
+}
+
+EV_API int32_t SubmitFormAction_GetFlags(void* self)
+{
+    return guard<int32_t>(M_Actions, 0, [&] { return int_at(self, "/Flags"); });
+}
+
+EV_API void SubmitFormAction_SetFlags(void* self, int32_t flags)
+{
+    guard_void(M_Actions, [&] { action_dict(self).replaceKey("/Flags", QPDFObjectHandle::newInteger(flags)); });
+}
+
+EV_API void delete_SubmitFormAction(void* p) { destroy(p); }
+
+EV_API void* new_HideAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeHide); });
+}
+
+EV_API void* HideAction_GetFieldNames(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return field_names(self, "/T"); });
+}
+
+EV_API void HideAction_SetFieldNames(void* self, void* names)
+{
+    guard_void(M_Actions, [&] { set_field_names(self, "/T", names); });
+}
+
+// /H: hide (the default) or show.
+EV_API int32_t HideAction_GetHideState(void* self)
+{
+    return guard<int32_t>(M_Actions, 1, [&] {
+        QPDFObjectHandle h = action_dict(self).getKey("/H");
+        return int32_t(h.isBool() ? h.getBoolValue() : true);
+    });
+}
+
+EV_API void HideAction_SetHideState(void* self, int32_t is_hide)
+{
+    guard_void(M_Actions, [&] { action_dict(self).replaceKey("/H", QPDFObjectHandle::newBool(is_hide != 0)); });
+}
+
+EV_API void delete_HideAction(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- LaunchAction
+// Launch, remote and embedded go-to actions: a file specification in /F and a /NewWindow flag.
+
+static void* file_spec_entry(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return file_spec_at(self, "/F"); });
+}
+
+static void set_file_spec_entry(void* self, void* file_specification)
+{
+    guard_void(M_Actions, [&] { set_file_spec(self, "/F", file_specification); });
+}
+
+static int32_t new_window_entry(void* self)
+{
+    return guard<int32_t>(M_Actions, 2, [&] { return new_window_flag(self); });
+}
+
+static void set_new_window_entry(void* self, int32_t flag)
+{
+    guard_void(M_Actions, [&] { set_new_window_flag(self, flag); });
+}
+
+EV_API void* new_LaunchAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeLaunch); });
+}
+
+EV_API void* LaunchAction_GetFileSpec(void* self) { return file_spec_entry(self); }
+EV_API void LaunchAction_SetFileSpec(void* self, void* file_specification) { set_file_spec_entry(self, file_specification); }
+EV_API int32_t LaunchAction_GetNewWindowFlag(void* self) { return new_window_entry(self); }
+EV_API void LaunchAction_SetNewWindowFlag(void* self, int32_t flag) { set_new_window_entry(self, flag); }
+
+// The Windows launch parameters: /Win << /F file /D directory /O operation /P parameter >>.
+static char16_t* win_parameter(void* self, const char* key)
+{
+    return guard<char16_t*>(M_Actions, nullptr, [&] { return dup_utf16(text_at(action_dict(self).getKey("/Win"), key)); });
+}
+
+EV_API char16_t* LaunchAction_GetWinFileName(void* self) { return win_parameter(self, "/F"); }
+EV_API char16_t* LaunchAction_GetWinDefaultDirectory(void* self) { return win_parameter(self, "/D"); }
+EV_API char16_t* LaunchAction_GetWinAppOperation(void* self) { return win_parameter(self, "/O"); }
+EV_API char16_t* LaunchAction_GetWinAppParameter(void* self) { return win_parameter(self, "/P"); }
+
+EV_API void LaunchAction_SetWinLaunchParameter(void* self, const char16_t* file_name, const char16_t* default_directory,
+                                               const char16_t* operation, const char16_t* app_parameter)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle dict = action_dict(self);
+        std::string op = utf8(operation);
+        if (!file_name || !*file_name) fail_arg("file_name", "the file name is empty");
+        if (!op.empty() && op != "open" && op != "print") fail_arg("operation", "the operation is neither 'open' nor 'print'");
+        QPDFObjectHandle win = QPDFObjectHandle::newDictionary();
+        win.replaceKey("/F", QPDFObjectHandle::newString(utf8(file_name)));
+        if (default_directory && *default_directory) win.replaceKey("/D", QPDFObjectHandle::newString(utf8(default_directory)));
+        if (!op.empty()) win.replaceKey("/O", QPDFObjectHandle::newString(op));
+        if (app_parameter && *app_parameter) win.replaceKey("/P", QPDFObjectHandle::newString(utf8(app_parameter)));
+        dict.replaceKey("/Win", win);
+    });
+}
+
+EV_API void delete_LaunchAction(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- RemoteGotoAction, EmbeddedGotoAction
+// Both hold a destination in another file (its page given by index) or a destination name, in /D.
+
+static void* remote_dest_of(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        QPDFObjectHandle d = action_dict(self).getKey("/D");
+        return new_dest(as<ActionHandle>(self)->doc, d.isArray() ? d : QPDFObjectHandle::newNull());
+    });
+}
+
+static void set_remote_dest(void* self, void* destination)
+{
+    guard_void(M_Actions, [&] { action_dict(self).replaceKey("/D", remote_destination(destination)); });
+}
+
+static char16_t* remote_dest_name(void* self)
+{
+    return guard<char16_t*>(M_Actions, nullptr, [&] { return dup_utf16(text_at(action_dict(self), "/D")); });
+}
+
+static void set_remote_dest_name(void* self, const char16_t* name)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle dict = action_dict(self);
+        if (!name || !*name) fail_arg("dest_name", "the destination name is empty");
+        dict.replaceKey("/D", QPDFObjectHandle::newUnicodeString(utf8(name)));
+    });
+}
+
+EV_API void* new_RemoteGotoAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeGoToR); });
+}
+
+EV_API void* RemoteGotoAction_GetDestination(void* self) { return remote_dest_of(self); }
+EV_API void RemoteGotoAction_SetDestination(void* self, void* destination) { set_remote_dest(self, destination); }
+EV_API char16_t* RemoteGotoAction_GetDestinationName(void* self) { return remote_dest_name(self); }
+EV_API void RemoteGotoAction_SetDestinationName(void* self, const char16_t* name) { set_remote_dest_name(self, name); }
+
+EV_API void* RemoteGotoAction_GetFileSpec(void* self) { return file_spec_entry(self); }
+EV_API void RemoteGotoAction_SetFileSpec(void* self, void* file_specification) { set_file_spec_entry(self, file_specification); }
+EV_API int32_t RemoteGotoAction_GetNewWindowFlag(void* self) { return new_window_entry(self); }
+EV_API void RemoteGotoAction_SetNewWindowFlag(void* self, int32_t flag) { set_new_window_entry(self, flag); }
+
+EV_API void delete_RemoteGotoAction(void* p) { destroy(p); }
+
+EV_API void* new_EmbeddedGotoAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeGoToE); });
+}
+
+EV_API void* EmbeddedGotoAction_GetDestination(void* self) { return remote_dest_of(self); }
+EV_API void EmbeddedGotoAction_SetDestination(void* self, void* destination) { set_remote_dest(self, destination); }
+EV_API char16_t* EmbeddedGotoAction_GetDestinationName(void* self) { return remote_dest_name(self); }
+EV_API void EmbeddedGotoAction_SetDestinationName(void* self, const char16_t* name) { set_remote_dest_name(self, name); }
+
+EV_API void* EmbeddedGotoAction_GetRootFile(void* self) { return file_spec_entry(self); }
+EV_API void EmbeddedGotoAction_SetRootFile(void* self, void* file_specification) { set_file_spec_entry(self, file_specification); }
+EV_API int32_t EmbeddedGotoAction_GetNewWindowFlag(void* self) { return new_window_entry(self); }
+EV_API void EmbeddedGotoAction_SetNewWindowFlag(void* self, int32_t flag) { set_new_window_entry(self, flag); }
+
+EV_API void* EmbeddedGotoAction_GetTarget(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        QPDFObjectHandle t = action_dict(self).getKey("/T");
+        return out(new TargetHandle(as<ActionHandle>(self)->doc, t.isDictionary() ? t : QPDFObjectHandle()));
+    });
+}
+
+EV_API void EmbeddedGotoAction_SetTarget(void* self, void* target)
+{
+    guard_void(M_Actions, [&] { action_dict(self).replaceKey("/T", target_dict(as<TargetHandle>(target, "target"))); });
+}
+
+EV_API void delete_EmbeddedGotoAction(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- EmbeddedGotoTarget
+// << /R /P or /C (parent, child) /N embedded file name /P page /A annotation index /T next >>
+
+EV_API void* new_EmbeddedGotoTarget__SWIG_0(void* document)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(document, "document");
+        h->doc->q();
+        return out(new TargetHandle(h->doc, QPDFObjectHandle::newDictionary()));
+    });
+}
+
+EV_API int32_t EmbeddedGotoTarget_IsEmpty(void* self)
+{
+    try {
+        return as<TargetHandle>(self)->obj.isDictionary() ? 0 : 1;
+    } catch (...) {
+        return 1;  // the wrapper does not look for a pending exception here
+    }
+}
+
+EV_API char16_t* EmbeddedGotoTarget_GetRelationship(void* self)
+{
+    return guard<char16_t*>(M_Actions, nullptr, [&] { return dup_utf16(text_at(target_dict(self), "/R")); });
+}
+
+EV_API void EmbeddedGotoTarget_SetRelationship(void* self, const char16_t* relationship)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle t = target_dict(self);
+        std::string r = utf8(relationship);
+        if (r != "P" && r != "C") fail_arg("relationship", "the relationship is neither 'P' nor 'C'");
+        t.replaceKey("/R", QPDFObjectHandle::newName("/" + r));
+    });
+}
+
+EV_API char16_t* EmbeddedGotoTarget_GetAttachedFileName(void* self)
+{
+    return guard<char16_t*>(M_Actions, nullptr, [&] { return dup_utf16(text_at(target_dict(self), "/N")); });
+}
+
+EV_API void EmbeddedGotoTarget_SetAttachedFileName(void* self, const char16_t* name)
+{
+    guard_void(M_Actions, [&] { target_dict(self).replaceKey("/N", QPDFObjectHandle::newUnicodeString(utf8(name))); });
+}
+
+static int32_t target_int(void* self, const char* key)
+{
+    return guard<int32_t>(M_Actions, -1, [&] {
+        QPDFObjectHandle v = target_dict(self).getKey(key);
+        return v.isInteger() ? v.getIntValueAsInt() : -1;
+    });
+}
+
+static void set_target_int(void* self, const char* key, int32_t value, const char* param)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle t = target_dict(self);
+        if (value < 0) fail_range(param, "a negative index");
+        t.replaceKey(key, QPDFObjectHandle::newInteger(value));
+    });
+}
+
+EV_API int32_t EmbeddedGotoTarget_GetPageIndex(void* self) { return target_int(self, "/P"); }
+EV_API void EmbeddedGotoTarget_SetPageIndex(void* self, int32_t index) { set_target_int(self, "/P", index, "page_index"); }
+EV_API int32_t EmbeddedGotoTarget_GetFileAttachmentAnnotIndex(void* self) { return target_int(self, "/A"); }
+EV_API void EmbeddedGotoTarget_SetFileAttachmentAnnotIndex(void* self, int32_t index)
+{
+    set_target_int(self, "/A", index, "annot_index");
+}
+
+EV_API void* EmbeddedGotoTarget_GetTarget(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        QPDFObjectHandle t = target_dict(self).getKey("/T");
+        return out(new TargetHandle(as<TargetHandle>(self)->doc, t.isDictionary() ? t : QPDFObjectHandle()));
+    });
+}
+
+EV_API void EmbeddedGotoTarget_SetTarget(void* self, void* target)
+{
+    guard_void(M_Actions, [&] { target_dict(self).replaceKey("/T", target_dict(as<TargetHandle>(target, "target"))); });
+}
+
+EV_API void delete_EmbeddedGotoTarget(void* p) { destroy(p); }

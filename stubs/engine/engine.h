@@ -161,6 +161,10 @@ T* as(void* p, const char* param = "this")
 
 void destroy(void* p);  // delete_<Native>: deletes any handle, never raises
 
+struct StringArrayHandle : Handle {   // WStringArray (properties.cpp; action field names)
+    std::vector<std::string> items;   // UTF-8
+};
+
 // ---------------------------------------------------------------- directors
 struct PauseFns {
     int32_t (*need_to_pause_now)() = nullptr;

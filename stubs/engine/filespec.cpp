@@ -7,6 +7,7 @@
 
 #include "annots.h"
 #include "engine.h"
+#include "filespec.h"
 #include "security.h"
 
 #include <qpdf/QPDFEFStreamObjectHelper.hh>
@@ -21,9 +22,6 @@ namespace ev {
 
 namespace {
 
-struct FileSpecHandle : DocObject {       // FileSpec (obj: the file specification, or null when empty)
-    using DocObject::DocObject;
-};
 struct AttachmentsHandle : Handle {       // Attachments: the document's embedded files
     DocPtr doc;
 };

@@ -14,6 +14,7 @@
 
 #include "annots.h"
 #include "engine.h"
+#include "forms.h"
 
 #include <qpdf/QPDFFormFieldObjectHelper.hh>
 #include <qpdf/QUtil.hh>
@@ -32,9 +33,6 @@ enum FieldType : int {
 const int kFfPushButton = 1 << 16, kFfRadio = 1 << 15, kFfCombo = 1 << 17, kFfEdit = 1 << 18;
 
 struct FormHandle : DocObject {    // Form (obj is /AcroForm)
-    using DocObject::DocObject;
-};
-struct FieldHandle : DocObject {   // Field (obj is the terminal field dictionary)
     using DocObject::DocObject;
 };
 

@@ -25,10 +25,6 @@ namespace {
 
 // ---------------------------------------------------------------- handles
 
-struct StringArrayHandle : Handle {   // WStringArray
-    std::vector<std::string> items;   // UTF-8
-};
-
 struct MetadataHandle : Handle {      // Metadata
     DocPtr doc;
     explicit MetadataHandle(DocPtr d) : doc(std::move(d)) {}
