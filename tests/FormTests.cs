@@ -3,6 +3,8 @@ using System.IO;
 using ErrorCode = evviria.common.ErrorCode;
 using evviria.pdf;
 using evviria.pdf.annots;
+using evviria.common.fxcrt;
+using evviria.fdf;
 using evviria.pdf.interform;
 using Xunit;
 
@@ -149,6 +151,167 @@ namespace Evviria.Tests
 
             var unloaded = new PdfDocument(WriteFormPdf());
             Assert.Throws<InvalidOperationException>(() => new InterForm(unloaded));
+        }
+    
+
+        [Fact]
+        public void FieldEntriesControlsAndExchangedDataAreReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
+            var name = new FormField(doc, doc.GetIndirectObject(4).GetDict());
+            name.SetDefaultValue("someone");
+            name.SetMaxLength(12);
+            name.SetAlignment(evviria.common.Alignment.e_AlignmentCenter);
+            name.SetFlags(name.GetFlags() | 2);
+            FormField color = Field(doc, "color");
+            OptionArray options = color.GetOptions();
+            Assert.Equal(2u, options.GetSize());
+            options.RemoveAt(0);
+            color.SetOptions(options);
+            Control2 yes = Field(doc, "agree").GetControl(0);
+            Assert.Equal("Yes", yes.GetExportValue());
+            yes.SetExportValue("Accepted");
+            yes.SetChecked(true);
+            Assert.Equal("agree", new Widget2(doc.GetPage(0).GetAnnot(1)).GetControl().GetField().GetName());
+
+            name.SetValue("Bob");
+            var form = new InterForm(doc);
+            string xml = Path.GetTempFileName(), fdfPath = Path.GetTempFileName();
+            Assert.True(form.ExportToXML(xml));
+            var fdf = new FdfDocument(evviria.fdf.Type.e_FDF, 0, 0, 0, 0, 0);
+            Assert.True(doc.ExportToFDF(fdf, 1, null));
+            Assert.True(fdf.SetPDFPath("form.pdf"));
+            Assert.True(fdf.SaveAs(fdfPath));
+            Assert.StartsWith("%FDF-1.2", File.ReadAllText(fdfPath));
+            name.SetValue("Zed");
+            Assert.True(form.ImportFromXML(xml));
+            Assert.Equal("Bob", name.GetValue());
+            string saved = Path.GetTempFileName();
+            Assert.True(doc.SaveAs(saved, 0));
+
+            PdfDocument reopened = TestPdf.Open(saved);
+            FormField readName = Field(reopened, "name");
+            Assert.Equal("someone", readName.GetDefaultValue());
+            Assert.Equal(12, readName.GetMaxLength());
+            Assert.Equal(evviria.common.Alignment.e_AlignmentCenter, readName.GetAlignment());
+            Assert.Equal(2, readName.GetFlags());
+            FormField readColor = Field(reopened, "color");
+            Assert.Equal(1u, readColor.GetOptions().GetSize());
+            Assert.Equal("", readColor.GetValue());
+            Assert.Equal("Green", readColor.GetDefaultValue());
+            Control2 accepted = Field(reopened, "agree").GetControl(0);
+            Assert.Equal("Accepted", accepted.GetExportValue());
+            Assert.True(accepted.IsChecked());
+            Assert.Equal("Accepted", Field(reopened, "agree").GetValue());
+
+            PdfDocument blank = TestPdf.Open(WriteFormPdf());
+            var readFdf = new FdfDocument(fdfPath, 0);
+            Assert.Equal("form.pdf", readFdf.GetPDFPath());
+            Assert.True(blank.ImportFromFDF(readFdf, 1, null));
+            Assert.Equal("Bob", Field(blank, "name").GetValue());
+            Assert.Equal("Accepted", Field(blank, "agree").GetValue());
+        }
+
+        [Fact]
+        public void AnnotationsGoThroughFdfToTheirPages()
+        {
+            PdfDocument doc = TestPdf.NewDocument(2);
+            doc.GetPage(1).AddAnnot(AnnotSubtype.e_Square, new Rect(10, 10, 50, 50));
+            var fdf = new FdfDocument(evviria.fdf.Type.e_FDF, 0, 0, 0, 0, 0);
+            Assert.True(doc.ExportAnnotToFDF(doc.GetPage(1).GetAnnot(0), fdf));
+            string path = Path.GetTempFileName();
+            Assert.True(fdf.SaveAs(path));
+            var writer = new Windows.Storage.Streams.DataWriter();
+            writer.WriteBytes(File.ReadAllBytes(path));
+            Windows.Storage.Streams.IBuffer buffer = writer.DetachBuffer();
+            var fromBuffer = new FdfDocument(buffer, buffer.Length, 0);
+
+            PdfDocument other = TestPdf.NewDocument(2);
+            Assert.True(other.ImportFromFDF(fromBuffer, 2, new evviria.common.Range2(0)));
+            Assert.Equal(0, other.GetPage(1).GetAnnotCount());
+            Assert.True(other.ImportFromFDF(fromBuffer, 2, null));
+            Assert.Equal(AnnotSubtype.e_Square, other.GetPage(1).GetAnnot(0).GetType());
+            Assert.Throws<ApplicationException>(() => new FdfDocument(WriteFormPdf(), 0));
+        }
+
+        sealed class Assist : IFillerAssistCallback
+        {
+            public readonly System.Collections.Generic.List<string> Calls = new System.Collections.Generic.List<string>();
+            public ITimerCallback Timer;
+            public void FocusGotOnControl(Control2 control, string value) => Calls.Add("got " + control.GetField().GetName() + "=" + value);
+            public void FocusLostFromControl(Control2 control, string value) => Calls.Add("lost " + control.GetField().GetName() + "=" + value);
+            public int GetVersion() => 1;
+            public bool KillTimer(int timer_id) { Calls.Add("kill " + timer_id); return true; }
+            public void Refresh(PdfPage page, Rect rect) => Calls.Add("refresh " + rect.top);
+            public bool Release() => true;
+            public bool SetTimerCallback(int elapse, ITimerCallback timer, out int out_timer_id)
+            {
+                Calls.Add("timer " + elapse);
+                Timer = timer;
+                out_timer_id = 7;
+                return true;
+            }
+        }
+
+        [Fact]
+        public void FillerTypesIntoFieldsThroughTheHostsAssistCallback()
+        {
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
+            PdfPage page = doc.GetPage(0);
+            var assist = new Assist();
+            var filler = new FormFiller(new InterForm(doc), assist);
+            Assert.True(filler.OnLButtonDown(page, new PointF2(20, 20), 0));
+            Assert.Equal(new[] { "got name=Ann", "timer 500", "refresh 30" }, assist.Calls);
+            assist.Calls.Clear();
+            assist.Timer.OnTimer(7);
+            Assert.True(filler.OnChar('y', 0));
+            Assert.True(filler.OnKeyDown(8, 0));
+            Assert.True(filler.OnChar('x', 0));
+            Assert.False(filler.OnChar('\r', 0));
+            Assert.Equal(new[] { "refresh 30", "refresh 30", "refresh 30", "refresh 30" }, assist.Calls);
+            assist.Calls.Clear();
+            Assert.True(filler.OnLButtonDown(page, new PointF2(20, 50), 0));
+            Assert.True(filler.OnLButtonUp(page, new PointF2(20, 50), 0));
+            Assert.Equal(new[] { "lost name=Annx", "kill 7", "refresh 30", "got agree=Off", "refresh 60", "refresh 60" }, assist.Calls);
+            Assert.False(filler.OnLButtonDown(page, new PointF2(250, 250), 0));
+            Assert.False(filler.KillFocus());
+
+            string saved = Path.GetTempFileName();
+            Assert.True(doc.SaveAs(saved, 0));
+            PdfDocument reopened = TestPdf.Open(saved);
+            Assert.Equal("Annx", Field(reopened, "name").GetValue());
+            Assert.Equal("Yes", Field(reopened, "agree").GetValue());
+        }
+
+        [Fact]
+        public void MultiSelectListsOrphanWidgetsAndWrongKindsOfField()
+        {
+            PdfDocument doc = TestPdf.Open(HandWrittenPdf.Write(Path.GetTempPath(),
+                "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [4 0 R] >> >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 300] /Annots [4 0 R 5 0 R] >>",
+                "<< /FT /Ch /Ff 2097152 /T (sizes) /Opt [(S) (M) (L)] /V [(S) (L)] /Type /Annot /Subtype /Widget /Rect [10 10 100 60] /P 3 0 R >>",
+                "<< /FT /Tx /T (orphan) /Type /Annot /Subtype /Widget /Rect [10 70 100 90] /P 3 0 R >>"));
+            var form = new InterForm(doc);
+            FormField sizes = form.GetField(0, "sizes");
+            Assert.Equal("S\nL", sizes.GetValue());
+            sizes.SetValue("M\nL");
+            Assert.Throws<ArgumentException>(() => sizes.SetValue("M\nXL"));
+            Assert.Equal(1, form.GetFieldCount(null));
+            form.FixPageFields(0);
+            Assert.Equal(2, form.GetFieldCount(null));
+            FormField orphan = form.GetField(0, "orphan");
+            Assert.Throws<ApplicationException>(() => orphan.SetOptions(sizes.GetOptions()));
+            Assert.Throws<ApplicationException>(() => sizes.SetMaxLength(3));
+            Assert.Throws<ApplicationException>(() => orphan.GetControl(0).SetChecked(true));
+            Assert.Throws<ArgumentException>(() => new FormField(doc, doc.GetIndirectObject(3).GetDict()));
+            Assert.False(form.ImportFromXML(Path.Combine(Path.GetTempPath(), "missing-form.xml")));
+            Assert.True(form.Reset());
+            Assert.Equal("", sizes.GetValue());
+            string saved = Path.GetTempFileName();
+            sizes.SetValue("M\nL");
+            Assert.True(doc.SaveAs(saved, 0));
+            Assert.Equal("M\nL", new InterForm(TestPdf.Open(saved)).GetField(0, "sizes").GetValue());
         }
     }
 }

@@ -116,6 +116,76 @@ class InterFormModulePINVOKE {
   static InterFormModulePINVOKE() {
   }
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ChoiceOptionArray_GetSize")]
+  public static extern uint ChoiceOptionArray_GetSize(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ChoiceOptionArray_RemoveAll")]
+  public static extern void ChoiceOptionArray_RemoveAll(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="ChoiceOptionArray_RemoveAt")]
+  public static extern void ChoiceOptionArray_RemoveAt(global::System.IntPtr jarg1, uint jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_GetExportValue")]
+  [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
+  public static extern string Control_GetExportValue(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_GetField")]
+  public static extern global::System.IntPtr Control_GetField(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_GetIndex")]
+  public static extern int Control_GetIndex(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_IsChecked")]
+  public static extern bool Control_IsChecked(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_IsDefaultChecked")]
+  public static extern bool Control_IsDefaultChecked(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_IsEmpty")]
+  public static extern bool Control_IsEmpty(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_SetChecked")]
+  public static extern void Control_SetChecked(global::System.IntPtr jarg1, bool jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_SetDefaultChecked")]
+  public static extern void Control_SetDefaultChecked(global::System.IntPtr jarg1, bool jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Control_SetExportValue")]
+  public static extern void Control_SetExportValue(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FillerAssistCallback_director_connect")]
+  public static extern void FillerAssistCallback_director_connect(global::System.IntPtr jarg1, FillerAssistCallback.SwigDelegateFillerAssistCallback_0 jarg2, FillerAssistCallback.SwigDelegateFillerAssistCallback_1 jarg3, FillerAssistCallback.SwigDelegateFillerAssistCallback_2 jarg4, FillerAssistCallback.SwigDelegateFillerAssistCallback_3 jarg5, FillerAssistCallback.SwigDelegateFillerAssistCallback_4 jarg6, FillerAssistCallback.SwigDelegateFillerAssistCallback_5 jarg7, FillerAssistCallback.SwigDelegateFillerAssistCallback_6 jarg8);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_ExportToXML")]
+  public static extern bool Form_ExportToXML(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_FixPageFields")]
+  public static extern void Form_FixPageFields(global::System.IntPtr jarg1, int jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_ImportFromXML")]
+  public static extern bool Form_ImportFromXML(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_IsEmpty")]
+  public static extern bool Form_IsEmpty(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_NeedConstructAppearances")]
+  public static extern bool Form_NeedConstructAppearances(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_Reset")]
+  public static extern bool Form_Reset(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Form_SetConstructAppearances")]
+  public static extern void Form_SetConstructAppearances(global::System.IntPtr jarg1, bool jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_ChoiceOptionArray__SWIG_0")]
+  public static extern global::System.IntPtr new_ChoiceOptionArray__SWIG_0();
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_ChoiceOptionArray__SWIG_1")]
+  public static extern global::System.IntPtr new_ChoiceOptionArray__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Control")]
+  public static extern global::System.IntPtr new_Control(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FieldArray_Add")]
   public static extern void FieldArray_Add(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
 

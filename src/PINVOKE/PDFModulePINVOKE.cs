@@ -390,6 +390,34 @@ class PDFModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PDFDoc_ExportAnnotToFDF")]
   public static extern bool PDFDoc_ExportAnnotToFDF(global::System.IntPtr jarg1, global::System.IntPtr jarg2, global::System.IntPtr jarg3);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FDFDoc_GetPDFPath")]
+  [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]
+  public static extern string FDFDoc_GetPDFPath(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FDFDoc_IsEmpty")]
+  public static extern bool FDFDoc_IsEmpty(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FDFDoc_SaveAs__SWIG_0")]
+  public static extern bool FDFDoc_SaveAs__SWIG_0(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FDFDoc_SaveAs__SWIG_1")]
+  public static extern bool FDFDoc_SaveAs__SWIG_1(global::System.IntPtr jarg1, global::System.IntPtr jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FDFDoc_SetPDFPath")]
+  public static extern bool FDFDoc_SetPDFPath(global::System.IntPtr jarg1, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_FDFDoc__SWIG_0")]
+  public static extern global::System.IntPtr new_FDFDoc__SWIG_0(int jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_FDFDoc__SWIG_1")]
+  public static extern global::System.IntPtr new_FDFDoc__SWIG_1([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_FDFDoc__SWIG_2")]
+  public static extern global::System.IntPtr new_FDFDoc__SWIG_2(global::System.IntPtr jarg1, uint jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_FDFDoc__SWIG_3")]
+  public static extern global::System.IntPtr new_FDFDoc__SWIG_3(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="PDFDoc_ExportToFDF")]
   public static extern bool PDFDoc_ExportToFDF(global::System.IntPtr jarg1, global::System.IntPtr jarg2, int jarg3, global::System.IntPtr jarg4);
 

@@ -3,7 +3,7 @@ namespace evviria.pdf.interform {
 using System;
 using System.Runtime.InteropServices;
 
-internal sealed partial class OptionArray : global::System.IDisposable {
+internal sealed partial class OptionArray : global::System.IDisposable, IChoiceOptionArrayClass {
   private global::System.IntPtr swigCPtr;
   private bool swigCMemOwn;
 
@@ -18,6 +18,27 @@ internal sealed partial class OptionArray : global::System.IDisposable {
 
   ~OptionArray() {
     Dispose();
+  }
+
+  public OptionArray() : this(InterFormModulePINVOKE.new_ChoiceOptionArray__SWIG_0(), true) {
+  }
+
+  public OptionArray(OptionArray other) : this(InterFormModulePINVOKE.new_ChoiceOptionArray__SWIG_1(OptionArray.getCPtr(other)), true) {
+    if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public uint GetSize() {
+    uint ret = InterFormModulePINVOKE.ChoiceOptionArray_GetSize(swigCPtr);
+    return ret;
+  }
+
+  public void RemoveAt(uint index) {
+    InterFormModulePINVOKE.ChoiceOptionArray_RemoveAt(swigCPtr, index);
+    if (InterFormModulePINVOKE.SWIGPendingException.Pending) throw InterFormModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void RemoveAll() {
+    InterFormModulePINVOKE.ChoiceOptionArray_RemoveAll(swigCPtr);
   }
 
   public void Dispose() {

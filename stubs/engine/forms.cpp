@@ -10,14 +10,26 @@
 // itself: check boxes and radio buttons take "Off" or one of their widgets' appearance
 // states, list boxes and non-editable combo boxes one of their /Opt entries, text fields
 // no more than /MaxLen characters; push buttons and signature fields carry no value that
-// SetValue may set.
+// SetValue may set. A multi-select list's value is its selected options, one per line.
+// A control is a field's widget (a button's export value is its on state, /AP /N); a field's
+// options are its /Opt. The form exports and imports a plain XML of field names and values.
+// The filler (FormFiller) works the fields from the host's pointer and key events and tells
+// the host's assist callback what to draw again, where the focus goes, and which timer (the
+// text caret's) to run; the host calls that timer back through TimerCallback_OnTimer.
 
 #include "annots.h"
 #include "engine.h"
 #include "forms.h"
+#include "geometry.h"
+#include "objects.h"
 
 #include <qpdf/QPDFFormFieldObjectHelper.hh>
 #include <qpdf/QUtil.hh>
+
+#include <cstring>
+#include <fstream>
+#include <iterator>
+#include <map>
 
 namespace ev {
 
@@ -30,7 +42,7 @@ enum FieldType : int {
 };
 
 // /Ff bits (PDF 32000-1:2008, 12.7.3.1 and following).
-const int kFfPushButton = 1 << 16, kFfRadio = 1 << 15, kFfCombo = 1 << 17, kFfEdit = 1 << 18;
+const int kFfPushButton = 1 << 16, kFfRadio = 1 << 15, kFfCombo = 1 << 17, kFfEdit = 1 << 18, kFfMultiSelect = 1 << 21;
 
 struct FormHandle : DocObject {    // Form (obj is /AcroForm)
     using DocObject::DocObject;
@@ -134,8 +146,10 @@ std::string value_string(QPDFObjectHandle v)
 {
     if (v.isString()) return v.getUTF8Value();
     if (v.isName()) return v.getName().substr(1);
-    if (v.isArray() && v.getArrayNItems() > 0) return value_string(v.getArrayItem(0));
-    return "";
+    std::string all;  // a multi-select list's value: every selected option, one per line
+    if (v.isArray())
+        for (int i = 0; i < v.getArrayNItems(); ++i) all += (i ? "\n" : "") + value_string(v.getArrayItem(i));
+    return all;
 }
 
 // The on-states a button's widgets can show (the keys of /AP /N other than /Off).
@@ -174,7 +188,18 @@ size_t utf8_length(const std::string& s)
     return n;
 }
 
-void set_value(QPDFObjectHandle field, const std::string& value)
+std::vector<std::string> split_lines(const std::string& value)
+{
+    std::vector<std::string> parts;
+    size_t start = 0;
+    for (size_t nl; (nl = value.find('\n', start)) != std::string::npos; start = nl + 1) parts.push_back(value.substr(start, nl - start));
+    parts.push_back(value.substr(start));
+    return parts;
+}
+
+// The value object a field takes for `value` (for /V or /DV), checked against the field's rules.
+// A multi-select list box takes several options, one per line.
+QPDFObjectHandle field_value(QPDFObjectHandle field, const std::string& value)
 {
     QPDFFormFieldObjectHelper h(field);
     switch (field_type(field)) {
@@ -186,25 +211,35 @@ void set_value(QPDFObjectHandle field, const std::string& value)
     case e_TypeRadioButton: {
         if (value != "Off" && !button_states(field).count(value))
             fail_arg("value", "'" + value + "' is not a state of this button field");
-        h.setV(QPDFObjectHandle::newName("/" + value));
-        return;
+        return QPDFObjectHandle::newName("/" + value);
     }
     case e_TypeComboBox:
     case e_TypeListBox: {
         bool editable = field_type(field) == e_TypeComboBox && (h.getFlags() & kFfEdit);
-        if (!editable && !value.empty() && !choice_options(field).count(value))
-            fail_arg("value", "'" + value + "' is not one of the field's options");
-        h.setV(QPDFObjectHandle::newUnicodeString(value));
-        return;
+        std::vector<std::string> parts = (h.getFlags() & kFfMultiSelect) ? split_lines(value) : std::vector<std::string>{value};
+        QPDFObjectHandle values = QPDFObjectHandle::newArray();
+        for (auto& part : parts) {
+            if (!editable && !part.empty() && !choice_options(field).count(part))
+                fail_arg("value", "'" + part + "' is not one of the field's options");
+            values.appendItem(QPDFObjectHandle::newUnicodeString(part));
+        }
+        return parts.size() > 1 ? values : values.getArrayItem(0);
     }
     case e_TypeTextField: {
         QPDFObjectHandle max = h.getInheritableFieldValue("/MaxLen");
         if (max.isInteger() && utf8_length(value) > size_t(max.getIntValue()))
             fail_arg("value", "the value is longer than the field's maximum length");
-        h.setV(QPDFObjectHandle::newUnicodeString(value));
-        return;
+        return QPDFObjectHandle::newUnicodeString(value);
     }
     }
+    fail(e_ErrUnsupported, "this kind of field has no value to set");
+}
+
+void set_value(QPDFObjectHandle field, const std::string& value)
+{
+    QPDFObjectHandle v = field_value(field, value);
+    field.removeKey("/I");  // the selected indexes would contradict the new value
+    store_value(field, v);
 }
 
 // Back to the default value (/DV), or no value when there is none.
@@ -215,9 +250,9 @@ bool reset(QPDFObjectHandle field)
     if (type == e_TypePushButton || type == e_TypeSignature || type == e_TypeUnknown) return false;
     QPDFObjectHandle dv = h.getDefaultValue();
     if (!dv.isNull()) {
-        h.setV(dv);
+        store_value(field, dv);
     } else if (type == e_TypeCheckBox || type == e_TypeRadioButton) {
-        h.setV(QPDFObjectHandle::newName("/Off"));
+        store_value(field, QPDFObjectHandle::newName("/Off"));
     } else {
         // the value may be inherited: remove it where it is held
         for (QPDFObjectHandle node = field; node.isDictionary(); node = node.getKey("/Parent"))
@@ -239,7 +274,242 @@ QPDFObjectHandle field_of_widget(QPDFObjectHandle widget)
     return parent.isDictionary() ? parent : QPDFObjectHandle();
 }
 
+struct ControlHandle : DocObject {   // Control (obj is the widget dictionary)
+    using DocObject::DocObject;
+};
+
+struct OptionArrayHandle : Handle {  // ChoiceOptionArray
+    struct Option {
+        std::string value, label;
+        bool selected = false, default_selected = false;
+    };
+    std::vector<Option> items;
+};
+
+FieldHandle& field_of(void* p)
+{
+    FieldHandle* f = as<FieldHandle>(p);
+    if (!f->doc || !f->obj.isDictionary()) fail(e_ErrHandle, "the field is empty");
+    return *f;
+}
+
+ControlHandle& control_of(void* p, const char* param = "this")
+{
+    ControlHandle* c = as<ControlHandle>(p, param);
+    if (!c->doc || !c->obj.isDictionary()) fail(e_ErrHandle, "the control is empty");
+    return *c;
+}
+
+// The state a check box or radio button widget shows when on (its /AP /N key other than /Off).
+std::string on_state(QPDFObjectHandle widget)
+{
+    QPDFObjectHandle n = widget.getKey("/AP").getKey("/N");
+    if (n.isDictionary())
+        for (auto& key : n.getKeys())
+            if (key != "/Off") return key.substr(1);
+    return "";
+}
+
+QPDFObjectHandle button_field(ControlHandle& c)
+{
+    QPDFObjectHandle field = field_of_widget(c.obj);
+    int type = field.isDictionary() ? field_type(field) : e_TypeUnknown;
+    if (type != e_TypeCheckBox && type != e_TypeRadioButton) fail(e_ErrUnsupported, "the control is not a check box or radio button");
+    return field;
+}
+
+std::set<std::string> selected_values(QPDFObjectHandle v)
+{
+    std::set<std::string> out;
+    for (auto& part : split_lines(value_string(v))) out.insert(part);
+    return out;
+}
+
+std::string xml_escape(const std::string& s)
+{
+    std::string out;
+    for (char c : s) {
+        switch (c) {
+        case '&': out += "&amp;"; break;
+        case '<': out += "&lt;"; break;
+        case '>': out += "&gt;"; break;
+        case '"': out += "&quot;"; break;
+        default: out += c;
+        }
+    }
+    return out;
+}
+
+std::string xml_unescape(const std::string& s)
+{
+    static const std::pair<const char*, const char*> entities[] = {
+        {"&lt;", "<"}, {"&gt;", ">"}, {"&quot;", "\""}, {"&apos;", "'"}, {"&amp;", "&"}};
+    std::string out;
+    for (size_t i = 0; i < s.size();) {
+        bool done = false;
+        for (auto& e : entities)
+            if (s.compare(i, strlen(e.first), e.first) == 0) {
+                out += e.second;
+                i += strlen(e.first);
+                done = true;
+                break;
+            }
+        if (!done) out += s[i++];
+    }
+    return out;
+}
+
+// A field's widgets to reach from a page: every widget annotation of the page that belongs to a field.
+bool in_rect(QPDFObjectHandle widget, float x, float y)
+{
+    QPDFObjectHandle r = widget.getKey("/Rect");
+    if (!r.isRectangle()) return false;
+    QPDFObjectHandle::Rectangle b = r.getArrayAsRectangle();
+    return x >= std::min(b.llx, b.urx) && x <= std::max(b.llx, b.urx) && y >= std::min(b.lly, b.ury) && y <= std::max(b.lly, b.ury);
+}
+
+// ---------------------------------------------------------------- the form filler
+// The host's IFillerAssistCallback (FillerAssistCallback director).
+struct AssistFns {
+    int32_t (*release)() = nullptr;
+    int32_t (*get_version)() = nullptr;
+    void (*refresh)(void* page, void* rect) = nullptr;
+    int32_t (*set_timer)(int32_t elapse, void* timer, int32_t* out_timer_id) = nullptr;
+    int32_t (*kill_timer)(int32_t timer_id) = nullptr;
+    void (*focus_got)(void* control, const char16_t* value) = nullptr;
+    void (*focus_lost)(void* control, const char16_t* value) = nullptr;
+};
+struct AssistHandle : Handle {
+    std::shared_ptr<AssistFns> fns = std::make_shared<AssistFns>();
+};
+
+struct TimerHandle : Handle {        // TimerCallback: the engine's own timers run `on_timer`
+    std::function<void(int)> on_timer;
+};
+
+const int k_caret_blink = 500;       // milliseconds
+const int k_vk_back = 0x08;
+
+// A filler: the form it fills, the host's assist callback, the focused widget and its caret timer.
+struct FillerHandle : Handle {
+    DocPtr doc;
+    QPDFObjectHandle acroform;
+    std::shared_ptr<AssistFns> assist;
+    QPDFObjectHandle focus;          // the focused widget, null when none
+    TimerHandle caret;               // lent to the host with SetTimerCallback
+    int timer_id = 0;                // the host's id of the caret timer, 0 when none
+
+    ~FillerHandle() override
+    {
+        if (assist && assist->release) assist->release();  // the engine is done with the host's callback
+    }
+
+    QPDFObjectHandle focus_field() { return field_of_widget(focus); }
+
+    void refresh(QPDFObjectHandle widget)
+    {
+        if (!assist->refresh) return;
+        DocObject a(doc, widget);
+        QPDFObjectHandle page = page_of_annot(a);
+        if (!page.isDictionary()) return;
+        QPDFObjectHandle::Rectangle b = widget.getKey("/Rect").getArrayAsRectangle();
+        RectFHandle rect(float(b.llx), float(b.lly), float(b.urx), float(b.ury));  // lent for the call
+        assist->refresh(out(new PageHandle(doc, page)), out(&rect));             // the host's wrapper owns the page
+    }
+
+    void tell_focus(bool got)
+    {
+        auto fn = got ? assist->focus_got : assist->focus_lost;
+        std::u16string value = utf16(value_string(QPDFFormFieldObjectHelper(focus_field()).getValue()));
+        if (fn) fn(out(new ControlHandle(doc, focus)), value.c_str());  // the host's wrapper owns the control
+    }
+
+    bool kill_focus()
+    {
+        if (focus.isNull()) return false;
+        tell_focus(false);
+        if (timer_id && assist->kill_timer) assist->kill_timer(timer_id);
+        timer_id = 0;
+        QPDFObjectHandle was = focus;
+        focus = QPDFObjectHandle::newNull();
+        refresh(was);
+        return true;
+    }
+
+    void set_focus(QPDFObjectHandle widget)
+    {
+        if (focus.isDictionary() && widget.isIndirect() && focus.getObjGen() == widget.getObjGen()) return;
+        kill_focus();
+        focus = widget;
+        tell_focus(true);
+        if (field_type(focus_field()) == e_TypeTextField && assist->set_timer) {
+            int32_t id = 0;
+            if (assist->set_timer(k_caret_blink, out(&caret), &id)) timer_id = id;
+        }
+        refresh(widget);
+    }
+
+    // The widget of this form under (x, y) on `page`, or null.
+    QPDFObjectHandle widget_at(QPDFObjectHandle page, float x, float y)
+    {
+        std::set<QPDFObjGen> fields;
+        for (auto& f : terminal_fields(acroform))
+            if (f.isIndirect()) fields.insert(f.getObjGen());
+        QPDFObjectHandle annots = page.getKey("/Annots");
+        if (annots.isArray())
+            for (auto& a : annots.aitems()) {
+                QPDFObjectHandle field = a.isDictionary() ? field_of_widget(a) : QPDFObjectHandle();
+                if (a.getKey("/Subtype").isNameAndEquals("/Widget") && field.isIndirect() && fields.count(field.getObjGen()) &&
+                    in_rect(a, x, y))
+                    return a;
+            }
+        return QPDFObjectHandle::newNull();
+    }
+
+    // Typing into the focused text field: `edit` gives the new value from the old one.
+    bool edit_text(const std::function<std::string(const std::string&)>& edit)
+    {
+        if (focus.isNull() || field_type(focus_field()) != e_TypeTextField) return false;
+        QPDFObjectHandle field = focus_field();
+        std::string value = edit(value_string(QPDFFormFieldObjectHelper(field).getValue()));
+        try {
+            set_value(field, value);
+        } catch (Error&) {
+            return false;  // the field refuses it (its maximum length)
+        }
+        refresh(focus);
+        return true;
+    }
+};
+
+FillerHandle& filler_of(void* p)
+{
+    FillerHandle* f = as<FillerHandle>(p);
+    if (!f->doc) fail(e_ErrHandle, "the filler is empty");
+    return *f;
+}
+
+void drop_last_character(std::string& s)
+{
+    while (!s.empty() && (static_cast<unsigned char>(s.back()) & 0xC0) == 0x80) s.pop_back();
+    if (!s.empty()) s.pop_back();
+}
+
 }  // namespace
+
+std::vector<QPDFObjectHandle> form_fields(QPDF& q) { return terminal_fields(acroform_of(q)); }
+
+void store_value(QPDFObjectHandle field, QPDFObjectHandle value)
+{
+    if (!value.isName()) return QPDFFormFieldObjectHelper(field).setV(value);
+    // a button: each widget shows the state when it has it, else Off (qpdf's setV takes every
+    // check box's on state to be /Yes)
+    field.replaceKey("/V", value);
+    for (auto& w : widgets_of(field)) {
+        QPDFObjectHandle n = w.getKey("/AP").getKey("/N");
+        w.replaceKey("/AS", QPDFObjectHandle::newName(n.isDictionary() && n.hasKey(value.getName()) ? value.getName() : "/Off"));
+    }
+}
 
 }  // namespace ev
 
@@ -366,4 +636,522 @@ EV_API void* Widget_GetField(void* self)
         if (!field.isDictionary()) fail(e_ErrNotFound, "the widget belongs to no form field");
         return out(new FieldHandle(w.doc, field));
     });
+}
+
+EV_API void* Widget_GetControl(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& w = annot_of(self);
+        if (!field_of_widget(w.obj).isDictionary()) fail(e_ErrNotFound, "the widget belongs to no form field");
+        return out(new ControlHandle(w.doc, w.obj));
+    });
+}
+
+// ---------------------------------------------------------------- Field: made from its dictionary, its entries
+
+EV_API void* new_Field__SWIG_0(void* document, void* field_dict)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(document, "document");
+        QPDFObjectHandle dict = object_of(field_dict, "field_dict").obj;
+        d->doc->q();
+        if (!dict.isDictionary() || !is_field_node(dict))
+            fail_arg("field_dict", "the dictionary is not a form field");
+        return out(new FieldHandle(d->doc, dict));
+    });
+}
+
+EV_API int32_t Field_IsEmpty(void* self)
+{
+    FieldHandle* f = dynamic_cast<FieldHandle*>(static_cast<Handle*>(self));
+    return !f || !f->doc || !f->obj.isDictionary();
+}
+
+EV_API char16_t* Field_GetDefaultValue(void* self)
+{
+    return guard<char16_t*>(M_InterForm, nullptr, [&] {
+        return dup_utf16(value_string(QPDFFormFieldObjectHelper(field_of(self).obj).getDefaultValue()));
+    });
+}
+
+EV_API void Field_SetDefaultValue(void* self, const char16_t* value)
+{
+    guard_void(M_InterForm, [&] {
+        QPDFObjectHandle field = field_of(self).obj;
+        field.replaceKey("/DV", field_value(field, utf8(value)));
+    });
+}
+
+EV_API int32_t Field_GetFlags(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(QPDFFormFieldObjectHelper(field_of(self).obj).getFlags()); });
+}
+
+EV_API void Field_SetFlags(void* self, int32_t flags)
+{
+    guard_void(M_InterForm, [&] { field_of(self).obj.replaceKey("/Ff", QPDFObjectHandle::newInteger(flags)); });
+}
+
+// /Q, inherited from the field's ancestors, then from the form.
+EV_API int32_t Field_GetAlignment(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FieldHandle& f = field_of(self);
+        QPDFObjectHandle q = QPDFFormFieldObjectHelper(f.obj).getInheritableFieldValue("/Q");
+        if (!q.isInteger()) q = acroform_of(f.doc->q()).getKey("/Q");
+        return q.isInteger() ? q.getIntValueAsInt() : 0;
+    });
+}
+
+EV_API void Field_SetAlignment(void* self, int32_t alignment)
+{
+    guard_void(M_InterForm, [&] {
+        QPDFObjectHandle field = field_of(self).obj;
+        if (alignment < 0 || alignment > 2) fail_range("alignment", "unknown alignment " + std::to_string(alignment));
+        field.replaceKey("/Q", QPDFObjectHandle::newInteger(alignment));
+    });
+}
+
+EV_API int32_t Field_GetMaxLength(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        QPDFObjectHandle max = QPDFFormFieldObjectHelper(field_of(self).obj).getInheritableFieldValue("/MaxLen");
+        return max.isInteger() ? max.getIntValueAsInt() : 0;
+    });
+}
+
+EV_API void Field_SetMaxLength(void* self, int32_t max_length)
+{
+    guard_void(M_InterForm, [&] {
+        QPDFObjectHandle field = field_of(self).obj;
+        if (field_type(field) != e_TypeTextField) fail(e_ErrUnsupported, "only a text field has a maximum length");
+        if (max_length < 0) fail_range("max_length", "a negative maximum length");
+        if (max_length == 0) return field.removeKey("/MaxLen");
+        field.replaceKey("/MaxLen", QPDFObjectHandle::newInteger(max_length));
+    });
+}
+
+// The options of a choice field (/Opt: texts, or [export value, text] pairs), selected as /V and /DV say.
+EV_API void* Field_GetOptions(void* self)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        QPDFFormFieldObjectHelper h(field_of(self).obj);
+        std::set<std::string> selected = selected_values(h.getValue()), defaults = selected_values(h.getDefaultValue());
+        QPDFObjectHandle opt = h.getInheritableFieldValue("/Opt");
+        auto* options = new OptionArrayHandle;
+        for (auto& o : opt.isArray() ? opt.getArrayAsVector() : std::vector<QPDFObjectHandle>()) {
+            OptionArrayHandle::Option item;
+            if (o.isString()) item.value = item.label = o.getUTF8Value();
+            if (o.isArray() && o.getArrayNItems() == 2) {
+                item.value = o.getArrayItem(0).getUTF8Value();
+                item.label = o.getArrayItem(1).getUTF8Value();
+            }
+            item.selected = selected.count(item.value) > 0;
+            item.default_selected = defaults.count(item.value) > 0;
+            options->items.push_back(item);
+        }
+        return out(options);
+    });
+}
+
+EV_API void Field_SetOptions(void* self, void* option_array)
+{
+    guard_void(M_InterForm, [&] {
+        QPDFObjectHandle field = field_of(self).obj;
+        OptionArrayHandle* options = as<OptionArrayHandle>(option_array, "option_array");
+        int type = field_type(field);
+        if (type != e_TypeComboBox && type != e_TypeListBox) fail(e_ErrUnsupported, "only a choice field has options");
+        QPDFObjectHandle opt = QPDFObjectHandle::newArray();
+        std::string selected, defaults;
+        for (auto& o : options->items) {
+            QPDFObjectHandle value = QPDFObjectHandle::newUnicodeString(o.value);
+            opt.appendItem(o.value == o.label ? value : QPDFObjectHandle::newArray({value, QPDFObjectHandle::newUnicodeString(o.label)}));
+            if (o.selected) selected += (selected.empty() ? "" : "\n") + o.value;
+            if (o.default_selected) defaults += (defaults.empty() ? "" : "\n") + o.value;
+        }
+        field.replaceKey("/Opt", opt);
+        field.removeKey("/I");
+        if (selected.empty()) field.removeKey("/V");
+        else QPDFFormFieldObjectHelper(field).setV(field_value(field, selected));
+        if (defaults.empty()) field.removeKey("/DV");
+        else field.replaceKey("/DV", field_value(field, defaults));
+    });
+}
+
+EV_API void* Field_GetControl__SWIG_0(void* self, int32_t index)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        FieldHandle& f = field_of(self);
+        std::vector<QPDFObjectHandle> widgets = widgets_of(f.obj);
+        if (index < 0 || size_t(index) >= widgets.size())
+            fail_range("index", "control index " + std::to_string(index) + " is out of range (" + std::to_string(widgets.size()) + " control(s))");
+        return out(new ControlHandle(f.doc, widgets[size_t(index)]));
+    });
+}
+
+// ---------------------------------------------------------------- ChoiceOptionArray
+
+EV_API void* new_ChoiceOptionArray__SWIG_0()
+{
+    return guard<void*>(M_InterForm, nullptr, [] { return out(new OptionArrayHandle); });
+}
+
+EV_API void* new_ChoiceOptionArray__SWIG_1(void* other)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] { return out(new OptionArrayHandle(*as<OptionArrayHandle>(other, "other"))); });
+}
+
+EV_API void delete_ChoiceOptionArray(void* p) { destroy(p); }
+
+EV_API uint32_t ChoiceOptionArray_GetSize(void* self)
+{
+    return guard<uint32_t>(M_InterForm, 0, [&] { return uint32_t(as<OptionArrayHandle>(self)->items.size()); });
+}
+
+EV_API void ChoiceOptionArray_RemoveAt(void* self, uint32_t index)
+{
+    guard_void(M_InterForm, [&] {
+        auto& items = as<OptionArrayHandle>(self)->items;
+        if (index >= items.size()) fail_range("index", "option index " + std::to_string(index) + " is out of range");
+        items.erase(items.begin() + index);
+    });
+}
+
+EV_API void ChoiceOptionArray_RemoveAll(void* self)
+{
+    guard_void(M_InterForm, [&] { as<OptionArrayHandle>(self)->items.clear(); });
+}
+
+// ---------------------------------------------------------------- Control (a field's widget)
+
+EV_API void* new_Control(void* other)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        ControlHandle* c = as<ControlHandle>(other, "other");
+        return out(new ControlHandle(c->doc, c->obj));
+    });
+}
+
+EV_API void delete_Control(void* p) { destroy(p); }
+
+EV_API int32_t Control_IsEmpty(void* self)
+{
+    ControlHandle* c = dynamic_cast<ControlHandle*>(static_cast<Handle*>(self));
+    return !c || !c->doc || !c->obj.isDictionary();
+}
+
+EV_API void* Control_GetField(void* self)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        ControlHandle& c = control_of(self);
+        return out(new FieldHandle(c.doc, field_of_widget(c.obj)));
+    });
+}
+
+EV_API int32_t Control_GetIndex(void* self)
+{
+    return guard<int32_t>(M_InterForm, -1, [&] {
+        ControlHandle& c = control_of(self);
+        std::vector<QPDFObjectHandle> widgets = widgets_of(field_of_widget(c.obj));
+        for (size_t i = 0; i < widgets.size(); ++i)
+            if (widgets[i].isIndirect() && c.obj.isIndirect() && widgets[i].getObjGen() == c.obj.getObjGen()) return int32_t(i);
+        return int32_t(-1);
+    });
+}
+
+EV_API char16_t* Control_GetExportValue(void* self)
+{
+    return guard<char16_t*>(M_InterForm, nullptr, [&] { return dup_utf16(on_state(control_of(self).obj)); });
+}
+
+// Renames the widget's on state: its appearances, /AS, and the field's /V and /DV that name it.
+EV_API void Control_SetExportValue(void* self, const char16_t* value)
+{
+    guard_void(M_InterForm, [&] {
+        ControlHandle& c = control_of(self);
+        QPDFObjectHandle field = button_field(c);
+        std::string from = "/" + on_state(c.obj), to = "/" + utf8(value);
+        if (to == "/" || to == "/Off") fail_arg("value", "an export value must be a name other than Off");
+        if (from == "/") fail(e_ErrNotFound, "the control has no on-state appearance");
+        for (const char* key : {"/N", "/D"}) {
+            QPDFObjectHandle states = c.obj.getKey("/AP").getKey(key);
+            if (!states.isDictionary() || !states.hasKey(from)) continue;
+            states.replaceKey(to, states.getKey(from));
+            states.removeKey(from);
+        }
+        if (c.obj.getKey("/AS").isNameAndEquals(from)) c.obj.replaceKey("/AS", QPDFObjectHandle::newName(to));
+        for (const char* key : {"/V", "/DV"})
+            if (field.getKey(key).isNameAndEquals(from)) field.replaceKey(key, QPDFObjectHandle::newName(to));
+    });
+}
+
+EV_API int32_t Control_IsChecked(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        ControlHandle& c = control_of(self);
+        button_field(c);
+        std::string on = on_state(c.obj);
+        return int32_t(!on.empty() && c.obj.getKey("/AS").isNameAndEquals("/" + on));
+    });
+}
+
+EV_API void Control_SetChecked(void* self, int32_t checked_status)
+{
+    guard_void(M_InterForm, [&] {
+        ControlHandle& c = control_of(self);
+        set_value(button_field(c), checked_status ? on_state(c.obj) : "Off");
+    });
+}
+
+EV_API int32_t Control_IsDefaultChecked(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        ControlHandle& c = control_of(self);
+        std::string on = on_state(c.obj);
+        return int32_t(!on.empty() && QPDFFormFieldObjectHelper(button_field(c)).getDefaultValue().isNameAndEquals("/" + on));
+    });
+}
+
+EV_API void Control_SetDefaultChecked(void* self, int32_t checked_status)
+{
+    guard_void(M_InterForm, [&] {
+        ControlHandle& c = control_of(self);
+        QPDFObjectHandle field = button_field(c);
+        field.replaceKey("/DV", field_value(field, checked_status ? on_state(c.obj) : "Off"));
+    });
+}
+
+// ---------------------------------------------------------------- Form: the whole form
+
+EV_API int32_t Form_IsEmpty(void* self)
+{
+    FormHandle* f = dynamic_cast<FormHandle*>(static_cast<Handle*>(self));
+    return !f || !f->doc || !f->obj.isDictionary();
+}
+
+EV_API int32_t Form_Reset(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        bool any = false;
+        for (auto& field : terminal_fields(as<FormHandle>(self)->obj)) any = reset(field) || any;
+        return int32_t(any);
+    });
+}
+
+EV_API int32_t Form_NeedConstructAppearances(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        QPDFObjectHandle need = as<FormHandle>(self)->obj.getKey("/NeedAppearances");
+        return int32_t(need.isBool() && need.getBoolValue());
+    });
+}
+
+EV_API void Form_SetConstructAppearances(void* self, int32_t need_construct)
+{
+    guard_void(M_InterForm, [&] {
+        as<FormHandle>(self)->obj.replaceKey("/NeedAppearances", QPDFObjectHandle::newBool(need_construct != 0));
+    });
+}
+
+// Puts the fields of the page's widgets that the form's /Fields tree does not reach into it.
+EV_API void Form_FixPageFields(void* self, int32_t page_index)
+{
+    guard_void(M_InterForm, [&] {
+        FormHandle* f = as<FormHandle>(self);
+        QPDFObjectHandle annots = page_at(f->doc->q(), page_index, "page_index").getKey("/Annots");
+        std::set<QPDFObjGen> known;
+        for (auto& field : terminal_fields(f->obj))
+            if (field.isIndirect()) known.insert(field.getObjGen());
+        QPDFObjectHandle fields = f->obj.getKey("/Fields");
+        for (auto& a : annots.isArray() ? annots.getArrayAsVector() : std::vector<QPDFObjectHandle>()) {
+            QPDFObjectHandle field = a.getKey("/Subtype").isNameAndEquals("/Widget") ? field_of_widget(a) : QPDFObjectHandle();
+            if (!field.isIndirect() || known.count(field.getObjGen())) continue;
+            QPDFObjectHandle top = field;
+            while (top.getKey("/Parent").isDictionary()) top = top.getKey("/Parent");
+            fields.appendItem(top);
+            for (auto& t : terminal_fields(f->obj))
+                if (t.isIndirect()) known.insert(t.getObjGen());
+        }
+    });
+}
+
+// The plain XML of the fields: <fields><field name="full name">value</field>...</fields>.
+EV_API int32_t Form_ExportToXML(void* self, const char16_t* file_path)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        std::string xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<fields>\n";
+        for (auto& field : terminal_fields(as<FormHandle>(self)->obj)) {
+            QPDFFormFieldObjectHelper h(field);
+            xml += "  <field name=\"" + xml_escape(h.getFullyQualifiedName()) + "\">" + xml_escape(value_string(h.getValue())) + "</field>\n";
+        }
+        xml += "</fields>\n";
+        std::ofstream out_file(utf8(file_path), std::ios::binary);
+        out_file << xml;
+        return int32_t(bool(out_file.flush()));
+    });
+}
+
+// Sets the values of the fields the XML names (by the field's rules); other fields stay as they are.
+EV_API int32_t Form_ImportFromXML(void* self, const char16_t* file_path)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FormHandle* f = as<FormHandle>(self);
+        std::ifstream in(utf8(file_path), std::ios::binary);
+        std::string xml((std::istreambuf_iterator<char>(in)), std::istreambuf_iterator<char>());
+        if (!in || xml.find("<fields") == std::string::npos) return int32_t(0);
+        std::map<std::string, QPDFObjectHandle> by_name;
+        for (auto& field : terminal_fields(f->obj)) by_name[QPDFFormFieldObjectHelper(field).getFullyQualifiedName()] = field;
+        const std::string open = "<field name=\"";
+        for (size_t at = xml.find(open); at != std::string::npos; at = xml.find(open, at)) {
+            size_t name_end = xml.find('"', at + open.size()), tag_end = xml.find('>', name_end);
+            if (name_end == std::string::npos || tag_end == std::string::npos) return int32_t(0);
+            std::string name = xml_unescape(xml.substr(at + open.size(), name_end - at - open.size()));
+            std::string value;
+            if (xml[tag_end - 1] != '/') {
+                size_t close = xml.find("</field>", tag_end);
+                if (close == std::string::npos) return int32_t(0);
+                value = xml_unescape(xml.substr(tag_end + 1, close - tag_end - 1));
+            }
+            auto it = by_name.find(name);
+            if (it != by_name.end()) set_value(it->second, value);
+            at = tag_end;
+        }
+        return int32_t(1);
+    });
+}
+
+// ---------------------------------------------------------------- FillerAssistCallback, TimerCallback
+
+EV_API void* new_FillerAssistCallback()
+{
+    return guard<void*>(M_InterForm, nullptr, [] { return out(new AssistHandle); });
+}
+
+EV_API void FillerAssistCallback_director_connect(void* self, int32_t (*release)(), int32_t (*get_version)(),
+                                                  void (*refresh)(void*, void*), int32_t (*set_timer)(int32_t, void*, int32_t*),
+                                                  int32_t (*kill_timer)(int32_t), void (*focus_got)(void*, const char16_t*),
+                                                  void (*focus_lost)(void*, const char16_t*))
+{
+    guard_void(M_InterForm, [&] {
+        AssistFns& f = *as<AssistHandle>(self)->fns;
+        f.release = release;
+        f.get_version = get_version;
+        f.refresh = refresh;
+        f.set_timer = set_timer;
+        f.kill_timer = kill_timer;
+        f.focus_got = focus_got;
+        f.focus_lost = focus_lost;
+    });
+}
+
+EV_API void delete_FillerAssistCallback(void* p) { destroy(p); }
+
+// The host calls a timer the engine handed it when the time is up.
+EV_API void TimerCallback_OnTimer(void* self, int32_t timer)
+{
+    guard_void(M_InterForm, [&] {
+        TimerHandle* t = as<TimerHandle>(self);
+        if (t->on_timer) t->on_timer(timer);
+    });
+}
+
+// ---------------------------------------------------------------- Filler
+
+EV_API void* new_Filler__SWIG_0(void* form, void* assist)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        FormHandle* f = as<FormHandle>(form, "form");
+        auto* filler = new FillerHandle;
+        filler->doc = f->doc;
+        filler->acroform = f->obj;
+        filler->assist = as<AssistHandle>(assist, "assist")->fns;
+        filler->focus = QPDFObjectHandle::newNull();
+        filler->caret.on_timer = [filler](int id) {  // the caret blinks: the focused text field is drawn again
+            if (id == filler->timer_id && !filler->focus.isNull()) filler->refresh(filler->focus);
+        };
+        return out(filler);
+    });
+}
+
+EV_API void delete_Filler(void* p) { destroy(p); }
+
+EV_API int32_t Filler_IsEmpty(void* self)
+{
+    FillerHandle* f = dynamic_cast<FillerHandle*>(static_cast<Handle*>(self));
+    return !f || !f->doc;
+}
+
+// A press on a widget focuses it; a press elsewhere takes the focus away.
+EV_API int32_t Filler_OnLButtonDown(void* self, void* page, void* point, int32_t flags)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FillerHandle& f = filler_of(self);
+        PointFHandle* p = as<PointFHandle>(point, "point");
+        QPDFObjectHandle widget = f.widget_at(as<PageHandle>(page, "page")->obj, p->x, p->y);
+        if (widget.isNull()) {
+            f.kill_focus();
+            return int32_t(0);
+        }
+        f.set_focus(widget);
+        return int32_t(1);
+    });
+}
+
+// A release on the focused check box or radio button turns it (a check box: on or off; a radio button: on).
+EV_API int32_t Filler_OnLButtonUp(void* self, void* page, void* point, int32_t flags)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FillerHandle& f = filler_of(self);
+        PointFHandle* p = as<PointFHandle>(point, "point");
+        QPDFObjectHandle widget = f.widget_at(as<PageHandle>(page, "page")->obj, p->x, p->y);
+        if (widget.isNull() || f.focus.isNull() || widget.getObjGen() != f.focus.getObjGen()) return int32_t(0);
+        QPDFObjectHandle field = f.focus_field();
+        int type = field_type(field);
+        if (type != e_TypeCheckBox && type != e_TypeRadioButton) return int32_t(1);
+        std::string on = on_state(widget);
+        bool checked = widget.getKey("/AS").isNameAndEquals("/" + on);
+        set_value(field, type == e_TypeCheckBox && checked ? "Off" : on);
+        for (auto& w : widgets_of(field)) f.refresh(w);
+        return int32_t(1);
+    });
+}
+
+// A character typed into the focused text field.
+EV_API int32_t Filler_OnChar(void* self, int32_t char_code, int32_t flags)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FillerHandle& f = filler_of(self);
+        if (char_code < 0x20 || char_code == 0x7F) return int32_t(0);
+        char16_t c[2] = {char16_t(char_code), 0};
+        return int32_t(f.edit_text([&](const std::string& v) { return v + utf8(c); }));
+    });
+}
+
+// Backspace in the focused text field removes its last character.
+EV_API int32_t Filler_OnKeyDown(void* self, int32_t key_code, int32_t flags)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FillerHandle& f = filler_of(self);
+        if (key_code != k_vk_back) return int32_t(0);
+        return int32_t(f.edit_text([](std::string v) {
+            drop_last_character(v);
+            return v;
+        }));
+    });
+}
+
+EV_API int32_t Filler_SetFocus(void* self, void* control)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FillerHandle& f = filler_of(self);
+        ControlHandle& c = control_of(control, "control");
+        if (c.doc != f.doc) fail_arg("control", "the control belongs to another document");
+        f.set_focus(c.obj);
+        return int32_t(1);
+    });
+}
+
+EV_API int32_t Filler_KillFocus(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(filler_of(self).kill_focus()); });
 }

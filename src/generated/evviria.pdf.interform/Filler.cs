@@ -10,7 +10,7 @@ namespace evviria.pdf.interform
     public sealed class Filler : global::Windows.Foundation.IClosable, IFillerClass, global::Windows.Foundation.IStringable
     {
         public extern Filler(evviria.pdf.interform.Filler other);
-        public extern Filler(evviria.pdf.interform.Form form, evviria.pdf.interform.IFillerAssistCallback assist);
+        internal extern Filler(evviria.pdf.interform.Form form, evviria.pdf.interform.IFillerAssistCallback assist);
         public extern void Close();
         public extern void HighlightFormFields(bool is_highlight);
         public extern bool IsEmpty();
