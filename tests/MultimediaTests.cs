@@ -91,5 +91,68 @@ namespace Evviria.Tests
             var uriAction = new RenditionAction2(new ScreenAnnotation(page.GetAnnot(1)).GetAction());
             Assert.Throws<ApplicationException>(() => uriAction.GetRenditionCount());
         }
+    
+
+        [Fact]
+        public void ScreenWithRenditionActionIsBuiltAndReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.NewDocument(1);
+            var screen = new ScreenAnnotation(doc.GetPage(0).AddAnnot(AnnotSubtype.e_Screen, new evviria.common.fxcrt.Rect(100, 400, 400, 600)));
+            screen.SetTitle("Trailer");
+            Action2 action = Action2.Create(doc, Type2.e_TypeRendition);
+            var play = new RenditionAction2(action);
+            play.SetOperationType(OperationType.e_OpTypePlay);
+            var rendition = new Rendition2(doc, null);
+            rendition.SetRenditionName("Trailer, HD");
+            rendition.SetMediaClipName("trailer.mp4");
+            var clip = new evviria.pdf.filespec.FileSpec2(doc);
+            clip.SetFileName("trailer.mp4");
+            rendition.SetMediaClipFile(clip);
+            rendition.SetMediaClipContentType("video/mp4");
+            rendition.SetPermission(MediaTempPermission.e_MediaPermTempAlways);
+            var player = new MediaPlayer2(null);
+            player.SetSoftwareURI("vnd.adobe.swname:ADBE_MCI");
+            Assert.Equal(0, rendition.AddMediaPlayer(MediaPlayerUsage.e_MediaPlayerAvailable, player));
+            play.InsertRendition(rendition, 0);
+            play.SetScreenAnnot(screen);
+            screen.SetAction(action);
+            string path = Path.GetTempFileName();
+            Assert.True(doc.SaveAs(path, 0));
+
+            PdfDocument reopened = new PdfDocument(path);
+            Assert.Equal(evviria.common.ErrorCode.e_ErrSuccess, reopened.LoadW(""));
+            var readScreen = new ScreenAnnotation(reopened.GetPage(0).GetAnnot(0));
+            Assert.Equal("Trailer", readScreen.GetTitle());
+            var readAction = new RenditionAction2(readScreen.GetAction());
+            Assert.Equal(OperationType.e_OpTypePlay, readAction.GetOperationType());
+            Assert.Equal("Trailer", readAction.GetScreenAnnot().GetTitle());
+            Assert.Equal(1, readAction.GetRenditionCount());
+            Rendition2 read = readAction.GetRendition(0);
+            Assert.Equal("Trailer, HD", read.GetRenditionName());
+            Assert.Equal("trailer.mp4", read.GetMediaClipName());
+            Assert.Equal("trailer.mp4", read.GetMediaClipFile().GetFileName());
+            Assert.Equal("video/mp4", read.GetMediaClipContentType());
+            Assert.Equal(MediaTempPermission.e_MediaPermTempAlways, read.GetPermission());
+            Assert.Equal("vnd.adobe.swname:ADBE_MCI", read.GetMediaPlayer(MediaPlayerUsage.e_MediaPlayerAvailable, 0).GetSoftwareURI());
+        }
+
+        [Fact]
+        public void ASecondRenditionMakesASelectorAndScreensMustBeScreens()
+        {
+            PdfDocument doc = TestPdf.NewDocument(1);
+            var play = new RenditionAction2(Action2.Create(doc, Type2.e_TypeRendition));
+            var first = new Rendition2(doc, null);
+            first.SetRenditionName("first");
+            var second = new Rendition2(doc, null);
+            second.SetRenditionName("second");
+            play.InsertRendition(first, -1);
+            play.InsertRendition(second, 0);
+            Assert.Equal(new[] { "second", "first" }, new[] { play.GetRendition(0).GetRenditionName(), play.GetRendition(1).GetRenditionName() });
+            play.SetOperationType(OperationType.e_OpTypeNone);
+            Assert.Equal(OperationType.e_OpTypeNone, play.GetOperationType());
+            Assert.Throws<ArgumentException>(() => play.InsertRendition(new Rendition2(TestPdf.NewDocument(1), null), 0));
+            var square = new ScreenAnnotation(doc.GetPage(0).AddAnnot(AnnotSubtype.e_Square, new evviria.common.fxcrt.Rect(0, 0, 10, 10)));
+            Assert.Throws<ApplicationException>(() => play.SetScreenAnnot(square));
+        }
     }
 }

@@ -1,14 +1,17 @@
-// Stand-in for the Evviria SDK's native engine: multimedia (PDF 13.2) read side —
-// a screen annotation's action, a rendition action's renditions, a rendition's media
-// clip and media players.
+// Stand-in for the Evviria SDK's native engine: multimedia (PDF 13.2) — a screen
+// annotation's action and title, a rendition action's renditions and screen, a rendition's
+// media clip and media players: read, and built.
 //
 // A rendition action is << /S /Rendition /R rendition /OP n /AN screen >>; its renditions
-// are /R itself, or the /R array of a selector rendition (/S /SR). A media rendition
-// (/S /MR) has its name /N, its media clip /C (<< /N name /CT type /P << /TF permission >> >>)
+// are /R itself, or the /R array of a selector rendition (/S /SR), which a second inserted
+// rendition makes. A media rendition (/S /MR) has its name /N, its media clip /C
+// (<< /S /MCD /N name /D file specification /CT type /P << /TF permission >> >>)
 // and its play parameters /P whose /PL lists media players by usage: /MU must be used,
 // /A available, /NU not used. A media player is << /PID << /U software URI >> >>.
 
 #include "annots.h"
+#include "filespec.h"
+#include "objects.h"
 
 // Actions handed to C# are the actions area's handles where that area is built in
 // (actions.h), so that its Action_* entry points accept them; a plain DocObject else.
@@ -85,6 +88,27 @@ QPDFObjectHandle players_of(RenditionHandle& r, int usage)
     QPDFObjectHandle pl = p.isDictionary() ? p.getKey("/PL") : QPDFObjectHandle();
     QPDFObjectHandle list = pl.isDictionary() ? pl.getKey(keys[usage]) : QPDFObjectHandle();
     return list.isArray() ? list : QPDFObjectHandle::newArray();
+}
+
+const char* const k_permissions[] = {"TEMPNEVER", "TEMPEXTRACT", "TEMPACCESS", "TEMPALWAYS"};
+
+// The rendition's media clip data dictionary /C, made when missing.
+QPDFObjectHandle media_clip(void* self)
+{
+    QPDFObjectHandle r = rendition_of(self).obj, c = r.getKey("/C");
+    if (!c.isDictionary()) r.replaceKey("/C", c = QPDFObjectHandle::parse("<< /Type /MediaClip /S /MCD >>"));
+    return c;
+}
+
+// The dictionary a Rendition or MediaPlayer is made from: the given one (of `doc`, when it has
+// a document), else a new one parsed from `fresh`.
+QPDFObjectHandle given_dict(const DocPtr& doc, void* dict, const char* param, const char* fresh)
+{
+    if (!dict) return QPDFObjectHandle::parse(fresh);
+    PdfObjHandle& o = object_of(dict, param);
+    if (!o.obj.isDictionary()) fail_arg(param, "the object is not a dictionary");
+    if (doc && object_doc(o) && object_doc(o) != doc) fail_arg(param, "the dictionary belongs to another document");
+    return o.obj;
 }
 
 }  // namespace
@@ -187,9 +211,8 @@ EV_API int32_t Rendition_GetPermission(void* self)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
         std::string tf = text_at(rendition_of(self).obj.getKey("/C"), "/P", "/TF");
-        static const char* const names[] = {"TEMPNEVER", "TEMPEXTRACT", "TEMPACCESS", "TEMPALWAYS"};
         for (int i = 0; i < 4; ++i)
-            if (tf == names[i]) return i;
+            if (tf == k_permissions[i]) return i;
         return 0;
     });
 }
@@ -219,5 +242,176 @@ EV_API char16_t* MediaPlayer_GetSoftwareURI(void* self)
     return guard<char16_t*>(M_PDF, nullptr, [&] {
         auto* m = as_opt<MediaPlayerHandle>(self);
         return dup_utf16(m ? text_at(m->obj.isDictionary() ? m->obj.getKey("/PID") : QPDFObjectHandle(), "/U") : "");
+    });
+}
+
+// ---------------------------------------------------------------- building: Screen
+
+EV_API void Screen_SetTitle(void* self, const char16_t* title)
+{
+    guard_void(M_Annots, [&] { annot_of(self).obj.replaceKey("/T", QPDFObjectHandle::newUnicodeString(utf8(title))); });
+}
+
+EV_API void Screen_SetAction(void* self, void* action)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = annot_of(self);
+        DocObject* act = as<DocObject>(action, "action");
+        if (!act->obj.isDictionary()) fail_arg("action", "the action is empty");
+        if (act->doc != a.doc) fail_arg("action", "the action belongs to another document");
+        a.obj.replaceKey("/A", act->obj);
+    });
+}
+
+// ---------------------------------------------------------------- building: RenditionAction
+
+EV_API void RenditionAction_SetOperationType(void* self, int32_t op_type)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle a = rendition_action_of(self).obj;
+        if (op_type < -1 || op_type > 4) fail_range("op_type", "unknown operation type " + std::to_string(op_type));
+        if (op_type == -1) return a.removeKey("/OP");
+        a.replaceKey("/OP", QPDFObjectHandle::newInteger(op_type));
+    });
+}
+
+// At `index` (the end when out of range); a second rendition turns /R into a selector rendition.
+EV_API void RenditionAction_InsertRendition(void* self, void* rendition, int32_t index)
+{
+    guard_void(M_Actions, [&] {
+        RenditionActionHandle& a = rendition_action_of(self);
+        RenditionHandle& r = rendition_of(rendition);
+        if (r.doc != a.doc) fail_arg("rendition", "the rendition belongs to another document");
+        std::vector<QPDFObjectHandle> all = renditions_of(a.obj);
+        if (index < 0 || size_t(index) > all.size()) index = int32_t(all.size());
+        all.insert(all.begin() + index, r.obj);
+        if (all.size() == 1) return a.obj.replaceKey("/R", r.obj);
+        QPDFObjectHandle selector = a.obj.getKey("/R");
+        if (!selector.getKey("/S").isNameAndEquals("/SR"))
+            a.obj.replaceKey("/R", selector = QPDFObjectHandle::parse("<< /Type /Rendition /S /SR >>"));
+        selector.replaceKey("/R", QPDFObjectHandle::newArray(all));
+    });
+}
+
+EV_API void* RenditionAction_GetScreenAnnot(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        RenditionActionHandle& a = rendition_action_of(self);
+        return new_annot(a.doc, a.obj.getKey("/AN"));
+    });
+}
+
+EV_API void RenditionAction_SetScreenAnnot(void* self, void* screen_annot)
+{
+    guard_void(M_Actions, [&] {
+        RenditionActionHandle& a = rendition_action_of(self);
+        DocObject& s = annot_of(screen_annot, "screen_annot");
+        if (annot_subtype(s.obj) != e_Screen) fail_arg("screen_annot", "the annotation is not a screen");
+        if (s.doc != a.doc) fail_arg("screen_annot", "the screen belongs to another document");
+        a.obj.replaceKey("/AN", s.obj);
+    });
+}
+
+// ---------------------------------------------------------------- building: Rendition
+
+EV_API void* new_Rendition__SWIG_0(void* pdf_doc, void* rendition_dict)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(pdf_doc, "pdf_doc");
+        QPDF& q = d->doc->q();
+        QPDFObjectHandle r = given_dict(d->doc, rendition_dict, "rendition_dict", "<< /Type /Rendition /S /MR >>");
+        return out(new RenditionHandle(d->doc, r.isIndirect() ? r : q.makeIndirectObject(r)));
+    });
+}
+
+EV_API void Rendition_SetRenditionName(void* self, const char16_t* name)
+{
+    guard_void(M_PDF, [&] { rendition_of(self).obj.replaceKey("/N", QPDFObjectHandle::newUnicodeString(utf8(name))); });
+}
+
+EV_API void Rendition_SetMediaClipName(void* self, const char16_t* name)
+{
+    guard_void(M_PDF, [&] { media_clip(self).replaceKey("/N", QPDFObjectHandle::newUnicodeString(utf8(name))); });
+}
+
+EV_API void Rendition_SetMediaClipContentType(void* self, const char16_t* content_type)
+{
+    guard_void(M_PDF, [&] { media_clip(self).replaceKey("/CT", QPDFObjectHandle::newString(utf8(content_type))); });
+}
+
+EV_API void Rendition_SetPermission(void* self, int32_t permission)
+{
+    guard_void(M_PDF, [&] {
+        QPDFObjectHandle c = media_clip(self);
+        if (permission < 0 || permission > 3) fail_range("permission", "unknown permission " + std::to_string(permission));
+        c.replaceKey("/P", QPDFObjectHandle::newDictionary());
+        c.getKey("/P").replaceKey("/TF", QPDFObjectHandle::newString(k_permissions[permission]));
+    });
+}
+
+// The clip's data /D as a file specification (a file name given as a string becomes one).
+EV_API void* Rendition_GetMediaClipFile(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        RenditionHandle& r = rendition_of(self);
+        QPDFObjectHandle c = r.obj.getKey("/C"), d = c.isDictionary() ? c.getKey("/D") : QPDFObjectHandle();
+        if (d.isString()) {
+            QPDFObjectHandle spec = QPDFObjectHandle::parse("<< /Type /Filespec >>");
+            spec.replaceKey("/F", d);
+            c.replaceKey("/D", d = spec);
+        }
+        return out(new FileSpecHandle(r.doc, d.isDictionary() ? d : QPDFObjectHandle()));
+    });
+}
+
+EV_API void Rendition_SetMediaClipFile(void* self, void* file_specification)
+{
+    guard_void(M_PDF, [&] {
+        QPDFObjectHandle c = media_clip(self);
+        FileSpecHandle* fs = as<FileSpecHandle>(file_specification, "file_specification");
+        if (!fs->obj.isDictionary()) fail_arg("file_specification", "the file specification is empty");
+        if (fs->doc != rendition_of(self).doc) fail_arg("file_specification", "the file specification belongs to another document");
+        c.replaceKey("/D", fs->obj);
+    });
+}
+
+// Adds the player to the list of its usage (/P /PL /MU, /A or /NU); answers its index there.
+EV_API int32_t Rendition_AddMediaPlayer(void* self, int32_t type, void* player)
+{
+    return guard<int32_t>(M_PDF, -1, [&] {
+        RenditionHandle& r = rendition_of(self);
+        auto* m = as<MediaPlayerHandle>(player, "player");
+        if (!m->obj.isDictionary()) fail_arg("player", "the media player is empty");
+        if (m->doc && m->doc != r.doc) fail_arg("player", "the media player belongs to another document");
+        QPDFObjectHandle list = players_of(r, type);
+        static const char* const keys[] = {"/MU", "/A", "/NU"};
+        if (!r.obj.getKey("/P").isDictionary()) r.obj.replaceKey("/P", QPDFObjectHandle::parse("<< /Type /MediaPlayParams >>"));
+        QPDFObjectHandle p = r.obj.getKey("/P");
+        if (!p.getKey("/PL").isDictionary()) p.replaceKey("/PL", QPDFObjectHandle::parse("<< /Type /MediaPlayers >>"));
+        p.getKey("/PL").replaceKey(keys[type], list);
+        list.appendItem(m->obj);
+        return list.getArrayNItems() - 1;
+    });
+}
+
+// ---------------------------------------------------------------- building: MediaPlayer
+
+EV_API void* new_MediaPlayer__SWIG_0(void* media_player_dict)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocPtr doc = media_player_dict ? object_doc(object_of(media_player_dict, "media_player_dict")) : nullptr;
+        QPDFObjectHandle m = given_dict(doc, media_player_dict, "media_player_dict",
+                                        "<< /Type /MediaPlayerInfo /PID << /Type /SoftwareIdentifier >> >>");
+        return out(new MediaPlayerHandle(doc, m));
+    });
+}
+
+EV_API void MediaPlayer_SetSoftwareURI(void* self, const char16_t* uri)
+{
+    guard_void(M_PDF, [&] {
+        auto* m = as<MediaPlayerHandle>(self);
+        if (!m->obj.isDictionary()) fail(e_ErrHandle, "the media player is empty");
+        if (!m->obj.getKey("/PID").isDictionary()) m->obj.replaceKey("/PID", QPDFObjectHandle::parse("<< /Type /SoftwareIdentifier >>"));
+        m->obj.getKey("/PID").replaceKey("/U", QPDFObjectHandle::newString(utf8(uri)));
     });
 }
