@@ -124,6 +124,7 @@ namespace Evviria.Tests
             var readScreen = new ScreenAnnotation(reopened.GetPage(0).GetAnnot(0));
             Assert.Equal("Trailer", readScreen.GetTitle());
             var readAction = new RenditionAction2(readScreen.GetAction());
+            Assert.Equal(Type2.e_TypeRendition, readAction.GetType());
             Assert.Equal(OperationType.e_OpTypePlay, readAction.GetOperationType());
             Assert.Equal("Trailer", readAction.GetScreenAnnot().GetTitle());
             Assert.Equal(1, readAction.GetRenditionCount());

@@ -26,8 +26,8 @@ namespace ev {
 
 namespace {
 
-struct RenditionActionHandle : DocObject {   // RenditionAction; obj null when empty
-    using DocObject::DocObject;
+struct RenditionActionHandle : ScreenActionHandle {   // RenditionAction (an Action, for Action_*); obj null when empty
+    using ScreenActionHandle::ScreenActionHandle;
 };
 struct RenditionHandle : DocObject {         // Rendition
     using DocObject::DocObject;
