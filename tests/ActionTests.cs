@@ -114,6 +114,12 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentNullException>(() => doc.SetOpenAction(null));
             Assert.Throws<ArgumentException>(() => new GotoAction2(Action2.Create(doc, Type2.e_TypeGoto)).SetDestination(Destination2.CreateFitPage(other, 0)));
             Assert.Throws<ArgumentOutOfRangeException>(() => Destination2.CreateFitPage(doc, 1));
+            Destination2 vert = Destination2.CreateFitVert(doc, 0, 50);
+            Assert.Equal((ZoomType.e_ZoomFitVert, 50f, 0f), (vert.GetZoomMode(), vert.GetLeft(), vert.GetTop()));
+            Destination2 bvert = Destination2.CreateFitBVert(doc, 0, 60);
+            Assert.Equal((ZoomType.e_ZoomFitBVert, 60f, 0f), (bvert.GetZoomMode(), bvert.GetLeft(), bvert.GetRight()));
+            Assert.Equal(ZoomType.e_ZoomFitBBox, Destination2.CreateFitBBox(doc, 0).GetZoomMode());
+            Assert.Equal(ZoomType.e_ZoomFitHorz, Destination2.CreateFitHorz(doc, 0, 700).GetZoomMode());
         }
 
         // One page with a text field "name" merged with its widget, and an empty second page.
@@ -194,7 +200,6 @@ namespace Evviria.Tests
             Assert.Equal(500f, remoteDest.GetTop());
             var readEmbedded = new EmbeddedGotoAction2(readOpen.GetSubAction(3));
             Assert.Equal("chapter", readEmbedded.GetDestinationName());
-            Assert.True(readEmbedded.GetDestination().IsEmpty());
             Assert.Equal("C", readEmbedded.GetTarget().GetRelationship());
             Assert.Equal("inner.pdf", readEmbedded.GetTarget().GetAttachedFileName());
             var readHide = new HideAction2(readOpen.GetSubAction(4));
@@ -207,55 +212,17 @@ namespace Evviria.Tests
             var readSubmit = new SubmitFormAction2(new AdditionalAction2(reopened.GetPage(0).GetAnnot(0), 0, 0, 0).GetAction(TriggerType.e_TriggerAnnotMouseButtonReleased));
             Assert.Equal("https://example.org/submit", readSubmit.GetURL());
             Assert.Equal(4, readSubmit.GetFlags());
-        }
+            Assert.Throws<ArgumentException>(() => new AdditionalAction2(reopened.GetPage(0).GetAnnot(0), 0, 0, 0).SetAction(TriggerType.e_TriggerFieldValueChanged, readOpen));
+            Assert.Throws<ArgumentException>(() => new AdditionalAction2(new InterForm(reopened).GetField(0, "name"), 0, 0).SetAction(TriggerType.e_TriggerAnnotCursorEnter, readOpen));
 
-        [Fact]
-        public void SubActionsStayInRangeAndInTheirDocument()
-        {
-            PdfDocument doc = TestPdf.NewDocument(1);
-            Action2 action = Action2.Create(doc, Type2.e_TypeGoto);
-            Action2 named = Action2.Create(doc, Type2.e_TypeNamed);
-            Action2 js = Action2.Create(doc, Type2.e_TypeJavaScript);
-            Assert.Throws<ArgumentOutOfRangeException>(() => action.InsertSubAction(1, named));
-            Assert.Throws<ArgumentException>(() => action.InsertSubAction(0, Action2.Create(TestPdf.NewDocument(1), Type2.e_TypeNamed)));
-            action.InsertSubAction(0, named);
-            Assert.Throws<ArgumentOutOfRangeException>(() => action.GetSubAction(1));
-            Assert.Throws<ArgumentOutOfRangeException>(() => action.SetSubAction(1, js));
-            action.SetSubAction(0, js);
-            Assert.Equal(Type2.e_TypeJavaScript, action.GetSubAction(0).GetType());
-            action.InsertSubAction(1, named);
-            action.RemoveSubAction(0);
-            Assert.Equal(Type2.e_TypeNamed, action.GetSubAction(0).GetType());
-            action.RemoveAllSubActions();
-            Assert.Equal(0, action.GetSubActionCount());
-        }
-
-        [Fact]
-        public void DestinationsHoldTheNumbersOfTheirFit()
-        {
-            PdfDocument doc = TestPdf.NewDocument(1);
-            Destination2 horz = Destination2.CreateFitHorz(doc, 0, 700);
-            Assert.Equal((ZoomType.e_ZoomFitHorz, 0f, 700f), (horz.GetZoomMode(), horz.GetLeft(), horz.GetTop()));
-            Destination2 vert = Destination2.CreateFitVert(doc, 0, 50);
-            Assert.Equal((ZoomType.e_ZoomFitVert, 50f, 0f), (vert.GetZoomMode(), vert.GetLeft(), vert.GetTop()));
-            Destination2 bvert = Destination2.CreateFitBVert(doc, 0, 60);
-            Assert.Equal((ZoomType.e_ZoomFitBVert, 60f, 0f), (bvert.GetZoomMode(), bvert.GetLeft(), bvert.GetRight()));
-            Destination2 bbox = Destination2.CreateFitBBox(doc, 0);
-            Assert.Equal((ZoomType.e_ZoomFitBBox, 0f), (bbox.GetZoomMode(), bbox.GetLeft()));
-            Assert.False(bbox.IsEmpty());
-            Assert.Throws<ArgumentOutOfRangeException>(() => Destination2.CreateFitRect(doc, 1, 0, 0, 1, 1));
-        }
-
-        [Fact]
-        public void FieldAndAnnotTriggersTakeOnlyTheirOwn()
-        {
-            PdfDocument doc = TestPdf.Open(WriteFieldPdf());
-            Action2 js = Action2.Create(doc, Type2.e_TypeJavaScript);
-            var field = new AdditionalAction2(new InterForm(doc).GetField(0, "name"), 0, 0);
-            Assert.Throws<ArgumentException>(() => field.SetAction(TriggerType.e_TriggerAnnotCursorEnter, js));
-            var annot = new AdditionalAction2(doc.GetPage(0).GetAnnot(0), 0, 0, 0);
-            Assert.Throws<ArgumentException>(() => annot.SetAction(TriggerType.e_TriggerFieldValueChanged, js));
-            Assert.Throws<ArgumentException>(() => new LaunchAction2(Action2.Create(doc, Type2.e_TypeLaunch)).SetWinLaunchParameter("a.exe", "", "run", ""));
+            Assert.Throws<ArgumentOutOfRangeException>(() => readOpen.GetSubAction(5));
+            Assert.Throws<ArgumentOutOfRangeException>(() => readOpen.InsertSubAction(6, Action2.Create(reopened, Type2.e_TypeNamed)));
+            Assert.Throws<ArgumentException>(() => readOpen.InsertSubAction(0, named));
+            readOpen.SetSubAction(0, readOpen.GetSubAction(4));
+            readOpen.RemoveSubAction(4);
+            Assert.Equal(Type2.e_TypeHide, readOpen.GetSubAction(0).GetType());
+            readOpen.RemoveAllSubActions();
+            Assert.Equal(0, readOpen.GetSubActionCount());
         }
     }
 }

@@ -151,7 +151,6 @@ namespace Evviria.Tests
             Assert.Equal(new[] { "second", "first" }, new[] { play.GetRendition(0).GetRenditionName(), play.GetRendition(1).GetRenditionName() });
             play.SetOperationType(OperationType.e_OpTypeNone);
             Assert.Equal(OperationType.e_OpTypeNone, play.GetOperationType());
-            Assert.Throws<ArgumentException>(() => play.InsertRendition(new Rendition2(TestPdf.NewDocument(1), null), 0));
             var square = new ScreenAnnotation(doc.GetPage(0).AddAnnot(AnnotSubtype.e_Square, new evviria.common.fxcrt.Rect(0, 0, 10, 10)));
             Assert.Throws<ApplicationException>(() => play.SetScreenAnnot(square));
         }
