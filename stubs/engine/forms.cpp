@@ -325,7 +325,7 @@ std::set<std::string> selected_values(QPDFObjectHandle v)
     return out;
 }
 
-// A field's widgets to reach from a page: every widget annotation of the page that belongs to a field.
+// Whether (x, y) lies in the widget's rectangle.
 bool in_rect(QPDFObjectHandle widget, float x, float y)
 {
     QPDFObjectHandle r = widget.getKey("/Rect");
