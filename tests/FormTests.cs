@@ -228,9 +228,6 @@ namespace Evviria.Tests
             Assert.True(other.ImportFromFDF(fromFile, 2, null));
             Assert.Equal(AnnotSubtype.e_Square, other.GetPage(1).GetAnnot(0).GetType());
             Assert.Throws<ApplicationException>(() => new FdfDocument(WriteFormPdf(), 0));
-            var xfdf = new FdfDocument(evviria.fdf.Type.e_XFDF, 0, 0, 0, 0, 0);
-            Assert.True(doc.ExportAnnotToFDF(doc.GetPage(1).GetAnnot(0), xfdf));
-            Assert.Throws<ApplicationException>(() => xfdf.SaveAs(path));
         }
 
         sealed class Assist : IFillerAssistCallback
@@ -304,17 +301,10 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentException>(() => new FormField(doc, doc.GetIndirectObject(3).GetDict()));
             Assert.True(form.Reset());
             Assert.Equal("", sizes.GetValue());
-            string saved = Path.GetTempFileName(), xfdfPath = Path.GetTempFileName();
+            string saved = Path.GetTempFileName();
             sizes.SetValue("M\nL");
             Assert.True(doc.SaveAs(saved, 0));
-            var xfdf = new FdfDocument(evviria.fdf.Type.e_XFDF, 0, 0, 0, 0, 0);
-            Assert.True(doc.ExportToFDF(xfdf, 1, null));
-            Assert.True(xfdf.SaveAs(xfdfPath));
-            PdfDocument reopened = TestPdf.Open(saved);
-            Assert.Equal("M\nL", new InterForm(reopened).GetField(0, "sizes").GetValue());
-            new InterForm(reopened).GetField(0, "sizes").SetValue("S");
-            Assert.True(reopened.ImportFromFDF(new FdfDocument(xfdfPath, 0), 1, null));
-            Assert.Equal("M\nL", new InterForm(reopened).GetField(0, "sizes").GetValue());
+            Assert.Equal("M\nL", new InterForm(TestPdf.Open(saved)).GetField(0, "sizes").GetValue());
         }
     }
 }

@@ -3,9 +3,7 @@
 // is the FDF file a viewer reads: "%FDF-1.2", its catalog << /FDF << /F (pdf path) /Fields [...]
 // /Annots [...] >> >>; the fields a tree of << /T partial name /V value /Kids [...] >>, the
 // annotations their dictionaries with /Page, the index of their page. qpdf reads and writes it
-// as it does a PDF file; the header is written "%FDF-1.2". An XFDF document holds the same data
-// and is read and written as XFDF XML (<xfdf><f href/><fields><field name><value>...), which
-// carries the fields only.
+// as it does a PDF file; the header is written "%FDF-1.2".
 
 #include "annots.h"
 #include "engine.h"
@@ -16,9 +14,7 @@
 #include <qpdf/QPDFWriter.hh>
 
 #include <algorithm>
-#include <cstring>
 #include <fstream>
-#include <iterator>
 #include <map>
 
 namespace ev {
@@ -30,7 +26,6 @@ enum FdfType : int { e_FDF = 0, e_XFDF = 1 };
 enum DataType : int { e_Forms = 0x1, e_Annots = 0x2, e_Links = 0x4 };
 
 struct FdfHandle : Handle {              // FDFDoc (q null when empty)
-    int type = e_FDF;
     std::shared_ptr<QPDF> q;
     std::shared_ptr<std::string> bytes;  // the file read from memory or a host reader (qpdf reads it in place)
 };
@@ -45,14 +40,26 @@ std::shared_ptr<QPDF> new_fdf()
     return q;
 }
 
-FdfHandle& fdf_handle(void* p, const char* param = "this")
+// Opens an FDF file from its path, else from its bytes; raises e_ErrFormat when it is not one.
+void* open_fdf(const std::string& path, std::shared_ptr<std::string> bytes)
+{
+    std::unique_ptr<FdfHandle> keep(new FdfHandle);
+    FdfHandle* h = keep.get();
+    h->q = std::make_shared<QPDF>();
+    h->q->setSuppressWarnings(true);  // qpdf warns about the %FDF header
+    h->bytes = bytes;
+    if (bytes) h->q->processMemoryFile("FDF document", bytes->data(), bytes->size());
+    else h->q->processFile(path.c_str());
+    if (!fdf_dict(*h->q).isDictionary()) fail(e_ErrFormat, "the file holds no /FDF dictionary");
+    return out(keep.release());
+}
+
+QPDF& fdf_of(void* p, const char* param = "this")
 {
     FdfHandle* h = as<FdfHandle>(p, param);
     if (!h->q) fail(e_ErrHandle, "the FDF document is empty");
-    return *h;
+    return *h->q;
 }
-
-QPDF& fdf_of(void* p, const char* param = "this") { return *fdf_handle(p, param).q; }
 
 std::string fdf_bytes(QPDF& q)
 {
@@ -104,82 +111,6 @@ void fdf_values(QPDFObjectHandle list, const std::string& prefix, std::map<std::
     }
 }
 
-bool starts_at(const std::string& s, size_t at, const char* what) { return s.compare(at, strlen(what), what) == 0; }
-
-void close_field(std::string& names)
-{
-    size_t dot = names.rfind('.');
-    names.erase(dot == std::string::npos ? 0 : dot);
-}
-
-// The fields (and the PDF path) of an XFDF document into the /FDF dictionary of `q`.
-void read_xfdf(const std::string& xml, QPDF& q)
-{
-    if (xml.find("<xfdf") == std::string::npos) fail(e_ErrFormat, "the XML is not an XFDF document");
-    QPDFObjectHandle fields = fdf_list(q, "/Fields");
-    std::string names;                         // the open <field> elements' full name
-    QPDFObjectHandle values = QPDFObjectHandle::newArray();
-    for (size_t at = xml.find('<'), end; at != std::string::npos; at = xml.find('<', at + 1)) {
-        if (starts_at(xml, at, "<f href=\"") && (end = xml.find('"', at + 9)) != std::string::npos) {
-            fdf_dict(q).replaceKey("/F", QPDFObjectHandle::newUnicodeString(xml_unescape(xml.substr(at + 9, end - at - 9))));
-        } else if (starts_at(xml, at, "<field name=\"") && (end = xml.find('"', at + 13)) != std::string::npos) {
-            names += (names.empty() ? "" : ".") + xml_unescape(xml.substr(at + 13, end - at - 13));
-            if (xml.compare(xml.find('>', end) - 1, 1, "/") == 0) close_field(names);  // <field name="..."/>
-        } else if (starts_at(xml, at, "<value>") && (end = xml.find("</value>", at)) != std::string::npos) {
-            values.appendItem(QPDFObjectHandle::newUnicodeString(xml_unescape(xml.substr(at + 7, end - at - 7))));
-        } else if (starts_at(xml, at, "</field>")) {
-            int n = values.getArrayNItems();
-            if (n) fdf_field(fields, names).replaceKey("/V", n == 1 ? values.getArrayItem(0) : values);
-            values = QPDFObjectHandle::newArray();
-            close_field(names);
-        }
-    }
-}
-
-void write_xfdf_fields(QPDFObjectHandle list, std::string& xml)
-{
-    for (auto& f : list.isArray() ? list.getArrayAsVector() : std::vector<QPDFObjectHandle>()) {
-        xml += "<field name=\"" + xml_escape(f.getKey("/T").isString() ? f.getKey("/T").getUTF8Value() : "") + "\">";
-        QPDFObjectHandle v = f.getKey("/V");
-        for (auto& item : v.isArray() ? v.getArrayAsVector() : std::vector<QPDFObjectHandle>{v})
-            if (item.isString() || item.isName())
-                xml += "<value>" + xml_escape(item.isName() ? item.getName().substr(1) : item.getUTF8Value()) + "</value>";
-        write_xfdf_fields(f.getKey("/Kids"), xml);
-        xml += "</field>\n";
-    }
-}
-
-std::string xfdf_bytes(QPDF& q)
-{
-    if (fdf_dict(q).getKey("/Annots").isArray() && fdf_dict(q).getKey("/Annots").getArrayNItems())
-        fail(e_ErrUnsupported, "annotations are not written as XFDF");
-    std::string xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<xfdf xmlns=\"http://ns.adobe.com/xfdf/\" xml:space=\"preserve\">\n";
-    QPDFObjectHandle f = fdf_dict(q).getKey("/F");
-    if (f.isString()) xml += "<f href=\"" + xml_escape(f.getUTF8Value()) + "\"/>\n";
-    xml += "<fields>\n";
-    write_xfdf_fields(fdf_dict(q).getKey("/Fields"), xml);
-    return xml + "</fields>\n</xfdf>\n";
-}
-
-// Opens an FDF or XFDF document from its bytes; raises e_ErrFormat when it is neither.
-void* open_fdf(std::shared_ptr<std::string> bytes)
-{
-    std::unique_ptr<FdfHandle> keep(new FdfHandle);
-    FdfHandle* h = keep.get();
-    if (bytes->compare(0, 5, "<?xml") == 0 || bytes->compare(0, 5, "<xfdf") == 0) {
-        h->type = e_XFDF;
-        h->q = new_fdf();
-        read_xfdf(*bytes, *h->q);
-        return out(keep.release());
-    }
-    h->q = std::make_shared<QPDF>();
-    h->q->setSuppressWarnings(true);  // qpdf warns about the %FDF header
-    h->bytes = bytes;
-    h->q->processMemoryFile("FDF document", bytes->data(), bytes->size());
-    if (!fdf_dict(*h->q).isDictionary()) fail(e_ErrFormat, "the file holds no /FDF dictionary");
-    return out(keep.release());
-}
-
 // Exports an annotation of page `page_index` of `src` into the FDF: its dictionary without
 // the references into the document's structure, with /Page.
 void export_annot(QPDF& src, QPDF& fdf, QPDFObjectHandle annot, int page_index)
@@ -214,9 +145,8 @@ using namespace ev;
 EV_API void* new_FDFDoc__SWIG_0(int32_t type)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        if (type != e_FDF && type != e_XFDF) fail_range("type", "unknown FDF document type " + std::to_string(type));
+        if (type != e_FDF) fail(e_ErrUnsupported, "only FDF documents are made (type " + std::to_string(type) + ")");
         auto h = new FdfHandle;
-        h->type = type;
         h->q = new_fdf();
         return out(h);
     });
@@ -225,9 +155,7 @@ EV_API void* new_FDFDoc__SWIG_0(int32_t type)
 EV_API void* new_FDFDoc__SWIG_1(const char16_t* path)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        std::ifstream in(utf8(path), std::ios::binary);
-        if (!in) fail(e_ErrFile, "cannot read '" + utf8(path) + "'");
-        return open_fdf(std::make_shared<std::string>(std::istreambuf_iterator<char>(in), std::istreambuf_iterator<char>()));
+        return open_fdf(utf8(path), nullptr);
     });
 }
 
@@ -235,7 +163,7 @@ EV_API void* new_FDFDoc__SWIG_2(const void* buffer, uint32_t length)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
         if (!buffer) fail_null("buffer");
-        return open_fdf(std::make_shared<std::string>(static_cast<const char*>(buffer), length));
+        return open_fdf("", std::make_shared<std::string>(static_cast<const char*>(buffer), length));
     });
 }
 
@@ -247,7 +175,7 @@ EV_API void* new_FDFDoc__SWIG_3(void* file_read)
         bool read = reader->read_block && (bytes->empty() || reader->read_block(&(*bytes)[0], 0, uint32_t(bytes->size())));
         reader->release_once();  // the engine has read all it needs
         if (!read) fail(e_ErrFile, "the host reader failed");
-        return open_fdf(bytes);
+        return open_fdf("", bytes);
     });
 }
 
@@ -279,8 +207,7 @@ EV_API int32_t FDFDoc_SetPDFPath(void* self, const char16_t* pdf_path)
 EV_API int32_t FDFDoc_SaveAs__SWIG_0(void* self, const char16_t* file_path)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
-        FdfHandle& h = fdf_handle(self);
-        std::string bytes = h.type == e_XFDF ? xfdf_bytes(*h.q) : fdf_bytes(*h.q);
+        std::string bytes = fdf_bytes(fdf_of(self));
         std::ofstream f(utf8(file_path), std::ios::binary);
         if (!f) fail(e_ErrFile, "cannot write '" + utf8(file_path) + "'");
         f.write(bytes.data(), std::streamsize(bytes.size()));
@@ -292,8 +219,7 @@ EV_API int32_t FDFDoc_SaveAs__SWIG_1(void* self, void* file)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
         std::shared_ptr<WriterFns> writer = as<WriterHandle>(file, "file")->fns;
-        FdfHandle& h = fdf_handle(self);
-        std::string bytes = h.type == e_XFDF ? xfdf_bytes(*h.q) : fdf_bytes(*h.q);
+        std::string bytes = fdf_bytes(fdf_of(self));
         bool ok = writer->write_block && writer->write_block(bytes.data(), 0, uint32_t(bytes.size())) &&
                   (!writer->flush || writer->flush());
         writer->release_once();
@@ -356,10 +282,7 @@ EV_API int32_t PDFDoc_ImportFromFDF(void* self, void* fdf_doc, int32_t types, vo
             for (auto& field : form_fields(q)) {
                 QPDFFormFieldObjectHelper h(field);
                 auto it = values.find(h.getFullyQualifiedName());
-                if (it == values.end()) continue;
-                QPDFObjectHandle v = copy_value(it->second);  // XFDF gives a button's state as text
-                if (v.isString() && h.getFieldType() == "/Btn") v = QPDFObjectHandle::newName("/" + v.getUTF8Value());
-                store_value(field, v);
+                if (it != values.end()) store_value(field, copy_value(it->second));
             }
         }
         if (types & (e_Annots | e_Links)) {

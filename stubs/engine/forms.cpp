@@ -325,6 +325,40 @@ std::set<std::string> selected_values(QPDFObjectHandle v)
     return out;
 }
 
+std::string xml_escape(const std::string& s)
+{
+    std::string out;
+    for (char c : s) {
+        switch (c) {
+        case '&': out += "&amp;"; break;
+        case '<': out += "&lt;"; break;
+        case '>': out += "&gt;"; break;
+        case '"': out += "&quot;"; break;
+        default: out += c;
+        }
+    }
+    return out;
+}
+
+std::string xml_unescape(const std::string& s)
+{
+    static const std::pair<const char*, const char*> entities[] = {
+        {"&lt;", "<"}, {"&gt;", ">"}, {"&quot;", "\""}, {"&apos;", "'"}, {"&amp;", "&"}};
+    std::string out;
+    for (size_t i = 0; i < s.size();) {
+        bool done = false;
+        for (auto& e : entities)
+            if (s.compare(i, strlen(e.first), e.first) == 0) {
+                out += e.second;
+                i += strlen(e.first);
+                done = true;
+                break;
+            }
+        if (!done) out += s[i++];
+    }
+    return out;
+}
+
 // Whether (x, y) lies in the widget's rectangle.
 bool in_rect(QPDFObjectHandle widget, float x, float y)
 {
@@ -464,40 +498,6 @@ void drop_last_character(std::string& s)
 }  // namespace
 
 std::vector<QPDFObjectHandle> form_fields(QPDF& q) { return terminal_fields(acroform_of(q)); }
-
-std::string xml_escape(const std::string& s)
-{
-    std::string out;
-    for (char c : s) {
-        switch (c) {
-        case '&': out += "&amp;"; break;
-        case '<': out += "&lt;"; break;
-        case '>': out += "&gt;"; break;
-        case '"': out += "&quot;"; break;
-        default: out += c;
-        }
-    }
-    return out;
-}
-
-std::string xml_unescape(const std::string& s)
-{
-    static const std::pair<const char*, const char*> entities[] = {
-        {"&lt;", "<"}, {"&gt;", ">"}, {"&quot;", "\""}, {"&apos;", "'"}, {"&amp;", "&"}};
-    std::string out;
-    for (size_t i = 0; i < s.size();) {
-        bool done = false;
-        for (auto& e : entities)
-            if (s.compare(i, strlen(e.first), e.first) == 0) {
-                out += e.second;
-                i += strlen(e.first);
-                done = true;
-                break;
-            }
-        if (!done) out += s[i++];
-    }
-    return out;
-}
 
 void store_value(QPDFObjectHandle field, QPDFObjectHandle value)
 {

@@ -12,9 +12,6 @@ struct FieldHandle : DocObject {   // Field (obj is the terminal field dictionar
 
 // The terminal fields of the document's form (the catalog's /AcroForm /Fields tree).
 std::vector<QPDFObjectHandle> form_fields(QPDF& q);
-// XML text with &, <, > and " escaped, and back (forms.cpp: the form's XML; fdf.cpp: XFDF).
-std::string xml_escape(const std::string& s);
-std::string xml_unescape(const std::string& s);
 // Sets a field's /V to `value`; a button's widgets show the state (/AS) it names.
 void store_value(QPDFObjectHandle field, QPDFObjectHandle value);
 
