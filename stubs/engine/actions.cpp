@@ -861,16 +861,11 @@ EV_API void LaunchAction_SetWinLaunchParameter(void* self, const char16_t* file_
                                                const char16_t* operation, const char16_t* app_parameter)
 {
     guard_void(M_Actions, [&] {
-        QPDFObjectHandle dict = action_dict(self);
-        std::string op = utf8(operation);
-        if (!file_name || !*file_name) fail_arg("file_name", "the file name is empty");
-        if (!op.empty() && op != "open" && op != "print") fail_arg("operation", "the operation is neither 'open' nor 'print'");
         QPDFObjectHandle win = QPDFObjectHandle::newDictionary();
-        win.replaceKey("/F", QPDFObjectHandle::newString(utf8(file_name)));
-        if (default_directory && *default_directory) win.replaceKey("/D", QPDFObjectHandle::newString(utf8(default_directory)));
-        if (!op.empty()) win.replaceKey("/O", QPDFObjectHandle::newString(op));
-        if (app_parameter && *app_parameter) win.replaceKey("/P", QPDFObjectHandle::newString(utf8(app_parameter)));
-        dict.replaceKey("/Win", win);
+        const std::pair<const char*, const char16_t*> entries[] = {{"/F", file_name}, {"/D", default_directory}, {"/O", operation}, {"/P", app_parameter}};
+        for (auto& e : entries)
+            if (e.second && *e.second) win.replaceKey(e.first, QPDFObjectHandle::newString(utf8(e.second)));
+        action_dict(self).replaceKey("/Win", win);
     });
 }
 
@@ -954,7 +949,7 @@ EV_API void EmbeddedGotoAction_SetTarget(void* self, void* target)
 EV_API void delete_EmbeddedGotoAction(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- EmbeddedGotoTarget
-// << /R /P or /C (parent, child) /N embedded file name /P page /A annotation index /T next >>
+// << /R /P or /C (parent, child) /N embedded file name >>
 
 EV_API void* new_EmbeddedGotoTarget__SWIG_0(void* document)
 {
@@ -997,44 +992,6 @@ EV_API char16_t* EmbeddedGotoTarget_GetAttachedFileName(void* self)
 EV_API void EmbeddedGotoTarget_SetAttachedFileName(void* self, const char16_t* name)
 {
     guard_void(M_Actions, [&] { target_dict(self).replaceKey("/N", QPDFObjectHandle::newUnicodeString(utf8(name))); });
-}
-
-static int32_t target_int(void* self, const char* key)
-{
-    return guard<int32_t>(M_Actions, -1, [&] {
-        QPDFObjectHandle v = target_dict(self).getKey(key);
-        return v.isInteger() ? v.getIntValueAsInt() : -1;
-    });
-}
-
-static void set_target_int(void* self, const char* key, int32_t value, const char* param)
-{
-    guard_void(M_Actions, [&] {
-        QPDFObjectHandle t = target_dict(self);
-        if (value < 0) fail_range(param, "a negative index");
-        t.replaceKey(key, QPDFObjectHandle::newInteger(value));
-    });
-}
-
-EV_API int32_t EmbeddedGotoTarget_GetPageIndex(void* self) { return target_int(self, "/P"); }
-EV_API void EmbeddedGotoTarget_SetPageIndex(void* self, int32_t index) { set_target_int(self, "/P", index, "page_index"); }
-EV_API int32_t EmbeddedGotoTarget_GetFileAttachmentAnnotIndex(void* self) { return target_int(self, "/A"); }
-EV_API void EmbeddedGotoTarget_SetFileAttachmentAnnotIndex(void* self, int32_t index)
-{
-    set_target_int(self, "/A", index, "annot_index");
-}
-
-EV_API void* EmbeddedGotoTarget_GetTarget(void* self)
-{
-    return guard<void*>(M_Actions, nullptr, [&] {
-        QPDFObjectHandle t = target_dict(self).getKey("/T");
-        return out(new TargetHandle(as<TargetHandle>(self)->doc, t.isDictionary() ? t : QPDFObjectHandle()));
-    });
-}
-
-EV_API void EmbeddedGotoTarget_SetTarget(void* self, void* target)
-{
-    guard_void(M_Actions, [&] { target_dict(self).replaceKey("/T", target_dict(as<TargetHandle>(target, "target"))); });
 }
 
 EV_API void delete_EmbeddedGotoTarget(void* p) { destroy(p); }

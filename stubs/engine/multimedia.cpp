@@ -349,17 +349,12 @@ EV_API void Rendition_SetPermission(void* self, int32_t permission)
     });
 }
 
-// The clip's data /D as a file specification (a file name given as a string becomes one).
+// The clip's data /D, a file specification.
 EV_API void* Rendition_GetMediaClipFile(void* self)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
         RenditionHandle& r = rendition_of(self);
-        QPDFObjectHandle c = r.obj.getKey("/C"), d = c.isDictionary() ? c.getKey("/D") : QPDFObjectHandle();
-        if (d.isString()) {
-            QPDFObjectHandle spec = QPDFObjectHandle::parse("<< /Type /Filespec >>");
-            spec.replaceKey("/F", d);
-            c.replaceKey("/D", d = spec);
-        }
+        QPDFObjectHandle c = r.obj.getKey("/C"), d = c.isDictionary() ? c.getKey("/D") : QPDFObjectHandle::newNull();
         return out(new FileSpecHandle(r.doc, d.isDictionary() ? d : QPDFObjectHandle()));
     });
 }

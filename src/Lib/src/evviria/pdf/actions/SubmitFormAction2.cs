@@ -48,12 +48,6 @@ namespace evviria.pdf.actions {
       if (ActionsModulePINVOKE.SWIGPendingException.Pending) throw ActionsModulePINVOKE.SWIGPendingException.Retrieve();
     }
 
-    public Action2 GetSubAction(int index) {
-      Action2 ret = new Action2(ActionsModulePINVOKE.Action_GetSubAction(swigCPtr, index), true);
-      if (ActionsModulePINVOKE.SWIGPendingException.Pending) throw ActionsModulePINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    }
-
     public int GetSubActionCount() {
       int ret = ActionsModulePINVOKE.Action_GetSubActionCount(swigCPtr);
       if (ActionsModulePINVOKE.SWIGPendingException.Pending) throw ActionsModulePINVOKE.SWIGPendingException.Retrieve();
@@ -64,11 +58,6 @@ namespace evviria.pdf.actions {
       Type2 ret = (Type2)ActionsModulePINVOKE.Action_GetType(swigCPtr);
       if (ActionsModulePINVOKE.SWIGPendingException.Pending) throw ActionsModulePINVOKE.SWIGPendingException.Retrieve();
       return ret;
-    }
-
-    public void InsertSubAction(int index, Action2 sub_action) {
-      ActionsModulePINVOKE.Action_InsertSubAction(swigCPtr, index, Action2.getCPtr(sub_action));
-      if (ActionsModulePINVOKE.SWIGPendingException.Pending) throw ActionsModulePINVOKE.SWIGPendingException.Retrieve();
     }
 
     public bool IsEmpty() {
@@ -83,11 +72,6 @@ namespace evviria.pdf.actions {
 
     public void RemoveSubAction(int index) {
       ActionsModulePINVOKE.Action_RemoveSubAction(swigCPtr, index);
-      if (ActionsModulePINVOKE.SWIGPendingException.Pending) throw ActionsModulePINVOKE.SWIGPendingException.Retrieve();
-    }
-
-    public void SetSubAction(int index, Action2 sub_action) {
-      ActionsModulePINVOKE.Action_SetSubAction(swigCPtr, index, Action2.getCPtr(sub_action));
       if (ActionsModulePINVOKE.SWIGPendingException.Pending) throw ActionsModulePINVOKE.SWIGPendingException.Retrieve();
     }
 
