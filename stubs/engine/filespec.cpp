@@ -8,6 +8,7 @@
 
 #include "annots.h"
 #include "engine.h"
+#include "filespec.h"
 #include "objects.h"
 #include "security.h"
 
@@ -23,9 +24,6 @@ namespace ev {
 
 namespace {
 
-struct FileSpecHandle : DocObject {       // FileSpec (obj: the file specification, or null when empty)
-    using DocObject::DocObject;
-};
 struct AttachmentsHandle : Handle {       // Attachments: the document's embedded files
     DocPtr doc;
 };
