@@ -184,6 +184,7 @@ struct ReaderFns {
     int32_t (*is_data_avail)(int64_t offset, uint32_t size) = nullptr;
     int32_t (*add_download_hint)(int64_t offset, uint32_t size) = nullptr;
     bool data_not_ready = false;
+    int32_t size = -1;  // GetSize's answer, asked once
     bool released = false;
     void release_once();
 };

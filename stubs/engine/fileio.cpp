@@ -39,14 +39,14 @@ void WriterFns::release_once()
 
 namespace {
 
-// qpdf input over the host reader: GetSize once, then ReadBlock per 64 KiB block.
+// qpdf input over the host reader: GetSize once per reader, then ReadBlock per 64 KiB block.
 class ReaderInput : public InputSource {
   public:
     explicit ReaderInput(std::shared_ptr<ReaderFns> r) : reader_(std::move(r))
     {
         if (!reader_->get_size || !reader_->read_block) fail(e_ErrHandle, "file reader callback is not connected");
-        int32_t n = reader_->get_size();
-        size_ = n > 0 ? n : 0;
+        if (reader_->size < 0) reader_->size = reader_->get_size();
+        size_ = reader_->size > 0 ? reader_->size : 0;
     }
 
     qpdf_offset_t findAndSkipNextEOL() override
