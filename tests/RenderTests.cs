@@ -180,6 +180,49 @@ namespace Evviria.Tests
             Assert.True(annotRenderer.RenderAnnot(page.GetAnnot(0), matrix));
             Assert.Equal((255, 0, 0), Bgra(alone.GetBuffer(), 400, 75, 25));
             Assert.False(annotRenderer.RenderAnnot(page.GetAnnot(1), matrix));       // a signature, not to be rendered
+
+            // clips: nothing is painted outside them (the bitmap stays black there)
+            using var clipped = new Bitmap2(100, 100, DIBFormat.e_DIBRgb32, null, 0);
+            var rectClip = new Renderer2(clipped, false);
+            rectClip.SetClipRect(new DeviceRect(20, 60, 40, 80));
+            Render(rectClip, page, 100);
+            Assert.Equal((0, 0, 255), Bgra(clipped.GetBuffer(), 400, 30, 70));
+            Assert.Equal((0, 0, 0), Bgra(clipped.GetBuffer(), 400, 45, 70));       // in the square, out of the clip
+            // a ring: page squares (10, 10)..(50, 50) and (20, 20)..(40, 40), alternate fill, then winding
+            var ring = new Path2();
+            foreach (int[] sq in new[] { new[] { 10, 50 }, new[] { 20, 40 } }) {
+                ring.MoveTo(new PointF2(sq[0], sq[0]));
+                ring.LineTo(new PointF2(sq[1], sq[0]));
+                ring.LineTo(new PointF2(sq[1], sq[1]));
+                ring.LineTo(new PointF2(sq[0], sq[1]));
+                ring.CloseFigure();
+            }
+            using var filled = new Bitmap2(100, 100, DIBFormat.e_DIBRgb32, null, 0);
+            var fillClip = new Renderer2(filled, false);
+            fillClip.SetClipPathFill(ring, matrix, FillMode.e_FillModeAlternate);
+            Render(fillClip, page, 100);
+            Assert.Equal((0, 0, 255), Bgra(filled.GetBuffer(), 400, 15, 70));       // page (15, 30), on the ring
+            Assert.Equal((0, 0, 0), Bgra(filled.GetBuffer(), 400, 30, 70));         // the hole
+            Assert.Equal((0, 0, 0), Bgra(filled.GetBuffer(), 400, 70, 70));         // the white page, out of the clip
+            fillClip.SetClipPathFill(ring, matrix, FillMode.e_FillModeWinding);
+            Render(fillClip, page, 100);
+            Assert.Equal((0, 0, 255), Bgra(filled.GetBuffer(), 400, 30, 70));
+            // the outlines, 10 wide, of the lines y = 30 and x = 75 of the page
+            var cross = new Path2();
+            cross.MoveTo(new PointF2(0, 30));
+            cross.LineTo(new PointF2(100, 30));
+            cross.MoveTo(new PointF2(75, 0));
+            cross.LineTo(new PointF2(75, 100));
+            using var stroked = new Bitmap2(100, 100, DIBFormat.e_DIBRgb32, null, 0);
+            var strokeClip = new Renderer2(stroked, false);
+            strokeClip.SetClipPathStroke(cross, matrix, new GraphState2(10, LineJoinStyle.e_LineJoinMiter, 10, LineCapStyle.e_LineCapButt, 0, null));
+            strokeClip.SetRenderContentFlags(1);                                   // the page only, then the annotation alone
+            Render(strokeClip, page, 100);
+            Assert.Equal((0, 0, 255), Bgra(stroked.GetBuffer(), 400, 30, 73));
+            Assert.Equal((0, 0, 0), Bgra(stroked.GetBuffer(), 400, 30, 62));
+            Assert.True(strokeClip.RenderAnnot(page.GetAnnot(0), matrix));
+            Assert.Equal((0, 255, 0), Bgra(stroked.GetBuffer(), 400, 78, 25));
+            Assert.Equal((0, 0, 0), Bgra(stroked.GetBuffer(), 400, 65, 25));
         }
 
         static string Box(string rgb) => Stream("/Type /XObject /Subtype /Form /BBox [0 0 10 10]", rgb + " rg 0 0 10 10 re f");
@@ -202,6 +245,7 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentException>(() => renderer.SetRenderContentFlags(4));
             Assert.Throws<ArgumentNullException>(() => renderer.SetLayerContext(null));
             Assert.Throws<ArgumentException>(() => renderer.SetColorMode((ColorMode)3));
+            Assert.Throws<ArgumentException>(() => renderer.SetClipPathFill(new Path2(), page.GetDisplayMatrix(0, 0, 10, 10, Rotation.e_Rotation0), FillMode.e_FillModeNone));
             Assert.Throws<ArgumentException>(() => renderer.SetRenderAnnotAppearanceType((evviria.pdf.annots.AppearanceMode)3));
             Assert.Throws<ArgumentNullException>(() => renderer.RenderAnnot(null, page.GetDisplayMatrix(0, 0, 10, 10, Rotation.e_Rotation0)));
         }

@@ -406,6 +406,12 @@ class CommonModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_GraphState")]
   public static extern void delete_GraphState(global::System.IntPtr jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_GraphState__SWIG_1")]
+  public static extern global::System.IntPtr new_GraphState__SWIG_1(float jarg1, int jarg2, float jarg3, int jarg4, float jarg5, global::System.IntPtr jarg6);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_GraphState__SWIG_2")]
+  public static extern global::System.IntPtr new_GraphState__SWIG_2(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_Image")]
   public static extern void delete_Image(global::System.IntPtr jarg1);
 

@@ -554,6 +554,33 @@ class FXCRTModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="delete_RectI")]
   public static extern void delete_RectI(global::System.IntPtr jarg1);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_RectI__SWIG_1")]
+  public static extern global::System.IntPtr new_RectI__SWIG_1(int jarg1, int jarg2, int jarg3, int jarg4);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_Contains__SWIG_1")]
+  public static extern bool RectI_Contains__SWIG_1(global::System.IntPtr jarg1, int jarg2, int jarg3);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_Height")]
+  public static extern int RectI_Height(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_Intersect__SWIG_1")]
+  public static extern void RectI_Intersect__SWIG_1(global::System.IntPtr jarg1, int jarg2, int jarg3, int jarg4, int jarg5);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_IsEmpty")]
+  public static extern bool RectI_IsEmpty(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_Normalize")]
+  public static extern void RectI_Normalize(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_Offset")]
+  public static extern void RectI_Offset(global::System.IntPtr jarg1, int jarg2, int jarg3);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_Valid")]
+  public static extern bool RectI_Valid(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RectI_Width")]
+  public static extern int RectI_Width(global::System.IntPtr jarg1);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_AsyncReaderCallback")]
   public static extern global::System.IntPtr new_AsyncReaderCallback();
 

@@ -1,4 +1,4 @@
-// Stand-in for the Evviria SDK's native engine: evviria::common::fxcrt PointF, RectF, RectFArray and
+// Stand-in for the Evviria SDK's native engine: evviria::common::fxcrt PointF, RectF, RectI, RectFArray and
 // FloatArray, and evviria::common::Path.
 
 #include "geometry.h"
@@ -64,6 +64,82 @@ EV_API float RectF_top_get(void* self)
 }
 
 EV_API void delete_RectF(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- RectI
+
+EV_API void* new_RectI__SWIG_1(int32_t left1, int32_t top1, int32_t right1, int32_t bottom1)
+{
+    return guard<void*>(M_FXCRT, nullptr, [&] { return out(new RectIHandle(left1, top1, right1, bottom1)); });
+}
+
+EV_API int32_t RectI_Width(void* self)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] { return as<RectIHandle>(self)->right - as<RectIHandle>(self)->left; });
+}
+
+EV_API int32_t RectI_Height(void* self)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] { return as<RectIHandle>(self)->bottom - as<RectIHandle>(self)->top; });
+}
+
+EV_API int32_t RectI_IsEmpty(void* self)
+{
+    return guard<int32_t>(M_FXCRT, 1, [&] {
+        RectIHandle* r = as<RectIHandle>(self);
+        return r->right <= r->left || r->bottom <= r->top ? 1 : 0;
+    });
+}
+
+// Its width and height fit in 32 bits.
+EV_API int32_t RectI_Valid(void* self)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] {
+        RectIHandle* r = as<RectIHandle>(self);
+        int64_t w = int64_t(r->right) - r->left, h = int64_t(r->bottom) - r->top;
+        return w == int32_t(w) && h == int32_t(h) ? 1 : 0;
+    });
+}
+
+EV_API void RectI_Normalize(void* self)
+{
+    guard_void(M_FXCRT, [&] {
+        RectIHandle* r = as<RectIHandle>(self);
+        if (r->left > r->right) std::swap(r->left, r->right);
+        if (r->top > r->bottom) std::swap(r->top, r->bottom);
+    });
+}
+
+EV_API void RectI_Offset(void* self, int32_t dx, int32_t dy)
+{
+    guard_void(M_FXCRT, [&] {
+        RectIHandle* r = as<RectIHandle>(self);
+        r->left += dx;
+        r->right += dx;
+        r->top += dy;
+        r->bottom += dy;
+    });
+}
+
+// (x, y) in [left, right) x [top, bottom).
+EV_API int32_t RectI_Contains__SWIG_1(void* self, int32_t x, int32_t y)
+{
+    return guard<int32_t>(M_FXCRT, 0, [&] {
+        RectIHandle* r = as<RectIHandle>(self);
+        return x >= r->left && x < r->right && y >= r->top && y < r->bottom ? 1 : 0;
+    });
+}
+
+// The common part of both rectangles; all zero when they do not meet.
+EV_API void RectI_Intersect__SWIG_1(void* self, int32_t left1, int32_t top1, int32_t right1, int32_t bottom1)
+{
+    guard_void(M_FXCRT, [&] {
+        RectIHandle* r = as<RectIHandle>(self);
+        *r = RectIHandle(std::max(r->left, left1), std::max(r->top, top1), std::min(r->right, right1), std::min(r->bottom, bottom1));
+        if (r->left > r->right || r->top > r->bottom) *r = RectIHandle();
+    });
+}
+
+EV_API void delete_RectI(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- RectFArray
 

@@ -1,5 +1,5 @@
 // Stand-in for the Evviria SDK's native engine: the value types of evviria::common::fxcrt
-// that annotations (and other areas) pass by pointer: PointF, RectF, RectFArray, FloatArray,
+// that annotations (and other areas) pass by pointer: PointF, RectF, RectI, RectFArray, FloatArray,
 // PointFArray and the path of evviria::common (Path). Each is a
 // plain heap object (an ev::Handle) holding its numbers; geometry.cpp exports their
 // constructors, field getters and delete_ entry points (FXCRT module).
@@ -19,6 +19,12 @@ struct RectFHandle : Handle {              // RectF (evviria.common.fxcrt.Rect)
     float left = 0, bottom = 0, right = 0, top = 0;
     RectFHandle() = default;
     RectFHandle(float l, float b, float r, float t) : left(l), bottom(b), right(r), top(t) {}
+};
+
+struct RectIHandle : Handle {              // RectI (evviria.common.fxcrt.DeviceRect): device pixels
+    int32_t left = 0, top = 0, right = 0, bottom = 0;
+    RectIHandle() = default;
+    RectIHandle(int32_t l, int32_t t, int32_t r, int32_t b) : left(l), top(t), right(r), bottom(b) {}
 };
 
 struct RectFArrayHandle : Handle {        // RectFArray

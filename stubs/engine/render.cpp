@@ -2,18 +2,20 @@
 // fxcrt::Matrix2D and PDFPage::GetDisplayMatrix). The SDK rasterises pages with its own
 // graphics library; the stand-in paints the plainest picture computed from the page: the
 // page box white, then what the content stream (and the annotations' appearances)
-// hold, in their colours: filled and stroked paths (curves flattened, no clipping, no
-// dashes), text as the boxes of its strings (a glyph is half the font size wide and the font
+// hold, in their colours: filled and stroked paths (curves flattened, no clipping paths of
+// the content, no dashes), text as the boxes of its strings (a glyph is half the font size wide and the font
 // size high), images sampled when they are 8-bit DeviceGray/RGB/CMYK data qpdf can decode
 // (else painted grey), form XObjects, ExtGState opacity, and optional content hidden by the
 // layer context or the document's default configuration. The renderer's options choose
 // anti-aliased or hard edges for paths and for text, whether widgets of form fields and of
-// signature fields are drawn, which appearance of an annotation, and the colour mode; the
+// signature fields are drawn, which appearance of an annotation, the colour mode, and the clip
+// (a device rectangle, a path filled or stroked) outside which nothing is painted; the
 // other option setters (image anti-aliasing, thin lines, ClearType, printing text as
 // graphics or images, down-sampling, halftone) store their value: the drawing has no such choice.
 
 #include "render.h"
 #include "annots.h"
+#include "geometry.h"
 
 #include <qpdf/QPDFPageObjectHelper.hh>
 
@@ -115,9 +117,12 @@ Rgba Canvas::pixel(int x, int y) const
     return c;
 }
 
-void Canvas::blend(int x, int y, const Rgba& c)
+void Canvas::blend(int x, int y, const Rgba& colour)
 {
-    if (x < 0 || y < 0 || x >= bmp->width || y >= bmp->height || c.a <= 0) return;
+    if (x < 0 || y < 0 || x >= bmp->width || y >= bmp->height) return;
+    Rgba c = colour;
+    if (clip) c.a *= clip->data[size_t(y) * size_t(clip->pitch) + size_t(x)] / 255.0;
+    if (c.a <= 0) return;
     Rgba s = c;   // the colour painted
     if (color_mode == 1 || (color_mode == 2 && c.r == c.g && c.g == c.b)) {
         double l = 0.299 * c.r + 0.587 * c.g + 0.114 * c.b;
@@ -596,12 +601,19 @@ bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_
     return true;
 }
 
+struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join, cap and dashes
+    float line_width = 1, miter_limit = 10, dash_phase = 0;
+    int line_join = 0, line_cap = 0;
+    std::vector<float> dashes;
+};
+
 struct RendererHandle : Handle {   // Renderer
     std::shared_ptr<BitmapData> bmp;
     bool rgb_order = false;
     int content_flags = e_RenderPage | e_RenderAnnot;
     void* layer_context = nullptr;   // the host's LayerContext (SetLayerContext)
     RenderOptions opt;
+    std::shared_ptr<BitmapData> clip;   // the clip's mask (SetClipRect, SetClipPathFill, SetClipPathStroke)
 };
 
 RendererHandle* renderer_of(void* p)
@@ -621,7 +633,39 @@ std::shared_ptr<Canvas> canvas_of(const RendererHandle& r)
     auto rgba = [](uint32_t c) { return Rgba{((c >> 16) & 255) / 255.0, ((c >> 8) & 255) / 255.0, (c & 255) / 255.0, 1}; };
     canvas->back = rgba(r.opt.back);
     canvas->fore = rgba(r.opt.fore);
+    canvas->clip = r.clip;
     return canvas;
+}
+
+// The renderer's new clip: where `path` under `m` is painted by the content operator `paint`
+// (f, f* or S, lines `line_width` wide), the edges as the renderer draws paths.
+void set_clip(RendererHandle& r, const PathHandle& path, const Matrix& m, const char* paint, double line_width)
+{
+    Canvas mask;
+    mask.bmp = make_bitmap(r.bmp->width, r.bmp->height, e_DIB8bppMask, nullptr, 0);
+    QPDF none;
+    Painter painter(mask, none, nullptr, m, QPDFObjectHandle::newDictionary(), r.opt);
+    painter.gs().line_width = line_width;
+    auto op = [&](const char* name, std::initializer_list<PathHandle::Point> points) {
+        painter.ops.clear();
+        for (const PathHandle::Point& pt : points) {
+            painter.ops.push_back(QPDFObjectHandle::newReal(pt.x, 4));
+            painter.ops.push_back(QPDFObjectHandle::newReal(pt.y, 4));
+        }
+        painter.run(name);
+    };
+    const std::vector<PathHandle::Point>& p = path.points;
+    for (size_t i = 0; i < p.size(); ++i) {
+        if (p[i].type >= e_TypeBezierTo && i + 2 < p.size()) {
+            op("c", {p[i], p[i + 1], p[i + 2]});
+            i += 2;
+        } else {
+            op(p[i].type == e_TypeMoveTo ? "m" : "l", {p[i]});
+        }
+        if (p[i].type == e_TypeLineToCloseFigure || p[i].type == e_TypeBezierToCloseFigure) op("h", {});
+    }
+    op(paint, {});
+    r.clip = mask.bmp;
 }
 
 // Draws annotation `a`'s appearance (the renderer's appearance type, else the normal one)
@@ -929,4 +973,61 @@ EV_RENDER_OPTION(SetForceDownSample, down_sample)
 EV_RENDER_OPTION(SetForceHalftone, halftone)
 #undef EV_RENDER_OPTION
 
+EV_API void Renderer_SetClipRect(void* self, void* clip_rect)
+{
+    guard_void(M_Common, [&] {
+        RendererHandle* r = renderer_of(self);
+        RectIHandle* c = as<RectIHandle>(clip_rect, "clip_rect");
+        PathHandle rect;
+        rect.points = {{float(c->left), float(c->top), e_TypeMoveTo}, {float(c->right), float(c->top), e_TypeLineTo},
+                       {float(c->right), float(c->bottom), e_TypeLineTo}, {float(c->left), float(c->bottom), e_TypeLineToCloseFigure}};
+        set_clip(*r, rect, Matrix(), "f", 0);
+    });
+}
+
+EV_API void Renderer_SetClipPathFill(void* self, void* clip_path, void* matrix, int32_t fill_mode)
+{
+    guard_void(M_Common, [&] {
+        RendererHandle* r = renderer_of(self);
+        PathHandle* p = as<PathHandle>(clip_path, "clip_path");
+        MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
+        if (fill_mode != 1 && fill_mode != 2) fail_arg("fill_mode", "a clip is filled alternate (1) or winding (2), not " + std::to_string(fill_mode));
+        set_clip(*r, *p, m->m, fill_mode == 1 ? "f*" : "f", 0);
+    });
+}
+
+EV_API void Renderer_SetClipPathStroke(void* self, void* clip_path, void* matrix, void* graph_state)
+{
+    guard_void(M_Common, [&] {
+        RendererHandle* r = renderer_of(self);
+        PathHandle* p = as<PathHandle>(clip_path, "clip_path");
+        MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
+        set_clip(*r, *p, m->m, "S", as<GraphStateHandle>(graph_state, "graph_state")->line_width);
+    });
+}
+
 EV_API void delete_Renderer(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- GraphState
+
+EV_API void* new_GraphState__SWIG_1(float line_width, int32_t line_join, float miter_limit, int32_t line_cap, float dash_phase,
+                                    void* dashes)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        auto g = new GraphStateHandle;
+        g->line_width = line_width;
+        g->line_join = line_join;
+        g->miter_limit = miter_limit;
+        g->line_cap = line_cap;
+        g->dash_phase = dash_phase;
+        if (dashes) g->dashes = as<FloatArrayHandle>(dashes, "dashes")->values;
+        return out(g);
+    });
+}
+
+EV_API void* new_GraphState__SWIG_2(void* state)
+{
+    return guard<void*>(M_Common, nullptr, [&] { return out(new GraphStateHandle(*as<GraphStateHandle>(state, "state"))); });
+}
+
+EV_API void delete_GraphState(void* p) { destroy(p); }

@@ -68,7 +68,8 @@ struct Canvas {
     // its luminance, 2 (mapping gray) does so for greys only; 0 paints colours as they are.
     int color_mode = 0;
     Rgba back{1, 1, 1, 1}, fore{0, 0, 0, 1};
-    void blend(int x, int y, const Rgba& c);
+    std::shared_ptr<BitmapData> clip = nullptr;   // an 8-bit mask of the bitmap's size: paints only where it is set (NULL: everywhere)
+    void blend(int x, int y, const Rgba& colour);
     Rgba pixel(int x, int y) const;
     void fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd = false,
               bool anti_alias = false);
