@@ -2,14 +2,14 @@
 // fxcrt::Matrix2D and PDFPage::GetDisplayMatrix). The SDK rasterises pages with its own
 // graphics library; the stand-in paints the plainest picture computed from the page: the
 // page box white, then what the content stream (and the annotations' appearances)
-// hold, in their colours: filled and stroked paths (curves flattened, no clipping paths of
-// the content, no dashes), text as the boxes of its strings (a glyph is half the font size wide and the font
+// hold, in their colours: filled and stroked paths (curves flattened, no clipping, no
+// dashes), text as the boxes of its strings (a glyph is half the font size wide and the font
 // size high), images sampled when they are 8-bit DeviceGray/RGB/CMYK data qpdf can decode
 // (else painted grey), form XObjects, ExtGState opacity, and optional content hidden by the
 // layer context or the document's default configuration. The renderer's options choose
 // anti-aliased or hard edges for paths and for text, whether widgets of form fields and of
-// signature fields are drawn, which appearance of an annotation, the colour mode, and the clip
-// (a device rectangle, a path filled or stroked) outside which nothing is painted; the
+// signature fields are drawn, which appearance of an annotation, the colour mode, and the renderer's
+// own clip (a device rectangle, a path filled or stroked) outside which nothing is painted; the
 // other option setters (image anti-aliasing, thin lines, ClearType, printing text as
 // graphics or images, down-sampling, halftone) store their value: the drawing has no such choice.
 
