@@ -147,6 +147,7 @@ namespace Evviria.Tests
             var vertexes = new PointFArray2();
             foreach (var (x, y) in new[] { (400f, 300f), (500f, 300f), (450f, 400f) }) vertexes.Add(new PointF2(x, y));
             polygon.SetVertexes(vertexes);
+            polygon.SetFillColor(0xFF8000);
             var ink = new InkAnnot(page.AddAnnot(AnnotSubtype.e_Ink, new Rect(100, 400, 300, 500)));
             var strokes = new Path2();
             strokes.MoveTo(new PointF2(100, 400));
@@ -155,12 +156,20 @@ namespace Evviria.Tests
             strokes.MoveTo(new PointF2(150, 420));
             strokes.LineTo(new PointF2(300, 420));
             ink.SetInkList(strokes);
+            var polyline = new PolyLine2(page.AddAnnot(AnnotSubtype.e_PolyLine, new Rect(10, 500, 90, 580)));
+            polyline.SetLineStartStyle(LineEndingStyle.e_EndingStyleCircle);
+            polyline.SetLineEndStyle(LineEndingStyle.e_EndingStyleClosedArrow);
+            polyline.SetStyleFillColor(0x0000FF);
+            var phased = new BorderInfo2();
+            phased.Set(1f, BorderStyle.e_Dashed, 0f, 1.5f, dashes);
+            Assert.Equal(1.5f, phased.dash_phase);              // kept in the handle: a /BS /D has no phase
+            polyline.SetBorderInfo(phased);
 
             page = SaveAndReopen(doc, out _);
             circle = new Circle2(page.GetAnnot(0));
             Assert.Equal(0x00FF00, circle.GetFillColor());
             BorderInfo2 border = circle.GetBorderInfo();
-            Assert.Equal((3f, BorderStyle.e_Cloudy), (border.width, border.style));
+            Assert.Equal((3f, BorderStyle.e_Cloudy, 2f), (border.width, border.style, border.cloud_intensity));
             Assert.Equal("circle-1", circle.GetUniqueID());
             Assert.Equal("D:20261210193005-05'30'", circle.GetModifiedDateTime().ToString());
             Assert.Equal("D:20260102030405+00'00'", circle.GetCreationDateTime().ToString());
@@ -186,11 +195,17 @@ namespace Evviria.Tests
             Assert.True(note.GetOpenStatus());
             Assert.Equal((1, 0, 1), (note.GetStateAnnotCount(ReviewStateModel.e_StateModelReview),
                                      note.GetStateAnnotCount(ReviewStateModel.e_StateModelMarked), note.GetReplyCount()));
-            Assert.Equal(ReviewState.e_StateRejected, note.GetStateAnnot(ReviewStateModel.e_StateModelReview, 0).GetState());
+            Note2 state = note.GetStateAnnot(ReviewStateModel.e_StateModelReview, 0);
+            Assert.Equal((ReviewState.e_StateRejected, ReviewStateModel.e_StateModelReview), (state.GetState(), state.GetStateModel()));
             Assert.False(note.GetReply(0).IsStateAnnot());
             Assert.Equal("Text", page.GetAnnot(9).GetDict().GetElement("Subtype").GetName());
-            vertexes = new Polygon2(page.GetAnnot(11)).GetVertexes();
-            Assert.Equal((3, 450f, 400f), (vertexes.GetSize(), vertexes.GetAt(2).x, vertexes.GetAt(2).y));
+            polygon = new Polygon2(page.GetAnnot(11));
+            vertexes = polygon.GetVertexes();
+            Assert.Equal((3, 450f, 400f, 0xFF8000), (vertexes.GetSize(), vertexes.GetAt(2).x, vertexes.GetAt(2).y, polygon.GetFillColor()));
+            polyline = new PolyLine2(page.GetAnnot(13));
+            Assert.Equal((LineEndingStyle.e_EndingStyleCircle, LineEndingStyle.e_EndingStyleClosedArrow, 0x0000FF),
+                         (polyline.GetLineStartStyle(), polyline.GetLineEndStyle(), polyline.GetStyleFillColor()));
+            Assert.Equal((1f, BorderStyle.e_Dashed, 2), (polyline.GetBorderInfo().width, polyline.GetBorderInfo().style, polyline.GetBorderInfo().dashes.GetSize()));
             // two strokes; the curve by its end point
             strokes = new InkAnnot(page.GetAnnot(12)).GetInkList();
             Assert.Equal(5, strokes.GetPointCount());
@@ -222,12 +237,18 @@ namespace Evviria.Tests
             ink.SetInkList(stroke);
             ink.SetBorderColor(0xFF0000);
             ink.SetBorderInfo(new BorderInfo2(4f, BorderStyle.e_Solid, 0f, 0f, null));
+            var polygon = new Polygon2(page.AddAnnot(AnnotSubtype.e_Polygon, new Rect(160, 80, 280, 180)));
+            var vertexes = new PointFArray2();
+            foreach (var (x, y) in new[] { (160f, 80f), (280f, 80f), (220f, 180f) }) vertexes.Add(new PointF2(x, y));
+            polygon.SetVertexes(vertexes);
+            polygon.SetFillColor(0x00FFFF);
             Assert.Equal((255, 255, 255), PixelAt(page, 70, 70));              // no appearance yet: nothing shows
 
             Assert.True(square.ResetAppearanceStream());
             Assert.True(underline.ResetAppearanceStream());
             Assert.True(text.ResetAppearanceStream());
             Assert.True(ink.ResetAppearanceStream());
+            Assert.True(polygon.ResetAppearanceStream());
             Assert.False(page.AddAnnot(AnnotSubtype.e_Popup, new Rect(0, 0, 10, 10)).ResetAppearanceStream());
             page = SaveAndReopen(doc, out _);
             Assert.Equal((0, 255, 0), PixelAt(page, 70, 70));                  // the fill
@@ -236,6 +257,7 @@ namespace Evviria.Tests
             Assert.Equal((255, 255, 255), PixelAt(page, 215, 214));
             Assert.Equal((255, 0, 255), PixelAt(page, 220, 45));               // the text: its colour, from the left, top line
             Assert.Equal(((255, 0, 0), (255, 255, 255)), (PixelAt(page, 70, 161), PixelAt(page, 70, 165)));   // the ink, 4 wide
+            Assert.Equal(((0, 255, 255), (255, 255, 255)), (PixelAt(page, 220, 110), PixelAt(page, 170, 170)));   // the polygon's fill, inside only
         }
 
         [Fact]
@@ -301,6 +323,7 @@ namespace Evviria.Tests
             // a review state fits its model; only a state note has a state
             Assert.Throws<ArgumentException>(() => square.AddStateAnnot(ReviewStateModel.e_StateModelMarked, ReviewState.e_StateAccepted));
             Note2 marked = square.AddStateAnnot(ReviewStateModel.e_StateModelMarked, ReviewState.e_StateMarked);
+            Assert.Equal(ReviewStateModel.e_StateModelMarked, marked.GetStateModel());
             Assert.Throws<ArgumentException>(() => marked.SetState(ReviewState.e_StateCompleted));
             Assert.Throws<ApplicationException>(() => square.AddReply().SetState(ReviewState.e_StateMarked));
             Assert.Throws<ArgumentOutOfRangeException>(() => square.GetStateAnnot(ReviewStateModel.e_StateModelReview, 0));

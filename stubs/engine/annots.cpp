@@ -764,8 +764,8 @@ EV_API void delete_QuadPointsArray(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- the typed wrappers' own entries
 //
-// A circle's, polygon's and redaction's fill colour /IC; a line's /L and its ending styles
-// /LE; a free text's default appearance /DA (its font in the AcroForm's /DR /Font) and
+// A circle's, polygon's and redaction's fill colour /IC; a line's /L; a line's and a
+// polyline's ending styles /LE (a polyline's /IC fills them); a free text's default appearance /DA (its font in the AcroForm's /DR /Font) and
 // alignment /Q; stamp and file-attachment icons /Name; a caret's inner rectangle as /RD;
 // a redaction's /QuadPoints; a note's /Open; review states: notes answering the markup
 // (/IRT) with /State and /StateModel; the unique ID /NM; a link's action /A; the border
@@ -788,9 +788,19 @@ int model_of_state(int state) { return state <= 2 ? 1 : 2; }
 
 struct BorderInfoHandle : Handle {         // BorderInfo
     float width = 1, cloud_intensity = 0;
+    float dash_phase = 0;                  // kept with the handle only: a /BS /D has no phase
     int style = e_Solid;
-    FloatArrayHandle dashes;               // the dashed border's dash array (a /BS /D has no phase)
+    FloatArrayHandle dashes;               // the dashed border's dash array
 };
+
+void set_border(BorderInfoHandle* b, float width, int style, float intensity, float dash_phase, void* dashes)
+{
+    b->width = width;
+    b->style = style;
+    b->cloud_intensity = intensity;
+    b->dash_phase = dash_phase;
+    if (dashes) b->dashes = *as<FloatArrayHandle>(dashes, "dashes");
+}
 
 struct DefaultAppearanceHandle : Handle {  // DefaultAppearance
     int flags = 0;
@@ -854,6 +864,14 @@ void set_vertexes(void* self, bool (*ok)(int), void* vertexes)
 {
     DocObject& a = kind_of(self, ok, "polygon or polyline");
     a.obj.replaceKey("/Vertices", numbers_of(as<PointFArrayHandle>(vertexes, "vertexes")->points));
+}
+
+// The interior colour /IC (a circle's, polygon's and redaction's fill, a polyline's ending fill);
+// an empty object answers 0, as its C# getter does not check for an exception.
+int fill_of(void* self)
+{
+    DocObject* a = quiet(self);
+    return a ? rgb_of(a->obj, "/IC") : 0;
 }
 
 // ---- line endings
@@ -986,6 +1004,8 @@ DocObject& state_note(void* self)
     if (!a.obj.hasKey("/State")) fail(e_ErrInvalidType, "the note is not a review state");
     return a;
 }
+
+int state_model_of(QPDFObjectHandle d) { return text_of(d, "/StateModel") == "Marked" ? 1 : 2; }
 
 int state_of(QPDFObjectHandle d)
 {
@@ -1282,10 +1302,7 @@ EV_API void* new_BorderInfo__SWIG_0(float width, int32_t style, float intensity,
 {
     return guard<void*>(M_Annots, nullptr, [&] {
         auto* b = new BorderInfoHandle;
-        b->width = width;
-        b->style = style;
-        b->cloud_intensity = intensity;
-        if (dashes) b->dashes = *as<FloatArrayHandle>(dashes, "dashes");
+        set_border(b, width, style, intensity, dash_phase, dashes);
         return out(b);
     });
 }
@@ -1324,6 +1341,31 @@ EV_API void* BorderInfo_dashes_get(void* self)
 EV_API void BorderInfo_dashes_set(void* self, void* dashes)
 {
     guard_void(M_Annots, [&] { as<BorderInfoHandle>(self)->dashes = *as<FloatArrayHandle>(dashes, "dashes"); });
+}
+
+EV_API void BorderInfo_Set(void* self, float width, int32_t style, float intensity, float dash_phase, void* dashes)
+{
+    guard_void(M_Annots, [&] { set_border(as<BorderInfoHandle>(self), width, style, intensity, dash_phase, dashes); });
+}
+
+EV_API float BorderInfo_cloud_intensity_get(void* self)
+{
+    return guard<float>(M_Annots, 0.0f, [&] { return as<BorderInfoHandle>(self)->cloud_intensity; });
+}
+
+EV_API void BorderInfo_cloud_intensity_set(void* self, float intensity)
+{
+    guard_void(M_Annots, [&] { as<BorderInfoHandle>(self)->cloud_intensity = intensity; });
+}
+
+EV_API float BorderInfo_dash_phase_get(void* self)
+{
+    return guard<float>(M_Annots, 0.0f, [&] { return as<BorderInfoHandle>(self)->dash_phase; });
+}
+
+EV_API void BorderInfo_dash_phase_set(void* self, float dash_phase)
+{
+    guard_void(M_Annots, [&] { as<BorderInfoHandle>(self)->dash_phase = dash_phase; });
 }
 
 EV_API void delete_BorderInfo(void* p) { destroy(p); }
@@ -1382,6 +1424,11 @@ EV_API int32_t Note_IsStateAnnot(void* self)
     });
 }
 
+EV_API int32_t Note_GetStateModel(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return state_model_of(state_note(self).obj); });
+}
+
 EV_API int32_t Note_GetState(void* self)
 {
     return guard<int32_t>(M_Annots, 0, [&] { return state_of(state_note(self).obj); });
@@ -1391,7 +1438,7 @@ EV_API void Note_SetState(void* self, int32_t state)
 {
     guard_void(M_Annots, [&] {
         QPDFObjectHandle d = state_note(self).obj;
-        check_state(text_of(d, "/StateModel") == "Marked" ? 1 : 2, state);
+        check_state(state_model_of(d), state);
         d.replaceKey("/State", QPDFObjectHandle::newUnicodeString(kStateNames[state]));
     });
 }
@@ -1400,10 +1447,7 @@ EV_API void Note_SetState(void* self, int32_t state)
 
 EV_API int32_t Circle_GetFillColor(void* self)
 {
-    return guard<int32_t>(M_Annots, 0, [&] {
-        DocObject* a = quiet(self);
-        return a ? rgb_of(a->obj, "/IC") : 0;
-    });
+    return guard<int32_t>(M_Annots, 0, [&] { return fill_of(self); });
 }
 
 EV_API void Circle_SetFillColor(void* self, int32_t color)
@@ -1413,10 +1457,7 @@ EV_API void Circle_SetFillColor(void* self, int32_t color)
 
 EV_API int32_t Redact_GetFillColor(void* self)
 {
-    return guard<int32_t>(M_Annots, 0, [&] {
-        DocObject* a = quiet(self);
-        return a ? rgb_of(a->obj, "/IC") : 0;
-    });
+    return guard<int32_t>(M_Annots, 0, [&] { return fill_of(self); });
 }
 
 EV_API void Redact_SetFillColor(void* self, int32_t color)
@@ -1669,6 +1710,46 @@ EV_API void* PolyLine_GetVertexes(void* self)
 EV_API void PolyLine_SetVertexes(void* self, void* vertexes)
 {
     guard_void(M_Annots, [&] { set_vertexes(self, is<e_PolyLine>, vertexes); });
+}
+
+EV_API int32_t Polygon_GetFillColor(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return fill_of(self); });
+}
+
+EV_API void Polygon_SetFillColor(void* self, int32_t color)
+{
+    guard_void(M_Annots, [&] { set_rgb(kind_of(self, is<e_Polygon>, "polygon").obj, "/IC", color); });
+}
+
+EV_API int32_t PolyLine_GetStyleFillColor(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return fill_of(self); });
+}
+
+EV_API void PolyLine_SetStyleFillColor(void* self, int32_t color)
+{
+    guard_void(M_Annots, [&] { set_rgb(kind_of(self, is<e_PolyLine>, "polyline").obj, "/IC", color); });
+}
+
+EV_API int32_t PolyLine_GetLineStartStyle(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return ending_of(kind_of(self, is<e_PolyLine>, "polyline").obj, 0); });
+}
+
+EV_API void PolyLine_SetLineStartStyle(void* self, int32_t ending_style)
+{
+    guard_void(M_Annots, [&] { set_ending(kind_of(self, is<e_PolyLine>, "polyline").obj, 0, ending_style); });
+}
+
+EV_API int32_t PolyLine_GetLineEndStyle(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return ending_of(kind_of(self, is<e_PolyLine>, "polyline").obj, 1); });
+}
+
+EV_API void PolyLine_SetLineEndStyle(void* self, int32_t ending_style)
+{
+    guard_void(M_Annots, [&] { set_ending(kind_of(self, is<e_PolyLine>, "polyline").obj, 1, ending_style); });
 }
 
 // The ink list as a path: each stroke a move-to and line-tos.
