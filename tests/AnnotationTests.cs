@@ -116,6 +116,7 @@ namespace Evviria.Tests
             line.SetStartPoint(new PointF2(60, 310));
             line.SetEndPoint(new PointF2(240, 390));
             line.SetLineEndStyle(LineEndingStyle.e_EndingStyleOpenArrow);
+            line.SetStyleFillColor(0x00FF00);
             var text = new FreeText2(page.AddAnnot(AnnotSubtype.e_FreeText, new Rect(300, 600, 500, 650)));
             text.SetDefaultAppearance(new DefaultAppearance2(7, new Font2(StandardID.e_StdIDTimesB), 14f, 0x0000FF));
             text.SetDefaultAppearance(new DefaultAppearance2(4, null, 9f, 0));   // only the size changes
@@ -176,7 +177,7 @@ namespace Evviria.Tests
             line = new Line2(page.GetAnnot(1));
             PointF2 start = line.GetStartPoint(), end = line.GetEndPoint();
             Assert.Equal((60f, 310f, 240f, 390f), (start.x, start.y, end.x, end.y));
-            Assert.Equal((LineEndingStyle.e_EndingStyleNone, LineEndingStyle.e_EndingStyleOpenArrow), (line.GetLineStartStyle(), line.GetLineEndStyle()));
+            Assert.Equal((LineEndingStyle.e_EndingStyleNone, LineEndingStyle.e_EndingStyleOpenArrow, 0x00FF00), (line.GetLineStartStyle(), line.GetLineEndStyle(), line.GetStyleFillColor()));
             border = line.GetBorderInfo();
             Assert.Equal((2f, BorderStyle.e_Dashed, 2, 4f, 2f), (border.width, border.style, border.dashes.GetSize(), border.dashes.GetAt(0), border.dashes.GetAt(1)));
             text = new FreeText2(page.GetAnnot(2));

@@ -866,7 +866,7 @@ void set_vertexes(void* self, bool (*ok)(int), void* vertexes)
     a.obj.replaceKey("/Vertices", numbers_of(as<PointFArrayHandle>(vertexes, "vertexes")->points));
 }
 
-// The interior colour /IC (a circle's, polygon's and redaction's fill, a polyline's ending fill);
+// The interior colour /IC (a circle's, polygon's and redaction's fill, a line's or polyline's ending fill);
 // an empty object answers 0, as its C# getter does not check for an exception.
 int fill_of(void* self)
 {
@@ -1520,6 +1520,16 @@ EV_API int32_t Line_GetLineEndStyle(void* self)
 EV_API void Line_SetLineEndStyle(void* self, int32_t ending_style)
 {
     guard_void(M_Annots, [&] { set_ending(kind_of(self, is<e_Line>, "line").obj, 1, ending_style); });
+}
+
+EV_API int32_t Line_GetStyleFillColor(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return fill_of(self); });
+}
+
+EV_API void Line_SetStyleFillColor(void* self, int32_t color)
+{
+    guard_void(M_Annots, [&] { set_rgb(kind_of(self, is<e_Line>, "line").obj, "/IC", color); });
 }
 
 // ---------------------------------------------------------------- FreeText, DefaultAppearance
