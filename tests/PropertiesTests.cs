@@ -167,6 +167,21 @@ namespace Evviria.Tests
             Assert.False(new DocumentMetadata(TestPdf.NewDocument(1)).GetCreationDateTime().IsValid());   // no date
         }
 
+        sealed class PayloadWriter : evviria.common.fxcrt.IFileWriterCallback
+        {
+            public readonly MemoryStream Data = new MemoryStream();
+            public bool Flushed, Released;
+            public long GetSize() => Data.Length;
+            public bool Flush() => Flushed = true;
+            public bool Release() => Released = true;
+            public bool WriteBlock(byte[] buffer, long offset, uint size)
+            {
+                Data.Position = offset;
+                Data.Write(buffer, 0, (int)size);
+                return true;
+            }
+        }
+
         [Fact]
         public void PayloadFileIsFoundAndReadAndWrapperOffsetPointsAtItsTrailer()
         {
@@ -188,6 +203,11 @@ namespace Evviria.Tests
             Assert.Equal("the report", data.get_description());
             Assert.Equal(1.5f, data.get_version());
             Assert.Throws<ApplicationException>(() => cover.GetPayLoadData());
+            var extracted = new PayloadWriter();
+            using (evviria.common.Progressive2 get = wrapper.StartGetPayloadFile(extracted, null))
+                Assert.Equal(evviria.common.State.e_Finished, get.Continue());
+            Assert.Equal(File.ReadAllBytes(payload), extracted.Data.ToArray());
+            Assert.True(extracted.Flushed && extracted.Released);
 
             string wrapped = Path.GetTempFileName();
             Assert.True(cover.SaveAsWrapperFile(wrapped, new WrapperData2(1, "t", "a", "u", "d"), 0, null));

@@ -316,6 +316,7 @@ namespace Evviria.Tests
             string resaved = TestPdf.TempPath("resaved.pdf");
             using (PdfDocument doc = TestPdf.Open(customPath)) {
                 Assert.Equal(new[] { "EvCustom|ev.xor|key 7" }, reader.Contexts);
+                Assert.Equal(Print, doc.GetUserPermissions());                // as the host's callback answers
                 Assert.True(doc.IsEncrypted());
                 Assert.Equal(EncryptionMethod.e_EncryptCustom, doc.GetEncryptionType());
                 using (CustomEncryptData2 data = doc.GetCustomEncryptData()) {
@@ -335,6 +336,7 @@ namespace Evviria.Tests
             using (PdfDocument doc = TestPdf.Open(rmsPath)) {
                 Assert.Equal(EncryptionMethod.e_EncryptRMS, doc.GetEncryptionType());
                 Assert.Equal(new[] { "MicrosoftIRMServices||<license/>" }, rmsReader.Contexts);
+                Assert.Equal(Print, doc.GetUserPermissions());
                 AssertContentReadsBack(doc);
                 using RMSEncryptData2 data = doc.GetRMSEncryptData();
                 Assert.False(data.is_encrypt_metadata);

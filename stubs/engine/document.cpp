@@ -372,12 +372,14 @@ EV_API void PDFDoc_SetFileVersion(void* self, int32_t version)
     });
 }
 
-// The permission bits of the /Encrypt dictionary's /P; all bits (-1) for a document not encrypted.
+// The permission bits of the /Encrypt dictionary's /P (for a document a host callback decrypted,
+// the trailer's, as the callback answered); all bits (-1) for a document not encrypted.
 EV_API int32_t PDFDoc_GetUserPermissions(void* self)
 {
     return quiet<int32_t>(0, [&] {
         int R = 0, P = 0;
-        return doc_of(self).q().isEncrypted(R, P) ? int32_t(P) : -1;
+        QPDFObjectHandle p = doc_of(self).q().getTrailer().getKey("/Encrypt").getKeyIfDict("/P");
+        return doc_of(self).q().isEncrypted(R, P) ? int32_t(P) : p.isInteger() ? int32_t(p.getIntValue()) : -1;
     });
 }
 
@@ -563,36 +565,39 @@ EV_API void* PDFDoc_StartSaveAs__SWIG_0(void* self, const char16_t* file_path, i
     });
 }
 
+std::unique_ptr<Progressive> ev::writer_progressive(void* file, std::function<std::string()> bytes, void* pause)
+{
+    std::shared_ptr<WriterFns> writer = as<WriterHandle>(file, "file")->fns;
+    if (!writer->write_block) fail(e_ErrHandle, "file writer callback is not connected");
+    auto job = std::make_shared<SaveJob>();
+    auto p = std::make_unique<Progressive>();
+    p->pause = pause_of(pause);
+    p->on_done = [writer] { writer->release_once(); };
+    p->step = [job, writer, bytes](Progressive& self) {
+        if (!job->serialised) {
+            job->bytes = bytes();
+            job->serialised = true;
+            return false;
+        }
+        if (job->written < job->bytes.size()) {
+            size_t n = std::min(k_write_block, job->bytes.size() - job->written);
+            if (!writer->write_block(job->bytes.data() + job->written, int32_t(job->written), uint32_t(n)))
+                fail(e_ErrFile, "the host writer failed at offset " + std::to_string(job->written));
+            job->written += n;
+            self.rate = int(job->written * 100 / (job->bytes.size() + 1));
+            return false;
+        }
+        if (writer->flush && !writer->flush()) fail(e_ErrFile, "the host writer could not flush");
+        return true;
+    };
+    return p;
+}
+
 EV_API void* PDFDoc_StartSaveAs__SWIG_1(void* self, void* file, int32_t save_flags, void* pause)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        DocHandle* h = as<DocHandle>(self);
-        std::shared_ptr<WriterFns> writer = as<WriterHandle>(file, "file")->fns;
-        if (!writer->write_block) fail(e_ErrHandle, "file writer callback is not connected");
-        h->doc->q();
-        auto job = std::make_shared<SaveJob>();
-        job->doc = h->doc;
-        job->flags = save_flags;
-        auto p = std::make_unique<Progressive>();
-        p->pause = pause_of(pause);
-        p->on_done = [writer] { writer->release_once(); };
-        p->step = [job, writer](Progressive& self) {
-            if (!job->serialised) {
-                job->bytes = write_pdf(job->doc->q(), job->flags);
-                job->serialised = true;
-                return false;
-            }
-            if (job->written < job->bytes.size()) {
-                size_t n = std::min(k_write_block, job->bytes.size() - job->written);
-                if (!writer->write_block(job->bytes.data() + job->written, int32_t(job->written), uint32_t(n)))
-                    fail(e_ErrFile, "the host writer failed at offset " + std::to_string(job->written));
-                job->written += n;
-                self.rate = int(job->written * 100 / (job->bytes.size() + 1));
-                return false;
-            }
-            if (writer->flush && !writer->flush()) fail(e_ErrFile, "the host writer could not flush");
-            return true;
-        };
-        return start_progressive(std::move(p));
+        DocPtr doc = as<DocHandle>(self)->doc;
+        doc->q();
+        return start_progressive(writer_progressive(file, [doc, save_flags] { return write_pdf(doc->q(), save_flags); }, pause));
     });
 }

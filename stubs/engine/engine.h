@@ -318,6 +318,9 @@ struct Progressive : Handle {
 };
 // Make the Progressive handle returned by a Start* entry point: runs it once.
 void* start_progressive(std::unique_ptr<Progressive> p);
+// A Progressive that hands the bytes `bytes()` makes to the host writer `file` in blocks, then
+// flushes it; the writer is released when it ends (document.cpp).
+std::unique_ptr<Progressive> writer_progressive(void* file, std::function<std::string()> bytes, void* pause);
 
 struct RangeHandle : Handle {             // Range
     struct Segment { int start, end, filter; };   // filter: evviria.common.Filter

@@ -18,6 +18,7 @@
 #include "engine.h"
 #include "security.h"
 
+#include <qpdf/Buffer.hh>
 #include <qpdf/QPDFEFStreamObjectHelper.hh>
 #include <qpdf/QPDFEmbeddedFileDocumentHelper.hh>
 #include <qpdf/QPDFFileSpecObjectHelper.hh>
@@ -890,6 +891,22 @@ EV_API void* PDFDoc_GetPayLoadData(void* self)
         QPDFObjectHandle stream = fs.getEmbeddedFileStream();
         d->file_size = stream.isStream() ? int64_t(QPDFEFStreamObjectHelper(stream).getSize()) : 0;
         return out(d.release());
+    });
+}
+
+// The decoded bytes of the payload's embedded file stream, to the host writer.
+EV_API void* PDFDoc_StartGetPayloadFile(void* self, void* payload_file, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocPtr doc = as<DocHandle>(self)->doc;
+        QPDFObjectHandle spec = payload_spec(doc->q());
+        if (spec.isNull()) fail(e_ErrNotFound, "the document is not a PDF 2.0 wrapper of a payload");
+        QPDFObjectHandle stream = QPDFFileSpecObjectHelper(spec).getEmbeddedFileStream();
+        if (!stream.isStream()) fail(e_ErrFormat, "the payload's file specification embeds no file");
+        return start_progressive(writer_progressive(payload_file, [doc, stream] {
+            std::shared_ptr<Buffer> b = QPDFObjectHandle(stream).getStreamData(qpdf_dl_generalized);
+            return std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+        }, pause));
     });
 }
 
