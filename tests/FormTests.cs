@@ -67,6 +67,8 @@ namespace Evviria.Tests
             Assert.Equal("addr.city", city.GetName());
             Assert.Equal(2, city.GetControlCount());
             Assert.Equal(2, city.GetControlCount(doc.GetPage(0)));
+            Assert.Equal("addr.city", city.GetControl(doc.GetPage(0), 1).GetField().GetName());
+            Assert.Throws<ArgumentOutOfRangeException>(() => city.GetControl(doc.GetPage(0), 2));
             city.SetValue("Paris");
 
             string saved = Path.GetTempFileName();

@@ -789,6 +789,21 @@ EV_API void* Field_GetControl__SWIG_0(void* self, int32_t index)
     });
 }
 
+// The index-th of the field's controls that are on the page.
+EV_API void* Field_GetControl__SWIG_1(void* self, void* page, int32_t index)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        FieldHandle& f = field_of(self);
+        PageHandle* p = as<PageHandle>(page, "page");
+        std::vector<QPDFObjectHandle> widgets;
+        for (auto& w : widgets_of(f.obj))
+            if (widget_on_page(w, p->obj)) widgets.push_back(w);
+        if (index < 0 || size_t(index) >= widgets.size())
+            fail_range("index", "control index " + std::to_string(index) + " is out of range (" + std::to_string(widgets.size()) + " control(s) on the page)");
+        return out(new ControlHandle(f.doc, widgets[size_t(index)]));
+    });
+}
+
 // ---------------------------------------------------------------- ChoiceOptionArray
 
 EV_API void* new_ChoiceOptionArray__SWIG_0()
