@@ -66,10 +66,13 @@ namespace Evviria.Tests
             string path = HandWrittenPdf.Write(dir,
                 "<< /Type /Catalog /Pages 2 0 R /OCProperties << /OCGs [4 0 R 5 0 R 6 0 R] /D << /BaseState /OFF /ON [5 0 R] /Order [4 0 R [5 0 R] (Extras) [(Group) 6 0 R]] >> >> >>",
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /XObject << /X 7 0 R >> >> /Contents 8 0 R >>",
                 "<< /Type /OCG /Name (Main) >>",
                 "<< /Type /OCG /Name (Detail) >>",
-                "<< /Type /OCG /Name (Hidden) /Usage << /Print << /PrintState /ON >> >> >>");
+                "<< /Type /OCG /Name (Hidden) /Usage << /Print << /PrintState /ON >> >> >>",
+                // a form drawn by the page, marked with Main and drawing itself
+                "<< /Type /XObject /Subtype /Form /BBox [0 0 10 10] /Resources << /Properties << /L1 4 0 R >> /XObject << /X 7 0 R >> >> /Length 30 >>\nstream\n/OC /L1 BDC 0 0 10 10 re f EMC\nendstream",
+                "<< /Length 5 >>\nstream\n/X Do\nendstream");
             PdfDocument doc = TestPdf.Open(path);
             LayerNode2 root = new LayerTree2(doc).GetRootNode();
 
@@ -89,6 +92,8 @@ namespace Evviria.Tests
             Assert.True(new LayerContext2(doc, LayerUsageKind.e_UsagePrint).IsVisible(hidden));
             Assert.False(view.IsVisible(group));
             Assert.False(view.SetVisible(group, true));
+            Assert.True(main.IsInPage(doc.GetPage(0)));
+            Assert.False(detail.IsInPage(doc.GetPage(0)));
         }
 
         [Fact]
@@ -102,6 +107,7 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => label.GetChild(1));
             Assert.False(label.SetViewUsage(LayerState.e_StateOFF));
             Assert.Throws<ArgumentException>(() => layer.SetViewUsage(LayerState.e_StateUnchanged));
+            Assert.Throws<ArgumentException>(() => layer.SetZoomUsage(new LayerZoomData2(4f, 2f)));
             Assert.Throws<ArgumentOutOfRangeException>(() => new LayerContext2(doc, (LayerUsageKind)5));
 
             LayerNode2 foreign = new LayerTree2(TestPdf.NewDocument(1)).GetRootNode().AddChild(0, "elsewhere", true);
@@ -119,8 +125,10 @@ namespace Evviria.Tests
             LayerNode2 b = root.AddChild(1, "B", true);
             LayerNode2 group = root.AddChild(2, "Group", false);
             LayerNode2 c = root.AddChild(3, "C", true);
-            Assert.True(a.SetPrintUsage(new LayerPrintData2("Watermark", LayerState.e_StateOFF)));
-            Assert.True(b.SetZoomUsage(new LayerZoomData2(2f, 4f)));
+            var printData = new LayerPrintData2();
+            printData.Set("Watermark", LayerState.e_StateOFF);
+            Assert.True(a.SetPrintUsage(new LayerPrintData2(printData)));
+            Assert.True(b.SetZoomUsage(new LayerZoomData2 { min_factor = 2f, max_factor = 4f }));
             Assert.True(a.SetDefaultVisible(false));
             GraphicsObject2 text = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeText));
             GraphicsObject2 path = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypePath));

@@ -60,6 +60,12 @@ namespace Evviria.Tests
                 Assert.Equal(2, inCorner.GetSize());
                 AssertRect((72, 706, 108, 718), inCorner.GetAt(1));
             }
+            // a word turned a quarter turn: one rectangle along its baseline
+            using (PdfDocument turnedDoc = TestPdf.Open(ContentPdf.WriteFile("turned.pdf", "q 0 1 -1 0 300 300 cm BT /F1 12 Tf 0 0 Td (AB) Tj ET Q")))
+            using (var turned = new TextPage2(ParsedPage(turnedDoc, 0), 0)) {
+                Assert.Equal(1, turned.GetTextRectCount(0, -1));
+                AssertRect((288, 300, 300, 312), turned.GetTextRect(0));
+            }
 
             using TextSearch2 search = Search(doc, "fox", 0);
             Assert.True(search.FindNext());

@@ -530,7 +530,7 @@ EV_API int32_t LayerNode_SetDefaultVisible(void* self, int32_t is_visible)
 }
 
 // Is the layer used by the page: named in its /Properties resources, or the /OC of one of its
-// XObjects or annotations?
+// XObjects or annotations, or so used in the resources of the forms it holds?
 EV_API int32_t LayerNode_IsInPage(void* self, void* page)
 {
     return guard<int32_t>(M_Layer, 0, [&] {
@@ -539,12 +539,18 @@ EV_API int32_t LayerNode_IsInPage(void* self, void* page)
         if (p->doc != n->doc) fail_arg("page", "the page belongs to another document");
         if (n->kind != NodeHandle::Layer) return 0;
         auto uses = [&](QPDFObjectHandle oc) { return same(oc, n->obj) || contains(oc.getKeyIfDict("/OCGs"), n->obj); };
-        QPDFObjectHandle res = QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false);
-        QPDFObjectHandle props = res.getKeyIfDict("/Properties"), xobjects = res.getKeyIfDict("/XObject");
-        for (const std::string& k : props.isDictionary() ? props.getKeys() : std::set<std::string>())
-            if (uses(props.getKey(k))) return 1;
-        for (const std::string& k : xobjects.isDictionary() ? xobjects.getKeys() : std::set<std::string>())
-            if (xobjects.getKey(k).isStream() && uses(xobjects.getKey(k).getDict().getKey("/OC"))) return 1;
+        std::set<QPDFObjGen> seen;   // the forms looked into
+        std::function<bool(QPDFObjectHandle)> in = [&](QPDFObjectHandle res) {
+            QPDFObjectHandle props = res.getKeyIfDict("/Properties"), xobjects = res.getKeyIfDict("/XObject");
+            for (const std::string& k : props.isDictionary() ? props.getKeys() : std::set<std::string>())
+                if (uses(props.getKey(k))) return true;
+            for (const std::string& k : xobjects.isDictionary() ? xobjects.getKeys() : std::set<std::string>())
+                if (xobjects.getKey(k).isStream() && (uses(xobjects.getKey(k).getDict().getKey("/OC")) ||
+                    (seen.insert(xobjects.getKey(k).getObjGen()).second && in(xobjects.getKey(k).getDict().getKey("/Resources")))))
+                    return true;
+            return false;
+        };
+        if (in(QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false))) return 1;
         QPDFObjectHandle annots = p->obj.getKey("/Annots");
         for (QPDFObjectHandle a : annots.isArray() ? annots.getArrayAsVector() : std::vector<QPDFObjectHandle>())
             if (uses(a.getKeyIfDict("/OC"))) return 1;
@@ -666,7 +672,34 @@ EV_API int32_t LayerPrintData_print_state_get(void* self)
     return self && d ? d->print_state : e_StateUndefined;
 }
 
+EV_API void* new_LayerPrintData__SWIG_1() { return out(new PrintDataHandle); }
+
+EV_API void* new_LayerPrintData__SWIG_2(void* data)
+{
+    return guard<void*>(M_Layer, nullptr, [&] { return out(new PrintDataHandle(*as<PrintDataHandle>(data, "data"))); });
+}
+
+EV_API void LayerPrintData_Set(void* self, const char16_t* subtype, int32_t print_state)
+{
+    if (auto* d = dynamic_cast<PrintDataHandle*>(static_cast<Handle*>(self))) {
+        d->subtype = utf8(subtype);
+        d->print_state = print_state;
+    }
+}
+
+EV_API void LayerPrintData_subtype_set(void* self, const char16_t* subtype)
+{
+    if (auto* d = dynamic_cast<PrintDataHandle*>(static_cast<Handle*>(self))) d->subtype = utf8(subtype);
+}
+
+EV_API void LayerPrintData_print_state_set(void* self, int32_t print_state)
+{
+    if (auto* d = dynamic_cast<PrintDataHandle*>(static_cast<Handle*>(self))) d->print_state = print_state;
+}
+
 EV_API void delete_LayerPrintData(void* p) { destroy(p); }
+
+EV_API void* new_LayerZoomData__SWIG_0() { return out(new ZoomDataHandle); }
 
 EV_API void* new_LayerZoomData__SWIG_1(float min_factor, float max_factor)
 {
@@ -686,6 +719,29 @@ EV_API float LayerZoomData_max_factor_get(void* self)
 {
     auto* d = dynamic_cast<ZoomDataHandle*>(static_cast<Handle*>(self));
     return self && d ? d->max_factor : 0;
+}
+
+EV_API void* new_LayerZoomData__SWIG_2(void* data)
+{
+    return guard<void*>(M_Layer, nullptr, [&] { return out(new ZoomDataHandle(*as<ZoomDataHandle>(data, "data"))); });
+}
+
+EV_API void LayerZoomData_Set(void* self, float min_factor, float max_factor)
+{
+    if (auto* d = dynamic_cast<ZoomDataHandle*>(static_cast<Handle*>(self))) {
+        d->min_factor = min_factor;
+        d->max_factor = max_factor;
+    }
+}
+
+EV_API void LayerZoomData_min_factor_set(void* self, float min_factor)
+{
+    if (auto* d = dynamic_cast<ZoomDataHandle*>(static_cast<Handle*>(self))) d->min_factor = min_factor;
+}
+
+EV_API void LayerZoomData_max_factor_set(void* self, float max_factor)
+{
+    if (auto* d = dynamic_cast<ZoomDataHandle*>(static_cast<Handle*>(self))) d->max_factor = max_factor;
 }
 
 EV_API void delete_LayerZoomData(void* p) { destroy(p); }

@@ -7,7 +7,7 @@
 // glyph covers in page space: from the baseline (plus rise) up by the font size, as wide
 // as its width in the font's /Widths (half the font size when the font has none), placed
 // by the text matrix, the CTM and the forms' /Matrix; the breaks and spaces the extraction
-// adds have no box. Text rectangles join neighbouring boxes of one line. A search runs over the pages' text from the start page to the
+// adds have no box. Text rectangles join neighbouring boxes of one baseline, whatever its direction. A search runs over the pages' text from the start page to the
 // end page; flags: 1 match case, 2 whole words (other bits are taken and not interpreted).
 // The sentence of a match runs from the end of the previous sentence ('.', '!' or '?'
 // followed by a space, or a line break) to the end of its own. Links are the URLs written in
@@ -27,10 +27,12 @@ using namespace ev;
 
 namespace {
 
-// A character's box in page space; `drawn` false for the breaks and spaces the extraction adds.
+// A character's box in page space; `drawn` false for the breaks and spaces the extraction adds;
+// (x, y) its baseline's origin and `angle` the baseline's direction, in page space.
 struct CharBox {
     double left = 0, bottom = 0, right = 0, top = 0;
     bool drawn = false;
+    double x = 0, y = 0, angle = 0;
 };
 
 struct PageText {
@@ -206,7 +208,7 @@ struct TextLayout : QPDFObjectHandle::ParserCallbacks {
             m.apply(w, g.rise + g.size, xs[3], ys[3]);
             add(line, utf16(QUtil::win_ansi_to_utf8(std::string(1, char(c)))),
                 CharBox{*std::min_element(xs, xs + 4), *std::min_element(ys, ys + 4), *std::max_element(xs, xs + 4),
-                        *std::max_element(ys, ys + 4), true});
+                        *std::max_element(ys, ys + 4), true, xs[0], ys[0], std::atan2(m.b, m.a)});
             double advance = (glyph_width(c) * g.size + g.char_space + (c == ' ' ? g.word_space : 0)) * g.scale;
             tm = Matrix(1, 0, 0, 1, advance, 0).then(tm);
         }
@@ -305,9 +307,11 @@ PageText layout(QPDFObjectHandle page)
     return std::move(l.page);
 }
 
+// b's baseline runs along a's, whatever its direction.
 bool same_line(const CharBox& a, const CharBox& b)
 {
-    return std::fabs(a.bottom - b.bottom) < 0.01 && std::fabs(a.top - b.top) < 0.01;
+    return std::fabs(a.angle - b.angle) < 0.001 &&
+           std::fabs((b.x - a.x) * std::sin(a.angle) - (b.y - a.y) * std::cos(a.angle)) < 0.01;
 }
 
 // The rectangles of the characters `chosen` picks among [start, end): the boxes of each run
@@ -332,6 +336,8 @@ std::vector<RectFHandle> text_rects(const std::u16string& text, const std::vecto
         if (open && same_line(run, b)) {
             run.left = std::min(run.left, b.left);
             run.right = std::max(run.right, b.right);
+            run.bottom = std::min(run.bottom, b.bottom);
+            run.top = std::max(run.top, b.top);
             continue;
         }
         close();
