@@ -81,8 +81,7 @@ namespace Evviria.Tests
                 TextObject2 text = TextObject2.Create();
                 text.SetText("Added text");
                 var state = new TextState2();
-                state.font = new Font2(StandardID.e_StdIDTimesB);
-                state.font_size = 24;
+                state.Set(1, new Font2(StandardID.e_StdIDTimesB), 24, 2, 3, TextRenderingMode.e_ModeStroke, new PointF2(300, 500), new float[] { 1, 0, 0, 2 });
                 text.SetTextState(page, state, false, 0);
                 ((GraphicsObject2)text).SetFillColor(0x00FF00);
                 Assert.NotEqual(0, page.InsertGraphicsObject(pos, text));
@@ -114,13 +113,14 @@ namespace Evviria.Tests
             AssertRect(backAll[5], 50, 50, 60, 60);
             TextState2 added = backAll[3].GetTextObject().GetTextState(back);
             Assert.NotNull(added.font);
-            Assert.Equal(24, added.font_size);
+            Assert.Equal((24f, 2f, 3f, TextRenderingMode.e_ModeStroke), (added.font_size, added.charspace, added.wordspace, added.textmode));
+            Assert.Equal((300f, 500f), (added.origin_position.x, added.origin_position.y));
             PdfDictionary fonts = back.GetDict().GetElement("Resources").GetDict().GetElement("Font").GetDict();
             var baseFonts = new List<string>();
             for (long f = fonts.MoveNext(0); f != 0; f = fonts.MoveNext(f)) baseFonts.Add(fonts.GetValue(f).GetDirectObject().GetDict().GetElement("BaseFont").GetName());
             Assert.Contains("Times-Bold", baseFonts);
             Assert.Equal(0xFF00FF00u, backAll[3].GetFillColor());
-            AssertRect(backAll[3], 0, 0, 120, 24);
+            AssertRect(backAll[3], 300, 500, 440, 548);               // at the state's origin, 10 glyphs of 12 + 2 pt, twice as high
             AssertRect(backAll[4], 100, 200, 140, 220);
             Assert.Equal(0xFF0000FFu, backAll[1].GetFillColor());
             Assert.Equal(new[] { "Hello graphics", "Added text" },
@@ -156,6 +156,10 @@ namespace Evviria.Tests
                 AssertRect(form, 100, 100, 150, 150);
                 Assert.Equal(0xFFFF0000u, form.GetFillColor());
                 Assert.Equal(100, form.GetMatrix().e);
+                GraphicsObjects2 inForm = form.GetFormXObject().GetGraphicsObjects();
+                GraphicsObject2 square = inForm.GetGraphicsObject(inForm.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll));
+                Assert.Equal(GraphicsObjectType.e_TypePath, square.GetType());
+                AssertRect(square, 0, 0, 50, 50);                     // in the form's own space
 
                 TextObject2 text = TextObject2.Create();
                 text.SetText("own");
@@ -171,6 +175,14 @@ namespace Evviria.Tests
 
                 FormXObject2 imported = FormXObject2.Create(doc);
                 Assert.True(imported.ImportPageContent(ParsedPage(source, 0), false));
+                using (var turnedDoc = TestPdf.Open(HandWrittenPdf.Write(System.IO.Path.GetDirectoryName(saved),
+                    "<< /Type /Catalog /Pages 2 0 R >>",
+                    "<< /Type /Pages /Kids [3 0 R] /Count 1 /MediaBox [0 0 200 300] /CropBox [10 10 190 290] /Rotate 90 >>",
+                    "<< /Type /Page /Parent 2 0 R /Contents 4 0 R >>", "<< /Length 12 >>\nstream\n0 0 1 1 re f\nendstream"))) {
+                    FormXObject2 turned = FormXObject2.Create(doc);
+                    Assert.True(turned.ImportPageContent(ParsedPage(turnedDoc, 0), false));
+                    AssertRect(turned, 0, 0, 280, 180);               // the turned crop box, at the origin
+                }
                 Assert.NotEqual(0, page.InsertGraphicsObject(0, imported));
                 Assert.True(page.GenerateContent());
                 Assert.True(doc.SaveAs(saved, 0));
@@ -182,6 +194,8 @@ namespace Evviria.Tests
             Assert.Equal(new[] { GraphicsObjectType.e_TypeFormXObject, GraphicsObjectType.e_TypeFormXObject, GraphicsObjectType.e_TypeText, GraphicsObjectType.e_TypePath },
                          all.ConvertAll(o => o.GetType()));
             AssertRect(all[0], 0, 0, 612, 792);                       // the imported page
+            GraphicsObjects2 inImported = all[0].GetFormXObject().GetGraphicsObjects();
+            Assert.Equal("Hello graphics", inImported.GetGraphicsObject(inImported.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeText)).GetTextObject().GetText());
             AssertRect(all[1], 100, 100, 150, 150);
             Assert.Equal(0xFFFF0000u, all[1].GetFillColor());
             AssertRect(all[2], 300, 400, 318, 412);                   // where its matrix puts it, not moved by the form's cm

@@ -439,18 +439,18 @@ std::vector<ContentItem> collect(QPDFObjectHandle content, std::vector<GfxHandle
 
 // ---------------------------------------------------------------- page lists
 
-PageList* page_list(PageHandle& p, bool build)
+// The list of a content (page dictionary or form XObject stream), kept with the document.
+PageList* content_list(const DocPtr& doc, QPDFObjectHandle content, bool build)
 {
-    if (!p.doc->parsed_pages.count(p.obj.getObjGen())) return nullptr;  // not parsed
-    GfxStore& store = doc_extra<GfxStore>(p.doc, "graphics");
+    GfxStore& store = doc_extra<GfxStore>(doc, "graphics");
     std::lock_guard<std::mutex> lock(g_gfx_mu);
-    auto it = store.pages.find(p.obj.getObjGen());
+    auto it = store.pages.find(content.getObjGen());
     if (it != store.pages.end()) return &it->second;
     if (!build) return nullptr;
-    PageList& list = store.pages[p.obj.getObjGen()];
+    PageList& list = store.pages[content.getObjGen()];
     std::vector<GfxHandle> objs;
     std::vector<Matrix> afters;
-    std::vector<ContentItem> items = collect(p.obj, &objs, &afters);
+    std::vector<ContentItem> items = collect(content, &objs, &afters);
     for (size_t i = 0; i < items.size(); ++i) {
         ContentItem& item = items[i];
         Seg s;
@@ -464,15 +464,33 @@ PageList* page_list(PageHandle& p, bool build)
             s.obj->raw = s.obj->source = item.raw;
             s.obj->text = item.text;
             s.obj->xobject = item.xobject;
-            s.obj->doc = p.doc;
+            s.obj->doc = doc;
         }
         list.segs.push_back(std::move(s));
     }
     return &list;
 }
 
+PageList* page_list(PageHandle& p, bool build)
+{
+    if (!p.doc->parsed_pages.count(p.obj.getObjGen())) return nullptr;  // not parsed
+    return content_list(p.doc, p.obj, build);
+}
+
+// GraphicsObjects of a form XObject (obj: its stream): the objects of its content, in form space.
+struct FormObjectsHandle : DocObject {
+    using DocObject::DocObject;
+};
+
+PageList* form_list(void* self)
+{
+    auto* f = dynamic_cast<FormObjectsHandle*>(static_cast<Handle*>(self));
+    return self && f ? content_list(f->doc, f->obj, true) : nullptr;
+}
+
 PageList* list_of(void* page)
 {
+    if (PageList* l = form_list(page)) return l;
     auto* p = dynamic_cast<PageHandle*>(static_cast<Handle*>(page));
     if (!page || !p) return nullptr;
     return page_list(*p, true);
@@ -1109,7 +1127,7 @@ struct TextStateHandle : Handle {      // TextState
     std::unique_ptr<FontHandle> font;
     float font_size = 0, charspace = 0, wordspace = 0;
     int textmode = 0;
-    float origin[2] = {0, 0};
+    PointFHandle origin;
     float textmatrix[4] = {1, 0, 0, 1};
 };
 
@@ -1121,6 +1139,24 @@ GfxHandle& text_of(void* p)
     if (g.type != g_Text) fail(e_ErrInvalidType, "the object is not a text object");
     return g;
 }
+
+// The state's fields from the constructor's or Set's arguments.
+void set_state(TextStateHandle& t, int32_t version, void* font, float font_size, float charspace, float wordspace,
+               int32_t textmode, void* origin_position, const float* textmatrix)
+{
+    t.version = version;
+    FontHandle* f = as_opt<FontHandle>(font, "font");
+    t.font.reset(f ? new FontHandle(*f) : nullptr);
+    t.font_size = font_size;
+    t.charspace = charspace;
+    t.wordspace = wordspace;
+    t.textmode = textmode;
+    if (PointFHandle* o = as_opt<PointFHandle>(origin_position, "origin_position")) {
+        t.origin.x = o->x;
+        t.origin.y = o->y;
+    }
+    if (textmatrix) std::copy(textmatrix, textmatrix + 4, t.textmatrix);
+}
 }  // namespace
 
 EV_API void* new_TextState__SWIG_0(int32_t version, void* font, float font_size, float charspace, float wordspace,
@@ -1128,17 +1164,26 @@ EV_API void* new_TextState__SWIG_0(int32_t version, void* font, float font_size,
 {
     return guard<void*>(M_Graphics, nullptr, [&] {
         auto t = std::make_unique<TextStateHandle>();
-        t->version = version;
-        if (FontHandle* f = as_opt<FontHandle>(font, "font")) t->font.reset(new FontHandle(*f));
-        t->font_size = font_size;
-        t->charspace = charspace;
-        t->wordspace = wordspace;
-        t->textmode = textmode;
-        if (PointFHandle* o = as_opt<PointFHandle>(origin_position, "origin_position")) {
-            t->origin[0] = o->x;
-            t->origin[1] = o->y;
-        }
-        if (textmatrix) std::copy(textmatrix, textmatrix + 4, t->textmatrix);
+        set_state(*t, version, font, font_size, charspace, wordspace, textmode, origin_position, textmatrix);
+        return out(t.release());
+    });
+}
+
+EV_API void TextState_Set(void* self, int32_t version, void* font, float font_size, float charspace, float wordspace,
+                          int32_t textmode, void* origin_position, const float* textmatrix)
+{
+    guard_void(M_Graphics, [&] {
+        set_state(text_state_of(self), version, font, font_size, charspace, wordspace, textmode, origin_position,
+                  textmatrix);
+    });
+}
+
+EV_API void* new_TextState__SWIG_2(void* state)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        TextStateHandle& s = text_state_of(state, "state");
+        auto t = std::make_unique<TextStateHandle>();
+        set_state(*t, s.version, s.font.get(), s.font_size, s.charspace, s.wordspace, s.textmode, &s.origin, s.textmatrix);
         return out(t.release());
     });
 }
@@ -1175,6 +1220,78 @@ EV_API void TextState_font_size_set(void* self, float font_size)
     guard_void(M_Graphics, [&] { text_state_of(self).font_size = font_size; });
 }
 
+EV_API float TextState_charspace_get(void* self)
+{
+    return guard<float>(M_Graphics, 0.0f, [&] { return text_state_of(self).charspace; });
+}
+
+EV_API void TextState_charspace_set(void* self, float charspace)
+{
+    guard_void(M_Graphics, [&] { text_state_of(self).charspace = charspace; });
+}
+
+EV_API float TextState_wordspace_get(void* self)
+{
+    return guard<float>(M_Graphics, 0.0f, [&] { return text_state_of(self).wordspace; });
+}
+
+EV_API void TextState_wordspace_set(void* self, float wordspace)
+{
+    guard_void(M_Graphics, [&] { text_state_of(self).wordspace = wordspace; });
+}
+
+EV_API int32_t TextState_textmode_get(void* self)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] { return text_state_of(self).textmode; });
+}
+
+EV_API void TextState_textmode_set(void* self, int32_t textmode)
+{
+    guard_void(M_Graphics, [&] { text_state_of(self).textmode = textmode; });
+}
+
+EV_API int32_t TextState_version_get(void* self)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] { return text_state_of(self).version; });
+}
+
+EV_API void TextState_version_set(void* self, int32_t version)
+{
+    guard_void(M_Graphics, [&] { text_state_of(self).version = version; });
+}
+
+// The origin belongs to the text state (the wrapper does not own it).
+EV_API void* TextState_origin_position_get(void* self)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] { return out(&text_state_of(self).origin); });
+}
+
+EV_API void TextState_origin_position_set(void* self, void* origin_position)
+{
+    guard_void(M_Graphics, [&] {
+        TextStateHandle& t = text_state_of(self);
+        PointFHandle* o = as<PointFHandle>(origin_position, "origin_position");
+        t.origin.x = o->x;
+        t.origin.y = o->y;
+    });
+}
+
+EV_API void TextState_textmatrix_get(void* self, float* result)
+{
+    guard_void(M_Graphics, [&] {
+        const float* m = text_state_of(self).textmatrix;
+        std::copy(m, m + 4, result);
+    });
+}
+
+EV_API void TextState_textmatrix_set(void* self, const float* textmatrix)
+{
+    guard_void(M_Graphics, [&] {
+        if (!textmatrix) fail_null("textmatrix");
+        std::copy(textmatrix, textmatrix + 4, text_state_of(self).textmatrix);
+    });
+}
+
 // The text state of a text object: its font (the standard font its /BaseFont names, else
 // StandardID -1), size, spacing, rendering mode and text matrix.
 EV_API void* TextObject_GetTextState(void* self, void* page)
@@ -1194,12 +1311,13 @@ EV_API void* TextObject_GetTextState(void* self, void* page)
         t->textmode = g.render_mode;
         float m[6] = {float(g.m.a), float(g.m.b), float(g.m.c), float(g.m.d), float(g.m.e), float(g.m.f)};
         std::copy(m, m + 4, t->textmatrix);
-        std::copy(m + 4, m + 6, t->origin);
+        t->origin = PointFHandle(m[4], m[5]);
         return out(t.release());
     });
 }
 
-// New content of the text object shows it in the state's font (a standard font) and size.
+// New content of the text object shows it in the state's font (a standard font), size, spacing
+// and rendering mode, its first glyph at the state's origin, drawn by its text matrix.
 EV_API void TextObject_SetTextState(void* self, void* page, void* text_state, int32_t /*is_italic*/, int32_t /*weight*/)
 {
     guard_void(M_Graphics, [&] {
@@ -1215,6 +1333,7 @@ EV_API void TextObject_SetTextState(void* self, void* page, void* text_state, in
         g.char_space = t.charspace;
         g.word_space = t.wordspace;
         g.render_mode = t.textmode;
+        g.m = Matrix(t.textmatrix[0], t.textmatrix[1], t.textmatrix[2], t.textmatrix[3], t.origin.x, t.origin.y);
         measure_text(g);
         g.dirty = true;
     });
@@ -1376,8 +1495,8 @@ EV_API void* FormXObject_Create(void* document)
 }
 
 // The form becomes the page's content (qpdf's form XObject of the page: its contents,
-// resources, box and rotation), with the normal appearances of its visible annotations
-// drawn over it when is_annots_included.
+// resources, box and rotation; the box as the rotated page shows it, moved to the origin), with
+// the normal appearances of its visible annotations drawn over it when is_annots_included.
 EV_API int32_t FormXObject_ImportPageContent(void* self, void* source_page, int32_t is_annots_included)
 {
     return guard<int32_t>(M_Graphics, 0, [&] {
@@ -1389,6 +1508,13 @@ EV_API int32_t FormXObject_ImportPageContent(void* self, void* source_page, int3
         QPDF& q = doc->q();
         QPDFPageObjectHelper ph(p->obj);
         QPDFObjectHandle fx = ph.getFormXObjectForPage();  // a new stream of the page's document
+        GfxHandle turned;  // qpdf turns the box about the origin: its turned box is moved to the origin
+        turned.type = g_Form;
+        turned.xobject = fx;
+        double box[4];
+        page_rect(turned, box);
+        Matrix fm = matrix_of(fx.getDict().getKey("/Matrix")).then(Matrix(1, 0, 0, 1, -box[0], -box[1]));
+        fx.getDict().replaceKey("/Matrix", QPDFObjectHandle::parse("[" + matrix_ops(fm) + "]"));
         std::shared_ptr<Buffer> b = fx.getStreamData(qpdf_dl_generalized);
         std::string content(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
         if (is_annots_included) {
@@ -1418,6 +1544,20 @@ EV_API int32_t FormXObject_ImportPageContent(void* self, void* source_page, int3
         return 1;
     });
 }
+
+// The objects of the form's content (a GraphicsObjects the caller owns; the objects stay the form's).
+EV_API void* FormXObject_GetGraphicsObjects(void* self)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        GfxHandle& g = gfx_of(self);
+        if (g.type != g_Form) fail(e_ErrInvalidType, "the object is not a form XObject");
+        DocPtr doc = g.doc.lock();
+        if (!doc) fail(e_ErrHandle, "the document of this form XObject is gone");
+        return out(new FormObjectsHandle(doc, g.xobject));
+    });
+}
+
+EV_API void delete_GraphicsObjects(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- GraphicsObjects (PDFPage)
 
@@ -1451,8 +1591,8 @@ EV_API int64_t GraphicsObjects_GetLastGraphicsObjectPosition(void* self, int32_t
 EV_API void* GraphicsObjects_GetGraphicsObject(void* self, int64_t position)
 {
     return guard<void*>(M_PDF, nullptr, [&]() -> void* {
-        PageHandle* p = as<PageHandle>(self);
-        PageList* l = page_list(*p, true);
+        PageList* l = form_list(self);
+        if (!l) l = page_list(*as<PageHandle>(self), true);
         if (!l) fail(e_ErrNotParsed, "the page is not parsed");
         long i = find_index(*l, long(position));
         return i < 0 ? nullptr : out(l->segs[size_t(i)].obj.get());
