@@ -83,6 +83,12 @@ namespace Evviria.Tests
             Assert.True(page.RemoveAllWatermarks());
             Assert.Equal((0, 0, 255), PixelAt(page, 30, 55));
             Assert.Equal((255, 255, 255), PixelAt(page, 30, 100));
+
+            // the page turned a quarter clockwise: "DRAFT" upright in its displayed top left corner
+            page.SetRotation(Rotation.e_Rotation90);
+            Assert.True(Draft(doc, Settings(Position.e_PosTopLeft, OnTop, 1, 0, 100)).InsertToPage(page));
+            Assert.Equal((255, 0, 0), PixelAt(page, 45, 185));
+            Assert.Equal((255, 255, 255), PixelAt(page, 5, 165));
         }
 
         // A 2 x 1 BMP file: blue, red.

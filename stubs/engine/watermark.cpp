@@ -11,8 +11,8 @@
 // content or on top of it; or (e_FlagASAnnot) a /Watermark annotation (PDF 12.5.6.22) whose
 // normal appearance draws the form. Placement: the form's box scaled, rotated (degrees,
 // counter-clockwise) about its centre, its bounding box put at one of the nine positions of
-// the page's crop box (evviria.common.Position; the settings carry it in the bookmark enum
-// type), then moved by the offsets (points, x right, y up).
+// the page's crop box as displayed (after its /Rotate; evviria.common.Position; the settings carry it in
+// the bookmark enum type), then moved by the offsets (points, x right, y up on the displayed page).
 
 #include "font.h"
 #include "objects.h"
@@ -291,7 +291,13 @@ void insert(WatermarkHandle* w, PageHandle* p)
     QPDFPageObjectHelper helper(page);
     QPDFObjectHandle box = helper.getCropBox();
     QPDFObjectHandle::Rectangle r = box.isRectangle() ? box.getArrayAsRectangle() : QPDFObjectHandle::Rectangle(0, 0, 612, 792);
-    Matrix m = placement(*w, r);
+    // placed on the page as displayed (turned clockwise by its /Rotate), then turned back to user space
+    PageGeometry g = page_geometry(page);
+    int k = g.rotation;
+    double co = k == 0 ? 1 : k == 2 ? -1 : 0, si = k == 1 ? 1 : k == 3 ? -1 : 0;
+    double x0 = std::min(r.llx, r.urx), y0 = std::min(r.lly, r.ury);
+    Matrix m = placement(*w, QPDFObjectHandle::Rectangle(0, 0, k % 2 ? g.height : g.width, k % 2 ? g.width : g.height))
+                   .then(Matrix(co, si, -si, co, k == 1 || k == 2 ? x0 + g.width : x0, k >= 2 ? y0 + g.height : y0));
     double opacity = w->settings.opacity / 100.0;
     QPDFObjectHandle gs = QPDFObjectHandle::newDictionary();
     gs.replaceKey("/Type", QPDFObjectHandle::newName("/ExtGState"));
