@@ -48,6 +48,9 @@ namespace Evviria.Tests
                 Assert.Equal(300f, info.get_width());
                 Assert.Equal(400f, info.get_height());
                 Assert.Equal(Rotation.e_Rotation90, info.get_rotation());
+                // the 300 x 400 page turned a quarter clockwise fills a 400 x 300 view at one pixel per point
+                var m = doc.GetPage(1).GetDisplayMatrix(0, 0, 400, 300, Rotation.e_Rotation0);
+                Assert.Equal((0f, 1f, 1f, 0f, 0f, 0f), (m.a, m.b, m.c, m.d, m.e, m.f));
 
                 Assert.True(doc.SaveAs(saved, 0));
             }

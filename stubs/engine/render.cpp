@@ -803,7 +803,7 @@ EV_API void* PDFPage_GetDisplayMatrix(void* self, int32_t left, int32_t top, int
         PageGeometry g = page_box(p->obj, x0, y0);
         // the page's own /Rotate, then the caller's
         int turn = (g.rotation + rotate) % 4;
-        double pw = g.rotation % 2 ? g.height : g.width, ph = g.rotation % 2 ? g.width : g.height;  // unrotated box
+        double pw = g.width, ph = g.height;  // the unrotated box (page_geometry's size)
         double x1 = x0 + pw, y1 = y0 + ph;
         double sx, sy;
         Matrix m;
