@@ -174,6 +174,8 @@ namespace Evviria.Tests
             Assert.Null(new PdfNameTree(doc, Dests).GetObj("none"));
             Assert.Null(new PdfNumberTree(doc, PageLabels).GetObj(3));
             Assert.Null(PdfObject.CreateReference(doc, 9999));
+            Assert.True(new PdfNameTree().IsEmpty());                          // made without a document
+            Assert.Throws<ApplicationException>(() => new PdfNumberTree().HasNumber(0));
             Assert.Equal(0, doc.AddIndirectObject(null));
         }
 

@@ -274,6 +274,7 @@ const char* name_tree_key(int type)
 // The tree's root dictionary; NULL handle when the document has none (create: make it).
 QPDFObjectHandle tree_root(TreeHandle& t, bool create)
 {
+    if (!t.doc) fail(e_ErrHandle, "the tree is empty: it was made without a document");
     QPDF& q = t.doc->q();
     QPDFObjectHandle root = q.getRoot();
     if (t.number) {
@@ -860,6 +861,12 @@ EV_API void* new_PDFNameTree__SWIG_0(void* document, int32_t type)
     return guard<void*>(M_Objects, nullptr, [&] { return new_tree(document, type, false); });
 }
 
+// An empty tree (no document): IsEmpty answers true.
+EV_API void* new_PDFNameTree__SWIG_1()
+{
+    return guard<void*>(M_Objects, nullptr, [] { return out(new TreeHandle); });
+}
+
 EV_API void delete_PDFNameTree(void* p) { destroy(p); }
 
 EV_API int32_t PDFNameTree_GetCount(void* self)
@@ -970,6 +977,7 @@ EV_API int32_t PDFNameTree_IsEmpty(void* self)
 {
     return guard<int32_t>(M_Objects, 1, [&] {
         TreeHandle& t = tree_of(self, false);
+        if (!t.doc) return 1;
         QPDFObjectHandle root = tree_root(t, false);
         return !root.isInitialized() || QPDFNameTreeObjectHelper(root, t.doc->q()).getAsMap().empty() ? 1 : 0;
     });
@@ -991,6 +999,15 @@ EV_API int32_t PDFNameTree_RemoveAllObjs(void* self)
 EV_API void* new_PDFNumberTree__SWIG_0(void* document, int32_t type)
 {
     return guard<void*>(M_Objects, nullptr, [&] { return new_tree(document, type, true); });
+}
+
+EV_API void* new_PDFNumberTree__SWIG_1()
+{
+    return guard<void*>(M_Objects, nullptr, [] {
+        auto* t = new TreeHandle;
+        t->number = true;
+        return out(t);
+    });
 }
 
 EV_API void delete_PDFNumberTree(void* p) { destroy(p); }
