@@ -335,6 +335,7 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentNullException>(() => new DefaultAppearance2(1, null, 9f, 0));
             Assert.Throws<ArgumentOutOfRangeException>(() => square.SetBorderInfo(new BorderInfo2(1f, (BorderStyle)9, 0f, 0f, null)));
             Assert.Throws<ArgumentException>(() => square.SetModifiedDateTime(new PdfDateTime()));
+            Assert.Throws<ArgumentException>(() => square.SetCreationDateTime(new PdfDateTime(2020, 13, 45, 30, 0, 0, 0, 0, 0)));
         }
     }
 }

@@ -272,6 +272,11 @@ namespace Evviria.Tests
             Assert.Equal(new[] { "lost name=Annx", "kill 7", "refresh 30", "got agree=Off", "refresh 60", "refresh 60" }, assist.Calls);
             Assert.False(filler.OnLButtonDown(page, new PointF2(250, 250), 0));
             Assert.False(filler.KillFocus());
+            Assert.True(filler.OnLButtonDown(page, new PointF2(20, 20), 0));    // the text field's caret timer runs again
+            assist.Calls.Clear();
+            filler.Dispose();                                                   // a filler destroyed kills its timer
+            Assert.Equal(new[] { "kill 7" }, assist.Calls);
+            assist.Timer.OnTimer(7);                                            // and a late tick reaches nothing
 
             string saved = Path.GetTempFileName();
             Assert.True(doc.SaveAs(saved, 0));

@@ -55,11 +55,16 @@ internal partial class DocEventCallback : global::System.IDisposable {
   }
 
   private void SwigDirectorRelease() {
-    derivedObj.Release();
+    if (derivedObj != null) {
+      derivedObj.Release();
+    }
     gch.Free();
   }
 
   private void SwigDirectorOnDocWillOpen() {
+    if (derivedObj == null) {
+      return;
+    }
     derivedObj.OnDocWillOpen();
   }
 

@@ -832,7 +832,7 @@ QPDFObjectHandle::Rectangle rect_of(QPDFObjectHandle d)
 void set_date(QPDFObjectHandle d, const char* key, void* date_time)
 {
     DateTimeHandle* t = as<DateTimeHandle>(date_time, "date_time");
-    if (!t->year || !t->month || !t->day) fail_arg("date_time", "the date is not valid");
+    if (!valid(*t)) fail_arg("date_time", "the date is not valid");
     d.replaceKey(key, QPDFObjectHandle::newString(pdf_date(*t)));
 }
 

@@ -21,12 +21,6 @@ int days_in_month(int year, int month)
     return month == 2 && leap ? 29 : days[month - 1];
 }
 
-bool valid(const DateTimeHandle& d)
-{
-    return d.year >= 1 && d.year <= 9999 && d.month >= 1 && d.month <= 12 && d.day >= 1 &&
-           d.day <= days_in_month(d.year, d.month) && d.hour < 24 && d.minute < 60 && d.second < 60 &&
-           d.milliseconds < 1000 && d.utc_hour_offset >= -12 && d.utc_hour_offset <= 14 && d.utc_minute_offset < 60;
-}
 
 void set(DateTimeHandle& d, uint16_t year, uint16_t month, uint16_t day, uint16_t hour, uint16_t minute,
          uint16_t second, uint16_t milliseconds, int16_t utc_hour_offset, uint16_t utc_minute_offset)
@@ -52,6 +46,13 @@ void* now(bool local)
 }
 
 }  // namespace
+
+bool valid(const DateTimeHandle& d)
+{
+    return d.year >= 1 && d.year <= 9999 && d.month >= 1 && d.month <= 12 && d.day >= 1 &&
+           d.day <= days_in_month(d.year, d.month) && d.hour < 24 && d.minute < 60 && d.second < 60 &&
+           d.milliseconds < 1000 && d.utc_hour_offset >= -12 && d.utc_hour_offset <= 14 && d.utc_minute_offset < 60;
+}
 
 std::string pdf_date(const DateTimeHandle& d)
 {

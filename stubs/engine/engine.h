@@ -247,6 +247,7 @@ struct DateTimeHandle : Handle {          // DateTime (utc_minute_offset has the
 std::string pdf_date(const DateTimeHandle& d);                 // "D:YYYYMMDDHHmmSS+HH'mm'"
 bool parse_pdf_date(const std::string& s, DateTimeHandle& d);  // false when `s` is no PDF date
 void* new_date(const std::string& pdf_date_string);            // a DateTime handle (all zero, invalid, for no date)
+bool valid(const DateTimeHandle& d);                           // a calendar date and time, an offset within -12..14 h
 
 // ---------------------------------------------------------------- documents
 struct DocCore {

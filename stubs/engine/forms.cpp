@@ -396,11 +396,13 @@ struct FillerHandle : Handle {
     QPDFObjectHandle acroform;
     std::shared_ptr<AssistFns> assist;
     QPDFObjectHandle focus;          // the focused widget, null when none
-    TimerHandle caret;               // lent to the host with SetTimerCallback
+    TimerHandle* caret = new TimerHandle;  // lent to the host with SetTimerCallback; outlives the filler
     int timer_id = 0;                // the host's id of the caret timer, 0 when none
 
     ~FillerHandle() override
     {
+        if (timer_id && assist && assist->kill_timer) assist->kill_timer(timer_id);
+        caret->on_timer = nullptr;  // a host that still calls the caret timer reaches nothing
         if (assist && assist->release) assist->release();  // the engine is done with the host's callback
     }
 
@@ -444,7 +446,7 @@ struct FillerHandle : Handle {
         tell_focus(true);
         if (field_type(focus_field()) == e_TypeTextField && assist->set_timer) {
             int32_t id = 0;
-            if (assist->set_timer(k_caret_blink, out(&caret), &id)) timer_id = id;
+            if (assist->set_timer(k_caret_blink, out(caret), &id)) timer_id = id;
         }
         refresh(widget);
     }
@@ -1081,7 +1083,7 @@ EV_API void* new_Filler__SWIG_0(void* form, void* assist)
         filler->acroform = f->obj;
         filler->assist = as<AssistHandle>(assist, "assist")->fns;
         filler->focus = QPDFObjectHandle::newNull();
-        filler->caret.on_timer = [filler](int id) {  // the caret blinks: the focused text field is drawn again
+        filler->caret->on_timer = [filler](int id) {  // the caret blinks: the focused text field is drawn again
             if (id == filler->timer_id && !filler->focus.isNull()) filler->refresh(filler->focus);
         };
         return out(filler);

@@ -144,9 +144,7 @@ void set_date(void* self, const char* key, void* date_time)
 {
     MetadataHandle* m = as<MetadataHandle>(self);
     DateTimeHandle* d = as<DateTimeHandle>(date_time, "date_time");
-    DateTimeHandle check;
-    if (!parse_pdf_date(pdf_date(*d), check) || d->month == 0 || d->day == 0)
-        fail_arg("date_time", "not a valid date");
+    if (!valid(*d)) fail_arg("date_time", "not a valid date");
     info_dict(m->doc->q(), true).replaceKey(key, QPDFObjectHandle::newString(pdf_date(*d)));
 }
 

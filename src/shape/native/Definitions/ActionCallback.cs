@@ -53,7 +53,9 @@ internal partial class ActionCallback : global::System.IDisposable {
   }
 
   private void SwigDirectorRelease() {
-    derivedObj.Release();
+    if (derivedObj != null) {
+      derivedObj.Release();
+    }
     gch.Free();
   }
 
