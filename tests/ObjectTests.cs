@@ -176,6 +176,7 @@ namespace Evviria.Tests
             Assert.Null(PdfObject.CreateReference(doc, 9999));
             Assert.True(new PdfNameTree().IsEmpty());                          // made without a document
             Assert.Throws<ApplicationException>(() => new PdfNumberTree().HasNumber(0));
+            Assert.Throws<ApplicationException>(() => new PdfNameTree().RemoveAllObjs());
             Assert.Equal(0, doc.AddIndirectObject(null));
         }
 

@@ -272,10 +272,15 @@ const char* name_tree_key(int type)
 }
 
 // The tree's root dictionary; NULL handle when the document has none (create: make it).
-QPDFObjectHandle tree_root(TreeHandle& t, bool create)
+QPDF& tree_doc(TreeHandle& t)
 {
     if (!t.doc) fail(e_ErrHandle, "the tree is empty: it was made without a document");
-    QPDF& q = t.doc->q();
+    return t.doc->q();
+}
+
+QPDFObjectHandle tree_root(TreeHandle& t, bool create)
+{
+    QPDF& q = tree_doc(t);
     QPDFObjectHandle root = q.getRoot();
     if (t.number) {
         QPDFObjectHandle labels = root.getKey("/PageLabels");
@@ -875,7 +880,7 @@ EV_API int32_t PDFNameTree_GetCount(void* self)
         TreeHandle& t = tree_of(self, false);
         QPDFObjectHandle root = tree_root(t, false);
         if (!root.isInitialized()) return 0;
-        return int32_t(QPDFNameTreeObjectHelper(root, t.doc->q()).getAsMap().size());
+        return int32_t(QPDFNameTreeObjectHelper(root, tree_doc(t)).getAsMap().size());
     });
 }
 
@@ -887,7 +892,7 @@ EV_API char16_t* PDFNameTree_GetName(void* self, int32_t index)
         if (!t || !t->doc || t->number || index < 0) return dup_utf16("");
         QPDFObjectHandle root = tree_root(*t, false);
         if (!root.isInitialized()) return dup_utf16("");
-        auto m = QPDFNameTreeObjectHelper(root, t->doc->q()).getAsMap();
+        auto m = QPDFNameTreeObjectHelper(root, tree_doc(*t)).getAsMap();
         if (size_t(index) >= m.size()) return dup_utf16("");
         auto it = m.begin();
         std::advance(it, index);
@@ -901,7 +906,7 @@ EV_API int32_t PDFNameTree_HasName(void* self, const char16_t* name)
         TreeHandle& t = tree_of(self, false);
         if (!name) fail_null("name");
         QPDFObjectHandle root = tree_root(t, false);
-        return root.isInitialized() && QPDFNameTreeObjectHelper(root, t.doc->q()).hasName(utf8(name)) ? 1 : 0;
+        return root.isInitialized() && QPDFNameTreeObjectHelper(root, tree_doc(t)).hasName(utf8(name)) ? 1 : 0;
     });
 }
 
@@ -911,7 +916,7 @@ EV_API void* PDFNameTree_GetObj(void* self, const char16_t* name)
         TreeHandle& t = tree_of(self, false);
         if (!name) fail_null("name");
         QPDFObjectHandle root = tree_root(t, false), v;
-        if (!root.isInitialized() || !QPDFNameTreeObjectHelper(root, t.doc->q()).findObject(utf8(name), v))
+        if (!root.isInitialized() || !QPDFNameTreeObjectHelper(root, tree_doc(t)).findObject(utf8(name), v))
             return nullptr;
         return make_handle(t.doc, v, v.isIndirect());
     });
@@ -926,7 +931,7 @@ bool name_tree_put(void* self, const char16_t* name, void* pdf_object, bool repl
     std::string n = utf8(name);
     if (n.empty()) fail_arg("name", "a name must not be empty");
     QPDFObjectHandle v = value_of(pdf_object, "pdf_object");
-    QPDF& q = t.doc->q();
+    QPDF& q = tree_doc(t);
     QPDFObjectHandle root = tree_root(t, !replace);
     if (!root.isInitialized()) return false;
     QPDFNameTreeObjectHelper tree(root, q);
@@ -952,7 +957,7 @@ EV_API int32_t PDFNameTree_RemoveObj(void* self, const char16_t* name)
         TreeHandle& t = tree_of(self, false);
         if (!name) fail_null("name");
         QPDFObjectHandle root = tree_root(t, false);
-        return root.isInitialized() && QPDFNameTreeObjectHelper(root, t.doc->q()).remove(utf8(name)) ? 1 : 0;
+        return root.isInitialized() && QPDFNameTreeObjectHelper(root, tree_doc(t)).remove(utf8(name)) ? 1 : 0;
     });
 }
 
@@ -966,7 +971,7 @@ EV_API int32_t PDFNameTree_Rename(void* self, const char16_t* old_name, const ch
         if (to.empty()) fail_arg("new_name", "a name must not be empty");
         QPDFObjectHandle root = tree_root(t, false), v;
         if (!root.isInitialized()) return 0;
-        QPDFNameTreeObjectHelper tree(root, t.doc->q());
+        QPDFNameTreeObjectHelper tree(root, tree_doc(t));
         if (tree.hasName(to) || !tree.remove(utf8(old_name), &v)) return 0;
         tree.insert(to, v);
         return 1;
@@ -979,7 +984,7 @@ EV_API int32_t PDFNameTree_IsEmpty(void* self)
         TreeHandle& t = tree_of(self, false);
         if (!t.doc) return 1;
         QPDFObjectHandle root = tree_root(t, false);
-        return !root.isInitialized() || QPDFNameTreeObjectHelper(root, t.doc->q()).getAsMap().empty() ? 1 : 0;
+        return !root.isInitialized() || QPDFNameTreeObjectHelper(root, tree_doc(t)).getAsMap().empty() ? 1 : 0;
     });
 }
 
@@ -988,7 +993,7 @@ EV_API int32_t PDFNameTree_RemoveAllObjs(void* self)
 {
     return guard<int32_t>(M_Objects, 0, [&] {
         TreeHandle& t = tree_of(self, false);
-        QPDFObjectHandle names = t.doc->q().getRoot().getKey("/Names");
+        QPDFObjectHandle names = tree_doc(t).getRoot().getKey("/Names");
         if (names.isDictionary()) names.removeKey(name_tree_key(t.type));
         return 1;
     });
@@ -1017,7 +1022,7 @@ EV_API void* PDFNumberTree_GetObj(void* self, int32_t number)
     return guard<void*>(M_Objects, nullptr, [&]() -> void* {
         TreeHandle& t = tree_of(self, true);
         QPDFObjectHandle root = tree_root(t, false), v;
-        if (!root.isInitialized() || !QPDFNumberTreeObjectHelper(root, t.doc->q()).findObject(number, v))
+        if (!root.isInitialized() || !QPDFNumberTreeObjectHelper(root, tree_doc(t)).findObject(number, v))
             return nullptr;
         return make_handle(t.doc, v, v.isIndirect());
     });
@@ -1028,7 +1033,7 @@ EV_API int32_t PDFNumberTree_SetObj(void* self, int32_t number, void* pdf_object
     return guard<int32_t>(M_Objects, 0, [&] {
         TreeHandle& t = tree_of(self, true);
         QPDFObjectHandle v = value_of(pdf_object, "pdf_object");
-        QPDF& q = t.doc->q();
+        QPDF& q = tree_doc(t);
         QPDFNumberTreeObjectHelper tree(tree_root(t, true), q);
         tree.insert(number, adopt(q, v));
         return 1;
@@ -1040,7 +1045,7 @@ EV_API int32_t PDFNumberTree_HasNumber(void* self, int32_t number)
     return guard<int32_t>(M_Objects, 0, [&] {
         TreeHandle& t = tree_of(self, true);
         QPDFObjectHandle root = tree_root(t, false);
-        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).hasIndex(number) ? 1 : 0;
+        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, tree_doc(t)).hasIndex(number) ? 1 : 0;
     });
 }
 
@@ -1049,6 +1054,6 @@ EV_API int32_t PDFNumberTree_RemoveObj(void* self, int32_t number)
     return guard<int32_t>(M_Objects, 0, [&] {
         TreeHandle& t = tree_of(self, true);
         QPDFObjectHandle root = tree_root(t, false);
-        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, t.doc->q()).remove(number) ? 1 : 0;
+        return root.isInitialized() && QPDFNumberTreeObjectHelper(root, tree_doc(t)).remove(number) ? 1 : 0;
     });
 }
