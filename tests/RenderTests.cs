@@ -99,6 +99,15 @@ namespace Evviria.Tests
             Assert.Equal(new byte[] { 0, 0, 255 }, rgb[at..(at + 3)]);
             projectedRenderer.Close();
             projected.Close();
+
+            // a 300 x 400 page turned a quarter by its /Rotate fills its 400 x 300 view, white to the far corner
+            using var rotatedDoc = new PdfDocument(TestPdf.WriteFile("rotated.pdf", new TestPdf.Page { Width = 300, Height = 400, Rotate = 90 }));
+            PdfPage rotated = ParsedPage(rotatedDoc);
+            using var wide = new Bitmap2(400, 300, DIBFormat.e_DIBRgb32, null, 0);
+            using (Progressive2 render = new Renderer2(wide, false).StartRender(rotated, rotated.GetDisplayMatrix(0, 0, 400, 300, Rotation.e_Rotation0), null))
+                while (render.Continue() == State.e_ToBeContinued) { }
+            Assert.Equal((255, 255, 255), Bgra(wide.GetBuffer(), 1600, 399, 299));
+            Assert.Equal((0, 0, 255), Bgra(wide.GetBuffer(), 1600, 35, 35));   // its square (10..60) at the top left
         }
 
         [Fact]

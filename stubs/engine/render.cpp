@@ -884,7 +884,7 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
             if (*stage == 0) {             // the page box, white
                 double x0, y0;
                 PageGeometry g = page_box(page_dict, x0, y0);
-                double w = g.rotation % 2 ? g.height : g.width, h = g.rotation % 2 ? g.width : g.height;
+                double w = g.width, h = g.height;  // the unrotated box, in user space
                 std::pair<double, double> c[4];
                 base.apply(x0, y0, c[0].first, c[0].second);
                 base.apply(x0 + w, y0, c[1].first, c[1].second);
