@@ -184,6 +184,18 @@ std::vector<Child> children(QPDFObjectHandle array, int start)
     return out;
 }
 
+// The node's child `index` (GetChild, RemoveChild); out of range raises.
+NodeHandle child_at(NodeHandle* n, int32_t index)
+{
+    int start;
+    QPDFObjectHandle array = children_array(n, start, false);
+    std::vector<Child> list = children(array, start);
+    if (index < 0 || size_t(index) >= list.size())
+        fail_range("index", "child index " + std::to_string(index) + " is out of range (children " +
+                                std::to_string(list.size()) + ")");
+    return NodeHandle(n->doc, list[size_t(index)].obj, list[size_t(index)].kind, array);
+}
+
 // The OCG's usage state for a usage category (/View /ViewState ...), or e_StateUndefined.
 int usage_state(QPDFObjectHandle ocg, const char* category, const char* key)
 {
@@ -365,14 +377,7 @@ EV_API int32_t LayerNode_GetChildrenCount(void* self)
 EV_API void* LayerNode_GetChild(void* self, int32_t index)
 {
     return guard<void*>(M_Layer, nullptr, [&] {
-        NodeHandle* n = node_of(self);
-        int start;
-        QPDFObjectHandle array = children_array(n, start, false);
-        std::vector<Child> list = children(array, start);
-        if (index < 0 || size_t(index) >= list.size())
-            fail_range("index", "child index " + std::to_string(index) + " is out of range (children " +
-                                    std::to_string(list.size()) + ")");
-        return out(new NodeHandle(n->doc, list[size_t(index)].obj, list[size_t(index)].kind, array));
+        return out(new NodeHandle(child_at(node_of(self), index)));
     });
 }
 
@@ -590,13 +595,7 @@ EV_API int32_t LayerNode_RemoveChild(void* self, int32_t index)
 {
     return guard<int32_t>(M_Layer, 0, [&] {
         NodeHandle* n = node_of(self);
-        int start;
-        QPDFObjectHandle array = children_array(n, start, false);
-        std::vector<Child> list = children(array, start);
-        if (index < 0 || size_t(index) >= list.size())
-            fail_range("index", "child index " + std::to_string(index) + " is out of range (children " +
-                                    std::to_string(list.size()) + ")");
-        NodeHandle child(n->doc, list[size_t(index)].obj, list[size_t(index)].kind, array);
+        NodeHandle child = child_at(n, index);
         QPDFObjectHandle holder;
         int at, count;
         find_entry(&child, holder, at, count);
