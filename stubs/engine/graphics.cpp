@@ -889,17 +889,6 @@ bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle oc
     return false;
 }
 
-std::string page_text(QPDFObjectHandle page)
-{
-    std::string text;
-    for (const ContentItem& it : parse_content(page)) {
-        if (it.type != g_Text || it.text.empty()) continue;
-        if (!text.empty()) text += "\r\n";
-        text += it.text;
-    }
-    return text;
-}
-
 }  // namespace ev
 
 using namespace ev;

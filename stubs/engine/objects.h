@@ -70,8 +70,6 @@ struct ContentItem {
 };
 // Parse the content of `page` (page dictionary or form XObject stream).
 std::vector<ContentItem> parse_content(QPDFObjectHandle page);
-// The text of a page: its text objects' text, one per line ("\r\n" between them).
-std::string page_text(QPDFObjectHandle page);
 
 // Graphics objects in optional content (graphics.cpp, for layers.cpp). An object of a parsed
 // page is in a layer when a marked-content sequence "/OC /Name BDC .. EMC" around it names the

@@ -2,7 +2,7 @@
 // TextLink. A page's text is read from the strings its content stream shows, and those of
 // the form XObjects it paints, in content order: text objects one per line, "\r\n" between
 // lines, a line break inside a text object where it moves to another line, a space where a
-// TJ gap is wider than a fifth of the font size (as objects.h page_text reads them).
+// TJ gap is wider than a fifth of the font size.
 // Characters and indexes are UTF-16 code units, as in C#. Each character has the box its
 // glyph covers in page space: from the baseline (plus rise) up by the font size, as wide
 // as its width in the font's /Widths (half the font size when the font has none), placed
