@@ -303,6 +303,157 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void LinesFreeTextsLinksAndArraysKeepTheIssueMembersAfterSaveAndReopen()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 612f, 792f);
+            Annot2 lineAnnot = page.AddAnnot(AnnotSubtype.e_Line, new Rect(50, 300, 250, 400));
+            var line = new Line2(lineAnnot);
+            line.EnableCaption(true);
+            line.SetCaptionPositionType(CaptionPosition.e_CapPosTop);
+            line.SetCaptionOffset(new PointF2(4, -2));
+            line.SetLeaderLineLength(12f);
+            line.SetLeaderLineExtensionLength(3f);
+            line.SetLeaderLineOffset(1.5f);
+            line.SetMeasureRatio("1 in = 10 ft");
+            line.SetMeasureUnit(2, "ft");
+            line.SetMeasureConversionFactor(2, 0.125f);
+            line.SetIntent("LineDimension");
+            var text = new FreeText2(page.AddAnnot(AnnotSubtype.e_FreeText, new Rect(300, 600, 500, 650)));
+            text.SetFillColor(0xFFFF00);
+            text.SetInnerRect(new Rect(310, 605, 490, 640));
+            var callout = new PointFArray2();
+            foreach (var (x, y) in new[] { (250f, 500f), (280f, 620f), (300f, 620f) }) callout.Add(new PointF2(x, y));
+            text.SetCalloutLinePoints(callout);
+            text.SetCalloutLineEndingStyle(LineEndingStyle.e_EndingStyleOpenArrow);
+            text.SetTextMatrix(new Matrix2D2(1, 0, 0, 1, 5, 7));
+            text.SetDefaultAppearance(new DefaultAppearance2(4, null, 10f, 0));   // keeps the text matrix
+            text.SetRotation(Rotation.e_Rotation90);
+            Annot2 squareAnnot = page.AddAnnot(AnnotSubtype.e_Square, new Rect(100, 100, 200, 200));
+            var square = new Square2(squareAnnot);
+            square.SetInnerRect(new Rect(110, 120, 190, 180));
+            square.SetFillColor(0x00FF00);
+            Assert.True(square.RemoveProperty(AnnotProperty.e_PropertyFillColor));
+            var link = new LinkAnnot(page.AddAnnot(AnnotSubtype.e_Link, new Rect(72, 80, 200, 95)));
+            var quads = new QuadPointsArray2();
+            quads.Add(Quad(72, 80, 200, 95));
+            var moved = new QuadPoints2(quads.GetAt(0));
+            moved.Set(new PointF2(72, 75), new PointF2(100, 75), new PointF2(72, 70), new PointF2(100, 70));
+            quads.InsertAt(0, moved);
+            link.SetQuadPoints(quads);
+            link.SetAction(Action2.Create(doc, Type2.e_TypeURI));
+            Assert.True(link.RemoveAction());
+
+            var annots = new AnnotArray2();
+            annots.Add(lineAnnot);
+            annots.InsertAt(0, squareAnnot);
+            var kept = new AnnotArray2(annots);
+            annots.RemoveAt(0);
+            Assert.Equal((1u, 2u, AnnotSubtype.e_Line), (annots.GetSize(), kept.GetSize(), annots.GetAt(0).GetType()));
+            Assert.True(kept.GetAt(2).IsEmpty());
+
+            page = SaveAndReopen(doc, out _);
+            line = new Line2(page.GetAnnot(0));
+            PointF2 offset = line.GetCaptionOffset();
+            Assert.Equal((true, CaptionPosition.e_CapPosTop, 4f, -2f), (line.HasCaption(), line.GetCaptionPositionType(), offset.x, offset.y));
+            Assert.Equal((12f, 3f, 1.5f), (line.GetLeaderLineLength(), line.GetLeaderLineExtensionLength(), line.GetLeaderLineOffset()));
+            Assert.Equal(("1 in = 10 ft", "ft", 0.125f, "", 1f), (line.GetMeasureRatio(), line.GetMeasureUnit(2), line.GetMeasureConversionFactor(2),
+                                                               line.GetMeasureUnit(0), line.GetMeasureConversionFactor(0)));
+            Assert.Equal("LineDimension", line.GetIntent());
+            text = new FreeText2(page.GetAnnot(1));
+            Rect inner = text.GetInnerRect();
+            Assert.Equal((0xFFFF00, 310f, 640f), (text.GetFillColor(), inner.left, inner.top));
+            callout = text.GetCalloutLinePoints();
+            Assert.Equal((3, 280f, 620f, LineEndingStyle.e_EndingStyleOpenArrow), (callout.GetSize(), callout.GetAt(1).x, callout.GetAt(1).y, text.GetCalloutLineEndingStyle()));
+            Matrix2D2 tm = text.GetTextMatrix();
+            Assert.Equal((5f, 7f, 10f, Rotation.e_Rotation90), (tm.e, tm.f, text.GetDefaultAppearance().text_size, text.GetRotation()));
+            square = new Square2(page.GetAnnot(2));
+            inner = square.GetInnerRect();
+            Assert.Equal((110f, 120f, 190f, 180f, 0), (inner.left, inner.bottom, inner.right, inner.top, square.GetFillColor()));
+            link = new LinkAnnot(page.GetAnnot(3));
+            quads = link.GetQuadPoints();
+            Assert.Equal((2u, 100f, 70f, 200f), (quads.GetSize(), quads.GetAt(0).fourth.x, quads.GetAt(0).fourth.y, quads.GetAt(1).second.x));
+            Assert.True(link.GetAction().IsEmpty());
+
+            // a free text turned a quarter: its rectangle and margins turn about the centre
+            text.Rotate(Rotation.e_Rotation90);
+            Rect turned = text.GetRect(), turnedInner = text.GetInnerRect();
+            Assert.Equal((375f, 525f, 425f, 725f, Rotation.e_Rotation180), (turned.left, turned.bottom, turned.right, turned.top, text.GetRotation()));
+            Assert.Equal((380f, 535f, 415f, 715f), (turnedInner.left, turnedInner.bottom, turnedInner.right, turnedInner.top));
+        }
+
+        [Fact]
+        public void MovingAnAnnotationTakesItsAppearanceAndPointsAlong()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 300f, 300f);
+            Annot2 square = page.AddAnnot(AnnotSubtype.e_Square, new Rect(20, 20, 80, 80));
+            new Square2(square).SetFillColor(0x00FF00);
+            Assert.True(square.ResetAppearanceStream());
+            var highlight = new Highlight2(page.AddAnnot(AnnotSubtype.e_Highlight, new Rect(20, 200, 80, 220)));
+            var quads = new QuadPointsArray2();
+            quads.Add(Quad(20, 200, 80, 220));
+            highlight.SetQuadPoints(quads);
+
+            Assert.True(square.Move(new Rect(150, 150, 270, 270)));           // twice the size
+            Assert.True(highlight.Move(new Rect(120, 100, 180, 120)));
+            QuadPoints2 moved = highlight.GetQuadPoints().GetAt(0);
+            Assert.Equal((120f, 120f, 180f, 100f), (moved.first.x, moved.first.y, moved.fourth.x, moved.fourth.y));
+            // the page shown at half size: the annotation's device box and the matrix its appearance is drawn with
+            Matrix2D2 half = page.GetDisplayMatrix(0, 0, 150, 150, Rotation.e_Rotation0);
+            DeviceRect box = square.GetDeviceRect(half);
+            Assert.Equal((60, 60, true, false), (box.Width(), box.Height(), box.Contains(75, 15), box.Contains(74, 15)));
+            Matrix2D2 shown = square.GetDisplayMatrix(half);
+            Assert.Equal((1f, -1f, 55f, 95f), (shown.a, shown.d, shown.e, shown.f));
+            Assert.NotNull(square.GetAppearanceStream(AppearanceMode.e_AppearanceTypeRollover, ""));   // the normal one stands in
+
+            page = SaveAndReopen(doc, out _);
+            Assert.Equal(((255, 255, 255), (0, 255, 0), (0, 255, 0)), (PixelAt(page, 50, 50), PixelAt(page, 160, 160), PixelAt(page, 262, 262)));
+        }
+
+        [Fact]
+        public void UngroupingTheHeaderEndsTheGroupWhileAMemberOnlyLeavesIt()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 612f, 792f);
+            var header = new Square2(page.AddAnnot(AnnotSubtype.e_Square, new Rect(100, 100, 200, 200)));
+            foreach (AnnotSubtype kind in new[] { AnnotSubtype.e_Circle, AnnotSubtype.e_Note }) {
+                var member = page.AddAnnot(kind, new Rect(300, 100, 320, 120)).GetDict();
+                member.SetAtReference("IRT", header.GetDict(), doc);
+                member.SetAtName("RT", "Group");
+            }
+            page.AddAnnot(AnnotSubtype.e_Note, new Rect(400, 100, 420, 120));
+            page = SaveAndReopen(doc, out doc);
+            var circle = new Circle2(page.GetAnnot(1));
+            var note = new Note2(page.GetAnnot(2));
+            Assert.True(note.IsGrouped());
+            Assert.False(new Note2(page.GetAnnot(3)).IsGrouped());
+            Assert.Equal(0, circle.GetGroupHeader().GetIndex());
+            MarkupArray2 group = circle.GetGroupElements();
+            Assert.Equal((3u, AnnotSubtype.e_Square, AnnotSubtype.e_Note), (group.GetSize(), group.GetAt(0).GetType(), group.GetAt(2).GetType()));
+
+            Assert.True(note.Ungroup());
+            Assert.Equal((false, 2u), (note.IsGrouped(), circle.GetGroupElements().GetSize()));
+            header = new Square2(page.GetAnnot(0));
+            Assert.True(header.Ungroup());
+            Assert.Equal((false, false, true), (header.IsGrouped(), circle.IsGrouped(), circle.GetGroupHeader().IsEmpty()));
+            Assert.False(header.Ungroup());
+
+            // replies and review states removed with what answers them
+            header.AddReply().SetContent("first");
+            header.AddReply().SetContent("second");
+            header.AddReply().AddReply();
+            header.AddStateAnnot(ReviewStateModel.e_StateModelReview, ReviewState.e_StateAccepted);
+            Assert.True(header.RemoveReply(0));
+            Assert.Equal((2, "second"), (header.GetReplyCount(), header.GetReply(0).GetContent()));
+            Assert.Throws<ArgumentOutOfRangeException>(() => header.RemoveReply(2));
+            Assert.True(header.RemoveAllStateAnnots());
+            Assert.Equal((0, 2), (header.GetStateAnnotCount(ReviewStateModel.e_StateModelReview), header.GetReplyCount()));
+            Assert.True(header.RemoveAllReplies());
+            Assert.Equal(4, page.GetAnnotCount());
+        }
+
+        [Fact]
         public void PageAndMarkupRejectWhatTheyCannotHold()
         {
             var doc = new PdfDocument();

@@ -86,6 +86,37 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void InkPaintedIntoTheCanvasBitmapAndTheCallbackReachedFromTheHost()
+        {
+            using var bitmap = new Bitmap2(100, 60, DIBFormat.e_DIBArgb, null, 0);
+            var psi = new PSI2(bitmap, false);
+            psi.SetColor(0x0000FF);
+            psi.SetDiameter(4);
+            psi.AddPoint(new PointF2(10, 10), PathPointType.e_TypeMoveTo, 0.5f);
+            psi.AddPoint(new PointF2(90, 10), PathPointType.e_TypeLineTo, 0.5f);
+            psi.AddPoint(new PointF2(50, 50), PathPointType.e_TypeMoveTo, 0.5f);
+            var copy = new PSI2(psi);                                 // the same ink
+            Bitmap2 canvas = copy.GetBitmap();
+            Assert.Equal((100, 60), (canvas.GetWidth(), canvas.GetHeight()));
+            byte[] px = canvas.GetBuffer();
+            int At(int x, int y) => y * canvas.GetPitch() + x * 4;   // B, G, R, A; the canvas's y runs down
+            Assert.Equal(new byte[] { 255, 0, 0, 255 }, px[At(50, 10)..(At(50, 10) + 4)]);   // the band of the stroke
+            Assert.Equal(255, px[At(50, 50) + 3]);                                          // the second stroke's dot
+            Assert.Equal((0, 0), (px[At(50, 30) + 3], px[At(70, 30) + 3]));                 // none between the strokes
+            Assert.Equal(px, bitmap.GetBuffer());                                           // the host's bitmap holds it
+            Bitmap2 made = new PSI2(20, 10, true).GetBitmap();
+            Assert.Equal((20, 10, 32), (made.GetWidth(), made.GetHeight(), made.GetBpp()));
+
+            // the director's members, called from C#, reach the host
+            var host = new Host();
+            var director = new PSICallback(host);
+            director.Refresh(psi, new Rect(1, 2, 3, 4));
+            Assert.Equal(((1f, 2f, 3f, 4f), 92f), (host.Refreshed[0], host.InkRight[0]));
+            director.Release();
+            Assert.Equal(1, host.Released);
+        }
+
+        [Fact]
         public void InkErrorsAndCallbackRelease()
         {
             var psi = new PSI2(100, 100, false);

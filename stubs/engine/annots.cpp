@@ -20,6 +20,7 @@
 #include "font.h"
 #include "geometry.h"
 #include "objects.h"
+#include "render.h"
 
 #include <qpdf/QUtil.hh>
 
@@ -148,6 +149,15 @@ DocObject* quiet(void* p)
     return a && !is_empty(*a) ? a : nullptr;
 }
 
+// A colour: the interior colour /IC (a circle's, polygon's and redaction's fill, a line's or
+// polyline's ending fill), the border colour /C, ...; an empty object answers 0, as its C#
+// getter does not check for an exception.
+int fill_of(void* self, const char* key = "/IC")
+{
+    DocObject* a = quiet(self);
+    return a ? rgb_of(a->obj, key) : 0;
+}
+
 QPDFObjectHandle page_or_fail(DocObject& a)
 {
     QPDFObjectHandle page = page_of_annot(a);
@@ -182,6 +192,38 @@ QPDFObjectHandle add_answer(DocObject& a, QPDFObjectHandle d)
     return d;
 }
 
+// Removes `annot` from the page's `annots` with its popup and the annotations that answer it
+// (replies and review states, with their popups); a popup leaves its parent.
+void remove_annot(QPDFObjectHandle annots, QPDFObjectHandle annot)
+{
+    std::vector<QPDFObjectHandle> gone{annot};
+    for (size_t k = 0; k < gone.size(); ++k) {
+        QPDFObjectHandle popup = gone[k].getKey("/Popup");
+        if (popup.isDictionary()) gone.push_back(popup);
+        for (auto& item : annots.aitems()) {
+            if (!item.isDictionary()) continue;
+            QPDFObjectHandle irt = item.getKey("/IRT");
+            if (irt.isDictionary() && same(irt, gone[k])) gone.push_back(item);
+        }
+    }
+    QPDFObjectHandle parent = annot.getKey("/Parent");
+    if (annot_subtype(annot) == e_Popup && parent.isDictionary() && same(parent.getKey("/Popup"), annot))
+        parent.removeKey("/Popup");
+    for (int i = annots.getArrayNItems() - 1; i >= 0; --i)
+        for (auto& g : gone)
+            if (same(annots.getArrayItem(i), g)) {
+                annots.eraseItem(i);
+                break;
+            }
+}
+
+// A rectangle as PDF stores it: lower left, upper right.
+QPDFObjectHandle::Rectangle box_of(const RectFHandle& r)
+{
+    return QPDFObjectHandle::Rectangle(std::min(r.left, r.right), std::min(r.bottom, r.top), std::max(r.left, r.right),
+                                       std::max(r.bottom, r.top));
+}
+
 std::vector<QPDFObjectHandle> replies_of(DocObject& a)
 {
     std::vector<QPDFObjectHandle> out;
@@ -190,6 +232,14 @@ std::vector<QPDFObjectHandle> replies_of(DocObject& a)
     for (auto& item : annots.aitems())
         if (is_reply_of(item, a.obj)) out.push_back(item);
     return out;
+}
+
+QPDFObjectHandle reply_at(DocObject& a, int index)
+{
+    std::vector<QPDFObjectHandle> replies = replies_of(a);
+    if (index < 0 || size_t(index) >= replies.size())
+        fail_range("index", "reply index " + std::to_string(index) + " is out of range");
+    return replies[size_t(index)];
 }
 
 // ---------------------------------------------------------------- quadrilaterals
@@ -339,9 +389,7 @@ EV_API void* PDFPage_AddAnnot(void* self, int32_t type, void* rect)
         QPDFObjectHandle d = QPDFObjectHandle::newDictionary();
         d.replaceKey("/Type", QPDFObjectHandle::newName("/Annot"));
         d.replaceKey("/Subtype", QPDFObjectHandle::newName(std::string("/") + kSubtypeNames[type]));
-        QPDFObjectHandle::Rectangle box(std::min(r->left, r->right), std::min(r->bottom, r->top),
-                                        std::max(r->left, r->right), std::max(r->bottom, r->top));
-        d.replaceKey("/Rect", QPDFObjectHandle::newFromRectangle(box));
+        d.replaceKey("/Rect", QPDFObjectHandle::newFromRectangle(box_of(*r)));
         d.replaceKey("/P", p->obj);
         d = q.makeIndirectObject(d);
         annots_array(p->obj, true).appendItem(d);
@@ -356,27 +404,7 @@ EV_API int32_t PDFPage_RemoveAnnot(void* self, void* annot)
         DocObject* a = as<DocObject>(annot, "annot");
         QPDFObjectHandle annots = annots_array(p->obj, false);
         if (is_empty(*a) || a->doc != p->doc || index_in(annots, a->obj) < 0) return 0;
-        // The annotation goes with its popup and the annotations that answer it
-        // (replies and review states, with their popups); a popup leaves its parent.
-        std::vector<QPDFObjectHandle> gone{a->obj};
-        for (size_t k = 0; k < gone.size(); ++k) {
-            QPDFObjectHandle popup = gone[k].getKey("/Popup");
-            if (popup.isDictionary()) gone.push_back(popup);
-            for (auto& item : annots.aitems()) {
-                if (!item.isDictionary()) continue;
-                QPDFObjectHandle irt = item.getKey("/IRT");
-                if (irt.isDictionary() && same(irt, gone[k])) gone.push_back(item);
-            }
-        }
-        QPDFObjectHandle parent = a->obj.getKey("/Parent");
-        if (annot_subtype(a->obj) == e_Popup && parent.isDictionary() && same(parent.getKey("/Popup"), a->obj))
-            parent.removeKey("/Popup");
-        for (int i = annots.getArrayNItems() - 1; i >= 0; --i)
-            for (auto& g : gone)
-                if (same(annots.getArrayItem(i), g)) {
-                    annots.eraseItem(i);
-                    break;
-                }
+        remove_annot(annots, a->obj);
         return 1;
     });
 }
@@ -497,10 +525,7 @@ EV_API void* Annot_GetRect(void* self)
 
 EV_API int32_t Annot_GetBorderColor(void* self)
 {
-    return guard<int32_t>(M_Annots, 0, [&] {
-        DocObject* a = quiet(self);
-        return a ? rgb_of(a->obj, "/C") : 0;
-    });
+    return guard<int32_t>(M_Annots, 0, [&] { return fill_of(self, "/C"); });
 }
 
 EV_API void Annot_SetBorderColor(void* self, int32_t color)
@@ -586,10 +611,7 @@ EV_API void* Markup_GetReply(void* self, int32_t index)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
         DocObject& a = markup_of(self);
-        std::vector<QPDFObjectHandle> replies = replies_of(a);
-        if (index < 0 || size_t(index) >= replies.size())
-            fail_range("index", "reply index " + std::to_string(index) + " is out of range");
-        return new_annot(a.doc, replies[size_t(index)]);
+        return new_annot(a.doc, reply_at(a, index));
     });
 }
 
@@ -706,30 +728,56 @@ EV_API void TextMarkup_SetQuadPoints(void* self, void* quad_points_array)
 
 // ---------------------------------------------------------------- QuadPoints, QuadPointsArray
 
+namespace {
+void set_quad(QuadPointsHandle& q, void* first, void* second, void* third, void* fourth)
+{
+    void* in[4] = {first, second, third, fourth};
+    const char* names[4] = {"first", "second", "third", "fourth"};
+    for (int i = 0; i < 4; ++i) {
+        PointFHandle* pt = as<PointFHandle>(in[i], names[i]);
+        q.p[i] = PointFHandle(pt->x, pt->y);
+    }
+}
+}  // namespace
+
 EV_API void* new_QuadPoints__SWIG_0(void* first, void* second, void* third, void* fourth)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
-        void* in[4] = {first, second, third, fourth};
-        const char* names[4] = {"first", "second", "third", "fourth"};
         auto q = std::make_unique<QuadPointsHandle>();
-        for (int i = 0; i < 4; ++i) {
-            PointFHandle* pt = as<PointFHandle>(in[i], names[i]);
-            q->p[i] = PointFHandle(pt->x, pt->y);
-        }
+        set_quad(*q, first, second, third, fourth);
         return out(q.release());
     });
 }
 
-#define EV_QUAD_GET(Name, I)                                                            \
+EV_API void* new_QuadPoints__SWIG_1()
+{
+    return guard<void*>(M_Annots, nullptr, [] { return out(new QuadPointsHandle); });
+}
+
+EV_API void* new_QuadPoints__SWIG_2(void* quad_points)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return out(new QuadPointsHandle(*as<QuadPointsHandle>(quad_points, "quad_points"))); });
+}
+
+EV_API void QuadPoints_Set(void* self, void* first, void* second, void* third, void* fourth)
+{
+    guard_void(M_Annots, [&] { set_quad(*as<QuadPointsHandle>(self), first, second, third, fourth); });
+}
+
+#define EV_QUAD_POINT(Name, I)                                                          \
     EV_API void* QuadPoints_##Name##_get(void* self)                                    \
     {                                                                                   \
         return guard<void*>(M_Annots, nullptr, [&] { return out(&as<QuadPointsHandle>(self)->p[I]); }); \
+    }                                                                                   \
+    EV_API void QuadPoints_##Name##_set(void* self, void* value)                        \
+    {                                                                                   \
+        guard_void(M_Annots, [&] { as<QuadPointsHandle>(self)->p[I] = *as<PointFHandle>(value, "value"); }); \
     }
-EV_QUAD_GET(first, 0)
-EV_QUAD_GET(second, 1)
-EV_QUAD_GET(third, 2)
-EV_QUAD_GET(fourth, 3)
-#undef EV_QUAD_GET
+EV_QUAD_POINT(first, 0)
+EV_QUAD_POINT(second, 1)
+EV_QUAD_POINT(third, 2)
+EV_QUAD_POINT(fourth, 3)
+#undef EV_QUAD_POINT
 
 EV_API void delete_QuadPoints(void* p) { destroy(p); }
 
@@ -758,6 +806,34 @@ EV_API void QuadPointsArray_Add(void* self, void* element)
         auto* arr = as<QuadPointsArrayHandle>(self);
         arr->quads.push_back(values_of(*as<QuadPointsHandle>(element, "element")));
     });
+}
+
+EV_API void* new_QuadPointsArray__SWIG_1(void* other)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return out(new QuadPointsArrayHandle(*as<QuadPointsArrayHandle>(other, "other"))); });
+}
+
+EV_API void QuadPointsArray_InsertAt(void* self, uint32_t index, void* element)
+{
+    guard_void(M_Annots, [&] {
+        auto& quads = as<QuadPointsArrayHandle>(self)->quads;
+        if (index > quads.size()) fail_range("index", "index " + std::to_string(index) + " is out of range");
+        quads.insert(quads.begin() + index, values_of(*as<QuadPointsHandle>(element, "element")));
+    });
+}
+
+// RemoveAt and RemoveAll are not followed by a pending-exception check in C#: an index out of
+// range changes nothing.
+EV_API void QuadPointsArray_RemoveAt(void* self, uint32_t index)
+{
+    auto* arr = dynamic_cast<QuadPointsArrayHandle*>(static_cast<Handle*>(self));
+    if (arr && index < arr->quads.size()) arr->quads.erase(arr->quads.begin() + index);
+}
+
+EV_API void QuadPointsArray_RemoveAll(void* self)
+{
+    auto* arr = dynamic_cast<QuadPointsArrayHandle*>(static_cast<Handle*>(self));
+    if (arr) arr->quads.clear();
 }
 
 EV_API void delete_QuadPointsArray(void* p) { destroy(p); }
@@ -866,32 +942,34 @@ void set_vertexes(void* self, bool (*ok)(int), void* vertexes)
     a.obj.replaceKey("/Vertices", numbers_of(as<PointFArrayHandle>(vertexes, "vertexes")->points));
 }
 
-// The interior colour /IC (a circle's, polygon's and redaction's fill, a line's or polyline's ending fill);
-// an empty object answers 0, as its C# getter does not check for an exception.
-int fill_of(void* self)
-{
-    DocObject* a = quiet(self);
-    return a ? rgb_of(a->obj, "/IC") : 0;
-}
 
 // ---- line endings
 
-int ending_of(QPDFObjectHandle d, int which)
+// A line ending style (LineEndingStyle) of its name, and back.
+int ending_style(QPDFObjectHandle n)
 {
-    QPDFObjectHandle le = d.getKey("/LE");
-    QPDFObjectHandle n = le.isArray() && le.getArrayNItems() == 2 ? le.getArrayItem(which) : QPDFObjectHandle();
     if (!n.isName()) return 0;
     for (int i = 0; i < 10; ++i)
         if (n.getName().substr(1) == kEndingNames[i]) return i;
     return 0;
 }
 
-void set_ending(QPDFObjectHandle d, int which, int style)
+QPDFObjectHandle ending_name(int style)
 {
     if (style < 0 || style > 9) fail_range("ending_style", "unknown line ending style " + std::to_string(style));
+    return QPDFObjectHandle::newName(std::string("/") + kEndingNames[style]);
+}
+
+int ending_of(QPDFObjectHandle d, int which)
+{
+    QPDFObjectHandle le = d.getKey("/LE");
+    return ending_style(le.isArray() && le.getArrayNItems() == 2 ? le.getArrayItem(which) : QPDFObjectHandle());
+}
+
+void set_ending(QPDFObjectHandle d, int which, int style)
+{
     QPDFObjectHandle le = QPDFObjectHandle::newArray();
-    for (int i = 0; i < 2; ++i)
-        le.appendItem(QPDFObjectHandle::newName(std::string("/") + kEndingNames[i == which ? style : ending_of(d, i)]));
+    for (int i = 0; i < 2; ++i) le.appendItem(i == which ? ending_name(style) : ending_name(ending_of(d, i)));
     d.replaceKey("/LE", le);
 }
 
@@ -975,6 +1053,23 @@ DefaultAppearanceHandle appearance_of(QPDF& q, QPDFObjectHandle d)
         ops.push_back(t);
     }
     return da;
+}
+
+// The text matrix "a b c d e f Tm" of a /DA string ("" when it has none); `rest` gets the rest.
+std::string da_text_matrix(QPDFObjectHandle d, std::string* rest)
+{
+    std::istringstream in(text_of(d, "/DA"));
+    std::vector<std::string> w;
+    for (std::string t; in >> t;) w.push_back(t);
+    std::string tm, other;
+    for (size_t i = 0; i < w.size(); ++i) {
+        bool in_tm = i + 6 < w.size() && w[i + 6] == "Tm";
+        std::string& to = in_tm ? tm : other;
+        for (size_t k = i; k <= (in_tm ? i + 6 : i); ++k) to += (to.empty() ? "" : " ") + w[k];
+        if (in_tm) i += 6;
+    }
+    if (rest) *rest = other;
+    return tm;
 }
 
 // ---- review states
@@ -1566,8 +1661,9 @@ EV_API int32_t FreeText_SetDefaultAppearance(void* self, void* default_ap)
         DefaultAppearanceHandle* da = as<DefaultAppearanceHandle>(default_ap, "default_ap");
         if (da->flags & ~(e_FlagFont | e_FlagTextColor | e_FlagFontSize)) fail_arg("default_ap", "unknown flags " + std::to_string(da->flags));
         if ((da->flags & e_FlagFontSize) && !(da->text_size >= 0)) fail_arg("default_ap", "the text size must not be negative");
-        // what the flags leave out stays as the annotation had it
+        // what the flags leave out stays as the annotation had it, and its text matrix
         DefaultAppearanceHandle now = appearance_of(a.doc->q(), a.obj);
+        std::string tm = da_text_matrix(a.obj, nullptr);
         if (da->flags & e_FlagFont) now.font = da->font;
         if (da->flags & e_FlagFontSize) now.text_size = da->text_size;
         if (da->flags & e_FlagTextColor) now.text_color = da->text_color;
@@ -1581,23 +1677,70 @@ EV_API int32_t FreeText_SetDefaultAppearance(void* self, void* default_ap)
         QPDFObjectHandle dr = acroform.getKey("/DR");
         if (!dr.getKey("/Font").isDictionary()) dr.replaceKey("/Font", QPDFObjectHandle::newDictionary());
         dr.getKey("/Font").replaceKey("/" + now.font.base_font, font_dictionary(now.font));
-        a.obj.replaceKey("/DA", QPDFObjectHandle::newString("/" + now.font.base_font + " " + num(now.text_size) + " Tf " + colour_op(now.text_color, "rg", "")));
+        a.obj.replaceKey("/DA", QPDFObjectHandle::newString("/" + now.font.base_font + " " + num(now.text_size) + " Tf " + colour_op(now.text_color, "rg", "") + (tm.empty() ? "" : " " + tm)));
         return 1;
     });
 }
+
+namespace {
+void set_da(DefaultAppearanceHandle& da, int32_t flags, void* font, float text_size, int32_t text_color)
+{
+    FontHandle* f = as_opt<FontHandle>(font, "font");
+    if ((flags & e_FlagFont) && !f) fail_null("font");
+    da.flags = flags;
+    da.font = f ? *f : FontHandle();
+    da.text_size = text_size;
+    da.text_color = text_color & 0xFFFFFF;
+}
+}  // namespace
 
 EV_API void* new_DefaultAppearance__SWIG_0(int32_t flags, void* font, float text_size, int32_t text_color)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
         auto da = std::make_unique<DefaultAppearanceHandle>();
-        FontHandle* f = as_opt<FontHandle>(font, "font");
-        if ((flags & e_FlagFont) && !f) fail_null("font");
-        da->flags = flags;
-        if (f) da->font = *f;
-        da->text_size = text_size;
-        da->text_color = text_color & 0xFFFFFF;
+        set_da(*da, flags, font, text_size, text_color);
         return out(da.release());
     });
+}
+
+EV_API void* new_DefaultAppearance__SWIG_1()
+{
+    return guard<void*>(M_Annots, nullptr, [] { return out(new DefaultAppearanceHandle); });
+}
+
+EV_API void* new_DefaultAppearance__SWIG_2(void* default_appearance)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        return out(new DefaultAppearanceHandle(*as<DefaultAppearanceHandle>(default_appearance, "default_appearance")));
+    });
+}
+
+EV_API void DefaultAppearance_Set(void* self, int32_t flags, void* font, float text_size, int32_t text_color)
+{
+    guard_void(M_Annots, [&] { set_da(*as<DefaultAppearanceHandle>(self), flags, font, text_size, text_color); });
+}
+
+EV_API void DefaultAppearance_flags_set(void* self, int32_t flags)
+{
+    guard_void(M_Annots, [&] { as<DefaultAppearanceHandle>(self)->flags = flags; });
+}
+
+EV_API void DefaultAppearance_font_set(void* self, void* font)
+{
+    guard_void(M_Annots, [&] {
+        FontHandle* f = as_opt<FontHandle>(font, "font");
+        as<DefaultAppearanceHandle>(self)->font = f ? *f : FontHandle();
+    });
+}
+
+EV_API void DefaultAppearance_text_size_set(void* self, float text_size)
+{
+    guard_void(M_Annots, [&] { as<DefaultAppearanceHandle>(self)->text_size = text_size; });
+}
+
+EV_API void DefaultAppearance_text_color_set(void* self, int32_t text_color)
+{
+    guard_void(M_Annots, [&] { as<DefaultAppearanceHandle>(self)->text_color = text_color & 0xFFFFFF; });
 }
 
 EV_API int32_t DefaultAppearance_flags_get(void* self)
@@ -1653,31 +1796,37 @@ EV_API void FileAttachment_SetIconName(void* self, const char16_t* icon_name)
     guard_void(M_Annots, [&] { set_icon(kind_of(self, is<e_FileAttachment>, "file attachment").obj, icon_name); });
 }
 
-EV_API void* Caret_GetInnerRect(void* self)
-{
-    return guard<void*>(M_Annots, nullptr, [&] {
-        QPDFObjectHandle d = kind_of(self, is<e_Caret>, "caret").obj;
-        QPDFObjectHandle::Rectangle r = rect_of(d);
-        std::vector<double> rd = numbers(d.getKey("/RD"));
-        rd.resize(4, 0.0);
-        return out(new RectFHandle(float(r.llx + rd[0]), float(r.lly + rd[1]), float(r.urx - rd[2]), float(r.ury - rd[3])));
-    });
-}
-
-EV_API void Caret_SetInnerRect(void* self, void* inner_rect)
-{
-    guard_void(M_Annots, [&] {
-        QPDFObjectHandle d = kind_of(self, is<e_Caret>, "caret").obj;
-        RectFHandle* in = as<RectFHandle>(inner_rect, "inner_rect");
-        QPDFObjectHandle::Rectangle r = rect_of(d);
-        double rd[4] = {in->left - r.llx, in->bottom - r.lly, r.urx - in->right, r.ury - in->top};
-        if (*std::min_element(rd, rd + 4) < 0 || in->right < in->left || in->top < in->bottom)
-            fail_arg("inner_rect", "the inner rectangle does not lie within the annotation's rectangle");
-        QPDFObjectHandle a = QPDFObjectHandle::newArray();
-        for (double v : rd) a.appendItem(QPDFObjectHandle::newReal(v, 4));
-        d.replaceKey("/RD", a);
-    });
-}
+// The inner rectangle of a caret, square, circle or free text: its /Rect less the /RD margins.
+#define EV_INNER_RECT(Native, T, what)                                                                      \
+    EV_API void* Native##_GetInnerRect(void* self)                                                          \
+    {                                                                                                       \
+        return guard<void*>(M_Annots, nullptr, [&] {                                                        \
+            QPDFObjectHandle d = kind_of(self, is<T>, what).obj;                                            \
+            QPDFObjectHandle::Rectangle r = rect_of(d);                                                     \
+            std::vector<double> rd = numbers(d.getKey("/RD"));                                              \
+            rd.resize(4, 0.0);                                                                              \
+            return out(new RectFHandle(float(r.llx + rd[0]), float(r.lly + rd[1]), float(r.urx - rd[2]), float(r.ury - rd[3]))); \
+        });                                                                                                 \
+    }                                                                                                       \
+    EV_API void Native##_SetInnerRect(void* self, void* inner_rect)                                         \
+    {                                                                                                       \
+        guard_void(M_Annots, [&] {                                                                          \
+            QPDFObjectHandle d = kind_of(self, is<T>, what).obj;                                            \
+            RectFHandle* in = as<RectFHandle>(inner_rect, "inner_rect");                                    \
+            QPDFObjectHandle::Rectangle r = rect_of(d);                                                     \
+            double rd[4] = {in->left - r.llx, in->bottom - r.lly, r.urx - in->right, r.ury - in->top};      \
+            if (*std::min_element(rd, rd + 4) < 0 || in->right < in->left || in->top < in->bottom)          \
+                fail_arg("inner_rect", "the inner rectangle does not lie within the annotation's rectangle"); \
+            QPDFObjectHandle a = QPDFObjectHandle::newArray();                                              \
+            for (double v : rd) a.appendItem(QPDFObjectHandle::newReal(v, 4));                             \
+            d.replaceKey("/RD", a);                                                                         \
+        });                                                                                                 \
+    }
+EV_INNER_RECT(Caret, e_Caret, "caret")
+EV_INNER_RECT(Square, e_Square, "square")
+EV_INNER_RECT(Circle, e_Circle, "circle")
+EV_INNER_RECT(FreeText, e_FreeText, "free text")
+#undef EV_INNER_RECT
 
 EV_API void* Link_GetAction(void* self)
 {
@@ -1797,5 +1946,587 @@ EV_API void Ink_SetInkList(void* self, void* ink_list)
             if (!curve || bezier % 3 == 0) stroke.emplace_back(p.x, p.y);
         }
         a.obj.replaceKey("/InkList", ink);
+    });
+}
+
+// ---------------------------------------------------------------- arrays, groups, moving, the typed wrappers' remaining entries
+//
+// A markup's intent /IT; a group (PDF 12.5.6.2): markups whose /IRT is the group's header and
+// whose /RT is /Group; a line's caption /Cap, /CP, /CO, leader lines /LL, /LLE, /LLO and its
+// /Measure (PDF 12.9: a rectilinear measure, /R the ratio, /X /Y /D /A /T /S arrays of number
+// formats, whose first gives the unit /U and conversion factor /C); a free text's fill colour /C,
+// callout line /CL and its ending /LE, rotation /Rotate (degrees) and text matrix (the "Tm" of
+// its /DA); inner rectangles as /RD; a link's /QuadPoints.
+
+namespace ev {
+
+QPDFObjectHandle appearance_stream(QPDFObjectHandle annot, int type, const std::string& state)
+{
+    static const char* const keys[] = {"/N", "/R", "/D"};
+    QPDFObjectHandle ap = annot.getKey("/AP");
+    if (!ap.isDictionary()) return QPDFObjectHandle::newNull();
+    QPDFObjectHandle s = ap.getKey(keys[type]);
+    if (!s.isStream() && !s.isDictionary()) s = ap.getKey("/N");
+    std::string name = state.empty() ? name_of(annot, "/AS", "") : state;
+    if (s.isDictionary()) s = name.empty() ? QPDFObjectHandle::newNull() : s.getKey("/" + name);
+    return s.isStream() ? s : QPDFObjectHandle::newNull();
+}
+
+namespace {
+
+AnnotArrayHandle* array_of(void* p) { return dynamic_cast<AnnotArrayHandle*>(static_cast<Handle*>(p)); }
+
+float number_of(QPDFObjectHandle d, const char* key, float fallback)
+{
+    QPDFObjectHandle v = d.getKey(key);
+    return v.isNumber() ? float(v.getNumericValue()) : fallback;
+}
+
+// The numbers of `a` (x y x y ...) mapped by `m`, in place.
+void map_points(QPDFObjectHandle a, const Matrix& m)
+{
+    std::vector<double> v = numbers(a);
+    for (size_t i = 0; i + 1 < v.size(); i += 2) {
+        double x, y;
+        m.apply(v[i], v[i + 1], x, y);
+        a.setArrayItem(int(i), QPDFObjectHandle::newReal(x, 4));
+        a.setArrayItem(int(i + 1), QPDFObjectHandle::newReal(y, 4));
+    }
+}
+
+// ---- groups
+
+bool group_member(QPDFObjectHandle d)
+{
+    return d.isDictionary() && d.getKey("/IRT").isDictionary() && name_of(d, "/RT", "R") == "Group";
+}
+
+// The group `a` belongs to: its header first, then the members in page order; empty when none.
+std::vector<QPDFObjectHandle> group_of(DocObject& a)
+{
+    QPDFObjectHandle header = group_member(a.obj) ? a.obj.getKey("/IRT") : a.obj;
+    std::vector<QPDFObjectHandle> group{header};
+    for (auto& item : annots_array(page_or_fail(a), false).aitems())
+        if (group_member(item) && same(item.getKey("/IRT"), header)) group.push_back(item);
+    if (group.size() == 1) group.clear();
+    return group;
+}
+
+int32_t remove_all(DocObject& a, const std::vector<QPDFObjectHandle>& gone)
+{
+    QPDFObjectHandle annots = annots_array(page_or_fail(a), false);
+    for (auto& g : gone) remove_annot(annots, g);
+    return 1;
+}
+
+// ---- line, free text
+
+QPDFObjectHandle line_of(void* self) { return kind_of(self, is<e_Line>, "line").obj; }
+QPDFObjectHandle free_text_of(void* self) { return kind_of(self, is<e_FreeText>, "free text").obj; }
+
+// The line's /Measure; when it has none, a new one, set in the line when `make`.
+QPDFObjectHandle measure_of(QPDFObjectHandle d, bool make)
+{
+    QPDFObjectHandle m = d.getKey("/Measure");
+    if (m.isDictionary()) return m;
+    m = QPDFObjectHandle::parse("<< /Type /Measure /Subtype /RL >>");
+    if (make) d.replaceKey("/Measure", m);
+    return m;
+}
+
+// The first number format of measure type 0..5 (/X /Y /D /A /T /S); when there is none, a new
+// one, set in the measure when `make`.
+QPDFObjectHandle number_format(QPDFObjectHandle d, int type, bool make)
+{
+    static const char* const keys[] = {"/X", "/Y", "/D", "/A", "/T", "/S"};
+    if (type < 0 || type > 5) fail_range("measure_type", "unknown measure type " + std::to_string(type));
+    QPDFObjectHandle m = measure_of(d, make), f = m.getKey(keys[type]);
+    if (f.isArray() && f.getArrayNItems() > 0 && f.getArrayItem(0).isDictionary()) return f.getArrayItem(0);
+    QPDFObjectHandle format = QPDFObjectHandle::parse("<< /Type /NumberFormat /U () /C 1 >>");
+    if (make) m.replaceKey(keys[type], QPDFObjectHandle::newArray({format}));
+    return format;
+}
+
+int rotation_of(QPDFObjectHandle d)
+{
+    QPDFObjectHandle r = d.getKey("/Rotate");
+    return r.isInteger() ? (r.getIntValueAsInt() / 90 % 4 + 4) % 4 : 0;
+}
+
+// /Rotate set to `rotation` quarter turns; when `turn`, turned on by it from where it is, its
+// rectangle and /RD margins turned clockwise about the rectangle's centre with it.
+void set_rotation(QPDFObjectHandle d, int rotation, bool turn)
+{
+    if (rotation < 0 || rotation > 3) fail_range("rotation", "unknown rotation " + std::to_string(rotation));
+    if (turn) {
+        QPDFObjectHandle::Rectangle r = rect_of(d);
+        std::vector<double> rd = numbers(d.getKey("/RD"));
+        for (int i = 0; i < rotation; ++i) {
+            double cx = (r.llx + r.urx) / 2, cy = (r.lly + r.ury) / 2, w = (r.urx - r.llx) / 2, h = (r.ury - r.lly) / 2;
+            r = QPDFObjectHandle::Rectangle(cx - h, cy - w, cx + h, cy + w);
+            if (rd.size() == 4) rd = {rd[1], rd[2], rd[3], rd[0]};   // left <- bottom <- right <- top <- left
+        }
+        d.replaceKey("/Rect", QPDFObjectHandle::newFromRectangle(r));
+        if (rd.size() == 4) d.replaceKey("/RD", QPDFObjectHandle::newFromRectangle(QPDFObjectHandle::Rectangle(rd[0], rd[1], rd[2], rd[3])));
+        rotation = (rotation_of(d) + rotation) % 4;
+    }
+    d.replaceKey("/Rotate", QPDFObjectHandle::newInteger(rotation * 90));
+}
+
+}  // namespace
+
+}  // namespace ev
+
+// ---------------------------------------------------------------- constructors
+
+EV_API void* new_Annot__SWIG_0(void* page, void* annot_dict)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        return new_annot(as<PageHandle>(page, "page")->doc, object_of(annot_dict, "annot_dict").obj);
+    });
+}
+
+EV_API void* new_PSInk__SWIG_1(void* annot)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return convert(annot, is<e_PSInk>); });
+}
+
+// Default constructors: an empty annotation.
+#define EV_ANNOT_EMPTY(Native, N) \
+    EV_API void* new_##Native##__SWIG_##N() { return guard<void*>(M_Annots, nullptr, [] { return out(new AnnotHandle); }); }
+EV_ANNOT_EMPTY(Annot, 2)
+EV_ANNOT_EMPTY(Markup, 1)
+EV_ANNOT_EMPTY(Note, 0)
+EV_ANNOT_EMPTY(Square, 0)
+EV_ANNOT_EMPTY(Circle, 0)
+EV_ANNOT_EMPTY(TextMarkup, 0)
+EV_ANNOT_EMPTY(Highlight, 0)
+EV_ANNOT_EMPTY(Underline, 0)
+EV_ANNOT_EMPTY(StrikeOut, 0)
+EV_ANNOT_EMPTY(Squiggly, 0)
+EV_ANNOT_EMPTY(Link, 0)
+EV_ANNOT_EMPTY(Line, 0)
+EV_ANNOT_EMPTY(Polygon, 0)
+EV_ANNOT_EMPTY(PolyLine, 0)
+EV_ANNOT_EMPTY(Ink, 0)
+EV_ANNOT_EMPTY(PSInk, 0)
+EV_ANNOT_EMPTY(FreeText, 0)
+EV_ANNOT_EMPTY(Caret, 0)
+EV_ANNOT_EMPTY(FileAttachment, 0)
+EV_ANNOT_EMPTY(Popup, 0)
+#undef EV_ANNOT_EMPTY
+
+EV_API void* new_BorderInfo__SWIG_2(void* border_info)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return out(new BorderInfoHandle(*as<BorderInfoHandle>(border_info, "border_info"))); });
+}
+
+// ---------------------------------------------------------------- AnnotArray, MarkupArray
+// GetSize, GetAt, RemoveAt and RemoveAll are not followed by a pending-exception check in C#:
+// an index out of range gives an empty annotation or changes nothing.
+
+#define EV_ANNOT_ARRAY(Native)                                                                                         \
+    EV_API void* new_##Native##__SWIG_0() { return guard<void*>(M_Annots, nullptr, [] { return out(new AnnotArrayHandle); }); } \
+    EV_API void* new_##Native##__SWIG_1(void* other)                                                                   \
+    {                                                                                                                  \
+        return guard<void*>(M_Annots, nullptr, [&] { return out(new AnnotArrayHandle(*as<AnnotArrayHandle>(other, "other"))); }); \
+    }                                                                                                                  \
+    EV_API void delete_##Native(void* p) { destroy(p); }                                                               \
+    EV_API uint32_t Native##_GetSize(void* self) { return array_of(self) ? uint32_t(array_of(self)->items.size()) : 0; } \
+    EV_API void* Native##_GetAt(void* self, uint32_t index)                                                            \
+    {                                                                                                                  \
+        AnnotArrayHandle* a = array_of(self);                                                                          \
+        return out(a && index < a->items.size() ? new AnnotHandle(a->items[index]) : new AnnotHandle);                 \
+    }                                                                                                                  \
+    EV_API void Native##_InsertAt(void* self, uint32_t index, void* element)                                           \
+    {                                                                                                                  \
+        guard_void(M_Annots, [&] {                                                                                     \
+            std::vector<AnnotHandle>& items = as<AnnotArrayHandle>(self)->items;                                       \
+            DocObject* e = as<DocObject>(element, "element");                                                          \
+            if (index > items.size()) fail_range("index", "index " + std::to_string(index) + " is out of range");      \
+            items.insert(items.begin() + index, AnnotHandle(e->doc, e->obj));                                          \
+        });                                                                                                            \
+    }                                                                                                                  \
+    EV_API void Native##_Add(void* self, void* element)                                                                \
+    {                                                                                                                  \
+        Native##_InsertAt(self, array_of(self) ? uint32_t(array_of(self)->items.size()) : 0, element);                 \
+    }                                                                                                                  \
+    EV_API void Native##_RemoveAt(void* self, uint32_t index)                                                          \
+    {                                                                                                                  \
+        AnnotArrayHandle* a = array_of(self);                                                                          \
+        if (a && index < a->items.size()) a->items.erase(a->items.begin() + index);                                    \
+    }                                                                                                                  \
+    EV_API void Native##_RemoveAll(void* self)                                                                         \
+    {                                                                                                                  \
+        if (array_of(self)) array_of(self)->items.clear();                                                             \
+    }
+EV_ANNOT_ARRAY(AnnotArray)
+EV_ANNOT_ARRAY(MarkupArray)
+#undef EV_ANNOT_ARRAY
+
+// ---------------------------------------------------------------- Annot
+
+EV_API void* Annot_GetDeviceRect(void* self, void* matrix)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        QPDFObjectHandle::Rectangle r = rect_of(annot_of(self).obj);
+        const Matrix& m = as<MatrixHandle>(matrix, "matrix")->m;
+        double x[4], y[4];
+        m.apply(r.llx, r.lly, x[0], y[0]);
+        m.apply(r.urx, r.lly, x[1], y[1]);
+        m.apply(r.llx, r.ury, x[2], y[2]);
+        m.apply(r.urx, r.ury, x[3], y[3]);
+        return out(new RectIHandle(int32_t(std::floor(*std::min_element(x, x + 4))), int32_t(std::floor(*std::min_element(y, y + 4))),
+                                   int32_t(std::ceil(*std::max_element(x, x + 4))), int32_t(std::ceil(*std::max_element(y, y + 4)))));
+    });
+}
+
+// The appearance's own /Matrix, the mapping of its box onto the /Rect, then the page's matrix.
+EV_API void* Annot_GetDisplayMatrix(void* self, void* page_display_matrix)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = annot_of(self);
+        const Matrix& page = as<MatrixHandle>(page_display_matrix, "page_display_matrix")->m;
+        QPDFObjectHandle ap = appearance_stream(a.obj, 0, "");
+        Matrix m;
+        if (ap.isStream() && appearance_matrix(a.obj, ap, m)) m = matrix_of(ap.getDict().getKey("/Matrix")).then(m);
+        return out(new MatrixHandle(m.then(page)));
+    });
+}
+
+// The annotation's points (quadrilaterals, line, vertexes, callout line, ink) go with its
+// rectangle; its appearance follows, as a viewer maps the appearance's box onto the /Rect.
+EV_API int32_t Annot_Move(void* self, void* rect)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = annot_of(self);
+        QPDFObjectHandle::Rectangle from = rect_of(a.obj), to = box_of(*as<RectFHandle>(rect, "rect"));
+        double sx = from.urx > from.llx ? (to.urx - to.llx) / (from.urx - from.llx) : 1;
+        double sy = from.ury > from.lly ? (to.ury - to.lly) / (from.ury - from.lly) : 1;
+        Matrix m(sx, 0, 0, sy, to.llx - from.llx * sx, to.lly - from.lly * sy);
+        for (const char* key : {"/QuadPoints", "/L", "/Vertices", "/CL"}) map_points(a.obj.getKey(key), m);
+        QPDFObjectHandle ink = a.obj.getKey("/InkList");
+        if (ink.isArray())
+            for (auto& stroke : ink.aitems()) map_points(stroke, m);
+        a.obj.replaceKey("/Rect", QPDFObjectHandle::newFromRectangle(to));
+        return 1;
+    });
+}
+
+// A free text's fill colour is its /C (as its appearance draws it), other kinds' their /IC.
+EV_API int32_t Annot_RemoveProperty(void* self, int32_t property)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        static const char* const keys[] = {"/M", "/CreationDate", "/C", "/IC"};
+        DocObject& a = annot_of(self);
+        if (property < 0 || property > 3) fail_range("property", "unknown annotation property " + std::to_string(property));
+        a.obj.removeKey(property == 3 && annot_subtype(a.obj) == e_FreeText ? "/C" : keys[property]);
+        return 1;
+    });
+}
+
+EV_API void* Annot_GetAppearanceStream(void* self, int32_t type, const char16_t* appearance_state)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = annot_of(self);
+        if (type < 0 || type > 2) fail_range("type", "unknown appearance type " + std::to_string(type));
+        QPDFObjectHandle ap = appearance_stream(a.obj, type, utf8(appearance_state));
+        return ap.isStream() ? object_handle(a.doc, ap) : nullptr;
+    });
+}
+
+EV_API void* Annot_GetOptionalContent(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = annot_of(self);
+        QPDFObjectHandle oc = a.obj.getKey("/OC");
+        return oc.isDictionary() ? object_handle(a.doc, oc) : nullptr;
+    });
+}
+
+// ---------------------------------------------------------------- Markup: intent, replies and states removed, groups
+
+EV_API char16_t* Markup_GetIntent(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        return dup_utf16(a ? name_of(a->obj, "/IT", "") : "");
+    });
+}
+
+EV_API void Markup_SetIntent(void* self, const char16_t* intent)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = markup_of(self);
+        std::string it = utf8(intent);
+        if (it.empty())
+            a.obj.removeKey("/IT");
+        else
+            a.obj.replaceKey("/IT", QPDFObjectHandle::newName("/" + it));
+    });
+}
+
+EV_API int32_t Markup_RemoveReply(void* self, int32_t index)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = markup_of(self);
+        return remove_all(a, {reply_at(a, index)});
+    });
+}
+
+EV_API int32_t Markup_RemoveAllReplies(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = markup_of(self);
+        return remove_all(a, replies_of(a));
+    });
+}
+
+EV_API int32_t Markup_RemoveAllStateAnnots(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = markup_of(self);
+        std::vector<QPDFObjectHandle> states = states_of(a, 1), review = states_of(a, 2);
+        states.insert(states.end(), review.begin(), review.end());
+        return remove_all(a, states);
+    });
+}
+
+EV_API int32_t Markup_IsGrouped(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return group_of(markup_of(self)).empty() ? 0 : 1; });
+}
+
+EV_API void* Markup_GetGroupHeader(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = markup_of(self);
+        std::vector<QPDFObjectHandle> group = group_of(a);
+        return group.empty() ? out(new AnnotHandle) : new_annot(a.doc, group[0]);
+    });
+}
+
+EV_API void* Markup_GetGroupElements(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = markup_of(self);
+        auto arr = std::make_unique<AnnotArrayHandle>();
+        for (auto& g : group_of(a)) arr->items.emplace_back(a.doc, g);
+        return out(arr.release());
+    });
+}
+
+// The header dissolves its group; a member leaves it.
+EV_API int32_t Markup_Ungroup(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = markup_of(self);
+        std::vector<QPDFObjectHandle> group = group_of(a);
+        for (size_t i = 1; i < group.size(); ++i)
+            if (same(a.obj, group[0]) || same(a.obj, group[i])) {
+                group[i].removeKey("/IRT");
+                group[i].removeKey("/RT");
+            }
+        return group.empty() ? 0 : 1;
+    });
+}
+
+// ---------------------------------------------------------------- Line: caption, leader lines, measure
+
+EV_API int32_t Line_HasCaption(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        QPDFObjectHandle cap = line_of(self).getKey("/Cap");
+        return cap.isBool() && cap.getBoolValue() ? 1 : 0;
+    });
+}
+
+EV_API void Line_EnableCaption(void* self, int32_t cap)
+{
+    guard_void(M_Annots, [&] { line_of(self).replaceKey("/Cap", QPDFObjectHandle::newBool(cap != 0)); });
+}
+
+EV_API int32_t Line_GetCaptionPositionType(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return name_of(line_of(self), "/CP", "Inline") == "Top" ? 1 : 0; });
+}
+
+EV_API void Line_SetCaptionPositionType(void* self, int32_t cap_position)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = line_of(self);
+        if (cap_position < 0 || cap_position > 1) fail_range("cap_position", "unknown caption position " + std::to_string(cap_position));
+        d.replaceKey("/CP", QPDFObjectHandle::newName(cap_position ? "/Top" : "/Inline"));
+    });
+}
+
+EV_API void* Line_GetCaptionOffset(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        std::vector<double> co = numbers(line_of(self).getKey("/CO"));
+        co.resize(2, 0.0);
+        return out(new PointFHandle(float(co[0]), float(co[1])));
+    });
+}
+
+EV_API void Line_SetCaptionOffset(void* self, void* offset)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = line_of(self);
+        d.replaceKey("/CO", numbers_of({*as<PointFHandle>(offset, "offset")}));
+    });
+}
+
+#define EV_LINE_NUMBER(Name, key)                                                                                 \
+    EV_API float Line_Get##Name(void* self)                                                                       \
+    {                                                                                                             \
+        return guard<float>(M_Annots, 0.0f, [&] { return number_of(line_of(self), key, 0); });                     \
+    }                                                                                                             \
+    EV_API void Line_Set##Name(void* self, float value)                                                           \
+    {                                                                                                             \
+        guard_void(M_Annots, [&] { line_of(self).replaceKey(key, QPDFObjectHandle::newReal(value, 4)); });         \
+    }
+EV_LINE_NUMBER(LeaderLineLength, "/LL")
+EV_LINE_NUMBER(LeaderLineExtensionLength, "/LLE")
+EV_LINE_NUMBER(LeaderLineOffset, "/LLO")
+#undef EV_LINE_NUMBER
+
+EV_API char16_t* Line_GetMeasureRatio(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        return dup_utf16(a ? text_of(measure_of(a->obj, false), "/R") : "");
+    });
+}
+
+EV_API void Line_SetMeasureRatio(void* self, const char16_t* ratio)
+{
+    guard_void(M_Annots, [&] { measure_of(line_of(self), true).replaceKey("/R", QPDFObjectHandle::newUnicodeString(utf8(ratio))); });
+}
+
+EV_API char16_t* Line_GetMeasureUnit(void* self, int32_t measure_type)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        bool known = measure_type >= 0 && measure_type <= 5;
+        return dup_utf16(a && known ? text_of(number_format(a->obj, measure_type, false), "/U") : "");
+    });
+}
+
+EV_API void Line_SetMeasureUnit(void* self, int32_t measure_type, const char16_t* unit)
+{
+    guard_void(M_Annots, [&] {
+        number_format(line_of(self), measure_type, true).replaceKey("/U", QPDFObjectHandle::newUnicodeString(utf8(unit)));
+    });
+}
+
+EV_API float Line_GetMeasureConversionFactor(void* self, int32_t measure_type)
+{
+    return guard<float>(M_Annots, 0.0f, [&] { return number_of(number_format(line_of(self), measure_type, false), "/C", 1); });
+}
+
+EV_API void Line_SetMeasureConversionFactor(void* self, int32_t measure_type, float factor)
+{
+    guard_void(M_Annots, [&] {
+        number_format(line_of(self), measure_type, true).replaceKey("/C", QPDFObjectHandle::newReal(factor, 9));
+    });
+}
+
+// ---------------------------------------------------------------- FreeText: fill, callout line, text matrix, rotation
+
+EV_API int32_t FreeText_GetFillColor(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return fill_of(self, "/C"); });
+}
+
+EV_API void FreeText_SetFillColor(void* self, int32_t fill_color)
+{
+    guard_void(M_Annots, [&] { set_rgb(free_text_of(self), "/C", fill_color); });
+}
+
+EV_API int32_t FreeText_GetCalloutLineEndingStyle(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return ending_style(free_text_of(self).getKey("/LE")); });
+}
+
+EV_API void FreeText_SetCalloutLineEndingStyle(void* self, int32_t ending_style)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = free_text_of(self);
+        d.replaceKey("/LE", ending_name(ending_style));
+    });
+}
+
+EV_API void* FreeText_GetCalloutLinePoints(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return point_array(free_text_of(self).getKey("/CL")); });
+}
+
+EV_API void FreeText_SetCalloutLinePoints(void* self, void* points)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = free_text_of(self);
+        d.replaceKey("/CL", numbers_of(as<PointFArrayHandle>(points, "point_array")->points));
+    });
+}
+
+EV_API void* FreeText_GetTextMatrix(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        std::istringstream tm(da_text_matrix(free_text_of(self), nullptr));
+        double v[6] = {1, 0, 0, 1, 0, 0};
+        if (tm.peek() != EOF)
+            for (double& x : v) tm >> x;
+        return out(new MatrixHandle(Matrix(v[0], v[1], v[2], v[3], v[4], v[5])));
+    });
+}
+
+EV_API void FreeText_SetTextMatrix(void* self, void* text_matrix)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = free_text_of(self);
+        const Matrix& m = as<MatrixHandle>(text_matrix, "text_matrix")->m;
+        std::string rest;
+        da_text_matrix(d, &rest);
+        for (double v : {m.a, m.b, m.c, m.d, m.e, m.f}) rest += (rest.empty() ? "" : " ") + pdf_number(v, 4);
+        d.replaceKey("/DA", QPDFObjectHandle::newString(rest + " Tm"));
+    });
+}
+
+EV_API int32_t FreeText_GetRotation(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return rotation_of(free_text_of(self)); });
+}
+
+EV_API void FreeText_SetRotation(void* self, int32_t rotation)
+{
+    guard_void(M_Annots, [&] { set_rotation(free_text_of(self), rotation, false); });
+}
+
+EV_API void FreeText_Rotate(void* self, int32_t rotation)
+{
+    guard_void(M_Annots, [&] { set_rotation(free_text_of(self), rotation, true); });
+}
+
+// ---------------------------------------------------------------- Link: quadrilaterals, action removed
+
+EV_API void* Link_GetQuadPoints(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return quads_from_pdf(kind_of(self, is<e_Link>, "link").obj.getKey("/QuadPoints")); });
+}
+
+EV_API void Link_SetQuadPoints(void* self, void* quad_points_array)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = kind_of(self, is<e_Link>, "link");
+        a.obj.replaceKey("/QuadPoints", quads_to_pdf(*as<QuadPointsArrayHandle>(quad_points_array, "quad_points_array")));
+    });
+}
+
+EV_API int32_t Link_RemoveAction(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        kind_of(self, is<e_Link>, "link").obj.removeKey("/A");
+        return 1;
     });
 }

@@ -24,6 +24,9 @@ struct AnnotHandle : DocObject {
     using DocObject::DocObject;
     AnnotHandle() : DocObject(nullptr, QPDFObjectHandle()) {}
 };
+struct AnnotArrayHandle : Handle {         // AnnotArray, MarkupArray
+    std::vector<AnnotHandle> items;
+};
 // The annotation entry points take any DocObject whose obj is the annotation dictionary
 // (so a widget handle of the forms area works with Annot_* too).
 inline bool is_empty(DocObject& a) { return !a.doc || !a.obj.isDictionary(); }
@@ -38,6 +41,9 @@ DocObject& annot_of(void* p, const char* param = "this");
 // A colour array (/C, /IC: gray, RGB or CMYK, 0 to 1) as 0xRRGGBB, 0 when missing; and back, as RGB.
 int rgb_of(QPDFObjectHandle d, const char* key);
 void set_rgb(QPDFObjectHandle d, const char* key, int color);
+// The appearance stream /AP /N, /R or /D (type 0, 1, 2; /R and /D default to /N), a state's
+// (`state`, else /AS) where the entry holds one per state; null when there is none.
+QPDFObjectHandle appearance_stream(QPDFObjectHandle annot, int type, const std::string& state);
 // The page whose /Annots lists the annotation (its /P first), else a null handle.
 QPDFObjectHandle page_of_annot(DocObject& a);
 

@@ -1,15 +1,18 @@
 // Stand-in for the Evviria SDK's native engine: pressure-sensitive ink (evviria::pdf::psi::PSI,
 // PSICallback). A PSI is a canvas of the host's size holding the ink points added to it, in
-// strokes (each begins with a move-to); the host's callback is told (Refresh) the canvas
-// rectangle each point changes. The contents rectangle is the bounding box of the points
-// grown by half the pen diameter. Converted to a PDF annotation, the contents rectangle is
-// mapped onto the annotation's rectangle (the canvas's y axis points down, the page's up; the
-// ink turned by the rotation, quarter turns counter-clockwise): a /PSInk annotation with the
-// strokes as its /InkList, its colour, opacity, pen width and a normal appearance drawing the
-// strokes, listed in the page's /Annots.
+// strokes (each begins with a move-to), painted as they come into the canvas bitmap (the host's,
+// or one the PSI makes, ARGB) with the pen's colour and opacity: a disc of the pen's diameter at
+// each point, a band as wide between a point and the one before; the host's callback is told
+// (Refresh) the canvas rectangle each point changes. The contents rectangle is the bounding box
+// of the points grown by half the pen diameter. Converted to a PDF annotation, the contents
+// rectangle is mapped onto the annotation's rectangle (the canvas's y axis points down, the
+// page's up; the ink turned by the rotation, quarter turns counter-clockwise): a /PSInk
+// annotation with the strokes as its /InkList, its colour, opacity, pen width and a normal
+// appearance drawing the strokes, listed in the page's /Annots.
 
 #include "annots.h"
 #include "geometry.h"
+#include "render.h"
 
 #include <algorithm>
 #include <cmath>
@@ -46,6 +49,7 @@ struct PSIData {
     int diameter = 10;
     float opacity = 1;
     std::vector<InkPoint> points;
+    std::shared_ptr<BitmapData> bmp;  // the canvas
     std::shared_ptr<PSICallbackFns> callback;
     ~PSIData()
     {
@@ -86,6 +90,35 @@ Box contents_box(const PSIData& d, size_t from = 0)
 
 std::string num(double v) { return pdf_number(v, 3); }
 
+void* new_psi(std::shared_ptr<BitmapData> bmp, int32_t simulate)
+{
+    auto d = std::make_shared<PSIData>();
+    d->width = bmp->width;
+    d->height = bmp->height;
+    d->simulate = simulate != 0;
+    d->bmp = std::move(bmp);
+    return out(new PSIHandle(d));
+}
+
+// Paints the last point's ink into the canvas.
+void paint_ink(PSIData& d)
+{
+    const InkPoint& p = d.points.back();
+    double r = d.diameter / 2.0;
+    std::vector<std::vector<std::pair<double, double>>> shapes(1);
+    for (int i = 0; i < 24; ++i) shapes[0].emplace_back(p.x + r * std::cos(i * M_PI / 12), p.y + r * std::sin(i * M_PI / 12));
+    const InkPoint& q = d.points[d.points.size() - (d.points.size() > 1 ? 2 : 1)];
+    double len = std::hypot(p.x - q.x, p.y - q.y);
+    if (p.type != e_TypeMoveTo && len > 0) {
+        double nx = (q.y - p.y) / len * r, ny = (p.x - q.x) / len * r;   // turning as the disc does: nonzero fills both
+        shapes.push_back({{q.x - nx, q.y - ny}, {p.x - nx, p.y - ny}, {p.x + nx, p.y + ny}, {q.x + nx, q.y + ny}});
+    }
+    Canvas canvas;
+    canvas.bmp = d.bmp;
+    canvas.fill(shapes, Rgba{((d.color >> 16) & 0xFF) / 255.0, ((d.color >> 8) & 0xFF) / 255.0, (d.color & 0xFF) / 255.0, d.opacity},
+                false, true);
+}
+
 }  // namespace
 
 }  // namespace ev
@@ -110,20 +143,46 @@ EV_API void PSICallback_director_connect(void* self, void (*release)(), void (*r
 
 EV_API void delete_PSICallback(void* p) { destroy(p); }
 
+// Called from C#: they reach the host's object.
+EV_API void PSICallback_Release(void* self)
+{
+    guard_void(M_PSI, [&] { as<PSICallbackHandle>(self)->fns->release_once(); });
+}
+
+EV_API void PSICallback_Refresh(void* self, void* psi, void* rect)
+{
+    guard_void(M_PSI, [&] {
+        PSICallbackFns& fns = *as<PSICallbackHandle>(self)->fns;
+        std::shared_ptr<PSIData> d = as<PSIHandle>(psi, "psi")->psi;
+        if (fns.refresh) fns.refresh(out(new PSIHandle(d)), out(as<RectFHandle>(rect, "rect")));   // the host's wrapper owns this PSI handle
+    });
+}
+
 // ---------------------------------------------------------------- PSI
+
+EV_API void* new_PSI__SWIG_0(void* bitmap, int32_t simulate)
+{
+    return guard<void*>(M_PSI, nullptr, [&] {
+        BitmapHandle* b = as<BitmapHandle>(bitmap, "bitmap");
+        if (!b->bmp || !b->bmp->data) fail_arg("bitmap", "the bitmap is empty");
+        return new_psi(b->bmp, simulate);
+    });
+}
 
 EV_API void* new_PSI__SWIG_1(int32_t width, int32_t height, int32_t simulate)
 {
-    return guard<void*>(M_PSI, nullptr, [&] {
-        if (width <= 0 || height <= 0)
-            fail_arg(width <= 0 ? "width" : "height",
-                     "a PSI canvas needs a positive size, not " + std::to_string(width) + "x" + std::to_string(height));
-        auto d = std::make_shared<PSIData>();
-        d->width = width;
-        d->height = height;
-        d->simulate = simulate != 0;
-        return out(new PSIHandle(d));
-    });
+    return guard<void*>(M_PSI, nullptr, [&] { return new_psi(make_bitmap(width, height, e_DIBArgb, nullptr, 0), simulate); });
+}
+
+// A copy shares the ink.
+EV_API void* new_PSI__SWIG_2(void* other)
+{
+    return guard<void*>(M_PSI, nullptr, [&] { return out(new PSIHandle(as<PSIHandle>(other, "other")->psi)); });
+}
+
+EV_API void* PSI_GetBitmap(void* self)
+{
+    return guard<void*>(M_PSI, nullptr, [&] { return out(new BitmapHandle(psi_of(self).bmp)); });
 }
 
 EV_API void PSI_SetCallback(void* self, void* callback)
@@ -167,6 +226,7 @@ EV_API void PSI_AddPoint(void* self, void* point, int32_t type, float pressure)
         if (!(pressure >= 0 && pressure <= 1)) fail_range("pressure", "the pressure must be within 0..1");
         if (d.points.empty() && type != e_TypeMoveTo) fail_arg("type", "the first point of the ink must be a move-to point");
         d.points.push_back(InkPoint{p->x, p->y, pressure, type});
+        paint_ink(d);
         if (!d.callback || !d.callback->refresh || d.callback->released) return;
         // the area the new point changes: it, and the segment from the previous point
         size_t from = d.points.size() - (type == e_TypeMoveTo ? 1 : 2);

@@ -580,7 +580,8 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
     }
 };
 
-// The /Rect of an annotation and the matrix mapping its appearance's box into it (PDF 12.5.5).
+}  // namespace
+
 bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_m)
 {
     QPDFObjectHandle r = annot.getKey("/Rect");
@@ -600,6 +601,8 @@ bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_
     out_m = Matrix(sx, 0, 0, sy, rect.llx - bx0 * sx, rect.lly - by0 * sy);
     return true;
 }
+
+namespace {
 
 struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join, cap and dashes
     float line_width = 1, miter_limit = 10, dash_phase = 0;
@@ -685,14 +688,7 @@ bool draw_annot(Canvas& canvas, QPDF& q, void* context, const RenderOptions& opt
         bool sig = field.isDictionary() && field.getKey("/FT").isName() && field.getKey("/FT").getName() == "/Sig";
         if (!(sig ? opt.signature : opt.form_field)) return false;
     }
-    static const char* const keys[] = {"/N", "/R", "/D"};
-    QPDFObjectHandle dict = a.getKey("/AP");
-    QPDFObjectHandle ap = dict.isDictionary() && opt.ap_type > 0 && opt.ap_type < 3 ? dict.getKey(keys[opt.ap_type]) : QPDFObjectHandle::newNull();
-    if (!ap.isStream() && !ap.isDictionary() && dict.isDictionary()) ap = dict.getKey("/N");
-    if (ap.isDictionary() && !ap.isStream()) {
-        QPDFObjectHandle as_name = a.getKey("/AS");
-        ap = as_name.isName() ? ap.getKey(as_name.getName()) : QPDFObjectHandle::newNull();
-    }
+    QPDFObjectHandle ap = appearance_stream(a, opt.ap_type > 0 && opt.ap_type < 3 ? opt.ap_type : 0, "");
     Matrix am;
     if (!ap.isStream() || !appearance_matrix(a, ap, am)) return false;
     Painter painter(canvas, q, context, base, QPDFObjectHandle::newDictionary(), opt);

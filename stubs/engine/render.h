@@ -49,6 +49,10 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
 // The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
 Matrix matrix_of(QPDFObjectHandle array);
 
+// The matrix mapping an annotation's appearance stream `ap` (its /BBox through its /Matrix)
+// onto the annotation's /Rect (PDF 12.5.5); false when either is missing.
+bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_m);
+
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
     explicit MatrixHandle(const Matrix& m_) : m(m_) {}
