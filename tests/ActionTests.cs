@@ -224,5 +224,74 @@ namespace Evviria.Tests
             readOpen.RemoveAllSubActions();
             Assert.Equal(0, readOpen.GetSubActionCount());
         }
+
+        [Fact]
+        public void ActionsFromPdfObjectsEmbeddedTargetsAndDocumentTriggersAreReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.Open(HandWrittenPdf.Write(dir,
+                "<< /Type /Catalog /Pages 2 0 R /Dests << /here [4 0 R /XYZ null 500 null] >> >>",
+                "<< /Type /Pages /Kids [3 0 R 4 0 R] /Count 2 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] >>"));
+            var here = doc.GetCatalog().GetElement("Dests").GetDict().GetElement("here").GetArray();
+            Destination2 dest = Destination2.CreateFromPDFArray(doc, here);
+            Assert.Equal((true, false, 500f), (dest.IsLeftNull(), dest.IsTopNull(), dest.GetTop()));
+            Assert.Equal(1, new Destination2(dest.GetDestArray()).GetPageIndex(doc));
+            Action2 open = Action2.Create(doc, Type2.e_TypeGoto);
+            new GotoAction2(open).SetDestination(dest);
+            Action2 js = Action2.Create(doc, Type2.e_TypeJavaScript);
+            new JavaScriptAction2(js).SetScript("app.beep(0);");
+            Assert.Equal(Type2.e_TypeJavaScript, new Action2(js.GetDocument(), js.GetDict()).GetType());
+
+            var target = new EmbeddedGotoTarget2(doc);
+            target.SetRelationship("C");
+            target.SetPageIndex(1);
+            target.SetFileAttachmentAnnotIndex(0);
+            var child = new EmbeddedGotoTarget2(doc);
+            child.SetRelationship("C");
+            child.SetAttachedFileName("inner.pdf");
+            target.SetTarget(child);
+            Action2 embedded = Action2.Create(doc, Type2.e_TypeGoToE);
+            new EmbeddedGotoAction2(embedded).SetTarget(target);
+            Action2 import = Action2.Create(doc, Type2.e_TypeImportData);
+            var data = new FileSpec2(doc);
+            data.SetFileName("data.fdf");
+            new ImportDataAction2(import).SetFDFFileSpec(data);
+            Action2 play = Action2.Create(doc, Type2.e_TypeRendition);
+            var rendition = new RenditionAction2(play);
+            rendition.SetJavaScript("this.media.openPlayer();");
+            var first = new Rendition2(doc, null);
+            var second = new Rendition2(doc, null);
+            second.SetRenditionName("second");
+            rendition.InsertRendition(first, 0);
+            rendition.InsertRendition(second, 1);
+            rendition.RemoveRendition(first);
+            open.InsertSubAction(0, embedded);
+            open.InsertSubAction(1, import);
+            open.InsertSubAction(2, play);
+            Assert.True(doc.SetOpenAction(open));
+            new AdditionalAction2(doc, doc.GetCatalog()).SetAction(TriggerType.e_TriggerDocWillClose, js);
+            string path = Path.Combine(dir, "objects.pdf");
+            Assert.True(doc.SaveAs(path, 0));
+
+            PdfDocument reopened = TestPdf.Open(path);
+            Action2 readOpen = reopened.GetOpenAction();
+            Destination2 readDest = new GotoAction2(readOpen).GetDestination();
+            Assert.Equal((1, true, 500f), (readDest.GetPageIndex(reopened), readDest.IsLeftNull(), readDest.GetTop()));
+            EmbeddedGotoTarget2 readTarget = new EmbeddedGotoAction2(readOpen.GetSubAction(0)).GetTarget();
+            Assert.Equal((1, 0), (readTarget.GetPageIndex(), readTarget.GetFileAttachmentAnnotIndex()));
+            Assert.Equal("inner.pdf", readTarget.GetTarget().GetAttachedFileName());
+            Assert.Equal(-1, readTarget.GetTarget().GetPageIndex());
+            Assert.Equal("data.fdf", new ImportDataAction2(readOpen.GetSubAction(1)).GetFDFFileSpec().GetFileName());
+            var readPlay = new RenditionAction2(readOpen.GetSubAction(2));
+            Assert.Equal("this.media.openPlayer();", readPlay.GetJavaScript());
+            Assert.Equal((1, "second"), (readPlay.GetRenditionCount(), readPlay.GetRendition(0).GetRenditionName()));
+            var docTriggers = new AdditionalAction2(reopened, reopened.GetCatalog());
+            Assert.True(docTriggers.DoJSAction(TriggerType.e_TriggerDocWillClose));    // logged, not run
+            Assert.False(docTriggers.DoJSAction(TriggerType.e_TriggerDocWillSave));
+            Assert.Throws<ArgumentException>(() => docTriggers.DoJSAction(TriggerType.e_TriggerPageOpened));
+            Assert.True(docTriggers.RemoveAllActions());
+            Assert.True(docTriggers.GetAction(TriggerType.e_TriggerDocWillClose).IsEmpty());
+        }
     }
 }

@@ -33,6 +33,26 @@ namespace Evviria.Tests
             return HandWrittenPdf.Write(Path.GetTempPath(), objects);
         }
 
+        // One page with a field of each kind: a text field "name", a check box "agree", a radio
+        // button "size" (widgets S and L), a combo box "color", a list box "animal.pets" (its type
+        // and options inherited from "animal"), a push button "submit" and a signature field "sig";
+        // the form gives a default appearance (Helvetica 10).
+        static string WriteAllKindsPdf() => HandWrittenPdf.Write(Path.GetTempPath(),
+            "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [4 0 R 5 0 R 6 0 R 9 0 R 10 0 R 12 0 R 13 0 R] /DA (/Helv 10 Tf 0 g) /DR << /Font << /Helv << /Type /Font /Subtype /Type1 /BaseFont /Helvetica >> >> >> >> >>",
+            "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+            "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 300] /Annots [4 0 R 5 0 R 7 0 R 8 0 R 9 0 R 11 0 R 12 0 R 13 0 R] >>",
+            "<< /FT /Tx /T (name) /V (Ann) /Type /Annot /Subtype /Widget /Rect [10 10 100 30] /P 3 0 R >>",
+            "<< /FT /Btn /T (agree) /V /Yes /AS /Yes /Type /Annot /Subtype /Widget /Rect [10 40 30 60] /P 3 0 R /AP << /N << /Yes 14 0 R /Off 14 0 R >> >> >>",
+            "<< /FT /Btn /Ff 32768 /T (size) /V /L /Kids [7 0 R 8 0 R] >>",
+            "<< /Type /Annot /Subtype /Widget /Parent 6 0 R /Rect [40 40 60 60] /P 3 0 R /AS /Off /AP << /N << /S 14 0 R /Off 14 0 R >> >> >>",
+            "<< /Type /Annot /Subtype /Widget /Parent 6 0 R /Rect [70 40 90 60] /P 3 0 R /AS /L /AP << /N << /L 14 0 R /Off 14 0 R >> >> >>",
+            "<< /FT /Ch /Ff 131072 /T (color) /Opt [(Red) (Green)] /V (Green) /Type /Annot /Subtype /Widget /Rect [10 70 100 90] /P 3 0 R >>",
+            "<< /FT /Ch /T (animal) /Opt [(Cat) (Dog) (Fish)] /Kids [11 0 R] >>",
+            "<< /T (pets) /Parent 10 0 R /V (Dog) /Type /Annot /Subtype /Widget /Rect [10 100 100 140] /P 3 0 R >>",
+            "<< /FT /Btn /Ff 65536 /T (submit) /Type /Annot /Subtype /Widget /Rect [10 150 100 170] /P 3 0 R >>",
+            "<< /FT /Sig /T (sig) /Type /Annot /Subtype /Widget /Rect [10 180 100 200] /P 3 0 R >>",
+            "<< /Type /XObject /Subtype /Form /BBox [0 0 20 20] /Length 0 >>\nstream\n\nendstream");
+
         static FormField Field(PdfDocument doc, string name)
         {
             var form = new InterForm(doc);
@@ -312,6 +332,95 @@ namespace Evviria.Tests
             sizes.SetValue("M\nL");
             Assert.True(doc.SaveAs(saved, 0));
             Assert.Equal("M\nL", new InterForm(TestPdf.Open(saved)).GetField(0, "sizes").GetValue());
+        }
+
+        [Fact]
+        public void FieldNamesAppearanceValueObjectsAndListScrollAreReadBackAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.Open(WriteAllKindsPdf());
+            var form = new InterForm(doc);
+            FormField name = Field(doc, "name"), pets = Field(doc, "animal.pets");
+            Assert.Equal(10f, pets.GetDefaultAppearance().text_size);      // the form's
+            name.SetAlternateName("Your name");
+            name.SetMappingName("full_name");
+            name.SetDefaultAppearance(new DefaultAppearance2(6, null, 14f, 0xFF0000));   // size and colour; the font stays
+            pets.SetTopVisibleIndex(1);
+            Assert.Throws<ApplicationException>(() => name.SetTopVisibleIndex(0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => pets.SetTopVisibleIndex(3));
+            var filler = new FormFiller(form, new Assist());
+            Assert.True(filler.OnMouseWheel(doc.GetPage(0), new PointF2(50, 120), -120, 0));   // a notch down
+            Assert.False(filler.OnMouseWheel(doc.GetPage(0), new PointF2(50, 20), -120, 0));
+            Assert.True(filler.OnMouseMove(doc.GetPage(0), new PointF2(50, 20), 0));
+            Assert.False(filler.OnMouseMove(doc.GetPage(0), new PointF2(250, 250), 0));
+            var fields = new FieldArray2();
+            fields.Add(pets);
+            fields.InsertAt(0, name);
+            Assert.Throws<ArgumentOutOfRangeException>(() => fields.InsertAt(3, name));
+            Assert.Equal("animal.pets", new FieldArray2(fields).GetAt(1).GetName());
+            string saved = Path.GetTempFileName();
+            Assert.True(doc.SaveAs(saved, 0));
+
+            PdfDocument reopened = TestPdf.Open(saved);
+            FormField readName = Field(reopened, "name"), readPets = Field(reopened, "animal.pets");
+            Assert.Equal(("Your name", "full_name"), (readName.GetAlternateName(), readName.GetMappingName()));
+            Assert.Equal("Your name", readName.GetDict().GetElement("TU").GetWideString());
+            DefaultAppearance2 da = readName.GetDefaultAppearance();
+            Assert.Equal((7, 14f, 0xFF0000), (da.flags, da.text_size, da.text_color));
+            Assert.Equal(2, readPets.GetTopVisibleIndex());
+            Assert.Equal("Dog", readPets.GetValueObj().GetWideString());
+            Assert.Null(readPets.GetDefaultValueObj());
+            Assert.Equal("Ch", readPets.GetInheritedAttribute("FT").GetName());
+        }
+
+        [Fact]
+        public void FillerDrawsItsHighlightAndFocusFrameIntoTheRenderersBitmap()
+        {
+            PdfDocument doc = TestPdf.Open(WriteFormPdf());
+            PdfPage page = doc.GetPage(0);
+            var assist = new Assist();
+            var filler = new FormFiller(new FormFiller(new InterForm(doc), assist));   // a copy works the same filler
+            filler.SetHighlightColor(0xFF00FF00);
+            filler.HighlightFormFields(true);
+            Assert.Equal(5, assist.Calls.Count);                                          // each widget is drawn again
+            Assert.True(filler.OnLButtonDown(page, new PointF2(20, 20), 0));
+            Action<evviria.common.Renderer2, Matrix2D2> fill = (renderer, matrix) => filler.Render(page, matrix, renderer);
+            Assert.Equal((0, 255, 0), RenderHelpers.PixelAt(page, 50, 20, fill));
+            Assert.Equal((0, 0, 0), RenderHelpers.PixelAt(page, 10, 20, fill));          // the focus frame
+            Assert.Equal((255, 255, 255), RenderHelpers.PixelAt(page, 200, 250, fill));
+            filler.HighlightFormFields(false);
+            Assert.Equal((255, 255, 255), RenderHelpers.PixelAt(page, 50, 135, fill));
+        }
+
+        sealed class HostTimer : TimerCallback
+        {
+            public int Fired;
+            public override void OnTimer(int timer) => Fired = timer;
+        }
+
+        [Fact]
+        public void HostTimerCallbackIsReachedThroughItsDirector()
+        {
+            var host = new HostTimer();
+            new TimerCallback(TimerCallback.getCPtr(host), false).OnTimer(9);   // as the engine holds it
+            Assert.Equal(9, host.Fired);
+            new TimerCallback().OnTimer(9);                                      // no override: nothing to reach
+        }
+
+        [Fact]
+        public void FormImportsWhatItExportedOrNothingWhenAValueIsRefused()
+        {
+            PdfDocument doc = TestPdf.Open(WriteAllKindsPdf());
+            var form = new InterForm(doc);
+            string xml = Path.GetTempFileName();
+            Assert.True(form.ExportToXML(xml));
+            FormField name = Field(doc, "name");
+            name.SetValue("Zed");
+            Field(doc, "size").SetValue("S");
+            Assert.True(form.ImportFromXML(xml));
+            Assert.Equal(("Ann", "L"), (name.GetValue(), Field(doc, "size").GetValue()));
+            File.WriteAllText(xml, "<fields><field name=\"name\">Bob</field><field name=\"agree\">Maybe</field></fields>");
+            Assert.Throws<ArgumentException>(() => form.ImportFromXML(xml));
+            Assert.Equal("Ann", name.GetValue());
         }
     }
 }

@@ -5,11 +5,14 @@
 // destination array [page /Fit ...], additional actions the owner's /AA dictionary, and the
 // open action the catalog's /OpenAction. The typed wrappers share the Action's dictionary;
 // sub-actions are its /Next. Actions into other files (GoToR, GoToE) give pages by index.
+// The stand-in runs no JavaScript: DoJSAction writes the scripts it would run to the log.
 
 #include "actions.h"
 #include "annots.h"
 #include "filespec.h"
 #include "forms.h"
+#include "arrays.h"
+#include "objects.h"
 
 #include <qpdf/Buffer.hh>
 #include <qpdf/QPDFFormFieldObjectHelper.hh>
@@ -28,7 +31,7 @@ const char* const k_action_names[] = {
 const int k_action_type_count = int(sizeof(k_action_names) / sizeof(k_action_names[0]));
 enum {
     e_TypeUnknown = 0, e_TypeGoto = 1, e_TypeGoToR = 2, e_TypeGoToE = 3, e_TypeLaunch = 4, e_TypeURI = 6,
-    e_TypeHide = 9, e_TypeNamed = 10, e_TypeSubmitForm = 11, e_TypeResetForm = 12, e_TypeJavaScript = 14
+    e_TypeHide = 9, e_TypeNamed = 10, e_TypeSubmitForm = 11, e_TypeResetForm = 12, e_TypeImportData = 13, e_TypeJavaScript = 14
 };
 
 int action_type(QPDFObjectHandle dict)
@@ -45,6 +48,14 @@ int action_type(QPDFObjectHandle dict)
 const char* const k_zoom_names[] = {nullptr, "/XYZ", "/Fit", "/FitH", "/FitV", "/FitR", "/FitB", "/FitBH", "/FitBV"};
 
 void* new_action(const DocPtr& doc, QPDFObjectHandle dict) { return out(new ActionHandle(doc, dict)); }
+
+// The object of a PDFObject handle (NULL allowed) when it is a dictionary (an array for `array`),
+// else a null object: what the wrappers made from a PDF object hold.
+QPDFObjectHandle given(void* object, const char* param, bool array = false)
+{
+    PdfObjHandle* o = as_opt<PdfObjHandle>(object, param);
+    return o && (array ? o->obj.isArray() : o->obj.isDictionary()) ? o->obj : QPDFObjectHandle::newNull();
+}
 void* new_dest(const DocPtr& doc, QPDFObjectHandle array) { return out(new DestHandle(doc, array)); }
 
 // The action dictionary of a typed wrapper; raises when the action is empty.
@@ -94,6 +105,14 @@ int dest_position(QPDFObjectHandle d, char what)
     if (fit == "/FitV" || fit == "/FitBV") return what == 'l' ? 2 : -1;
     if (fit == "/FitR") return what == 'l' ? 2 : what == 'b' ? 3 : what == 'r' ? 4 : what == 't' ? 5 : -1;
     return -1;
+}
+
+// Whether the destination has no such position (left/top) or holds null there (keep the current one).
+bool dest_null(void* self, char what)
+{
+    QPDFObjectHandle d = as<DestHandle>(self)->obj;
+    int at = dest_position(d, what);
+    return at < 0 || at >= d.getArrayNItems() || d.getArrayItem(at).isNull();
 }
 
 // A destination [page /fit numbers...] to page `page_index` of `document`.
@@ -229,6 +248,24 @@ QPDFObjectHandle target_dict(void* self)
     return t->obj;
 }
 
+// A target handle for the /T entry `t` (empty when it is no dictionary).
+void* target_at(const DocPtr& doc, QPDFObjectHandle t) { return out(new TargetHandle(doc, t.isDictionary() ? t : QPDFObjectHandle())); }
+
+// The target's /P (the page of the file attachment annotation) and /A (its index in the page's
+// /Annots) as indexes; -1 when absent, and -1 set removes them.
+int32_t index_entry(void* self, const char* key)
+{
+    QPDFObjectHandle v = target_dict(self).getKey(key);
+    return v.isInteger() ? v.getIntValueAsInt() : -1;
+}
+
+void set_index_entry(void* self, const char* key, int32_t index)
+{
+    QPDFObjectHandle t = target_dict(self);
+    if (index < 0) return t.removeKey(key);
+    t.replaceKey(key, QPDFObjectHandle::newInteger(index));
+}
+
 // AdditionalAction: the owner kinds and the /AA key each TriggerType stands for there.
 enum class Owner { Doc, Page, Field, Annot };
 struct Trigger {
@@ -261,6 +298,36 @@ const char* trigger_key(AAHandle* aa, int trigger)
         fail_arg("trigger", "trigger type " + std::to_string(trigger) + " is not a trigger of a " +
                                 k_owner_names[int(aa->owner)]);
     return k_triggers[trigger].key;
+}
+
+// The action of `trigger` in the owner's /AA; a null object when none.
+QPDFObjectHandle trigger_action(AAHandle* aa, int trigger)
+{
+    const char* key = trigger_key(aa, trigger);
+    QPDFObjectHandle table = aa->obj.getKey("/AA");
+    QPDFObjectHandle dict = table.isDictionary() ? table.getKey(key) : QPDFObjectHandle::newNull();
+    return dict.isDictionary() ? dict : QPDFObjectHandle::newNull();
+}
+
+// An action's script /JS: a text string or a stream of text.
+std::string script_of(QPDFObjectHandle dict)
+{
+    QPDFObjectHandle js = dict.isDictionary() ? dict.getKey("/JS") : QPDFObjectHandle::newNull();
+    if (js.isStream()) {
+        std::shared_ptr<Buffer> data = js.getStreamData();
+        js = QPDFObjectHandle::newString(std::string(reinterpret_cast<const char*>(data->getBuffer()), data->getSize()));
+    }
+    return js.isString() ? js.getUTF8Value() : std::string();
+}
+
+// What stands for running the JavaScript of an action and of its sub-actions: each script is
+// written to the log. True when there was one.
+bool log_scripts(QPDFObjectHandle action)
+{
+    bool any = action_type(action) == e_TypeJavaScript;
+    if (any) log("JavaScript not run: " + script_of(action));
+    for (auto& sub : sub_actions(action)) any = log_scripts(sub) || any;
+    return any;
 }
 
 }  // namespace
@@ -424,14 +491,7 @@ EV_API void* new_JavaScriptAction(void* action)
 EV_API char16_t* JavaScriptAction_GetScript(void* self)
 {
     try {  // the wrapper does not look for a pending exception here: an empty action has no script
-        QPDFObjectHandle dict = as<ActionHandle>(self)->obj;
-        QPDFObjectHandle js = dict.isDictionary() ? dict.getKey("/JS") : QPDFObjectHandle::newNull();
-        if (js.isString()) return dup_utf16(js.getUTF8Value());
-        if (js.isStream()) {
-            std::shared_ptr<Buffer> data = js.getStreamData();
-            std::string bytes(reinterpret_cast<const char*>(data->getBuffer()), data->getSize());
-            return dup_utf16(QPDFObjectHandle::newString(bytes).getUTF8Value());
-        }
+        return dup_utf16(script_of(as<ActionHandle>(self)->obj));
     } catch (...) {
     }
     return dup_utf16("");
@@ -447,6 +507,10 @@ EV_API void JavaScriptAction_SetScript(void* self, const char16_t* script)
 }
 
 EV_API void delete_JavaScriptAction(void* p) { destroy(p); }
+
+// A rendition action's /JS, as a JavaScript action's.
+EV_API char16_t* RenditionAction_GetJavaScript(void* self) { return JavaScriptAction_GetScript(self); }
+EV_API void RenditionAction_SetJavaScript(void* self, const char16_t* script) { JavaScriptAction_SetScript(self, script); }
 
 // ---------------------------------------------------------------- URIAction
 
@@ -633,10 +697,7 @@ EV_API void* AdditionalAction_GetAction(void* self, int32_t trigger)
 {
     return guard<void*>(M_Actions, nullptr, [&] {
         AAHandle* aa = as<AAHandle>(self);
-        const char* key = trigger_key(aa, trigger);
-        QPDFObjectHandle table = aa->obj.getKey("/AA");
-        QPDFObjectHandle dict = table.isDictionary() ? table.getKey(key) : QPDFObjectHandle::newNull();
-        return new_action(aa->doc, dict.isDictionary() ? dict : QPDFObjectHandle::newNull());
+        return new_action(aa->doc, trigger_action(aa, trigger));
     });
 }
 
@@ -936,10 +997,7 @@ EV_API void EmbeddedGotoAction_SetNewWindowFlag(void* self, int32_t flag) { set_
 
 EV_API void* EmbeddedGotoAction_GetTarget(void* self)
 {
-    return guard<void*>(M_Actions, nullptr, [&] {
-        QPDFObjectHandle t = action_dict(self).getKey("/T");
-        return out(new TargetHandle(as<ActionHandle>(self)->doc, t.isDictionary() ? t : QPDFObjectHandle()));
-    });
+    return guard<void*>(M_Actions, nullptr, [&] { return target_at(as<ActionHandle>(self)->doc, action_dict(self).getKey("/T")); });
 }
 
 EV_API void EmbeddedGotoAction_SetTarget(void* self, void* target)
@@ -996,3 +1054,258 @@ EV_API void EmbeddedGotoTarget_SetAttachedFileName(void* self, const char16_t* n
 }
 
 EV_API void delete_EmbeddedGotoTarget(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- made from PDF objects, their objects
+
+// The PDF object an action, additional actions (their owner), a target or a destination stands
+// for; NULL when empty.
+template <class H>
+static void* object_of_handle(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        H* h = as<H>(self);
+        return object_or_null(h->doc, h->obj);
+    });
+}
+
+EV_API void* new_Action__SWIG_0(void* document, void* action_dict)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(document, "document");
+        h->doc->q();
+        return new_action(h->doc, given(action_dict, "action_dict"));
+    });
+}
+
+EV_API void* new_Action__SWIG_1(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return out(new ActionHandle(*as<ActionHandle>(action, "action"))); });
+}
+
+EV_API void* Action_GetDict(void* self) { return object_of_handle<ActionHandle>(self); }
+
+EV_API void* Action_GetDocument(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        action_dict(self);
+        return out(new DocHandle(as<ActionHandle>(self)->doc));
+    });
+}
+
+// The owner of the additional actions in `pdf_dict`: the catalog, a page, an annotation (it has a
+// /Subtype), else a form field (a field merged with its widget counts as the field).
+EV_API void* new_AdditionalAction__SWIG_0(void* doc, void* pdf_dict)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(doc, "doc");
+        QPDFObjectHandle d = object_of(pdf_dict, "pdf_dict").obj;
+        if (!d.isDictionary()) fail_arg("pdf_dict", "the object is not a dictionary");
+        Owner owner = d.isSameObjectAs(h->doc->q().getRoot()) ? Owner::Doc
+                      : d.getKey("/Type").isNameAndEquals("/Page")   ? Owner::Page
+                      : d.hasKey("/Subtype") && !d.hasKey("/FT")     ? Owner::Annot
+                                                                      : Owner::Field;
+        return out(new AAHandle(h->doc, d, owner));
+    });
+}
+
+EV_API void* AdditionalAction_GetDict(void* self) { return object_of_handle<AAHandle>(self); }
+
+EV_API int32_t AdditionalAction_RemoveAllActions(void* self)
+{
+    return guard<int32_t>(M_Actions, 0, [&] {
+        AAHandle* aa = as<AAHandle>(self);
+        if (!aa->obj.hasKey("/AA")) return 0;
+        aa->obj.removeKey("/AA");
+        return 1;
+    });
+}
+
+EV_API int32_t AdditionalAction_DoJSAction(void* self, int32_t trigger)
+{
+    return guard<int32_t>(M_Actions, 0, [&] {
+        QPDFObjectHandle action = trigger_action(as<AAHandle>(self), trigger);
+        return int32_t(action.isDictionary() && log_scripts(action));
+    });
+}
+
+EV_API void* Destination_CreateFromPDFArray(void* document, void* pdf_array)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(document, "document");
+        h->doc->q();
+        return new_dest(h->doc, given(pdf_array, "pdf_array", true));
+    });
+}
+
+EV_API void* new_Destination__SWIG_0(void* dest_array)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        PdfObjHandle* a = as_opt<PdfObjHandle>(dest_array, "dest_array");
+        return new_dest(a ? object_doc(*a) : nullptr, given(dest_array, "dest_array", true));
+    });
+}
+
+EV_API void* Destination_GetDestArray(void* self) { return object_of_handle<DestHandle>(self); }
+
+EV_API int32_t Destination_IsLeftNull(void* self)
+{
+    return guard<int32_t>(M_Actions, 1, [&] { return int32_t(dest_null(self, 'l')); });
+}
+
+EV_API int32_t Destination_IsTopNull(void* self)
+{
+    return guard<int32_t>(M_Actions, 1, [&] { return int32_t(dest_null(self, 't')); });
+}
+
+// ---------------------------------------------------------------- EmbeddedGotoTarget: its dictionary, indexes and child
+
+EV_API void* new_EmbeddedGotoTarget__SWIG_1(void* document, void* target_object)
+{
+    return guard<void*>(M_Actions, nullptr, [&] {
+        DocHandle* h = as<DocHandle>(document, "document");
+        h->doc->q();
+        return target_at(h->doc, given(target_object, "target_object"));
+    });
+}
+
+EV_API void* new_EmbeddedGotoTarget__SWIG_2(void* other)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return out(new TargetHandle(*as<TargetHandle>(other, "other"))); });
+}
+
+EV_API void* EmbeddedGotoTarget_GetDict(void* self) { return object_of_handle<TargetHandle>(self); }
+
+EV_API int32_t EmbeddedGotoTarget_GetPageIndex(void* self)
+{
+    return guard<int32_t>(M_Actions, -1, [&] { return index_entry(self, "/P"); });
+}
+
+EV_API void EmbeddedGotoTarget_SetPageIndex(void* self, int32_t page_index)
+{
+    guard_void(M_Actions, [&] { set_index_entry(self, "/P", page_index); });
+}
+
+EV_API int32_t EmbeddedGotoTarget_GetFileAttachmentAnnotIndex(void* self)
+{
+    return guard<int32_t>(M_Actions, -1, [&] { return index_entry(self, "/A"); });
+}
+
+EV_API void EmbeddedGotoTarget_SetFileAttachmentAnnotIndex(void* self, int32_t annot_index)
+{
+    guard_void(M_Actions, [&] { set_index_entry(self, "/A", annot_index); });
+}
+
+// The child target /T: the next step down the path of embedded files.
+EV_API void* EmbeddedGotoTarget_GetTarget(void* self)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return target_at(as<TargetHandle>(self)->doc, target_dict(self).getKey("/T")); });
+}
+
+EV_API void EmbeddedGotoTarget_SetTarget(void* self, void* target)
+{
+    guard_void(M_Actions, [&] { target_dict(self).replaceKey("/T", target_dict(as<TargetHandle>(target, "target"))); });
+}
+
+// ---------------------------------------------------------------- ImportDataAction: its FDF file /F
+
+EV_API void* new_ImportDataAction(void* action)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return typed_action(action, e_TypeImportData); });
+}
+
+EV_API void* ImportDataAction_GetFDFFileSpec(void* self) { return file_spec_entry(self); }
+EV_API void ImportDataAction_SetFDFFileSpec(void* self, void* file_specification) { set_file_spec_entry(self, file_specification); }
+EV_API void delete_ImportDataAction(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- IdentityProperties, MenuList, MenuListArray
+// Values the host's ActionCallback hands over (GetIdentityProperties, PopupMenu): no PDF objects.
+
+namespace {
+
+struct IdentityHandle : Handle {         // IdentityProperties
+    std::string corporation, email, login_name, name;
+    IdentityHandle() = default;
+    IdentityHandle(const char16_t* c, const char16_t* e, const char16_t* l, const char16_t* n)
+        : corporation(utf8(c)), email(utf8(e)), login_name(utf8(l)), name(utf8(n)) {}
+};
+
+struct MenuListHandle : Handle {         // MenuList: a menu item's level and name
+    int32_t level = 0;
+    std::string name;
+    MenuListHandle() = default;
+    MenuListHandle(int32_t l, const char16_t* n) : level(l), name(utf8(n)) {}
+};
+
+}  // namespace
+
+EV_API void* new_IdentityProperties__SWIG_0()
+{
+    return guard<void*>(M_Actions, nullptr, [] { return out(new IdentityHandle); });
+}
+
+EV_API void* new_IdentityProperties__SWIG_1(const char16_t* corporation, const char16_t* email, const char16_t* login_name, const char16_t* name)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return out(new IdentityHandle(corporation, email, login_name, name)); });
+}
+
+EV_API void* new_IdentityProperties__SWIG_2(void* other)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return out(new IdentityHandle(*as<IdentityHandle>(other, "other"))); });
+}
+
+EV_API void IdentityProperties_Set(void* self, const char16_t* corporation, const char16_t* email, const char16_t* login_name, const char16_t* name)
+{
+    guard_void(M_Actions, [&] { *as<IdentityHandle>(self) = IdentityHandle(corporation, email, login_name, name); });
+}
+
+EV_API void delete_IdentityProperties(void* p) { destroy(p); }
+
+#define EV_TEXT_MEMBER(Class, H, field)                                                                  \
+    EV_API char16_t* Class##_##field##_get(void* self)                                                   \
+    {                                                                                                    \
+        return guard<char16_t*>(M_Actions, nullptr, [&] { return dup_utf16(as<H>(self)->field); });     \
+    }                                                                                                    \
+    EV_API void Class##_##field##_set(void* self, const char16_t* value)                                 \
+    {                                                                                                    \
+        guard_void(M_Actions, [&] { as<H>(self)->field = utf8(value); });                                \
+    }
+EV_TEXT_MEMBER(IdentityProperties, IdentityHandle, corporation)
+EV_TEXT_MEMBER(IdentityProperties, IdentityHandle, email)
+EV_TEXT_MEMBER(IdentityProperties, IdentityHandle, login_name)
+EV_TEXT_MEMBER(IdentityProperties, IdentityHandle, name)
+EV_TEXT_MEMBER(MenuList, MenuListHandle, name)
+#undef EV_TEXT_MEMBER
+
+EV_API void* new_MenuList__SWIG_0()
+{
+    return guard<void*>(M_Actions, nullptr, [] { return out(new MenuListHandle); });
+}
+
+EV_API void* new_MenuList__SWIG_1(int32_t level, const char16_t* name)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return out(new MenuListHandle(level, name)); });
+}
+
+EV_API void* new_MenuList__SWIG_2(void* other)
+{
+    return guard<void*>(M_Actions, nullptr, [&] { return out(new MenuListHandle(*as<MenuListHandle>(other, "other"))); });
+}
+
+EV_API void MenuList_Set(void* self, int32_t level, const char16_t* name)
+{
+    guard_void(M_Actions, [&] { *as<MenuListHandle>(self) = MenuListHandle(level, name); });
+}
+
+EV_API int32_t MenuList_level_get(void* self)
+{
+    return guard<int32_t>(M_Actions, 0, [&] { return as<MenuListHandle>(self)->level; });
+}
+
+EV_API void MenuList_level_set(void* self, int32_t level)
+{
+    guard_void(M_Actions, [&] { as<MenuListHandle>(self)->level = level; });
+}
+
+EV_API void delete_MenuList(void* p) { destroy(p); }
+
+EV_ARRAY_ENTRIES(MenuListArray, M_Actions, MenuListHandle)

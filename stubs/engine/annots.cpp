@@ -947,11 +947,10 @@ BorderInfoHandle border_of(QPDFObjectHandle d)
 
 // ---- default appearance
 
-// The font name, size and colour of a /DA string; flags say which it holds.
-DefaultAppearanceHandle appearance_of(QPDF& q, QPDFObjectHandle d)
+// The font name, size and colour of a /DA string `s`; flags say which it holds.
+DefaultAppearanceHandle appearance_of(QPDF& q, QPDFObjectHandle s)
 {
     DefaultAppearanceHandle da;
-    QPDFObjectHandle s = d.getKey("/DA");
     std::istringstream in(s.isString() ? s.getUTF8Value() : "");
     std::vector<std::string> ops;
     for (std::string t; in >> t;) {
@@ -1147,7 +1146,7 @@ bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHand
         } else {
             // a stamp: its frame and icon name in its colour; free text: background /C, frame and
             // contents in the default appearance's colour and size
-            DefaultAppearanceHandle da = appearance_of(q, d);
+            DefaultAppearanceHandle da = appearance_of(q, d.getKey("/DA"));
             int ink = t == e_Stamp ? (stroke ? c : 0xFF0000) : da.text_color;
             double size = t == e_Stamp ? std::max(1.0, std::min(tp - b - 2 * w - 4, (rt - l - 2 * w - 4) * 2 / std::max<size_t>(1, name_of(d, "/Name", "Draft").size())))
                                        : da.text_size > 0 ? da.text_size : 12;
@@ -1169,6 +1168,31 @@ bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHand
 }
 
 }  // namespace
+
+void* new_default_appearance(QPDF& q, QPDFObjectHandle da) { return out(new DefaultAppearanceHandle(appearance_of(q, da))); }
+
+QPDFObjectHandle default_appearance_string(QPDF& q, QPDFObjectHandle s, void* default_ap)
+{
+    DefaultAppearanceHandle* da = as<DefaultAppearanceHandle>(default_ap, "default_ap");
+    if (da->flags & ~(e_FlagFont | e_FlagTextColor | e_FlagFontSize)) fail_arg("default_ap", "unknown flags " + std::to_string(da->flags));
+    if ((da->flags & e_FlagFontSize) && !(da->text_size >= 0)) fail_arg("default_ap", "the text size must not be negative");
+    // what the flags leave out stays as `s` had it
+    DefaultAppearanceHandle now = appearance_of(q, s);
+    if (da->flags & e_FlagFont) now.font = da->font;
+    if (da->flags & e_FlagFontSize) now.text_size = da->text_size;
+    if (da->flags & e_FlagTextColor) now.text_color = da->text_color;
+    if (now.font.standard_id < 0) now.font.base_font = standard_font_name(now.font.standard_id = 4);   // Helvetica
+    QPDFObjectHandle acroform = q.getRoot().getKey("/AcroForm");
+    if (!acroform.isDictionary()) {
+        acroform = q.makeIndirectObject(QPDFObjectHandle::parse("<< /Fields [ ] >>"));
+        q.getRoot().replaceKey("/AcroForm", acroform);
+    }
+    if (!acroform.getKey("/DR").isDictionary()) acroform.replaceKey("/DR", QPDFObjectHandle::newDictionary());
+    QPDFObjectHandle dr = acroform.getKey("/DR");
+    if (!dr.getKey("/Font").isDictionary()) dr.replaceKey("/Font", QPDFObjectHandle::newDictionary());
+    dr.getKey("/Font").replaceKey("/" + now.font.base_font, font_dictionary(now.font));
+    return QPDFObjectHandle::newString("/" + now.font.base_font + " " + num(now.text_size) + " Tf " + colour_op(now.text_color, "rg", ""));
+}
 
 }  // namespace ev
 
@@ -1555,7 +1579,7 @@ EV_API void* FreeText_GetDefaultAppearance(void* self)
 {
     return guard<void*>(M_Annots, nullptr, [&] {
         DocObject& a = kind_of(self, is<e_FreeText>, "free text");
-        return out(new DefaultAppearanceHandle(appearance_of(a.doc->q(), a.obj)));
+        return new_default_appearance(a.doc->q(), a.obj.getKey("/DA"));
     });
 }
 
@@ -1563,25 +1587,7 @@ EV_API int32_t FreeText_SetDefaultAppearance(void* self, void* default_ap)
 {
     return guard<int32_t>(M_Annots, 0, [&] {
         DocObject& a = kind_of(self, is<e_FreeText>, "free text");
-        DefaultAppearanceHandle* da = as<DefaultAppearanceHandle>(default_ap, "default_ap");
-        if (da->flags & ~(e_FlagFont | e_FlagTextColor | e_FlagFontSize)) fail_arg("default_ap", "unknown flags " + std::to_string(da->flags));
-        if ((da->flags & e_FlagFontSize) && !(da->text_size >= 0)) fail_arg("default_ap", "the text size must not be negative");
-        // what the flags leave out stays as the annotation had it
-        DefaultAppearanceHandle now = appearance_of(a.doc->q(), a.obj);
-        if (da->flags & e_FlagFont) now.font = da->font;
-        if (da->flags & e_FlagFontSize) now.text_size = da->text_size;
-        if (da->flags & e_FlagTextColor) now.text_color = da->text_color;
-        if (now.font.standard_id < 0) now.font.base_font = standard_font_name(now.font.standard_id = 4);   // Helvetica
-        QPDFObjectHandle acroform = a.doc->q().getRoot().getKey("/AcroForm");
-        if (!acroform.isDictionary()) {
-            acroform = a.doc->q().makeIndirectObject(QPDFObjectHandle::parse("<< /Fields [ ] >>"));
-            a.doc->q().getRoot().replaceKey("/AcroForm", acroform);
-        }
-        if (!acroform.getKey("/DR").isDictionary()) acroform.replaceKey("/DR", QPDFObjectHandle::newDictionary());
-        QPDFObjectHandle dr = acroform.getKey("/DR");
-        if (!dr.getKey("/Font").isDictionary()) dr.replaceKey("/Font", QPDFObjectHandle::newDictionary());
-        dr.getKey("/Font").replaceKey("/" + now.font.base_font, font_dictionary(now.font));
-        a.obj.replaceKey("/DA", QPDFObjectHandle::newString("/" + now.font.base_font + " " + num(now.text_size) + " Tf " + colour_op(now.text_color, "rg", "")));
+        a.obj.replaceKey("/DA", default_appearance_string(a.doc->q(), a.obj.getKey("/DA"), default_ap));
         return 1;
     });
 }

@@ -38,6 +38,11 @@ DocObject& annot_of(void* p, const char* param = "this");
 // A colour array (/C, /IC: gray, RGB or CMYK, 0 to 1) as 0xRRGGBB, 0 when missing; and back, as RGB.
 int rgb_of(QPDFObjectHandle d, const char* key);
 void set_rgb(QPDFObjectHandle d, const char* key, int color);
+// A DefaultAppearance handle for the /DA string `da` (its font found in the form's /DR); and the
+// /DA string a DefaultAppearance handle makes over `da` (what its flags leave out stays as `da`
+// has it), its font put in the form's /DR /Font.
+void* new_default_appearance(QPDF& q, QPDFObjectHandle da);
+QPDFObjectHandle default_appearance_string(QPDF& q, QPDFObjectHandle da, void* default_ap);
 // The page whose /Annots lists the annotation (its /P first), else a null handle.
 QPDFObjectHandle page_of_annot(DocObject& a);
 

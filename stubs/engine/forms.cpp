@@ -15,13 +15,16 @@
 // options are its /Opt. The form exports and imports a plain XML of field names and values.
 // The filler (FormFiller) works the fields from the host's pointer and key events and tells
 // the host's assist callback what to draw again, where the focus goes, and which timer (the
-// text caret's) to run; the host calls that timer back through TimerCallback_OnTimer.
+// text caret's) to run; the host calls that timer back through TimerCallback_OnTimer. It draws
+// its highlight over the form's widgets and a frame round the focused one.
 
 #include "annots.h"
 #include "engine.h"
 #include "forms.h"
 #include "geometry.h"
 #include "objects.h"
+#include "render.h"
+#include "arrays.h"
 
 #include <qpdf/QPDFFormFieldObjectHelper.hh>
 #include <qpdf/QUtil.hh>
@@ -235,11 +238,20 @@ QPDFObjectHandle field_value(QPDFObjectHandle field, const std::string& value)
     fail(e_ErrUnsupported, "this kind of field has no value to set");
 }
 
-void set_value(QPDFObjectHandle field, const std::string& value)
+// Sets the value object `v` (a field_value) as the field's /V.
+void put_value(QPDFObjectHandle field, QPDFObjectHandle v)
 {
-    QPDFObjectHandle v = field_value(field, value);
     field.removeKey("/I");  // the selected indexes would contradict the new value
     store_value(field, v);
+}
+
+void set_value(QPDFObjectHandle field, const std::string& value) { put_value(field, field_value(field, value)); }
+
+// Push buttons and signature fields (and fields of no known type) carry no value.
+bool takes_value(QPDFObjectHandle field)
+{
+    int type = field_type(field);
+    return type != e_TypePushButton && type != e_TypeSignature && type != e_TypeUnknown;
 }
 
 // Back to the default value (/DV), or no value when there is none.
@@ -247,7 +259,7 @@ bool reset(QPDFObjectHandle field)
 {
     QPDFFormFieldObjectHelper h(field);
     int type = field_type(field);
-    if (type == e_TypePushButton || type == e_TypeSignature || type == e_TypeUnknown) return false;
+    if (!takes_value(field)) return false;
     QPDFObjectHandle dv = h.getDefaultValue();
     if (!dv.isNull()) {
         store_value(field, dv);
@@ -286,9 +298,10 @@ struct OptionArrayHandle : Handle {  // ChoiceOptionArray
     std::vector<Option> items;
 };
 
-FieldHandle& field_of(void* p)
+// A Field handle, or a handle of its SWIG subclass Signature (obj: the field dictionary too).
+DocObject& field_of(void* p)
 {
-    FieldHandle* f = as<FieldHandle>(p);
+    DocObject* f = as<DocObject>(p);
     if (!f->doc || !f->obj.isDictionary()) fail(e_ErrHandle, "the field is empty");
     return *f;
 }
@@ -398,6 +411,8 @@ struct FillerHandle : Handle {
     QPDFObjectHandle focus;          // the focused widget, null when none
     TimerHandle* caret = new TimerHandle;  // lent to the host with SetTimerCallback; outlives the filler
     int timer_id = 0;                // the host's id of the caret timer, 0 when none
+    bool highlight = false;          // HighlightFormFields
+    uint32_t highlight_color = 0x80CCD7FF;  // SetHighlightColor (ARGB): half-transparent light blue
 
     ~FillerHandle() override
     {
@@ -451,21 +466,35 @@ struct FillerHandle : Handle {
         refresh(widget);
     }
 
-    // The widget of this form under (x, y) on `page`, or null.
-    QPDFObjectHandle widget_at(QPDFObjectHandle page, float x, float y)
+    // The widgets of this form on `page`.
+    std::vector<QPDFObjectHandle> widgets_on(QPDFObjectHandle page)
     {
         std::set<QPDFObjGen> fields;
         for (auto& f : terminal_fields(acroform))
             if (f.isIndirect()) fields.insert(f.getObjGen());
+        std::vector<QPDFObjectHandle> out;
         QPDFObjectHandle annots = page.getKey("/Annots");
         if (annots.isArray())
             for (auto& a : annots.aitems()) {
                 QPDFObjectHandle field = a.isDictionary() ? field_of_widget(a) : QPDFObjectHandle();
-                if (a.getKey("/Subtype").isNameAndEquals("/Widget") && field.isIndirect() && fields.count(field.getObjGen()) &&
-                    in_rect(a, x, y))
-                    return a;
+                if (a.getKey("/Subtype").isNameAndEquals("/Widget") && field.isIndirect() && fields.count(field.getObjGen())) out.push_back(a);
             }
+        return out;
+    }
+
+    // The widget of this form under the point (a PointF handle) on the page (a PDFPage handle), or null.
+    QPDFObjectHandle widget_at(void* page, void* point)
+    {
+        PointFHandle* p = as<PointFHandle>(point, "point");
+        for (auto& w : widgets_on(as<PageHandle>(page, "page")->obj))
+            if (in_rect(w, p->x, p->y)) return w;
         return QPDFObjectHandle::newNull();
+    }
+
+    void refresh_all()
+    {
+        for (auto& field : terminal_fields(acroform))
+            for (auto& w : widgets_of(field)) refresh(w);
     }
 
     // Typing into the focused text field: `edit` gives the new value from the old one.
@@ -484,11 +513,60 @@ struct FillerHandle : Handle {
     }
 };
 
+// A Filler handle: its copies share the one filler.
+struct FillerRef : Handle {
+    std::shared_ptr<FillerHandle> filler;
+};
+
 FillerHandle& filler_of(void* p)
 {
-    FillerHandle* f = as<FillerHandle>(p);
-    if (!f->doc) fail(e_ErrHandle, "the filler is empty");
-    return *f;
+    FillerRef* f = as<FillerRef>(p);
+    if (!f->filler) fail(e_ErrHandle, "the filler is empty");
+    return *f->filler;
+}
+
+// A press (a button down or a double click, which stands for the second press) on a widget
+// focuses it; a press elsewhere takes the focus away.
+int32_t press(void* self, void* page, void* point)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] {
+        FillerHandle& f = filler_of(self);
+        QPDFObjectHandle widget = f.widget_at(page, point);
+        if (widget.isNull()) {
+            f.kill_focus();
+            return int32_t(0);
+        }
+        f.set_focus(widget);
+        return int32_t(1);
+    });
+}
+
+// Pointer moves and the right and wheel buttons' releases change nothing: they answer whether
+// the point is on one of the form's widgets.
+int32_t on_widget(void* self, void* page, void* point)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(!filler_of(self).widget_at(page, point).isNull()); });
+}
+
+// A list box's top visible option /TI, and setting it to one of its /Opt indexes.
+int top_index(QPDFObjectHandle field)
+{
+    QPDFObjectHandle ti = field.getKey("/TI");
+    return ti.isInteger() ? ti.getIntValueAsInt() : 0;
+}
+
+int option_count(QPDFObjectHandle field)
+{
+    QPDFObjectHandle opt = QPDFFormFieldObjectHelper(field).getInheritableFieldValue("/Opt");
+    return opt.isArray() ? opt.getArrayNItems() : 0;
+}
+
+void set_top_index(QPDFObjectHandle field, int index)
+{
+    if (field_type(field) != e_TypeListBox) fail(e_ErrUnsupported, "only a list box has a top visible index");
+    if (index < 0 || index >= option_count(field))
+        fail_range("index", "option index " + std::to_string(index) + " is out of range (" + std::to_string(option_count(field)) + " option(s))");
+    field.replaceKey("/TI", QPDFObjectHandle::newInteger(index));
 }
 
 void drop_last_character(std::string& s)
@@ -698,7 +776,7 @@ EV_API void Field_SetFlags(void* self, int32_t flags)
 EV_API int32_t Field_GetAlignment(void* self)
 {
     return guard<int32_t>(M_InterForm, 0, [&] {
-        FieldHandle& f = field_of(self);
+        DocObject& f = field_of(self);
         QPDFObjectHandle q = QPDFFormFieldObjectHelper(f.obj).getInheritableFieldValue("/Q");
         if (!q.isInteger()) q = acroform_of(f.doc->q()).getKey("/Q");
         return q.isInteger() ? q.getIntValueAsInt() : 0;
@@ -783,7 +861,7 @@ EV_API void Field_SetOptions(void* self, void* option_array)
 EV_API void* Field_GetControl__SWIG_0(void* self, int32_t index)
 {
     return guard<void*>(M_InterForm, nullptr, [&] {
-        FieldHandle& f = field_of(self);
+        DocObject& f = field_of(self);
         std::vector<QPDFObjectHandle> widgets = widgets_of(f.obj);
         if (index < 0 || size_t(index) >= widgets.size())
             fail_range("index", "control index " + std::to_string(index) + " is out of range (" + std::to_string(widgets.size()) + " control(s))");
@@ -795,7 +873,7 @@ EV_API void* Field_GetControl__SWIG_0(void* self, int32_t index)
 EV_API void* Field_GetControl__SWIG_1(void* self, void* page, int32_t index)
 {
     return guard<void*>(M_InterForm, nullptr, [&] {
-        FieldHandle& f = field_of(self);
+        DocObject& f = field_of(self);
         PageHandle* p = as<PageHandle>(page, "page");
         std::vector<QPDFObjectHandle> widgets;
         for (auto& w : widgets_of(f.obj))
@@ -998,6 +1076,7 @@ EV_API int32_t Form_ExportToXML(void* self, const char16_t* file_path)
     return guard<int32_t>(M_InterForm, 0, [&] {
         std::string xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<fields>\n";
         for (auto& field : terminal_fields(as<FormHandle>(self)->obj)) {
+            if (!takes_value(field)) continue;
             QPDFFormFieldObjectHelper h(field);
             xml += "  <field name=\"" + xml_escape(h.getFullyQualifiedName()) + "\">" + xml_escape(value_string(h.getValue())) + "</field>\n";
         }
@@ -1008,7 +1087,8 @@ EV_API int32_t Form_ExportToXML(void* self, const char16_t* file_path)
     });
 }
 
-// Sets the values of the fields the XML names (by the field's rules); other fields stay as they are.
+// Sets the values of the fields the XML names (by the field's rules), none when one is refused;
+// other fields stay as they are.
 EV_API int32_t Form_ImportFromXML(void* self, const char16_t* file_path)
 {
     return guard<int32_t>(M_InterForm, 0, [&] {
@@ -1019,6 +1099,7 @@ EV_API int32_t Form_ImportFromXML(void* self, const char16_t* file_path)
         std::map<std::string, QPDFObjectHandle> by_name;
         for (auto& field : terminal_fields(f->obj)) by_name[QPDFFormFieldObjectHelper(field).getFullyQualifiedName()] = field;
         const std::string open = "<field name=\"";
+        std::vector<std::pair<QPDFObjectHandle, QPDFObjectHandle>> values;   // each field and its value object
         for (size_t at = xml.find(open); at != std::string::npos; at = xml.find(open, at)) {
             size_t name_end = xml.find('"', at + open.size()), tag_end = xml.find('>', name_end);
             if (name_end == std::string::npos || tag_end == std::string::npos) return int32_t(0);
@@ -1030,9 +1111,10 @@ EV_API int32_t Form_ImportFromXML(void* self, const char16_t* file_path)
                 value = xml_unescape(xml.substr(tag_end + 1, close - tag_end - 1));
             }
             auto it = by_name.find(name);
-            if (it != by_name.end()) set_value(it->second, value);
+            if (it != by_name.end()) values.emplace_back(it->second, field_value(it->second, value));
             at = tag_end;
         }
+        for (auto& v : values) put_value(v.first, v.second);
         return int32_t(1);
     });
 }
@@ -1072,6 +1154,19 @@ EV_API void TimerCallback_OnTimer(void* self, int32_t timer)
     });
 }
 
+// The host's own TimerCallback: OnTimer reaches the override its director connects.
+EV_API void* new_TimerCallback()
+{
+    return guard<void*>(M_InterForm, nullptr, [] { return out(new TimerHandle); });
+}
+
+EV_API void TimerCallback_director_connect(void* self, void (*on_timer)(int32_t))
+{
+    guard_void(M_InterForm, [&] { as<TimerHandle>(self)->on_timer = on_timer; });
+}
+
+EV_API void delete_TimerCallback(void* p) { destroy(p); }
+
 // ---------------------------------------------------------------- Filler
 
 EV_API void* new_Filler__SWIG_0(void* form, void* assist)
@@ -1086,30 +1181,48 @@ EV_API void* new_Filler__SWIG_0(void* form, void* assist)
         filler->caret->on_timer = [filler](int id) {  // the caret blinks: the focused text field is drawn again
             if (id == filler->timer_id && !filler->focus.isNull()) filler->refresh(filler->focus);
         };
-        return out(filler);
+        auto* ref = new FillerRef;
+        ref->filler.reset(filler);
+        return out(ref);
     });
+}
+
+EV_API void* new_Filler__SWIG_1(void* other)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] { return out(new FillerRef(*as<FillerRef>(other, "other"))); });
 }
 
 EV_API void delete_Filler(void* p) { destroy(p); }
 
 EV_API int32_t Filler_IsEmpty(void* self)
 {
-    FillerHandle* f = dynamic_cast<FillerHandle*>(static_cast<Handle*>(self));
-    return !f || !f->doc;
+    FillerRef* f = dynamic_cast<FillerRef*>(static_cast<Handle*>(self));
+    return !f || !f->filler;
 }
 
-// A press on a widget focuses it; a press elsewhere takes the focus away.
-EV_API int32_t Filler_OnLButtonDown(void* self, void* page, void* point, int32_t flags)
+EV_API int32_t Filler_OnLButtonDown(void* self, void* page, void* point, int32_t flags) { return press(self, page, point); }
+EV_API int32_t Filler_OnLButtonDoubleClick(void* self, void* page, void* point, int32_t flags) { return press(self, page, point); }
+EV_API int32_t Filler_OnRButtonDown(void* self, void* page, void* point, int32_t flags) { return press(self, page, point); }
+EV_API int32_t Filler_OnRButtonDoubleClick(void* self, void* page, void* point, int32_t flags) { return press(self, page, point); }
+EV_API int32_t Filler_OnWheelButtonDown(void* self, void* page, void* point, int32_t flags) { return press(self, page, point); }
+EV_API int32_t Filler_OnWheelButtonDoubleClick(void* self, void* page, void* point, int32_t flags) { return press(self, page, point); }
+EV_API int32_t Filler_OnRButtonUp(void* self, void* page, void* point, int32_t flags) { return on_widget(self, page, point); }
+EV_API int32_t Filler_OnWheelButtonUp(void* self, void* page, void* point, int32_t flags) { return on_widget(self, page, point); }
+EV_API int32_t Filler_OnMouseMove(void* self, void* page, void* point, int32_t flags) { return on_widget(self, page, point); }
+EV_API int32_t Filler_OnMouseEnter(void* self, void* page, void* point, int32_t flags) { return on_widget(self, page, point); }
+EV_API int32_t Filler_OnMouseHover(void* self, void* page, void* point, int32_t flags) { return on_widget(self, page, point); }
+EV_API int32_t Filler_OnMouseLeave(void* self, void* page, void* point, int32_t flags) { return on_widget(self, page, point); }
+
+// The wheel scrolls the list box under the point by an option a notch (120), up for a positive delta.
+EV_API int32_t Filler_OnMouseWheel(void* self, void* page, void* point, int32_t delta, int32_t flags)
 {
     return guard<int32_t>(M_InterForm, 0, [&] {
         FillerHandle& f = filler_of(self);
-        PointFHandle* p = as<PointFHandle>(point, "point");
-        QPDFObjectHandle widget = f.widget_at(as<PageHandle>(page, "page")->obj, p->x, p->y);
-        if (widget.isNull()) {
-            f.kill_focus();
-            return int32_t(0);
-        }
-        f.set_focus(widget);
+        QPDFObjectHandle widget = f.widget_at(page, point);
+        QPDFObjectHandle field = widget.isNull() ? widget : field_of_widget(widget);
+        if (widget.isNull() || field_type(field) != e_TypeListBox || option_count(field) == 0) return int32_t(0);
+        set_top_index(field, std::max(0, std::min(option_count(field) - 1, top_index(field) - delta / 120)));
+        f.refresh(widget);
         return int32_t(1);
     });
 }
@@ -1119,8 +1232,7 @@ EV_API int32_t Filler_OnLButtonUp(void* self, void* page, void* point, int32_t f
 {
     return guard<int32_t>(M_InterForm, 0, [&] {
         FillerHandle& f = filler_of(self);
-        PointFHandle* p = as<PointFHandle>(point, "point");
-        QPDFObjectHandle widget = f.widget_at(as<PageHandle>(page, "page")->obj, p->x, p->y);
+        QPDFObjectHandle widget = f.widget_at(page, point);
         if (widget.isNull() || f.focus.isNull() || widget.getObjGen() != f.focus.getObjGen()) return int32_t(0);
         QPDFObjectHandle field = f.focus_field();
         int type = field_type(field);
@@ -1157,6 +1269,12 @@ EV_API int32_t Filler_OnKeyDown(void* self, int32_t key_code, int32_t flags)
     });
 }
 
+// A key released goes to the focused field: true when a field has the focus.
+EV_API int32_t Filler_OnKeyUp(void* self, int32_t key_code, int32_t flags)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(filler_of(self).focus.isDictionary()); });
+}
+
 EV_API int32_t Filler_SetFocus(void* self, void* control)
 {
     return guard<int32_t>(M_InterForm, 0, [&] {
@@ -1172,3 +1290,120 @@ EV_API int32_t Filler_KillFocus(void* self)
 {
     return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(filler_of(self).kill_focus()); });
 }
+
+// Highlighting shows (or hides) the highlight colour over every widget: the host draws them again.
+EV_API void Filler_HighlightFormFields(void* self, int32_t is_highlight)
+{
+    guard_void(M_InterForm, [&] {
+        FillerHandle& f = filler_of(self);
+        f.highlight = is_highlight != 0;
+        f.refresh_all();
+    });
+}
+
+EV_API void Filler_SetHighlightColor(void* self, uint32_t color)
+{
+    guard_void(M_InterForm, [&] {
+        FillerHandle& f = filler_of(self);
+        f.highlight_color = color;
+        if (f.highlight) f.refresh_all();
+    });
+}
+
+// Into the renderer's bitmap, under `matrix`: the highlight colour over the page's widgets of
+// the form when highlighting, and a one-pixel black frame round the focused widget.
+EV_API void Filler_Render(void* self, void* page, void* matrix, void* renderer)
+{
+    guard_void(M_InterForm, [&] {
+        FillerHandle& f = filler_of(self);
+        QPDFObjectHandle p = as<PageHandle>(page, "page")->obj;
+        Matrix m = as<MatrixHandle>(matrix, "matrix")->m;
+        std::shared_ptr<Canvas> canvas = renderer_canvas(renderer);
+        uint32_t c = f.highlight_color;
+        for (auto& w : f.widgets_on(p)) {
+            QPDFObjectHandle::Rectangle r = w.getKey("/Rect").getArrayAsRectangle();
+            double rect[4] = {r.llx, r.lly, r.urx, r.ury}, d[4];
+            map_box(rect, m, d);
+            auto box = [&](double in) {
+                return std::vector<std::pair<double, double>>{{d[0] + in, d[1] + in}, {d[2] - in, d[1] + in}, {d[2] - in, d[3] - in}, {d[0] + in, d[3] - in}};
+            };
+            if (f.highlight) canvas->fill({box(0)}, Rgba{((c >> 16) & 255) / 255.0, ((c >> 8) & 255) / 255.0, (c & 255) / 255.0, (c >> 24) / 255.0});
+            if (f.focus.isDictionary() && w.isSameObjectAs(f.focus)) canvas->fill({box(0), box(1)}, Rgba{0, 0, 0, 1}, true);
+        }
+    });
+}
+
+// ---------------------------------------------------------------- Field: its other entries, FieldArray
+
+EV_API void* new_Field__SWIG_1(void* field)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] { return out(new FieldHandle(*as<FieldHandle>(field, "field"))); });
+}
+
+EV_API void* Field_GetDict(void* self)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        DocObject& f = field_of(self);
+        return object_handle(f.doc, f.obj);
+    });
+}
+
+// The field's entry `key`, else its nearest ancestor's; NULL when none has it.
+static void* inherited(void* self, const std::string& key)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        DocObject& f = field_of(self);
+        return object_or_null(f.doc, QPDFFormFieldObjectHelper(f.obj).getInheritableFieldValue(key));
+    });
+}
+
+EV_API void* Field_GetValueObj(void* self) { return inherited(self, "/V"); }
+EV_API void* Field_GetDefaultValueObj(void* self) { return inherited(self, "/DV"); }
+EV_API void* Field_GetInheritedAttribute(void* self, const char16_t* attribute_name) { return inherited(self, "/" + utf8(attribute_name)); }
+
+// The alternate name /TU (shown to the user) and the mapping name /TM (used in exported data).
+static char16_t* text_entry(void* self, const char* key)
+{
+    return guard<char16_t*>(M_InterForm, nullptr, [&] { return dup_utf16(value_string(field_of(self).obj.getKey(key))); });
+}
+
+static void set_text_entry(void* self, const char* key, const char16_t* text)
+{
+    guard_void(M_InterForm, [&] { field_of(self).obj.replaceKey(key, QPDFObjectHandle::newUnicodeString(utf8(text))); });
+}
+
+EV_API char16_t* Field_GetAlternateName(void* self) { return text_entry(self, "/TU"); }
+EV_API void Field_SetAlternateName(void* self, const char16_t* alternate_name) { set_text_entry(self, "/TU", alternate_name); }
+EV_API char16_t* Field_GetMappingName(void* self) { return text_entry(self, "/TM"); }
+EV_API void Field_SetMappingName(void* self, const char16_t* name) { set_text_entry(self, "/TM", name); }
+
+// /DA, inherited from the field's ancestors, then from the form; set as the field's own.
+static QPDFObjectHandle inherited_da(DocObject& f) { return QPDFObjectHandle::newString(QPDFFormFieldObjectHelper(f.obj).getDefaultAppearance()); }
+
+EV_API void* Field_GetDefaultAppearance(void* self)
+{
+    return guard<void*>(M_InterForm, nullptr, [&] {
+        DocObject& f = field_of(self);
+        return new_default_appearance(f.doc->q(), inherited_da(f));
+    });
+}
+
+EV_API void Field_SetDefaultAppearance(void* self, void* default_ap)
+{
+    guard_void(M_InterForm, [&] {
+        DocObject& f = field_of(self);
+        f.obj.replaceKey("/DA", default_appearance_string(f.doc->q(), inherited_da(f), default_ap));
+    });
+}
+
+EV_API int32_t Field_GetTopVisibleIndex(void* self)
+{
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(top_index(field_of(self).obj)); });
+}
+
+EV_API void Field_SetTopVisibleIndex(void* self, int32_t index)
+{
+    guard_void(M_InterForm, [&] { set_top_index(field_of(self).obj, index); });
+}
+
+EV_ARRAY_ENTRIES(FieldArray, M_InterForm, FieldHandle)

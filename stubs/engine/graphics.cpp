@@ -134,7 +134,8 @@ Matrix inverse(const Matrix& m)
                   (m.b * m.e - m.a * m.f) / det);
 }
 
-// The bounds of the box (left, bottom, right, top) mapped by m.
+}  // namespace
+
 void map_box(const double* box, const Matrix& m, double* out)
 {
     for (int i = 0; i < 4; ++i) {
@@ -146,6 +147,8 @@ void map_box(const double* box, const Matrix& m, double* out)
         out[3] = i ? std::max(out[3], y) : y;
     }
 }
+
+namespace {
 
 struct GState {
     Matrix ctm;

@@ -13,6 +13,8 @@
 #include "filespec.h"
 #include "objects.h"
 
+#include <algorithm>
+
 // Actions handed to C# are the actions area's handles where that area is built in
 // (actions.h), so that its Action_* entry points accept them; a plain DocObject else.
 #if __has_include("actions.h")
@@ -98,6 +100,16 @@ QPDFObjectHandle media_clip(void* self)
     QPDFObjectHandle r = rendition_of(self).obj, c = r.getKey("/C");
     if (!c.isDictionary()) r.replaceKey("/C", c = QPDFObjectHandle::parse("<< /Type /MediaClip /S /MCD >>"));
     return c;
+}
+
+// Stores the action's renditions: one as its /R, more in a selector rendition there, none: no /R.
+void set_renditions(QPDFObjectHandle action, const std::vector<QPDFObjectHandle>& all)
+{
+    if (all.size() < 2) return all.empty() ? action.removeKey("/R") : action.replaceKey("/R", all[0]);
+    QPDFObjectHandle selector = action.getKey("/R");
+    if (!selector.getKey("/S").isNameAndEquals("/SR"))
+        action.replaceKey("/R", selector = QPDFObjectHandle::parse("<< /Type /Rendition /S /SR >>"));
+    selector.replaceKey("/R", QPDFObjectHandle::newArray(all));
 }
 
 // The dictionary a Rendition or MediaPlayer is made from: the given one (of `doc`, when it has
@@ -285,11 +297,18 @@ EV_API void RenditionAction_InsertRendition(void* self, void* rendition, int32_t
         std::vector<QPDFObjectHandle> all = renditions_of(a.obj);
         if (index < 0 || size_t(index) > all.size()) index = int32_t(all.size());
         all.insert(all.begin() + index, r.obj);
-        if (all.size() == 1) return a.obj.replaceKey("/R", r.obj);
-        QPDFObjectHandle selector = a.obj.getKey("/R");
-        if (!selector.getKey("/S").isNameAndEquals("/SR"))
-            a.obj.replaceKey("/R", selector = QPDFObjectHandle::parse("<< /Type /Rendition /S /SR >>"));
-        selector.replaceKey("/R", QPDFObjectHandle::newArray(all));
+        set_renditions(a.obj, all);
+    });
+}
+
+// A rendition the action does not hold changes nothing.
+EV_API void RenditionAction_RemoveRendition(void* self, void* rendition)
+{
+    guard_void(M_Actions, [&] {
+        QPDFObjectHandle a = rendition_action_of(self).obj, r = rendition_of(rendition).obj;
+        std::vector<QPDFObjectHandle> all = renditions_of(a);
+        all.erase(std::remove_if(all.begin(), all.end(), [&](QPDFObjectHandle& x) { return x.isSameObjectAs(r); }), all.end());
+        set_renditions(a, all);
     });
 }
 

@@ -114,6 +114,8 @@ void rehome(PdfObjHandle& h, const DocPtr& doc, QPDFObjectHandle indirect)
 
 void* object_handle(const DocPtr& doc, QPDFObjectHandle obj) { return make_handle(doc, obj, false); }
 
+void* object_or_null(const DocPtr& doc, QPDFObjectHandle obj) { return obj.isNull() ? nullptr : object_handle(doc, obj); }
+
 PdfObjHandle& object_of(void* p, const char* param) { return *as<PdfObjHandle>(p, param); }
 
 DocPtr object_doc(PdfObjHandle& h)

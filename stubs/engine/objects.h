@@ -33,6 +33,8 @@ struct PdfObjHandle : Handle {
 // The handle of `obj`, an object of document `doc` (NULL doc: a free object). Returns
 // NULL when obj is uninitialized.
 void* object_handle(const DocPtr& doc, QPDFObjectHandle obj);
+// The same, or NULL when obj is a null object (a missing entry, an empty wrapper's object).
+void* object_or_null(const DocPtr& doc, QPDFObjectHandle obj);
 // The object behind a PDFObject handle of any kind (NULL -> ArgumentNullException).
 PdfObjHandle& object_of(void* p, const char* param = "this");
 // The document an object handle belongs to; NULL for a free object; raises

@@ -713,6 +713,8 @@ PageGeometry page_box(QPDFObjectHandle page, double& x0, double& y0)
 
 }  // namespace
 
+std::shared_ptr<Canvas> renderer_canvas(void* renderer) { return canvas_of(*renderer_of(renderer)); }
+
 }  // namespace ev
 
 using namespace ev;

@@ -54,6 +54,9 @@ struct MatrixHandle : Handle {   // Matrix2D
     explicit MatrixHandle(const Matrix& m_) : m(m_) {}
 };
 
+// The bounds of the box (left, bottom, right, top) mapped by m (graphics.cpp).
+void map_box(const double* box, const Matrix& m, double* out);
+
 // A colour with alpha, components 0..1.
 struct Rgba {
     double r = 0, g = 0, b = 0, a = 1;
@@ -74,6 +77,9 @@ struct Canvas {
     void fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd = false,
               bool anti_alias = false);
 };
+
+// A canvas on the bitmap of a Renderer handle, as the renderer paints (its byte order, colour mode, clip).
+std::shared_ptr<Canvas> renderer_canvas(void* renderer);
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
 // shows the optional content group `ocg`. The renderer's own answer is `fallback` (the

@@ -28,7 +28,9 @@ internal partial class TimerCallback : System.IDisposable, ITimerCallback {
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
-    return true;
+    global::System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(TimerCallback));
+    return hasDerivedMethod;
   }
 
   private void SwigDirectorOnTimer(int timer) {
