@@ -48,6 +48,7 @@ int action_type(QPDFObjectHandle dict)
 const char* const k_zoom_names[] = {nullptr, "/XYZ", "/Fit", "/FitH", "/FitV", "/FitR", "/FitB", "/FitBH", "/FitBV"};
 
 void* new_action(const DocPtr& doc, QPDFObjectHandle dict) { return out(new ActionHandle(doc, dict)); }
+void* new_dest(const DocPtr& doc, QPDFObjectHandle array) { return out(new DestHandle(doc, array)); }
 
 // The object of a PDFObject handle (NULL allowed) when it is a dictionary (an array for `array`),
 // else a null object: what the wrappers made from a PDF object hold.
@@ -56,7 +57,6 @@ QPDFObjectHandle given(void* object, const char* param, bool array = false)
     PdfObjHandle* o = as_opt<PdfObjHandle>(object, param);
     return o && (array ? o->obj.isArray() : o->obj.isDictionary()) ? o->obj : QPDFObjectHandle::newNull();
 }
-void* new_dest(const DocPtr& doc, QPDFObjectHandle array) { return out(new DestHandle(doc, array)); }
 
 // The action dictionary of a typed wrapper; raises when the action is empty.
 QPDFObjectHandle action_dict(void* self)
