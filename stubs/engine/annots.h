@@ -44,6 +44,11 @@ void set_rgb(QPDFObjectHandle d, const char* key, int color);
 // The appearance stream /AP /N, /R or /D (type 0, 1, 2; /R and /D default to /N), a state's
 // (`state`, else /AS) where the entry holds one per state; null when there is none.
 QPDFObjectHandle appearance_stream(QPDFObjectHandle annot, int type, const std::string& state);
+// A DefaultAppearance handle for the /DA string `da` (its font found in the form's /DR); and the
+// /DA string a DefaultAppearance handle makes over `da` (what its flags leave out stays as `da`
+// has it), its font put in the form's /DR /Font.
+void* new_default_appearance(QPDF& q, QPDFObjectHandle da);
+QPDFObjectHandle default_appearance_string(QPDF& q, QPDFObjectHandle da, void* default_ap);
 // The page whose /Annots lists the annotation (its /P first), else a null handle.
 QPDFObjectHandle page_of_annot(DocObject& a);
 
