@@ -21,6 +21,7 @@
 #include "geometry.h"
 #include "objects.h"
 #include "render.h"
+#include "security.h"
 
 #include <qpdf/Buffer.hh>
 #include <qpdf/BufferInputSource.hh>
@@ -29,6 +30,7 @@
 #include <qpdf/QUtil.hh>
 
 #include <algorithm>
+#include <array>
 #include <cmath>
 #include <cstring>
 #include <fstream>
@@ -44,9 +46,33 @@ enum GfxType { g_All = 0, g_Text = 1, g_Path = 2, g_Image = 3, g_Shading = 4, g_
 using PathPt = PathHandle::Point;
 enum { f_None = 0, f_Alternate = 1, f_Winding = 2 };  // evviria.common.FillMode
 
+struct GfxHandle;
+struct Clip {                          // a clip path, in page space
+    std::vector<PathPt> path;
+    int fill_mode = f_Winding;
+};
+bool operator==(const Clip& a, const Clip& b)
+{
+    return a.fill_mode == b.fill_mode && std::equal(a.path.begin(), a.path.end(), b.path.begin(), b.path.end(),
+        [](const PathPt& p, const PathPt& q) { return p.x == q.x && p.y == q.y && p.type == q.type; });
+}
+
+// What the graphics state gives an object besides its matrix and colours.
+struct Look {
+    std::vector<Clip> clips;
+    std::vector<std::shared_ptr<GfxHandle>> clip_texts;   // text objects clipping (their own matrix)
+    float fill_opacity = 1, stroke_opacity = 1;           // ExtGState /ca, /CA
+    int blend = 0;                                        // BlendMode (ExtGState /BM)
+    GraphStateHandle graph;
+};
+
+struct MarkedContentHandle : Handle {  // MarkedContent: the sequences around an object, outermost first
+    std::vector<std::string> properties;   // the /Properties name of an /OC sequence, "" for others
+};
+
 // A graphics object: its matrix maps its own space to the page (paths: user space, text: text
 // space at its first glyph, images: the unit square, forms: form space).
-struct GfxHandle : Handle {
+struct GfxHandle : Handle, Look {
     int type = 0;
     std::string raw;        // the object's content bytes (parsed, or made by GenerateContent)
     std::string source;     // as parsed: the content drawn again by inline images and shadings
@@ -63,13 +89,22 @@ struct GfxHandle : Handle {
     int render_mode = 0;
     std::weak_ptr<DocCore> doc;        // image and form objects: the document of their XObject
     QPDFObjectHandle xobject;          // image and form objects: the XObject stream
+    std::shared_ptr<MarkedContentHandle> marked;   // GetMarkedContent's answer (C# does not own it)
+};
+
+struct GState : Look {
+    Matrix ctm;
+    uint32_t fill = 0xFF000000, stroke = 0xFF000000;
+    std::string font;                  // the /Font resource name of Tf
+    double font_size = 0, char_space = 0, word_space = 0, leading = 0, rise = 0;
+    int render_mode = 0;
 };
 
 struct Seg {
     long id = 0;                       // 0: content between objects
     std::string raw;                   // id 0
     std::unique_ptr<GfxHandle> obj;    // id != 0
-    Matrix after;                      // the CTM after this content
+    GState after;                      // the graphics state after this content
 };
 
 struct PageList {
@@ -113,6 +148,12 @@ bool is_path_construction(const std::string& op)
 
 std::string decode_text(const std::string& bytes) { return QUtil::win_ansi_to_utf8(bytes); }
 
+// BlendMode values and their ExtGState /BM names.
+const std::pair<int, const char*> k_blends[] = {
+    {0, "/Normal"}, {1, "/Multiply"}, {2, "/Screen"}, {3, "/Overlay"}, {4, "/Darken"}, {5, "/Lighten"},
+    {6, "/ColorDodge"}, {7, "/ColorBurn"}, {8, "/HardLight"}, {9, "/SoftLight"}, {10, "/Difference"},
+    {11, "/Exclusion"}, {21, "/Hue"}, {22, "/Saturation"}, {23, "/Color"}, {24, "/Luminosity"}};
+
 uint32_t argb(std::vector<QPDFObjectHandle> args)
 {
     std::vector<double> v;
@@ -147,22 +188,26 @@ void map_box(const double* box, const Matrix& m, double* out)
     }
 }
 
-struct GState {
-    Matrix ctm;
-    uint32_t fill = 0xFF000000, stroke = 0xFF000000;
-    std::string font;                  // the /Font resource name of Tf
-    double font_size = 0, char_space = 0, word_space = 0, leading = 0, rise = 0;
-    int render_mode = 0;
-};
+std::vector<PathPt> transformed(std::vector<PathPt> points, const Matrix& m)
+{
+    for (PathPt& p : points) {
+        double x, y;
+        m.apply(p.x, p.y, x, y);
+        p.x = float(x);
+        p.y = float(y);
+    }
+    return points;
+}
 
 // Parser callbacks building the item list of a content stream.
 struct Collector : QPDFObjectHandle::ParserCallbacks {
     const std::string& data;
     QPDFObjectHandle xobjects;  // the content's /Resources /XObject (may be null)
     QPDFObjectHandle fonts;     // the content's /Resources /Font (may be null)
+    QPDFObjectHandle states;    // the content's /Resources /ExtGState (may be null)
     std::vector<ContentItem> items;
     std::vector<GfxHandle> objs;       // per item: what it draws with (type 0: nothing)
-    std::vector<Matrix> afters;        // per item: the CTM after it
+    std::vector<GState> afters;        // per item: the graphics state after it
 
     std::vector<GState> stack{GState{}};
     Matrix tm, tlm, text_m;            // text matrices; text_m: at the first glyph
@@ -170,6 +215,7 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
     double text_box[4] = {0, 0, 0, 0};  // page space
     std::vector<PathPt> path;
     double cx = 0, cy = 0;
+    int clip_rule = f_None;            // W or W* seen: the path being built clips
 
     size_t operand_start = std::string::npos;
     std::vector<QPDFObjectHandle> operands;
@@ -179,7 +225,8 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
     bool have_line_y = false;
     double line_y = 0;
 
-    Collector(const std::string& d, QPDFObjectHandle x, QPDFObjectHandle f) : data(d), xobjects(x), fonts(f) {}
+    Collector(const std::string& d, QPDFObjectHandle x, QPDFObjectHandle f, QPDFObjectHandle s)
+        : data(d), xobjects(x), fonts(f), states(s) {}
 
     GState& gs() { return stack.back(); }
 
@@ -188,13 +235,13 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         std::string s = data.substr(start, end - start);
         if (!items.empty() && items.back().type == 0) {
             items.back().raw += "\n" + s;
-            afters.back() = gs().ctm;
+            afters.back() = gs();
         } else {
             ContentItem it;
             it.raw = s;
             items.push_back(it);
             objs.emplace_back();
-            afters.push_back(gs().ctm);
+            afters.push_back(gs());
         }
     }
     void object(int type, size_t start, size_t end, std::string t = "", QPDFObjectHandle x = QPDFObjectHandle())
@@ -206,6 +253,8 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         it.text = std::move(t);
         items.push_back(it);
         GfxHandle g;
+        g.type = type;
+        static_cast<Look&>(g) = gs();
         g.m = gs().ctm;
         g.fill = gs().fill;
         g.stroke = gs().stroke;
@@ -221,7 +270,7 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
             g.render_mode = gs().render_mode;
         }
         objs.push_back(g);
-        afters.push_back(gs().ctm);
+        afters.push_back(gs());
     }
     void painted(const std::string& op)
     {
@@ -230,6 +279,11 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         g.path.swap(path);
         g.stroked = op == "S" || op == "s" || op[0] == 'B' || op[0] == 'b';
         g.fill_mode = op == "S" || op == "s" ? f_None : op.back() == '*' ? f_Alternate : f_Winding;
+    }
+    void add_clip()   // the path, in page space, clips what follows
+    {
+        gs().clips.push_back(Clip{transformed(path, gs().ctm), clip_rule});
+        clip_rule = f_None;
     }
     void close_figure()
     {
@@ -272,6 +326,24 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
         else if (op == "TL") g.leading = arg(a, 0);
         else if (op == "Ts") g.rise = arg(a, 0);
         else if (op == "Tr") g.render_mode = int(arg(a, 0));
+        else if (op == "w") g.graph.line_width = float(arg(a, 0));
+        else if (op == "J") g.graph.line_cap = int(arg(a, 0));
+        else if (op == "j") g.graph.line_join = int(arg(a, 0));
+        else if (op == "M") g.graph.miter_limit = float(arg(a, 0));
+        else if (op == "d") {
+            g.graph.dashes.clear();
+            for (QPDFObjectHandle v : !a.empty() && a[0].isArray() ? a[0].getArrayAsVector() : std::vector<QPDFObjectHandle>())
+                if (v.isNumber()) g.graph.dashes.push_back(float(v.getNumericValue()));
+            g.graph.dash_phase = float(arg(a, 1));
+        }
+        else if (op == "gs" && !a.empty() && a[0].isName()) {
+            QPDFObjectHandle e = states.getKeyIfDict(a[0].getName());
+            if (e.getKeyIfDict("/ca").isNumber()) g.fill_opacity = float(e.getKey("/ca").getNumericValue());
+            if (e.getKeyIfDict("/CA").isNumber()) g.stroke_opacity = float(e.getKey("/CA").getNumericValue());
+            for (const auto& b : k_blends)
+                if (e.getKeyIfDict("/BM").isNameAndEquals(b.second)) g.blend = b.first;
+        }
+        else if (op == "W" || op == "W*") clip_rule = op == "W" ? f_Winding : f_Alternate;
         else if (op == "BT") { tm = tlm = Matrix(); shown = false; }
         else if (op == "Td" || op == "TD") {
             if (op == "TD") g.leading = -arg(a, 1);
@@ -358,12 +430,21 @@ struct Collector : QPDFObjectHandle::ParserCallbacks {
                 line_y = y;
             } else if (op == "ET") {
                 object(g_Text, object_start, end, text);
+                if (gs().render_mode >= 4) {   // a clipping text (7: that only clips, no object)
+                    auto t = std::make_shared<GfxHandle>(objs.back());
+                    static_cast<Look&>(*t) = Look();
+                    t->text = text;
+                    gs().clip_texts.push_back(t);
+                    if (gs().render_mode == 7) items.back().type = 0;
+                    afters.back() = gs();
+                }
                 mode = None;
             }
             return;
         }
         if (mode == Path) {
             if (is_painting(op)) {
+                if (clip_rule) add_clip();
                 if (op == "n") {
                     raw(object_start, end);  // a clipping path only: no object
                 } else {
@@ -419,9 +500,17 @@ QPDFObjectHandle resources_of(QPDFObjectHandle content)
     return QPDFPageObjectHelper(content).getAttribute("/Resources", false);
 }
 
+// The resources of `content` to add to (a page's own copy when inherited), made when it has none.
+QPDFObjectHandle own_resources(QPDFObjectHandle content)
+{
+    QPDFObjectHandle holder = content.isStream() ? content.getDict() : content;
+    QPDFObjectHandle r = content.isStream() ? holder.getKey("/Resources") : QPDFPageObjectHelper(content).getAttribute("/Resources", true);
+    return r.isDictionary() ? r : holder.replaceKeyAndGetNew("/Resources", QPDFObjectHandle::newDictionary());
+}
+
 // The items of `content` (page dictionary or form XObject stream); objs/afters (optional):
-// per item, what it draws with and the CTM after it.
-std::vector<ContentItem> collect(QPDFObjectHandle content, std::vector<GfxHandle>* objs, std::vector<Matrix>* afters)
+// per item, what it draws with and the graphics state after it.
+std::vector<ContentItem> collect(QPDFObjectHandle content, std::vector<GfxHandle>* objs, std::vector<GState>* afters)
 {
     QPDFPageObjectHelper ph(content);
     Pl_Buffer buf("page content");
@@ -430,7 +519,7 @@ std::vector<ContentItem> collect(QPDFObjectHandle content, std::vector<GfxHandle
     std::string data = b ? std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize()) : "";
     QPDFObjectHandle res = resources_of(content);
     Collector c(data, res.isDictionary() ? res.getKey("/XObject") : QPDFObjectHandle(),
-                res.isDictionary() ? res.getKey("/Font") : QPDFObjectHandle());
+                res.isDictionary() ? res.getKey("/Font") : QPDFObjectHandle(), res.getKeyIfDict("/ExtGState"));
     if (!data.empty()) ph.parseContents(&c);
     if (objs) objs->swap(c.objs);
     if (afters) afters->swap(c.afters);
@@ -449,7 +538,7 @@ PageList* content_list(const DocPtr& doc, QPDFObjectHandle content, bool build)
     if (!build) return nullptr;
     PageList& list = store.pages[content.getObjGen()];
     std::vector<GfxHandle> objs;
-    std::vector<Matrix> afters;
+    std::vector<GState> afters;
     std::vector<ContentItem> items = collect(content, &objs, &afters);
     for (size_t i = 0; i < items.size(); ++i) {
         ContentItem& item = items[i];
@@ -530,10 +619,10 @@ std::string colour_ops(uint32_t c, const char* op)
     return num(((c >> 16) & 255) / 255.0) + " " + num(((c >> 8) & 255) / 255.0) + " " + num((c & 255) / 255.0) + " " + op;
 }
 
-std::string path_ops(const GfxHandle& g)
+// The construction of the path.
+std::string path_ops(const std::vector<PathPt>& p)
 {
     std::string ops;
-    const std::vector<PathPt>& p = g.path;
     for (size_t i = 0; i < p.size(); ++i) {
         int type = p[i].type;
         if (type >= e_TypeBezierTo && i + 2 < p.size()) {
@@ -546,8 +635,21 @@ std::string path_ops(const GfxHandle& g)
         }
         ops += type == e_TypeLineToCloseFigure || type == e_TypeBezierToCloseFigure ? " h\n" : "\n";
     }
-    if (g.fill_mode == f_None) return ops + (g.stroked ? "S" : "n");
-    return ops + (g.fill_mode == f_Alternate ? (g.stroked ? "B*" : "f*") : (g.stroked ? "B" : "f"));
+    return ops;
+}
+
+std::string paint_op(const GfxHandle& g)
+{
+    if (g.fill_mode == f_None) return g.stroked ? "S" : "n";
+    return g.fill_mode == f_Alternate ? (g.stroked ? "B*" : "f*") : (g.stroked ? "B" : "f");
+}
+
+std::string graph_ops(const GraphStateHandle& s)
+{
+    std::string dashes;
+    for (float d : s.dashes) dashes += (dashes.empty() ? "" : " ") + num(d);
+    return num(s.line_width) + " w " + std::to_string(s.line_cap) + " J " + std::to_string(s.line_join) + " j " +
+           num(s.miter_limit) + " M [" + dashes + "] " + num(s.dash_phase) + " d\n";
 }
 
 QPDFObjectHandle helvetica()
@@ -589,19 +691,42 @@ bool same_font(QPDFObjectHandle a, QPDFObjectHandle b)
     return same_object(a, b) || (!a.isIndirect() && !b.isIndirect() && a.unparse() == b.unparse());
 }
 
-// The content of a new or changed object, drawn after content that leaves the CTM `ambient`:
-// in its own graphics state (q..Q), at its own matrix, in its own colours.
-std::string make_content(GfxHandle& g, QPDF& q, QPDFObjectHandle resources, const Matrix& ambient)
+// A text object's BT..ET in its font, `position` (a Tm, or nothing) first, shown in render_mode.
+std::string text_ops(const GfxHandle& g, QPDF& q, QPDFObjectHandle resources, const std::string& position, int render_mode)
 {
-    std::string body;
+    QPDFObjectHandle font = adopt(q, g.font.isInitialized() ? g.font : helvetica());
+    std::string f = resource_name(resources, "/Font", "FEv", font, same_font);
+    std::string shown = QUtil::utf8_to_win_ansi(g.text, '?');
+    return "BT\n" + position + f + " " + num(g.font_size) + " Tf\n" + num(g.char_space) + " Tc " + num(g.word_space) + " Tw " +
+           std::to_string(render_mode) + " Tr\n" + QPDFObjectHandle::newString(shown).unparse() + " Tj\nET";
+}
+
+// The content of a new or changed object, drawn after content that leaves the graphics state
+// `ambient`: in its own graphics state (q..Q) with the clips, opacity, blend mode and graph
+// state it has that the ambient state does not, at its own matrix, in its own colours.
+std::string make_content(GfxHandle& g, QPDF& q, QPDFObjectHandle resources, const GState& ambient)
+{
+    std::string body, state;
+    Matrix to_ambient = inverse(ambient.ctm);
+    for (const Clip& c : g.clips)
+        if (std::find(ambient.clips.begin(), ambient.clips.end(), c) == ambient.clips.end())
+            state += path_ops(transformed(c.path, to_ambient)) + (c.fill_mode == f_Alternate ? "W* n\n" : "W n\n");
+    for (const auto& t : g.clip_texts)
+        if (std::find(ambient.clip_texts.begin(), ambient.clip_texts.end(), t) == ambient.clip_texts.end())
+            state += text_ops(*t, q, resources, matrix_ops(t->m.then(to_ambient)) + " Tm\n", 7) + "\n";
+    if (g.fill_opacity != ambient.fill_opacity || g.stroke_opacity != ambient.stroke_opacity || g.blend != ambient.blend) {
+        QPDFObjectHandle e = QPDFObjectHandle::parse("<< /Type /ExtGState >>");
+        e.replaceKey("/ca", QPDFObjectHandle::newReal(g.fill_opacity, 3));
+        e.replaceKey("/CA", QPDFObjectHandle::newReal(g.stroke_opacity, 3));
+        for (const auto& b : k_blends)
+            if (b.first == g.blend) e.replaceKey("/BM", QPDFObjectHandle::newName(b.second));
+        state += resource_name(resources, "/ExtGState", "GSEv", e, same_font) + " gs\n";
+    }
+    if (graph_ops(g.graph) != graph_ops(ambient.graph)) state += graph_ops(g.graph);
     if (g.type == g_Text) {
-        QPDFObjectHandle font = adopt(q, g.font.isInitialized() ? g.font : helvetica());
-        std::string f = resource_name(resources, "/Font", "FEv", font, same_font);
-        std::string shown = QUtil::utf8_to_win_ansi(g.text, '?');
-        body = "BT\n" + f + " " + num(g.font_size) + " Tf\n" + num(g.char_space) + " Tc " + num(g.word_space) + " Tw " +
-               std::to_string(g.render_mode) + " Tr\n" + QPDFObjectHandle::newString(shown).unparse() + " Tj\nET";
+        body = text_ops(g, q, resources, "", g.render_mode);
     } else if (g.type == g_Path) {
-        body = path_ops(g);
+        body = path_ops(g.path) + paint_op(g);
     } else if (g.xobject.isInitialized()) {
         QPDFObjectHandle x = adopt(q, g.xobject);
         body = resource_name(resources, "/XObject", g.type == g_Form ? "FmEv" : "ImEv", x, same_object) + " Do";
@@ -610,33 +735,41 @@ std::string make_content(GfxHandle& g, QPDF& q, QPDFObjectHandle resources, cons
     } else {
         body = g.source;
     }
-    return "q\n" + matrix_ops(g.m.then(inverse(ambient))) + " cm\n" + colour_ops(g.fill, "rg") + " " +
+    return "q\n" + state + matrix_ops(g.m.then(to_ambient)) + " cm\n" + colour_ops(g.fill, "rg") + " " +
            colour_ops(g.stroke, "RG") + "\n" + body + "\nQ";
 }
 
-// The content of the page made from its list.
-void generate(PageHandle& p, PageList& l)
+// The content of a page (page dictionary) or form XObject (stream) made from its list.
+void generate(const DocPtr& doc, QPDFObjectHandle content, PageList& l)
 {
-    QPDF& q = p.doc->q();
-    QPDFPageObjectHelper ph(p.obj);
-    QPDFObjectHandle resources = ph.getAttribute("/Resources", true);
-    if (!resources.isDictionary()) {
-        resources = QPDFObjectHandle::newDictionary();
-        p.obj.replaceKey("/Resources", resources);
-    }
-    std::string content;
-    Matrix ctm;
+    QPDF& q = doc->q();
+    QPDFObjectHandle resources = own_resources(content);
+    std::string data;
+    GState ambient;
     for (Seg& s : l.segs) {
         if (s.id && s.obj->dirty) {
-            s.obj->raw = make_content(*s.obj, q, resources, ctm);
+            s.obj->raw = make_content(*s.obj, q, resources, ambient);
             s.obj->dirty = false;
-            s.after = ctm;
+            s.after = ambient;
         }
-        ctm = s.after;
-        content += s.id ? s.obj->raw : s.raw;
-        content += "\n";
+        ambient = s.after;
+        data += s.id ? s.obj->raw : s.raw;
+        data += "\n";
     }
-    p.obj.replaceKey("/Contents", q.newStream(content));
+    if (content.isStream()) content.replaceStreamData(data, QPDFObjectHandle::newNull(), QPDFObjectHandle::newNull());
+    else content.replaceKey("/Contents", q.newStream(data));
+}
+
+// The bounds of the points (left, bottom, right, top); all 0 without points.
+void bounds(const std::vector<PathPt>& points, double* box)
+{
+    for (size_t i = 0; i < points.size(); ++i) {
+        const PathPt& p = points[i];
+        box[0] = i ? std::min(box[0], double(p.x)) : p.x;
+        box[1] = i ? std::min(box[1], double(p.y)) : p.y;
+        box[2] = i ? std::max(box[2], double(p.x)) : p.x;
+        box[3] = i ? std::max(box[3], double(p.y)) : p.y;
+    }
 }
 
 // The bounds of the object on the page.
@@ -646,13 +779,7 @@ void page_rect(GfxHandle& g, double* out)
     if (g.type == g_Text) {
         std::copy(g.box, g.box + 4, box);
     } else if (g.type == g_Path) {
-        for (size_t i = 0; i < g.path.size(); ++i) {
-            const PathPt& p = g.path[i];
-            box[0] = i ? std::min(box[0], double(p.x)) : p.x;
-            box[1] = i ? std::min(box[1], double(p.y)) : p.y;
-            box[2] = i ? std::max(box[2], double(p.x)) : p.x;
-            box[3] = i ? std::max(box[3], double(p.y)) : p.y;
-        }
+        bounds(g.path, box);
     } else if (g.type == g_Image) {
         box[2] = box[3] = 1;
     } else if (g.type == g_Form) {
@@ -784,11 +911,15 @@ std::vector<std::vector<std::string>> open_marks(const PageList& l)
     return at;
 }
 
+// The property list `name` of the content's /Properties resources.
+QPDFObjectHandle property(QPDFObjectHandle content, const std::string& name)
+{
+    return resources_of(content).getKeyIfDict("/Properties").getKeyIfDict(name);
+}
+
 bool names_layer(QPDFObjectHandle page, const std::string& name, QPDFObjectHandle ocg)
 {
-    if (name.empty()) return false;
-    QPDFObjectHandle v = QPDFPageObjectHelper(page).getAttribute("/Resources", false).getKeyIfDict("/Properties").getKeyIfDict(name);
-    return same_object(v, ocg);
+    return !name.empty() && same_object(property(page, name), ocg);
 }
 
 long index_of(const PageList& l, const void* g)
@@ -796,6 +927,17 @@ long index_of(const PageList& l, const void* g)
     for (size_t i = 0; i < l.segs.size(); ++i)
         if (l.segs[i].id && l.segs[i].obj.get() == g) return long(i);
     return -1;
+}
+
+// The list of the page or form of `doc` holding the object, its index there and that page or form.
+PageList* owner_of(const DocPtr& doc, const void* g, long& i, QPDFObjectHandle& content)
+{
+    for (auto& [og, list] : doc_extra<GfxStore>(doc, "graphics").pages)
+        if ((i = index_of(list, g)) >= 0) {
+            content = doc->q().getObjectByObjGen(og);
+            return &list;
+        }
+    return nullptr;
 }
 
 // Inserts raw content before entry i and after it.
@@ -832,6 +974,46 @@ QPDFObjectHandle image_xobject(QPDF& q, void* image, int frame_index)
 
 GfxHandle& gfx_of(void* p, const char* param = "this") { return *as<GfxHandle>(p, param); }
 
+// The object as one of `type` (e_ErrInvalidType for another).
+GfxHandle& typed(void* p, int type)
+{
+    static const char* const names[] = {"", "a text object", "a path object", "an image object", "a shading object", "a form XObject"};
+    GfxHandle& g = gfx_of(p);
+    if (g.type != type) fail(e_ErrInvalidType, std::string("the object is not ") + names[type]);
+    return g;
+}
+
+// The object itself when it is of `type`, else NULL (for the casts, whose wrappers check no errors).
+void* as_kind(void* p, int type)
+{
+    auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(p));
+    return g && g->type == type ? p : nullptr;
+}
+
+// The document of an image or form object's XObject.
+DocPtr xobject_doc(GfxHandle& g)
+{
+    DocPtr doc = g.doc.lock();
+    if (!doc) fail(e_ErrHandle, "the document of this object is gone");
+    return doc;
+}
+
+// The stream of an image or form object (NULL without one).
+void* xobject_handle(void* p, int type)
+{
+    GfxHandle& g = typed(p, type);
+    return object_handle(g.doc.lock(), g.xobject);
+}
+
+// The list of a form's GraphicsObjects or of a parsed page.
+PageList& parsed_list(void* self)
+{
+    PageList* l = form_list(self);
+    if (!l) l = page_list(*as<PageHandle>(self), true);
+    if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
+    return *l;
+}
+
 }  // namespace
 
 std::vector<ContentItem> parse_content(QPDFObjectHandle content) { return collect(content, nullptr, nullptr); }
@@ -847,12 +1029,7 @@ bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg)
     std::vector<std::vector<std::string>> marks = open_marks(*l);
     for (const std::string& name : marks[size_t(i)])
         if (names_layer(p->obj, name, ocg)) return true;  // already in the layer
-    QPDFObjectHandle resources = QPDFPageObjectHelper(p->obj).getAttribute("/Resources", true);
-    if (!resources.isDictionary()) {
-        p->obj.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
-        resources = p->obj.getKey("/Resources");
-    }
-    std::string name = resource_name(resources, "/Properties", "OC", ocg, same_object);
+    std::string name = resource_name(own_resources(p->obj), "/Properties", "OC", ocg, same_object);
     wrap(*l, i, "/OC " + name + " BDC", "EMC");
     return true;
 }
@@ -875,18 +1052,40 @@ void* marked_objects(void* page, QPDFObjectHandle ocg)
 
 bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg)
 {
-    GfxHandle* g = as<GfxHandle>(graphics_object, "graphics_object");
-    GfxStore& store = doc_extra<GfxStore>(doc, "graphics");
-    for (auto& [og, list] : store.pages) {
-        long i = index_of(list, g);
-        if (i < 0) continue;
-        QPDFObjectHandle page = doc->q().getObjectByObjGen(og);
-        std::vector<std::string> open = open_marks(list)[size_t(i)];
-        if (open.empty() || !names_layer(page, open.back(), ocg)) return false;  // not directly in the layer
-        wrap(list, i, "EMC", "/OC " + open.back() + " BDC");
-        return true;
+    long i;
+    QPDFObjectHandle page;
+    PageList* l = owner_of(doc, as<GfxHandle>(graphics_object, "graphics_object"), i, page);
+    if (!l) return false;
+    std::vector<std::string> open = open_marks(*l)[size_t(i)];
+    if (open.empty() || !names_layer(page, open.back(), ocg)) return false;  // not directly in the layer
+    wrap(*l, i, "EMC", "/OC " + open.back() + " BDC");
+    return true;
+}
+
+std::vector<QPDFObjectHandle> object_layers(const DocPtr& doc, void* graphics_object)
+{
+    long i;
+    QPDFObjectHandle content;
+    std::vector<QPDFObjectHandle> ocgs;
+    PageList* l = owner_of(doc, as<GfxHandle>(graphics_object), i, content);
+    for (const std::string& name : l ? open_marks(*l)[size_t(i)] : std::vector<std::string>())
+        if (!name.empty() && property(content, name).getKeyIfDict("/Type").isNameAndEquals("/OCG"))
+            ocgs.push_back(property(content, name));
+    return ocgs;
+}
+
+std::string read_all(const std::shared_ptr<ReaderFns>& r)
+{
+    std::string b;
+    {
+        std::shared_ptr<InputSource> in = reader_input(r);
+        in->seek(0, SEEK_END);
+        b.resize(size_t(in->tell()));
+        in->rewind();
+        if (in->read(&b[0], b.size()) != b.size()) fail(e_ErrFile, "the host reader gave less than its size");
     }
-    return false;
+    r->release_once();
+    return b;
 }
 
 }  // namespace ev
@@ -922,17 +1121,7 @@ EV_API void* new_Image__SWIG_2(const void* buffer, uint32_t length)
 EV_API void* new_Image__SWIG_3(void* file_read)
 {
     return guard<void*>(M_Common, nullptr, [&] {
-        std::shared_ptr<ReaderFns> r = as<ReaderHandle>(file_read, "file_read")->fns;
-        std::string b;
-        {
-            std::shared_ptr<InputSource> in = reader_input(r);
-            in->seek(0, SEEK_END);
-            b.resize(size_t(in->tell()));
-            in->rewind();
-            if (in->read(&b[0], b.size()) != b.size()) fail(e_ErrFile, "the host reader gave less than its size");
-        }
-        r->release_once();
-        return decode_image(b);
+        return decode_image(read_all(as<ReaderHandle>(file_read, "file_read")->fns));
     });
 }
 
@@ -995,26 +1184,27 @@ EV_API int32_t GraphicsObject_GetType(void* self)
 
 EV_API void* GraphicsObject_GetTextObject(void* self)
 {
-    auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(self));
-    return self && g && g->type == g_Text ? self : nullptr;
+    return as_kind(self, g_Text);
 }
 
 EV_API void* GraphicsObject_GetImageObject(void* self)
 {
-    auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(self));
-    return self && g && g->type == g_Image ? self : nullptr;
+    return as_kind(self, g_Image);
 }
 
 EV_API void* GraphicsObject_GetFormXObject(void* self)
 {
-    auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(self));
-    return self && g && g->type == g_Form ? self : nullptr;
+    return as_kind(self, g_Form);
 }
 
 EV_API void* GraphicsObject_GetPathObject(void* self)
 {
-    auto* g = dynamic_cast<GfxHandle*>(static_cast<Handle*>(self));
-    return self && g && g->type == g_Path ? self : nullptr;
+    return as_kind(self, g_Path);
+}
+
+EV_API void* GraphicsObject_GetShadingObject(void* self)
+{
+    return as_kind(self, g_Shading);
 }
 
 EV_API void* GraphicsObject_GetRect(void* self)
@@ -1040,12 +1230,20 @@ EV_API void GraphicsObject_SetMatrix(void* self, void* matrix)
     });
 }
 
-// The object moved by `matrix` after its own (clip paths: the object has none of its own).
-EV_API int32_t GraphicsObject_Transform(void* self, void* matrix, int32_t /*need_transform_clippath*/)
+// The object moved by `matrix` after its own, with its clips when need_transform_clippath.
+EV_API int32_t GraphicsObject_Transform(void* self, void* matrix, int32_t need_transform_clippath)
 {
     return guard<int32_t>(M_Graphics, 0, [&] {
         GfxHandle& g = gfx_of(self);
-        g.m = g.m.then(as<MatrixHandle>(matrix, "matrix")->m);
+        const Matrix& m = as<MatrixHandle>(matrix, "matrix")->m;
+        g.m = g.m.then(m);
+        if (need_transform_clippath) {
+            for (Clip& c : g.clips) c.path = transformed(c.path, m);
+            for (auto& t : g.clip_texts) {
+                t = std::make_shared<GfxHandle>(*t);   // the clip texts may be shared with other objects
+                t->m = t->m.then(m);
+            }
+        }
         g.dirty = true;
         return 1;
     });
@@ -1077,6 +1275,249 @@ EV_API void GraphicsObject_SetStrokeColor(void* self, uint32_t color)
         GfxHandle& g = gfx_of(self);
         g.stroke = color | 0xFF000000u;
         g.dirty = true;
+    });
+}
+
+// An object not in a page (made by Create or Clone, or removed) is freed; others stay.
+EV_API void GraphicsObject_Release(void* self)
+{
+    std::lock_guard<std::mutex> lock(g_gfx_mu);
+    free_objects().erase(dynamic_cast<GfxHandle*>(static_cast<Handle*>(self)));
+}
+
+EV_API void delete_GraphicsObject(void* p) { destroy(p); }
+EV_API void delete_PathObject(void* p) { destroy(p); }
+EV_API void delete_ShadingObject(void* p) { destroy(p); }
+EV_API void delete_MarkedContent(void* p) { destroy(p); }
+
+// A copy not in a page, made again from its fields when generated.
+EV_API void* GraphicsObject_Clone(void* self)
+{
+    return quiet<void*>(nullptr, [&] {
+        auto c = std::make_unique<GfxHandle>(gfx_of(self));
+        c->dirty = true;
+        c->marked.reset();
+        return new_free_object(std::move(c));
+    });
+}
+
+namespace {
+void set_opacity(void* self, float opacity, float GfxHandle::*field)
+{
+    if (!(opacity >= 0 && opacity <= 1)) fail_range("opacity", "an opacity is from 0 to 1, not " + std::to_string(opacity));
+    gfx_of(self).*field = opacity;
+    gfx_of(self).dirty = true;
+}
+}  // namespace
+
+EV_API void GraphicsObject_SetFillOpacity(void* self, float opacity)
+{
+    guard_void(M_Graphics, [&] { set_opacity(self, opacity, &GfxHandle::fill_opacity); });
+}
+
+EV_API void GraphicsObject_SetStrokeOpacity(void* self, float opacity)
+{
+    guard_void(M_Graphics, [&] { set_opacity(self, opacity, &GfxHandle::stroke_opacity); });
+}
+
+EV_API float GraphicsObject_GetFillOpacity(void* self)
+{
+    return guard<float>(M_Graphics, 1, [&] { return gfx_of(self).fill_opacity; });
+}
+
+EV_API float GraphicsObject_GetStrokeOpacity(void* self)
+{
+    return guard<float>(M_Graphics, 1, [&] { return gfx_of(self).stroke_opacity; });
+}
+
+EV_API int32_t GraphicsObject_GetBlendMode(void* self)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] { return gfx_of(self).blend; });
+}
+
+EV_API void GraphicsObject_SetBlendMode(void* self, int32_t blend_mode)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = gfx_of(self);
+        if (std::none_of(std::begin(k_blends), std::end(k_blends), [&](const auto& b) { return b.first == blend_mode; }))
+            fail_range("blend_mode", "unknown blend mode " + std::to_string(blend_mode));
+        g.blend = blend_mode;
+        g.dirty = true;
+    });
+}
+
+// Transparent: an opacity under 1, a blend mode other than Normal, or an image with a soft mask.
+EV_API int32_t GraphicsObject_HasTransparency(void* self)
+{
+    return quiet<int32_t>(0, [&] {
+        GfxHandle& g = gfx_of(self);
+        return g.fill_opacity < 1 || g.stroke_opacity < 1 || g.blend != 0 ||
+               (g.type == g_Image && g.xobject.isInitialized() && g.xobject.getDict().getKey("/SMask").isStream());
+    });
+}
+
+EV_API void* GraphicsObject_GetGraphState(void* self)
+{
+    return quiet<void*>(nullptr, [&] { return out(new GraphStateHandle(gfx_of(self).graph)); });
+}
+
+EV_API void GraphicsObject_SetGraphState(void* self, void* graph_state)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.graph = *as<GraphStateHandle>(graph_state, "graph_state");
+        g.dirty = true;
+    });
+}
+
+// ---------------------------------------------------------------- clips
+// Clip paths are in page space; a clip text is a text object with its own matrix.
+
+namespace {
+template <class T>
+size_t clip_index(const std::vector<T>& list, int32_t index)
+{
+    if (index < 0 || size_t(index) >= list.size())
+        fail_range("index", "clip index " + std::to_string(index) + " is out of range (count " + std::to_string(list.size()) + ")");
+    return size_t(index);
+}
+}  // namespace
+
+EV_API int32_t GraphicsObject_GetClipPathCount(void* self)
+{
+    return quiet<int32_t>(0, [&] { return int32_t(gfx_of(self).clips.size()); });
+}
+
+EV_API void* GraphicsObject_GetClipPath(void* self, int32_t index)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        GfxHandle& g = gfx_of(self);
+        auto p = std::make_unique<PathHandle>();
+        p->points = g.clips[clip_index(g.clips, index)].path;
+        return out(p.release());
+    });
+}
+
+EV_API int32_t GraphicsObject_GetClipPathFillMode(void* self, int32_t index)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        GfxHandle& g = gfx_of(self);
+        return g.clips[clip_index(g.clips, index)].fill_mode;
+    });
+}
+
+EV_API int32_t GraphicsObject_AddClipPath(void* self, void* path, int32_t fill_mode)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        GfxHandle& g = gfx_of(self);
+        PathHandle* p = as<PathHandle>(path, "path");
+        if (fill_mode != f_Alternate && fill_mode != f_Winding)
+            fail_arg("fill_mode", "a clip is filled alternate (1) or winding (2), not " + std::to_string(fill_mode));
+        g.clips.push_back(Clip{p->points, fill_mode});
+        g.dirty = true;
+        return 1;
+    });
+}
+
+EV_API int32_t GraphicsObject_RemoveClipPath(void* self, int32_t index)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.clips.erase(g.clips.begin() + long(clip_index(g.clips, index)));
+        g.dirty = true;
+        return 1;
+    });
+}
+
+EV_API int32_t GraphicsObject_GetClipTextObjectCount(void* self)
+{
+    return quiet<int32_t>(0, [&] { return int32_t(gfx_of(self).clip_texts.size()); });
+}
+
+// The clip text belongs to the object (the wrapper does not own it).
+EV_API void* GraphicsObject_GetClipTextObject(void* self, int32_t index)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        GfxHandle& g = gfx_of(self);
+        return out(g.clip_texts[clip_index(g.clip_texts, index)].get());
+    });
+}
+
+// A copy of the text object clips this one.
+EV_API int32_t GraphicsObject_AddClipTextObject(void* self, void* textobject)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        GfxHandle& g = gfx_of(self);
+        auto t = std::make_shared<GfxHandle>(typed(textobject, g_Text));
+        static_cast<Look&>(*t) = Look();
+        g.clip_texts.push_back(t);
+        g.dirty = true;
+        return 1;
+    });
+}
+
+EV_API int32_t GraphicsObject_RemoveClipTextObject(void* self, int32_t index)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.clip_texts.erase(g.clip_texts.begin() + long(clip_index(g.clip_texts, index)));
+        g.dirty = true;
+        return 1;
+    });
+}
+
+// The box all clips leave (the intersection of their bounds); empty without clips.
+EV_API void* GraphicsObject_GetClipRect(void* self)
+{
+    return quiet<void*>(nullptr, [&] {
+        GfxHandle& g = gfx_of(self);
+        std::vector<std::array<double, 4>> boxes;
+        for (const Clip& c : g.clips) bounds(c.path, boxes.emplace_back().data());
+        for (const auto& t : g.clip_texts) page_rect(*t, boxes.emplace_back().data());
+        double r[4] = {0, 0, 0, 0};
+        for (size_t i = 0; i < boxes.size(); ++i)
+            for (int k = 0; k < 4; ++k) r[k] = !i ? boxes[i][k] : k < 2 ? std::max(r[k], boxes[i][k]) : std::min(r[k], boxes[i][k]);
+        if (r[2] < r[0] || r[3] < r[1]) r[0] = r[1] = r[2] = r[3] = 0;
+        return out(new RectFHandle(float(r[0]), float(r[1]), float(r[2]), float(r[3])));
+    });
+}
+
+// Adds the rectangle as a clip path.
+EV_API void GraphicsObject_SetClipRect(void* self, void* clip_rect)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = gfx_of(self);
+        RectFHandle* r = as<RectFHandle>(clip_rect, "clip_rect");
+        g.clips.push_back(Clip{{{r->left, r->bottom, e_TypeMoveTo}, {r->right, r->bottom, e_TypeLineTo},
+                                {r->right, r->top, e_TypeLineTo}, {r->left, r->top, e_TypeLineToCloseFigure}}, f_Winding});
+        g.dirty = true;
+    });
+}
+
+EV_API int32_t GraphicsObject_ClearClips(void* self)
+{
+    return quiet<int32_t>(0, [&] {
+        GfxHandle& g = gfx_of(self);
+        g.clips.clear();
+        g.clip_texts.clear();
+        g.dirty = true;
+        return 1;
+    });
+}
+
+// The marked-content sequences around an object of a parsed page or form; NULL when none is.
+EV_API void* GraphicsObject_GetMarkedContent(void* self)
+{
+    return quiet<void*>(nullptr, [&]() -> void* {
+        GfxHandle& g = gfx_of(self);
+        DocPtr doc = g.doc.lock();
+        long i;
+        QPDFObjectHandle content;
+        PageList* l = doc ? owner_of(doc, &g, i, content) : nullptr;
+        if (!l || open_marks(*l)[size_t(i)].empty()) return nullptr;
+        if (!g.marked) g.marked = std::make_shared<MarkedContentHandle>();
+        g.marked->properties = open_marks(*l)[size_t(i)];
+        return out(g.marked.get());
     });
 }
 
@@ -1122,12 +1563,7 @@ struct TextStateHandle : Handle {      // TextState
 
 TextStateHandle& text_state_of(void* p, const char* param = "this") { return *as<TextStateHandle>(p, param); }
 
-GfxHandle& text_of(void* p)
-{
-    GfxHandle& g = gfx_of(p);
-    if (g.type != g_Text) fail(e_ErrInvalidType, "the object is not a text object");
-    return g;
-}
+GfxHandle& text_of(void* p) { return typed(p, g_Text); }
 
 // The state's fields from the constructor's or Set's arguments.
 void set_state(TextStateHandle& t, int32_t version, void* font, float font_size, float charspace, float wordspace,
@@ -1346,35 +1782,81 @@ EV_API void* ImageObject_Create(void* document)
 EV_API void ImageObject_SetImage(void* self, void* image, int32_t frame_index)
 {
     guard_void(M_Graphics, [&] {
-        GfxHandle& g = gfx_of(self);
-        if (g.type != g_Image) fail(e_ErrInvalidType, "the object is not an image object");
+        GfxHandle& g = typed(self, g_Image);
         image_of(image, "image");
-        DocPtr doc = g.doc.lock();
-        if (!doc) fail(e_ErrHandle, "the document of this image object is gone");
-        g.xobject = image_xobject(doc->q(), image, frame_index);
+        g.xobject = image_xobject(xobject_doc(g)->q(), image, frame_index);
         g.dirty = true;
+    });
+}
+
+EV_API void ImageObject_SetBitmap(void* self, void* bitmap, void* mask)
+{
+    guard_void(M_Graphics, [&] {
+        GfxHandle& g = typed(self, g_Image);
+        BitmapHandle* m = as_opt<BitmapHandle>(mask, "mask");
+        g.xobject = bitmap_image(xobject_doc(g)->q(), as<BitmapHandle>(bitmap, "bitmap")->bmp, m ? m->bmp : nullptr);
+        g.dirty = true;
+    });
+}
+
+// The image's pixels (graphics_objects: where an inline image would take its resources).
+EV_API void* ImageObject_CloneBitmap(void* self, void* /*graphics_objects*/)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        GfxHandle& g = typed(self, g_Image);
+        if (!g.xobject.isInitialized()) fail(e_ErrUnsupported, "an inline image is not decoded");
+        return out(new BitmapHandle(image_bitmap(g.xobject)));
+    });
+}
+
+// ColorSpaceType of the image's /ColorSpace (ICCBased by its component count); 0 for none.
+EV_API int32_t ImageObject_GetColorSpace(void* self)
+{
+    return guard<int32_t>(M_Graphics, 0, [&] {
+        static const char* const names[] = {"", "/DeviceGray", "/DeviceRGB", "/DeviceCMYK", "/CalGray", "/CalRGB",
+                                            "/Lab", "/Indexed", "/Separation", "/DeviceN", "", "/Pattern"};
+        GfxHandle& g = typed(self, g_Image);
+        QPDFObjectHandle cs = g.xobject.isInitialized() ? g.xobject.getDict().getKey("/ColorSpace") : QPDFObjectHandle::newNull();
+        if (cs.isArray() && cs.getArrayNItems() > 1 && cs.getArrayItem(0).isNameAndEquals("/ICCBased")) {
+            int n = cs.getArrayItem(1).isStream() ? cs.getArrayItem(1).getDict().getKey("/N").getIntValueAsInt() : 0;
+            return n == 1 ? 12 : n == 3 ? 13 : n == 4 ? 14 : 0;
+        }
+        if (cs.isArray() && cs.getArrayNItems() > 0) cs = cs.getArrayItem(0);
+        for (int i = 1; i < 12; ++i)
+            if (*names[i] && cs.isNameAndEquals(names[i])) return i;
+        return 0;
     });
 }
 
 EV_API void* ImageObject_GetStream(void* self)
 {
-    return guard<void*>(M_Graphics, nullptr, [&]() -> void* {
-        GfxHandle& g = gfx_of(self);
-        if (g.type != g_Image) fail(e_ErrInvalidType, "the object is not an image object");
+    return guard<void*>(M_Graphics, nullptr, [&] { return xobject_handle(self, g_Image); });
+}
+
+EV_API int32_t ImageObject_IsImageMask(void* self)
+{
+    return quiet<int32_t>(0, [&] {
+        QPDFObjectHandle x = typed(self, g_Image).xobject;
+        return x.isInitialized() && x.getDict().getKey("/ImageMask").isBool() && x.getDict().getKey("/ImageMask").getBoolValue();
+    });
+}
+
+// The image's soft mask (/SMask), else its /Mask (a stencil image or colour ranges); NULL for none.
+EV_API void* ImageObject_GetMask(void* self)
+{
+    return quiet<void*>(nullptr, [&]() -> void* {
+        GfxHandle& g = typed(self, g_Image);
         if (!g.xobject.isInitialized()) return nullptr;
-        return object_handle(g.doc.lock(), g.xobject);
+        QPDFObjectHandle d = g.xobject.getDict();
+        QPDFObjectHandle m = d.getKey("/SMask").isStream() ? d.getKey("/SMask") : d.getKey("/Mask");
+        return m.isNull() ? nullptr : object_handle(g.doc.lock(), m);
     });
 }
 
 // ---------------------------------------------------------------- PathObject
 
 namespace {
-GfxHandle& path_of(void* p)
-{
-    GfxHandle& g = gfx_of(p);
-    if (g.type != g_Path) fail(e_ErrInvalidType, "the object is not a path object");
-    return g;
-}
+GfxHandle& path_of(void* p) { return typed(p, g_Path); }
 }  // namespace
 
 EV_API void* PathObject_Create()
@@ -1489,11 +1971,9 @@ EV_API void* FormXObject_Create(void* document)
 EV_API int32_t FormXObject_ImportPageContent(void* self, void* source_page, int32_t is_annots_included)
 {
     return guard<int32_t>(M_Graphics, 0, [&] {
-        GfxHandle& g = gfx_of(self);
-        if (g.type != g_Form) fail(e_ErrInvalidType, "the object is not a form XObject");
+        GfxHandle& g = typed(self, g_Form);
         PageHandle* p = as<PageHandle>(source_page, "source_page");
-        DocPtr doc = g.doc.lock();
-        if (!doc) fail(e_ErrHandle, "the document of this form XObject is gone");
+        DocPtr doc = xobject_doc(g);
         QPDF& q = doc->q();
         QPDFPageObjectHelper ph(p->obj);
         QPDFObjectHandle fx = ph.getFormXObjectForPage();  // a new stream of the page's document
@@ -1538,12 +2018,14 @@ EV_API int32_t FormXObject_ImportPageContent(void* self, void* source_page, int3
 EV_API void* FormXObject_GetGraphicsObjects(void* self)
 {
     return guard<void*>(M_Graphics, nullptr, [&] {
-        GfxHandle& g = gfx_of(self);
-        if (g.type != g_Form) fail(e_ErrInvalidType, "the object is not a form XObject");
-        DocPtr doc = g.doc.lock();
-        if (!doc) fail(e_ErrHandle, "the document of this form XObject is gone");
-        return out(new FormObjectsHandle(doc, g.xobject));
+        GfxHandle& g = typed(self, g_Form);
+        return out(new FormObjectsHandle(xobject_doc(g), g.xobject));
     });
+}
+
+EV_API void* FormXObject_GetStream(void* self)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] { return xobject_handle(self, g_Form); });
 }
 
 EV_API void delete_GraphicsObjects(void* p) { destroy(p); }
@@ -1580,11 +2062,9 @@ EV_API int64_t GraphicsObjects_GetLastGraphicsObjectPosition(void* self, int32_t
 EV_API void* GraphicsObjects_GetGraphicsObject(void* self, int64_t position)
 {
     return guard<void*>(M_PDF, nullptr, [&]() -> void* {
-        PageList* l = form_list(self);
-        if (!l) l = page_list(*as<PageHandle>(self), true);
-        if (!l) fail(e_ErrNotParsed, "the page is not parsed");
-        long i = find_index(*l, long(position));
-        return i < 0 ? nullptr : out(l->segs[size_t(i)].obj.get());
+        PageList& l = parsed_list(self);
+        long i = find_index(l, long(position));
+        return i < 0 ? nullptr : out(l.segs[size_t(i)].obj.get());
     });
 }
 
@@ -1609,18 +2089,19 @@ EV_API int64_t GraphicsObjects_InsertGraphicsObject(void* self, int64_t position
         s.id = l->next_id++;
         s.obj = std::move(it->second);
         free_objects().erase(it);
+        if (s.obj->doc.expired()) s.obj->doc = dynamic_cast<DocObject*>(static_cast<Handle*>(self))->doc;
         l->segs.insert(l->segs.begin() + at, std::move(s));
         return l->segs[size_t(at)].id;
     });
 }
 
+// Writes the content of the page, or of the form whose GraphicsObjects these are, from its list.
 EV_API int32_t GraphicsObjects_GenerateContent(void* self)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
-        PageHandle* p = as<PageHandle>(self);
-        PageList* l = page_list(*p, true);
-        if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
-        generate(*p, *l);
+        PageList& l = parsed_list(self);
+        DocObject* o = as<DocObject>(self);
+        generate(o->doc, o->obj, l);
         return 1;
     });
 }
@@ -1668,8 +2149,7 @@ EV_API int32_t PDFPage_AddImage(void* self, void* image, int32_t frame_index, vo
     return guard<int32_t>(M_PDF, 0, [&] {
         PageHandle* p = as<PageHandle>(self);
         PointFHandle* at = as<PointFHandle>(position, "position");
-        PageList* l = page_list(*p, true);
-        if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
+        PageList& l = parsed_list(self);
         auto g = std::make_unique<GfxHandle>();
         g->type = g_Image;
         g->doc = p->doc;
@@ -1677,10 +2157,10 @@ EV_API int32_t PDFPage_AddImage(void* self, void* image, int32_t frame_index, vo
         g->m = Matrix(width, 0, 0, height, at->x, at->y);
         g->dirty = true;
         Seg s;
-        s.id = l->next_id++;
+        s.id = l.next_id++;
         s.obj = std::move(g);
-        l->segs.push_back(std::move(s));
-        if (auto_generate_content) generate(*p, *l);
+        l.segs.push_back(std::move(s));
+        if (auto_generate_content) generate(p->doc, p->obj, l);
         return 1;
     });
 }
@@ -1688,16 +2168,98 @@ EV_API int32_t PDFPage_AddImage(void* self, void* image, int32_t frame_index, vo
 // ---------------------------------------------------------------- GraphicsObjectArray
 // Its wrappers read no pending exception: these never raise.
 
+namespace {
+std::vector<GfxHandle*>* items_of(void* p)
+{
+    auto* a = dynamic_cast<GfxArrayHandle*>(static_cast<Handle*>(p));
+    return a ? &a->items : nullptr;
+}
+GfxHandle* element(void* p) { return dynamic_cast<GfxHandle*>(static_cast<Handle*>(p)); }
+}  // namespace
+
+EV_API void* new_GraphicsObjectArray__SWIG_0() { return out(new GfxArrayHandle); }
+
+EV_API void* new_GraphicsObjectArray__SWIG_1(void* other)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] { return out(new GfxArrayHandle(*as<GfxArrayHandle>(other, "other"))); });
+}
+
 EV_API int32_t GraphicsObjectArray_GetSize(void* self)
 {
-    auto* a = dynamic_cast<GfxArrayHandle*>(static_cast<Handle*>(self));
-    return self && a ? int32_t(a->items.size()) : 0;
+    auto* a = items_of(self);
+    return a ? int32_t(a->size()) : 0;
 }
+
+EV_API int32_t GraphicsObjectArray_GetUpperBound(void* self) { return GraphicsObjectArray_GetSize(self) - 1; }
 
 EV_API void* GraphicsObjectArray_GetAt(void* self, int32_t index)
 {
-    auto* a = dynamic_cast<GfxArrayHandle*>(static_cast<Handle*>(self));
-    return self && a && index >= 0 && size_t(index) < a->items.size() ? out(a->items[size_t(index)]) : nullptr;
+    auto* a = items_of(self);
+    return a && index >= 0 && size_t(index) < a->size() ? out((*a)[size_t(index)]) : nullptr;
+}
+
+EV_API int32_t GraphicsObjectArray_SetSize(void* self, int32_t new_size, int32_t /*grow_by*/)
+{
+    auto* a = items_of(self);
+    if (!a || new_size < 0) return 0;
+    a->resize(size_t(new_size));
+    return 1;
+}
+
+EV_API void GraphicsObjectArray_RemoveAll(void* self)
+{
+    if (auto* a = items_of(self)) a->clear();
+}
+
+EV_API int32_t GraphicsObjectArray_SetAt(void* self, int32_t index, void* new_element)
+{
+    auto* a = items_of(self);
+    if (!a || index < 0 || size_t(index) >= a->size()) return 0;
+    (*a)[size_t(index)] = element(new_element);
+    return 1;
+}
+
+EV_API int32_t GraphicsObjectArray_SetAtGrow(void* self, int32_t index, void* new_element)
+{
+    auto* a = items_of(self);
+    if (!a || index < 0) return 0;
+    if (size_t(index) >= a->size()) a->resize(size_t(index) + 1);
+    (*a)[size_t(index)] = element(new_element);
+    return 1;
+}
+
+EV_API int32_t GraphicsObjectArray_Add(void* self, void* new_element)
+{
+    auto* a = items_of(self);
+    if (a) a->push_back(element(new_element));
+    return a ? 1 : 0;
+}
+
+// `count` copies of the element at `index` (the array grows to it when shorter).
+EV_API int32_t GraphicsObjectArray_InsertAt(void* self, int32_t index, void* new_element, int32_t count)
+{
+    auto* a = items_of(self);
+    if (!a || index < 0 || count < 1) return 0;
+    if (size_t(index) > a->size()) a->resize(size_t(index));
+    a->insert(a->begin() + index, size_t(count), element(new_element));
+    return 1;
+}
+
+EV_API int32_t GraphicsObjectArray_RemoveAt(void* self, int32_t index, int32_t count)
+{
+    auto* a = items_of(self);
+    if (!a || index < 0 || count < 0 || size_t(index) + size_t(count) > a->size()) return 0;
+    a->erase(a->begin() + index, a->begin() + index + count);
+    return 1;
+}
+
+// The index of the element from `start` on; -1 when it is not there.
+EV_API int32_t GraphicsObjectArray_Find(void* self, void* data, int32_t start)
+{
+    auto* a = items_of(self);
+    for (size_t i = size_t(std::max(start, 0)); a && i < a->size(); ++i)
+        if ((*a)[i] == element(data)) return int32_t(i);
+    return -1;
 }
 
 EV_API void delete_GraphicsObjectArray(void* p) { destroy(p); }

@@ -13,6 +13,7 @@
 #include "engine.h"
 #include "objects.h"
 #include "render.h"
+#include "security.h"
 
 #include <map>
 
@@ -107,6 +108,10 @@ struct NodeHandle : DocObject {          // LayerNode (obj: the OCG, the label a
     QPDFObjectHandle container;          // the array holding the node (null for the root)
     NodeHandle(DocPtr d, QPDFObjectHandle o, Kind k, QPDFObjectHandle c)
         : DocObject(std::move(d), std::move(o)), kind(k), container(std::move(c)) {}
+};
+
+struct NodeArrayHandle : Handle {        // LayerNodeArray
+    std::vector<NodeHandle> nodes;
 };
 
 struct TreeHandle : Handle {             // LayerTree
@@ -309,6 +314,24 @@ NodeHandle* layer_of(void* self)
     return n;
 }
 
+// The array of `order` (or of the arrays in it) holding `ocg`; null when none does.
+QPDFObjectHandle holder_of(QPDFObjectHandle order, QPDFObjectHandle ocg, int depth = 0)
+{
+    for (QPDFObjectHandle item : order.isArray() && depth < 32 ? order.getArrayAsVector() : std::vector<QPDFObjectHandle>()) {
+        if (same(item, ocg)) return order;
+        QPDFObjectHandle h = holder_of(item, ocg, depth + 1);
+        if (!h.isNull()) return h;
+    }
+    return null();
+}
+
+ContextHandle* source_of(ContextHandle* c, void* source)
+{
+    ContextHandle* s = as<ContextHandle>(source, "source_context");
+    if (s->doc != c->doc) fail_arg("source_context", "the layer context belongs to another document");
+    return s;
+}
+
 // The OCG of a node handed to a context: of the context's document; null for a node without layer.
 QPDFObjectHandle context_layer(ContextHandle* c, void* layer)
 {
@@ -353,6 +376,54 @@ EV_API void* LayerTree_GetRootNode(void* self)
 }
 
 EV_API void delete_LayerTree(void* p) { destroy(p); }
+
+EV_API int32_t LayerTree_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<TreeHandle>(self)->doc ? 0 : 1; });
+}
+
+// /D /BaseState: the state of the layers that /D /ON and /OFF do not name.
+EV_API int32_t LayerTree_SetBaseState(void* self, int32_t state)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        static const char* const states[] = {"/ON", "/OFF", "/Unchanged"};
+        TreeHandle* t = as<TreeHandle>(self);
+        if (state < e_StateON || state > e_StateUnchanged)
+            fail_arg("state", "a base state is ON, OFF or Unchanged, not " + std::to_string(state));
+        oc_properties(t->doc->q()).getKey("/D").replaceKey("/BaseState", name(states[state]));
+        return 1;
+    });
+}
+
+// The catalog's /OCProperties.
+EV_API void* LayerTree_GetDict(void* self)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        TreeHandle* t = as<TreeHandle>(self);
+        return object_handle(t->doc, oc_properties(t->doc->q()));
+    });
+}
+
+EV_API void* LayerTree_GetOCGs(void* self)
+{
+    return guard<void*>(M_Layer, nullptr, [&] {
+        TreeHandle* t = as<TreeHandle>(self);
+        return object_handle(t->doc, oc_properties(t->doc->q()).getKey("/OCGs"));
+    });
+}
+
+// The layers of the /OC marked-content sequences around the object, as nodes of the tree.
+EV_API void* GraphicsObject_GetLayers(void* self, void* layer_tree)
+{
+    return guard<void*>(M_Graphics, nullptr, [&] {
+        TreeHandle* t = as<TreeHandle>(layer_tree, "layer_tree");
+        QPDFObjectHandle order = oc_properties(t->doc->q()).getKey("/D").getKey("/Order");
+        auto a = std::make_unique<NodeArrayHandle>();
+        for (QPDFObjectHandle ocg : object_layers(t->doc, self))
+            a->nodes.emplace_back(t->doc, ocg, NodeHandle::Layer, holder_of(order, ocg));
+        return out(a.release());
+    });
+}
 
 // ---------------------------------------------------------------- LayerNode
 
@@ -437,6 +508,46 @@ EV_API int32_t LayerNode_SetName(void* self, const char16_t* node_name)
         else if (n->kind == NodeHandle::Label) n->obj.insertItem(0, label);
         else return 0;  // the root has no name
         return 1;
+    });
+}
+
+EV_API void* new_LayerNode(void* other)
+{
+    return guard<void*>(M_Layer, nullptr, [&] { return out(new NodeHandle(*as<NodeHandle>(other, "other"))); });
+}
+
+// A layer in /D /Locked, which viewers do not let the user turn on or off.
+EV_API int32_t LayerNode_IsLocked(void* self)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        return n->kind == NodeHandle::Layer && contains(config_of(n->doc->q()).getKeyIfDict("/Locked"), n->obj) ? 1 : 0;
+    });
+}
+
+// Is `intent` (View, Design, ...) among the layer's /Intent names (View when it has none)?
+EV_API int32_t LayerNode_HasIntent(void* self, const char16_t* intent)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        NodeHandle* n = node_of(self);
+        if (!intent) fail_null("intent");
+        if (n->kind != NodeHandle::Layer) return 0;
+        QPDFObjectHandle i = n->obj.getKey("/Intent");
+        for (QPDFObjectHandle v : i.isArray() ? i.getArrayAsVector() : std::vector<QPDFObjectHandle>{i.isNull() ? name("/View") : i})
+            if (v.isNameAndEquals("/" + utf8(intent))) return 1;
+        return 0;
+    });
+}
+
+// Removes the layer's /Usage entry for the usage type (design has none) and its /D /AS listing.
+EV_API int32_t LayerNode_RemoveUsage(void* self, int32_t usage_type)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        static const char* const categories[] = {"/View", nullptr, "/Print", "/Export", "/Zoom"};
+        if (usage_type < e_UsageView || usage_type > e_UsageZoom)
+            fail_range("usage_type", "unknown layer usage type " + std::to_string(usage_type));
+        if (!categories[usage_type]) return 0;
+        return set_usage(self, e_StateUndefined, categories[usage_type], nullptr, null(), usage_type == e_UsageZoom ? "/View" : nullptr);
     });
 }
 
@@ -648,6 +759,59 @@ EV_API int32_t LayerNode_MoveTo(void* self, void* parent_layer_node, int32_t ind
 
 EV_API void delete_LayerNode(void* p) { destroy(p); }
 
+// ---------------------------------------------------------------- LayerNodeArray
+// GetSize, GetAt, RemoveAt and RemoveAll's wrappers read no pending exception: these never raise.
+
+EV_API void* new_LayerNodeArray__SWIG_0() { return out(new NodeArrayHandle); }
+
+EV_API void* new_LayerNodeArray__SWIG_1(void* other)
+{
+    return guard<void*>(M_Layer, nullptr, [&] { return out(new NodeArrayHandle(*as<NodeArrayHandle>(other, "other"))); });
+}
+
+EV_API void delete_LayerNodeArray(void* p) { destroy(p); }
+
+EV_API uint32_t LayerNodeArray_GetSize(void* self)
+{
+    return quiet<uint32_t>(0, [&] { return uint32_t(as<NodeArrayHandle>(self)->nodes.size()); });
+}
+
+// A copy of the node (the caller owns it); NULL past the end.
+EV_API void* LayerNodeArray_GetAt(void* self, uint32_t index)
+{
+    return quiet<void*>(nullptr, [&]() -> void* {
+        std::vector<NodeHandle>& n = as<NodeArrayHandle>(self)->nodes;
+        return index < n.size() ? out(new NodeHandle(n[index])) : nullptr;
+    });
+}
+
+EV_API void LayerNodeArray_Add(void* self, void* element)
+{
+    guard_void(M_Layer, [&] { as<NodeArrayHandle>(self)->nodes.push_back(*as<NodeHandle>(element, "element")); });
+}
+
+EV_API void LayerNodeArray_InsertAt(void* self, uint32_t index, void* element)
+{
+    guard_void(M_Layer, [&] {
+        std::vector<NodeHandle>& n = as<NodeArrayHandle>(self)->nodes;
+        if (index > n.size()) fail_range("index", "index " + std::to_string(index) + " is past the end (size " + std::to_string(n.size()) + ")");
+        n.insert(n.begin() + index, *as<NodeHandle>(element, "element"));
+    });
+}
+
+EV_API void LayerNodeArray_RemoveAt(void* self, uint32_t index)
+{
+    quiet_void([&] {
+        std::vector<NodeHandle>& n = as<NodeArrayHandle>(self)->nodes;
+        if (index < n.size()) n.erase(n.begin() + index);
+    });
+}
+
+EV_API void LayerNodeArray_RemoveAll(void* self)
+{
+    quiet_void([&] { as<NodeArrayHandle>(self)->nodes.clear(); });
+}
+
 // ---------------------------------------------------------------- LayerPrintData, LayerZoomData
 
 EV_API void* new_LayerPrintData__SWIG_0(const char16_t* subtype, int32_t print_state)
@@ -755,6 +919,41 @@ EV_API void* new_LayerContext__SWIG_0(void* document, int32_t usage_type)
         if (usage_type < e_UsageView || usage_type > e_UsageZoom)
             fail_range("usage_type", "unknown layer usage type " + std::to_string(usage_type));
         return out(new ContextHandle(h->doc, usage_type));
+    });
+}
+
+EV_API void* new_LayerContext__SWIG_1(void* other)
+{
+    return guard<void*>(M_Layer, nullptr, [&] { return out(new ContextHandle(*as<ContextHandle>(other, "other"))); });
+}
+
+EV_API int32_t LayerContext_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<ContextHandle>(self)->doc ? 0 : 1; });
+}
+
+EV_API void* LayerContext_GetDocument(void* self)
+{
+    return guard<void*>(M_Layer, nullptr, [&] { return out(new DocHandle(as<ContextHandle>(self)->doc)); });
+}
+
+// The source's states replace all this context has set.
+EV_API int32_t LayerContext_CopyStates(void* self, void* source_context)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        ContextHandle* c = as<ContextHandle>(self);
+        c->states = source_of(c, source_context)->states;
+        return 1;
+    });
+}
+
+// The states the source has set replace this context's for those layers; its others stay.
+EV_API int32_t LayerContext_MergeStates(void* self, void* source_context)
+{
+    return guard<int32_t>(M_Layer, 0, [&] {
+        ContextHandle* c = as<ContextHandle>(self);
+        for (const auto& [ocg, visible] : source_of(c, source_context)->states) c->states[ocg] = visible;
+        return 1;
     });
 }
 

@@ -9,6 +9,9 @@
 // and written through qpdf's name/number tree helpers.
 
 #include "objects.h"
+#include "geometry.h"
+#include "render.h"
+#include "security.h"
 
 #include <qpdf/Buffer.hh>
 #include <qpdf/QPDFNameTreeObjectHelper.hh>
@@ -87,19 +90,26 @@ void* make_handle(const DocPtr& doc, QPDFObjectHandle obj, bool is_ref)
     return out(slot.get());
 }
 
+// The handle taken out of the free store; NULL when it is not there.
+std::unique_ptr<PdfObjHandle> take_free(const void* h)
+{
+    std::lock_guard<std::recursive_mutex> lock(g_mu);
+    auto& objs = scope_for(nullptr).objs;
+    for (auto it = objs.begin(); it != objs.end(); ++it)
+        if (it->second.get() == h) {
+            std::unique_ptr<PdfObjHandle> owned = std::move(it->second);
+            objs.erase(it);
+            return owned;
+        }
+    return nullptr;
+}
+
 // Move a handle from the free store into the document's (when a free object becomes
 // an indirect object of the document).
 void rehome(PdfObjHandle& h, const DocPtr& doc, QPDFObjectHandle indirect)
 {
     std::lock_guard<std::recursive_mutex> lock(g_mu);
-    Scope& from = scope_for(nullptr);
-    std::unique_ptr<PdfObjHandle> owned;
-    for (auto it = from.objs.begin(); it != from.objs.end(); ++it)
-        if (it->second.get() == &h) {
-            owned = std::move(it->second);
-            from.objs.erase(it);
-            break;
-        }
+    std::unique_ptr<PdfObjHandle> owned = take_free(&h);
     h.obj = indirect;
     h.doc = doc;
     h.has_doc = true;
@@ -226,6 +236,21 @@ QPDFObjectHandle new_name(const char16_t* s)
 
 QPDFObjectHandle new_real(float v) { return QPDFObjectHandle::newReal(double(v), 6, true); }
 
+// A date as a PDF date string; a matrix and a rectangle as arrays of numbers.
+QPDFObjectHandle date_value(void* d) { return QPDFObjectHandle::newString(pdf_date(*as<DateTimeHandle>(d, "date_time"))); }
+
+QPDFObjectHandle matrix_value(void* m)
+{
+    const Matrix& x = as<MatrixHandle>(m, "matrix")->m;
+    return QPDFObjectHandle::newArray(QPDFObjectHandle::Matrix(x.a, x.b, x.c, x.d, x.e, x.f));
+}
+
+QPDFObjectHandle rect_value(void* r)
+{
+    RectFHandle* x = as<RectFHandle>(r, "rect");
+    return QPDFObjectHandle::newArray(QPDFObjectHandle::Rectangle(x->left, x->bottom, x->right, x->top));
+}
+
 void* free_handle(QPDFObjectHandle o) { return make_handle(nullptr, o, false); }
 
 // A value read from a container: references keep their own handle (type e_Reference).
@@ -305,6 +330,23 @@ QPDFObjectHandle tree_root(TreeHandle& t, bool create)
     return tree;
 }
 
+// Whether the tree has no entries (a tree made without a document has none).
+bool tree_empty(TreeHandle& t)
+{
+    QPDFObjectHandle root = t.doc ? tree_root(t, false) : QPDFObjectHandle();
+    if (!root.isInitialized()) return true;
+    if (t.number) return QPDFNumberTreeObjectHelper(root, tree_doc(t)).getAsMap().empty();
+    return QPDFNameTreeObjectHelper(root, tree_doc(t)).getAsMap().empty();
+}
+
+// Removes the tree: its key goes from the catalog (/PageLabels) or its /Names.
+void remove_tree(TreeHandle& t)
+{
+    QPDFObjectHandle root = tree_doc(t).getRoot();
+    if (t.number) root.removeKey("/PageLabels");
+    else if (root.getKey("/Names").isDictionary()) root.getKey("/Names").removeKey(name_tree_key(t.type));
+}
+
 TreeHandle& tree_of(void* p, bool number)
 {
     TreeHandle* t = as<TreeHandle>(p);
@@ -355,6 +397,49 @@ EV_API void* PDFObject_CreateFromName(const char16_t* s)
 EV_API void* PDFObject_CreateFromBoolean(int32_t v)
 {
     return guard<void*>(M_Objects, nullptr, [&] { return free_handle(QPDFObjectHandle::newBool(v != 0)); });
+}
+
+EV_API void* PDFObject_CreateFromDateTime(void* date_time)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(date_value(date_time)); });
+}
+
+// A free copy: a stream's dictionary and data, or the object down to the indirect objects it refers to.
+EV_API void* PDFObject_CloneObject(void* self)
+{
+    return quiet<void*>(nullptr, [&] {
+        std::lock_guard<std::recursive_mutex> lock(g_mu);
+        QPDFObjectHandle o = self_of(self).obj;
+        return free_handle(o.isStream() ? o.copyStream() : o.shallowCopy());
+    });
+}
+
+// Frees a free object's handle (one of a document stays with it).
+EV_API void PDFObject_Release(void* self) { take_free(self); }
+
+EV_API void delete_PDFObject(void* p) { destroy(p); }
+EV_API void delete_PDFArray(void* p) { destroy(p); }
+EV_API void delete_PDFDictionary(void* p) { destroy(p); }
+
+// A date string's date (all zero when it is none).
+EV_API void* PDFObject_GetDateTime(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&] {
+        QPDFObjectHandle o = self_of(self).obj;
+        return new_date(o.isString() ? o.getUTF8Value() : "");
+    });
+}
+
+// An array of six numbers' matrix (the identity for anything else).
+EV_API void* PDFObject_GetMatrix(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return out(new MatrixHandle(matrix_of(self_of(self).obj))); });
+}
+
+// An array of four numbers' rectangle (empty for anything else).
+EV_API void* PDFObject_GetRect(void* self)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return new_rectf(self_of(self).obj); });
 }
 
 // A reference (type e_Reference) to the document's indirect object `object_number`;
@@ -617,6 +702,21 @@ EV_API void PDFDictionary_SetAtFloat(void* self, const char16_t* key, float v)
     guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), new_real(v)); });
 }
 
+EV_API void PDFDictionary_SetAtDateTime(void* self, const char16_t* key, void* date_time)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), date_value(date_time)); });
+}
+
+EV_API void PDFDictionary_SetAtMatrix(void* self, const char16_t* key, void* matrix)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), matrix_value(matrix)); });
+}
+
+EV_API void PDFDictionary_SetAtRect(void* self, const char16_t* key, void* rect)
+{
+    guard_void(M_Objects, [&] { dict_of(self_of(self)).replaceKey(key_of(key), rect_value(rect)); });
+}
+
 EV_API void PDFDictionary_RemoveAt(void* self, const char16_t* key)
 {
     guard_void(M_Objects, [&] { dict_of(self_of(self)).removeKey(key_of(key)); });
@@ -639,6 +739,16 @@ QPDFObjectHandle array_at(PdfObjHandle& h, int32_t index, bool insert = false)
 EV_API void* PDFArray_Create()
 {
     return guard<void*>(M_Objects, nullptr, [] { return free_handle(QPDFObjectHandle::newArray()); });
+}
+
+EV_API void* PDFArray_CreateFromMatrix(void* matrix)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(matrix_value(matrix)); });
+}
+
+EV_API void* PDFArray_CreateFromRect(void* rect)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return free_handle(rect_value(rect)); });
 }
 
 EV_API int32_t PDFArray_GetElementCount(void* self)
@@ -680,6 +790,31 @@ EV_API void PDFArray_AddString(void* self, const char16_t* v)
 EV_API void PDFArray_AddBoolean(void* self, int32_t v)
 {
     guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(QPDFObjectHandle::newBool(v != 0)); });
+}
+
+EV_API void PDFArray_AddFloat(void* self, float v)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(new_real(v)); });
+}
+
+EV_API void PDFArray_AddName(void* self, const char16_t* v)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(new_name(v)); });
+}
+
+EV_API void PDFArray_AddDateTime(void* self, void* date_time)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(date_value(date_time)); });
+}
+
+EV_API void PDFArray_AddMatrix(void* self, void* matrix)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(matrix_value(matrix)); });
+}
+
+EV_API void PDFArray_AddRect(void* self, void* rect)
+{
+    guard_void(M_Objects, [&] { array_of(self_of(self)).appendItem(rect_value(rect)); });
 }
 
 EV_API void PDFArray_InsertAt(void* self, int32_t index, void* element)
@@ -732,19 +867,22 @@ EV_API void* PDFStream_GetDictionary(void* self)
     });
 }
 
+namespace {
+// The filters of StreamFilterKind 1 to 10.
+const char* const k_filters[] = {"/ASCIIHexDecode", "/ASCII85Decode", "/LZWDecode", "/FlateDecode", "/RunLengthDecode",
+                                 "/CCITTFaxDecode", "/JBIG2Decode", "/DCTDecode", "/JPXDecode", "/Crypt"};
+}  // namespace
+
 // StreamFilterKind of the stream's /Filter (the last one of a filter array): e_NoneDecode
 // without one, e_Unknown for a filter the enum does not name.
 EV_API int32_t PDFStream_GetStreamFilter(void* self)
 {
     return guard<int32_t>(M_Objects, -1, [&] {
-        static const char* const names[] = {"/ASCIIHexDecode", "/ASCII85Decode", "/LZWDecode", "/FlateDecode",
-                                            "/RunLengthDecode", "/CCITTFaxDecode", "/JBIG2Decode", "/DCTDecode",
-                                            "/JPXDecode", "/Crypt"};
         QPDFObjectHandle f = stream_of(self_of(self)).getDict().getKey("/Filter");
         if (f.isArray() && f.getArrayNItems() > 0) f = f.getArrayItem(f.getArrayNItems() - 1);
         if (!f.isName()) return 0;
         for (int i = 0; i < 10; ++i)
-            if (f.getName() == names[i]) return i + 1;
+            if (f.getName() == k_filters[i]) return i + 1;
         return -1;
     });
 }
@@ -792,6 +930,30 @@ EV_API void PDFStream_SetData(void* self, const void* buffer, uint32_t size)
         if (!buffer && size) fail_null("buffer");
         std::string data = buffer ? std::string(static_cast<const char*>(buffer), size) : std::string();
         s.replaceStreamData(data, QPDFObjectHandle::newNull(), QPDFObjectHandle::newNull());
+    });
+}
+
+// The host's bytes become the stream's data, encoded by `stream_filter` (its /Filter; e_NoneDecode: none).
+EV_API void PDFStream_ImportData(void* self, void* file_read, int32_t stream_filter)
+{
+    guard_void(M_Objects, [&] {
+        QPDFObjectHandle s = stream_of(self_of(self));
+        if (stream_filter < 0 || stream_filter > 10) fail_range("stream_filter", "unknown stream filter " + std::to_string(stream_filter));
+        std::string data = read_all(as<ReaderHandle>(file_read, "file_read")->fns);
+        s.replaceStreamData(data, stream_filter ? QPDFObjectHandle::newName(k_filters[stream_filter - 1]) : QPDFObjectHandle::newNull(),
+                            QPDFObjectHandle::newNull());
+    });
+}
+
+// The stream's data (raw or decoded) as a FileReaderCallback, kept with the stream's handle.
+EV_API void* PDFStream_ExportData(void* self, int32_t is_raw_data)
+{
+    return guard<void*>(M_Objects, nullptr, [&] {
+        PdfObjHandle& h = self_of(self);
+        auto r = std::make_unique<BytesReaderHandle>();
+        r->bytes = stream_bytes(h, is_raw_data != 0);
+        h.exported.push_back(std::move(r));
+        return out(h.exported.back().get());
     });
 }
 
@@ -980,23 +1142,25 @@ EV_API int32_t PDFNameTree_Rename(void* self, const char16_t* old_name, const ch
 
 EV_API int32_t PDFNameTree_IsEmpty(void* self)
 {
-    return guard<int32_t>(M_Objects, 1, [&] {
-        TreeHandle& t = tree_of(self, false);
-        if (!t.doc) return 1;
-        QPDFObjectHandle root = tree_root(t, false);
-        return !root.isInitialized() || QPDFNameTreeObjectHelper(root, tree_doc(t)).getAsMap().empty() ? 1 : 0;
-    });
+    return quiet<int32_t>(1, [&] { return tree_empty(tree_of(self, false)) ? 1 : 0; });
 }
 
-// Removes the tree: its key goes from the catalog's /Names.
 EV_API int32_t PDFNameTree_RemoveAllObjs(void* self)
 {
     return guard<int32_t>(M_Objects, 0, [&] {
-        TreeHandle& t = tree_of(self, false);
-        QPDFObjectHandle names = tree_doc(t).getRoot().getKey("/Names");
-        if (names.isDictionary()) names.removeKey(name_tree_key(t.type));
+        remove_tree(tree_of(self, false));
         return 1;
     });
+}
+
+EV_API int32_t PDFNameTree_GetType(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] { return tree_of(self, false).type; });
+}
+
+EV_API void* new_PDFNameTree__SWIG_2(void* other)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return out(new TreeHandle(tree_of(other, false))); });
 }
 
 // ---------------------------------------------------------------- PDFNumberTree
@@ -1017,6 +1181,28 @@ EV_API void* new_PDFNumberTree__SWIG_1()
 
 EV_API void delete_PDFNumberTree(void* p) { destroy(p); }
 
+EV_API void* new_PDFNumberTree__SWIG_2(void* other)
+{
+    return guard<void*>(M_Objects, nullptr, [&] { return out(new TreeHandle(tree_of(other, true))); });
+}
+
+EV_API int32_t PDFNumberTree_GetType(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] { return tree_of(self, true).type; });
+}
+
+EV_API int32_t PDFNumberTree_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return tree_empty(tree_of(self, true)) ? 1 : 0; });
+}
+
+EV_API int32_t PDFNumberTree_RemoveAllObjs(void* self)
+{
+    return guard<int32_t>(M_Objects, 0, [&] {
+        remove_tree(tree_of(self, true));
+        return 1;
+    });
+}
 EV_API void* PDFNumberTree_GetObj(void* self, int32_t number)
 {
     return guard<void*>(M_Objects, nullptr, [&]() -> void* {

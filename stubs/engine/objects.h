@@ -8,8 +8,7 @@
 //    make them with cMemoryOwn = false): the engine keeps them. Those of a document live
 //    in the document's store (below) and go with the document; the same object always
 //    gives the same handle. Free objects (PDFObject_Create*, PDFDictionary_Create, ...)
-//    are kept for the life of the process (PDFObject_Release, which would free them, is
-//    not exported: no job run reaches it).
+//    are kept until PDFObject_Release frees their handle.
 //  * A document's store (DocExtra) is engine-kept state per document, freed once the
 //    document itself is gone. Its entries must not hold the document (ev::DocPtr) or it
 //    never goes: they hold a std::weak_ptr<DocCore>.
@@ -28,6 +27,7 @@ struct PdfObjHandle : Handle {
     bool has_doc = false;        // false: a free object
     bool is_ref = false;         // a reference read from a container (type e_Reference)
     QPDFObjectHandle obj;
+    std::vector<std::unique_ptr<ReaderHandle>> exported;   // PDFStream_ExportData's readers (C# does not own them)
 };
 
 // The handle of `obj`, an object of document `doc` (NULL doc: a free object). Returns
@@ -79,5 +79,10 @@ std::vector<ContentItem> parse_content(QPDFObjectHandle page);
 bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg);     // false: not on the page
 void* marked_objects(void* page, QPDFObjectHandle ocg);                       // a GraphicsObjectArray
 bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg);  // false: not in the layer
+// The OCGs of the /OC sequences around a graphics object of a parsed page or form of doc, outermost first.
+std::vector<QPDFObjectHandle> object_layers(const DocPtr& doc, void* graphics_object);
+
+// The whole of a host reader, which is released once read (e_ErrFile when it gives less).
+std::string read_all(const std::shared_ptr<ReaderFns>& r);
 
 }  // namespace ev

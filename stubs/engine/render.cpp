@@ -229,6 +229,57 @@ void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& pol
     }
 }
 
+// ---------------------------------------------------------------- bitmaps as images
+
+QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp, const std::shared_ptr<BitmapData>& mask)
+{
+    if (!bmp || !bmp->data) fail_arg("bitmap", "the bitmap is empty");
+    if (mask && (mask->width != bmp->width || mask->height != bmp->height)) fail_arg("mask", "the mask is not of the bitmap's size");
+    Canvas canvas{bmp}, alpha_canvas{mask ? mask : bmp};
+    std::string pixels, alpha;
+    for (int y = 0; y < bmp->height; ++y) {
+        for (int x = 0; x < bmp->width; ++x) {
+            Rgba c = canvas.pixel(x, y), a = alpha_canvas.pixel(x, y);
+            pixels.push_back(char(byte_of(c.r)));
+            pixels.push_back(char(byte_of(c.g)));
+            pixels.push_back(char(byte_of(c.b)));
+            alpha.push_back(char(byte_of(mask && mask->format != e_DIB8bppMask ? a.r : a.a)));
+        }
+    }
+    auto image = [&](const std::string& samples, const char* cs) {
+        QPDFObjectHandle st = q.newStream(samples), d = st.getDict();
+        d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+        d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
+        d.replaceKey("/Width", QPDFObjectHandle::newInteger(bmp->width));
+        d.replaceKey("/Height", QPDFObjectHandle::newInteger(bmp->height));
+        d.replaceKey("/ColorSpace", QPDFObjectHandle::newName(cs));
+        d.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
+        return st;
+    };
+    QPDFObjectHandle result = image(pixels, "/DeviceRGB");
+    if (mask || bmp->format == e_DIBArgb || bmp->format == e_DIB8bppMask) result.getDict().replaceKey("/SMask", image(alpha, "/DeviceGray"));
+    return result;
+}
+
+std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image)
+{
+    QPDFObjectHandle d = image.getDict(), cs = d.getKey("/ColorSpace"), bpc = d.getKey("/BitsPerComponent"), smask = d.getKey("/SMask");
+    int comps = cs.isNameAndEquals("/DeviceRGB") ? 3 : cs.isNameAndEquals("/DeviceGray") ? 1 : 0;
+    if (!comps || !bpc.isInteger() || bpc.getIntValue() != 8) fail(e_ErrUnsupported, "only 8-bit DeviceGray and DeviceRGB images are read");
+    int w = d.getKey("/Width").getIntValueAsInt(), h = d.getKey("/Height").getIntValueAsInt();
+    std::shared_ptr<Buffer> data = image.getStreamData(qpdf_dl_generalized);
+    std::shared_ptr<Buffer> alpha = smask.isStream() ? smask.getStreamData(qpdf_dl_generalized) : nullptr;
+    if (w <= 0 || h <= 0 || data->getSize() < size_t(w) * size_t(h) * size_t(comps) || (alpha && alpha->getSize() < size_t(w) * size_t(h)))
+        fail(e_ErrFormat, "the image data is truncated");
+    Canvas canvas{make_bitmap(w, h, alpha ? e_DIBArgb : e_DIBRgb, nullptr, 0)};
+    const unsigned char* px = data->getBuffer();
+    for (int y = 0; y < h; ++y)
+        for (int x = 0; x < w; ++x, px += comps)
+            canvas.blend(x, y, Rgba{px[0] / 255.0, px[comps / 2] / 255.0, px[comps - 1] / 255.0,
+                                    alpha ? alpha->getBuffer()[size_t(y) * size_t(w) + size_t(x)] / 255.0 : 1});
+    return canvas.bmp;
+}
+
 // ---------------------------------------------------------------- content painter
 
 namespace {
@@ -600,12 +651,6 @@ bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_
     out_m = Matrix(sx, 0, 0, sy, rect.llx - bx0 * sx, rect.lly - by0 * sy);
     return true;
 }
-
-struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join, cap and dashes
-    float line_width = 1, miter_limit = 10, dash_phase = 0;
-    int line_join = 0, line_cap = 0;
-    std::vector<float> dashes;
-};
 
 struct RendererHandle : Handle {   // Renderer
     std::shared_ptr<BitmapData> bmp;

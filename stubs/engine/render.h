@@ -49,6 +49,12 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
 // The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
 Matrix matrix_of(QPDFObjectHandle array);
 
+struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join, cap and dashes
+    float line_width = 1, miter_limit = 10, dash_phase = 0;
+    int line_join = 0, line_cap = 0;
+    std::vector<float> dashes;
+};
+
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
     explicit MatrixHandle(const Matrix& m_) : m(m_) {}
@@ -74,6 +80,15 @@ struct Canvas {
     void fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd = false,
               bool anti_alias = false);
 };
+
+// An 8-bit DeviceRGB image XObject of q with the bitmap's pixels, and a DeviceGray /SMask of the
+// alpha of `mask` (an 8-bit mask's values, or a grey bitmap's greys) or, without one, of the
+// bitmap's own alpha when it has one (ARGB, 8-bit mask).
+QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp,
+                              const std::shared_ptr<BitmapData>& mask = nullptr);
+// The pixels of an 8-bit DeviceGray or DeviceRGB image XObject: ARGB with its /SMask's alpha,
+// else RGB (e_ErrUnsupported for other images).
+std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image);
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
 // shows the optional content group `ocg`. The renderer's own answer is `fallback` (the
