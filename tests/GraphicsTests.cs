@@ -217,6 +217,116 @@ namespace Evviria.Tests
             Assert.True(importedStream.GetDictionary().GetElement("Resources").GetDict().GetElement("Font").GetDict().HasKey("F1"));
         }
 
+        // The square's clip rectangle, clip path, clip text, opacity, blend mode and line width, and a
+        // clone moved with its clips, written by GenerateContent and read back after reopening.
+        [Fact]
+        public void ClipsOpacityAndBlendModeAreKeptAfterSaveAndReopen()
+        {
+            string saved = TestPdf.TempPath("clipped.pdf");
+            using (var doc = TestPdf.Open(ContentPdf.WriteFile("content.pdf", Content))) {
+                PdfPage page = ParsedPage(doc, 0);
+                GraphicsObject2 square = Objects(page, GraphicsObjectType.e_TypePath)[0];
+                square.SetClipRect(new Rect(0, 0, 40, 40));
+                var corner = new evviria.common.Path2();
+                corner.MoveTo(new PointF2(0, 0));
+                corner.LineTo(new PointF2(30, 0));
+                corner.LineTo(new PointF2(0, 30));
+                corner.CloseFigure();
+                Assert.True(square.AddClipPath(corner, FillMode.e_FillModeAlternate));
+                TextObject2 word = TextObject2.Create();
+                word.SetText("clip");
+                Assert.True(square.AddClipTextObject(word));
+                square.SetFillOpacity(0.5f);
+                square.SetBlendMode(BlendMode.e_BlendMultiply);
+                square.SetGraphState(new GraphState2(3, LineJoinStyle.e_LineJoinRound, 10, LineCapStyle.e_LineCapButt, 0, null));
+                Assert.True(square.HasTransparency());
+                GraphicsObject2 moved = square.Clone();
+                Assert.True(moved.Transform(new Matrix2D2(1, 0, 0, 1, 200, 0), true));
+                Assert.NotEqual(0, page.InsertGraphicsObject(page.GetLastGraphicsObjectPosition(GraphicsObjectType.e_TypeAll), moved));
+                Assert.True(page.GenerateContent());
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+
+            using var reopened = TestPdf.Open(saved);
+            PdfPage back = ParsedPage(reopened, 0);
+            Assert.Single(Objects(back, GraphicsObjectType.e_TypeText));   // the clip text only clips
+            List<GraphicsObject2> paths = Objects(back, GraphicsObjectType.e_TypePath);
+            Assert.Equal(2, paths.Count);
+            for (int i = 0; i < 2; i++) {
+                GraphicsObject2 p = paths[i];
+                Assert.Equal((2, 1), (p.GetClipPathCount(), p.GetClipTextObjectCount()));
+                Assert.Equal(FillMode.e_FillModeAlternate, p.GetClipPathFillMode(1));
+                Assert.Equal("clip", p.GetClipTextObject(0).GetText());
+                Rect clip = p.GetClipRect();                          // the text's box: 4 glyphs of 6 x 12 pt
+                Assert.Equal(new[] { 200f * i, 0, 200f * i + 24, 12 }, new[] { clip.left, clip.bottom, clip.right, clip.top }, (a, b) => Math.Abs(a - b) < 0.01f);
+                Assert.Equal((0.5f, 1f, BlendMode.e_BlendMultiply), (p.GetFillOpacity(), p.GetStrokeOpacity(), p.GetBlendMode()));
+                Assert.Equal(0xFF0000FFu, p.GetFillColor());
+            }
+            Assert.True(paths[0].ClearClips());
+            Assert.Equal(0, paths[0].GetClipPathCount());
+            PdfStream content = back.GetDict().GetElement("Contents").GetDirectObject().GetStream();
+            var bytes = new byte[content.GetDataSize(false)];
+            content.GetData(false, (uint)bytes.Length, bytes);
+            Assert.Contains("3 w 0 J 1 j 10 M [] 0 d", System.Text.Encoding.Latin1.GetString(bytes));
+        }
+
+        // Issue 25: a text object inserted into a form's list is written into the form's stream.
+        [Fact]
+        public void GenerateContentWritesTheFormsOwnList()
+        {
+            string saved = TestPdf.TempPath("form-text.pdf");
+            using (var doc = TestPdf.Open(FormPagePdf())) {
+                GraphicsObjects2 inForm = Objects(ParsedPage(doc, 0), GraphicsObjectType.e_TypeAll)[0].GetFormXObject().GetGraphicsObjects();
+                TextObject2 text = TextObject2.Create();
+                text.SetText("in the form");
+                Assert.NotEqual(0, inForm.InsertGraphicsObject(inForm.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll), text));
+                Assert.True(inForm.GenerateContent());
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using var reopened = TestPdf.Open(saved);
+            GraphicsObjects2 back = Objects(ParsedPage(reopened, 0), GraphicsObjectType.e_TypeAll)[0].GetFormXObject().GetGraphicsObjects();
+            long first = back.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll);
+            Assert.Equal(GraphicsObjectType.e_TypePath, back.GetGraphicsObject(first).GetType());
+            Assert.Equal("in the form", back.GetGraphicsObject(back.GetNextGraphicsObjectPosition(first, GraphicsObjectType.e_TypeAll)).GetTextObject().GetText());
+        }
+
+        // An image object made from a bitmap and a mask: its colour space, soft mask and pixels read back.
+        [Fact]
+        public void ImageFromBitmapAndMaskIsReadBackWithItsPixels()
+        {
+            string saved = TestPdf.TempPath("bitmap.pdf");
+            using (var doc = TestPdf.Open(ContentPdf.WriteFile("content.pdf", Content))) {
+                PdfPage page = ParsedPage(doc, 0);
+                ImageObject2 image = ImageObject2.Create(doc);
+                var pixels = new Bitmap2(2, 1, DIBFormat.e_DIBRgb, Buffer(new byte[] { 0, 0, 255, 255, 0, 0, 0, 0 }), 8);   // red, blue
+                image.SetBitmap(pixels, new Bitmap2(2, 1, DIBFormat.e_DIB8bppMask, Buffer(new byte[] { 255, 51, 0, 0 }), 4));
+                Assert.Equal(ColorSpaceType.e_ColorSpaceDeviceRGB, image.GetColorSpace());
+                Assert.True(image.HasTransparency());
+                var array = new GraphicsObjectArray2();
+                Assert.True(array.Add(page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeAll))));
+                Assert.True(array.InsertAt(0, null, 2));
+                Assert.Equal(2, array.Find(array.GetAt(2), 0));
+                Assert.NotEqual(0, page.InsertGraphicsObject(0, image));
+                Assert.True(page.GenerateContent());
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using var reopened = TestPdf.Open(saved);
+            PdfPage back = ParsedPage(reopened, 0);
+            ImageObject2 read = back.GetGraphicsObject(back.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypeImage)).GetImageObject();
+            Assert.False(read.IsImageMask());
+            Assert.Equal(PdfValueKind.e_Stream, read.GetMask().GetType());
+            Bitmap2 bitmap = read.CloneBitmap(null);
+            Assert.Equal((2, 1, 32), (bitmap.GetWidth(), bitmap.GetHeight(), bitmap.GetBpp()));
+            Assert.Equal(new byte[] { 0, 0, 255, 255, 255, 0, 0, 51 }, bitmap.GetBuffer()[..8]);   // B, G, R, A
+        }
+
+        static Windows.Storage.Streams.IBuffer Buffer(byte[] bytes)
+        {
+            var w = new Windows.Storage.Streams.DataWriter();
+            w.WriteBytes(bytes);
+            return w.DetachBuffer();
+        }
+
         [Fact]
         public void RemovedObjectsLeaveThePage()
         {

@@ -174,6 +174,53 @@ namespace Evviria.Tests
             Assert.Equal(0, BlueAt(back, zoomed, back.GetDisplayMatrix(0, -1400, 1224, 1584, evviria.common.Rotation.e_Rotation0), 50, 100));
         }
 
+        // A square marked with two layers gives them as its layers; locks and intents come from the
+        // document; contexts copy and merge states; a removed usage and a base state are saved.
+        [Fact]
+        public void ObjectLayersLocksIntentsAndStatesFollowTheDocument()
+        {
+            const string content = "/OC /P1 BDC /OC /P2 BDC 0 0 10 10 re f EMC EMC";
+            PdfDocument doc = TestPdf.Open(HandWrittenPdf.Write(dir,
+                "<< /Type /Catalog /Pages 2 0 R /OCProperties << /OCGs [4 0 R 5 0 R] /D << /Order [4 0 R 5 0 R] /Locked [5 0 R] >> >> >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Properties << /P1 4 0 R /P2 5 0 R >> >> /Contents 6 0 R >>",
+                "<< /Type /OCG /Name (Art) /Intent [/View /Design] /Usage << /View << /ViewState /OFF >> >> >>",
+                "<< /Type /OCG /Name (Frame) >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream"));
+            var tree = new LayerTree2(doc);
+            LayerNode2 art = tree.GetRootNode().GetChild(0), frame = tree.GetRootNode().GetChild(1);
+            Assert.Equal((false, true), (art.IsLocked(), frame.IsLocked()));
+            Assert.Equal((true, false, true), (art.HasIntent("Design"), frame.HasIntent("Design"), frame.HasIntent("View")));
+            Assert.Equal(2, tree.GetOCGs().GetElementCount());
+            PdfPage page = ParsedPage(doc);
+            GraphicsObject2 square = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypePath));
+            LayerNodeArray2 layers = square.GetLayers(tree);
+            Assert.Equal(2u, layers.GetSize());
+            Assert.Equal(("Art", "Frame"), (layers.GetAt(0).GetName(), layers.GetAt(1).GetName()));
+            Assert.True(layers.GetAt(1).IsLocked());
+            Assert.NotNull(square.GetMarkedContent());
+
+            var view = new LayerContext2(doc, LayerUsageKind.e_UsageView);
+            Assert.False(view.IsVisible(art));                                 // its view state is OFF
+            var other = new LayerContext2(view);
+            Assert.True(other.SetVisible(art, true));
+            Assert.True(view.MergeStates(other));
+            Assert.True(view.IsVisible(art));
+            Assert.True(view.CopyStates(new LayerContext2(doc, LayerUsageKind.e_UsageView)));
+            Assert.False(view.IsVisible(art));
+            Assert.True(art.RemoveUsage(LayerUsageKind.e_UsageView));
+            Assert.True(tree.SetBaseState(LayerState.e_StateOFF));
+            string file = Path.Combine(dir, "states.pdf");
+            Assert.True(doc.SaveAs(file, 0));
+
+            PdfDocument reopened = TestPdf.Open(file);
+            var readTree = new LayerTree2(reopened);
+            LayerNode2 readArt = readTree.GetRootNode().GetChild(0);
+            Assert.Equal(LayerState.e_StateUndefined, readArt.GetViewUsage());
+            Assert.Equal("OFF", readTree.GetDict().GetElement("D").GetDict().GetElement("BaseState").GetName());
+            Assert.False(new LayerContext2(reopened, LayerUsageKind.e_UsageView).IsVisible(readTree.GetRootNode().GetChild(1)));
+        }
+
         // The blue byte of device pixel (x, y) of the page drawn by `matrix` in a 200 x 200 bitmap.
         static int BlueAt(PdfPage page, LayerContext2 context, evviria.common.fxcrt.Matrix2D2 matrix, int x, int y)
         {

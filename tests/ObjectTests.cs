@@ -164,6 +164,71 @@ namespace Evviria.Tests
             Assert.False(reopened.GetCatalog().GetElement("Names").GetDict().HasKey("JavaScript"));
         }
 
+        sealed class Reader : evviria.common.fxcrt.IFileReaderCallback
+        {
+            readonly byte[] data;
+            public bool Released;
+            public Reader(byte[] data) { this.data = data; }
+            public int GetSize() => data.Length;
+            public bool ReadBlock(byte[] buffer, long offset, uint size)
+            {
+                Array.Copy(data, offset, buffer, 0, size);
+                return true;
+            }
+            public bool Release() => Released = true;
+        }
+
+        // Dates, matrices and rectangles in dictionaries and arrays, a clone, a number tree copy
+        // emptied, and stream data imported from the host's reader and exported to one.
+        [Fact]
+        public void DatesMatricesRectsAndImportedDataAreReadBackAfterSaveAndReopen()
+        {
+            byte[] payload = System.Text.Encoding.ASCII.GetBytes("from the host's reader");
+            string path = TestPdf.TempPath("values.pdf");
+            using (PdfDocument doc = TestPdf.NewDocument(1)) {
+                PdfDictionary dict = doc.GetPage(0).GetDict();
+                dict.SetAtDateTime("Made", new PdfDateTime(2024, 5, 6, 7, 8, 9, 0, 2, 30));
+                dict.SetAtMatrix("M", new evviria.common.fxcrt.Matrix2D2(2, 0, 0, 2, 10, 20));
+                PdfArray list = PdfArray.Create();
+                list.AddRect(new evviria.common.fxcrt.Rect(1, 2, 3, 4));
+                list.AddName("Name");
+                list.AddDateTime(new PdfDateTime(2001, 2, 3, 4, 5, 6, 0, 0, 0));
+                PdfArray copy = list.CloneObject().GetArray();
+                copy.AddFloat(1.5f);
+                Assert.Equal((3, 4), (list.GetElementCount(), copy.GetElementCount()));
+                dict.SetAt("List", list);
+                var reader = new Reader(payload);
+                PdfStream stream = PdfStream.Create(null);
+                stream.ImportData(reader, StreamFilterKind.e_NoneDecode);
+                Assert.True(reader.Released);
+                dict.SetAtReference("Data", stream, doc);
+                var labels = new PdfNumberTree(new PdfNumberTree(doc, PageLabels));
+                Assert.Equal(PageLabels, labels.GetType());
+                Assert.True(labels.SetObj(0, PdfDictionary.Create()));
+                Assert.False(labels.IsEmpty());
+                Assert.True(labels.RemoveAllObjs());
+                Assert.True(labels.IsEmpty());
+                Assert.True(doc.SaveAs(path, 0));
+            }
+
+            using var reopened = TestPdf.Open(path);
+            PdfDictionary back = reopened.GetPage(0).GetDict();
+            Assert.Equal("D:20240506070809+02'30'", back.GetElement("Made").GetDateTime().ToString());
+            evviria.common.fxcrt.Matrix2D2 m = back.GetElement("M").GetMatrix();
+            Assert.Equal((2f, 10f, 20f), (m.a, m.e, m.f));
+            PdfArray listBack = back.GetElement("List").GetArray();
+            Assert.Equal(3, listBack.GetElementCount());
+            evviria.common.fxcrt.Rect r = listBack.GetElement(0).GetRect();
+            Assert.Equal((1f, 2f, 3f, 4f), (r.left, r.bottom, r.right, r.top));
+            Assert.Equal("Name", listBack.GetElement(1).GetName());
+            Assert.Equal("D:20010203040506+00'00'", listBack.GetElement(2).GetDateTime().ToString());
+            evviria.common.fxcrt.IFileReaderCallback exported = back.GetElement("Data").GetDirectObject().GetStream().ExportData(false);
+            var bytes = new byte[exported.GetSize()];
+            Assert.True(exported.ReadBlock(bytes, 0, (uint)bytes.Length));
+            Assert.Equal(payload, bytes);
+            Assert.False(reopened.GetCatalog().HasKey("PageLabels"));
+        }
+
         [Fact]
         public void MissingObjectsComeBackAsNull()
         {
