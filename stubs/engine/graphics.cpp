@@ -6,14 +6,17 @@
 // paths (construction up to the painting operator), images (Do of an image XObject, inline
 // images BI..EI), shadings (sh) and form XObjects (Do of a form), in content order; the
 // content between them (graphics state, clipping, marked content) is kept as it is. Parsing
-// follows the graphics state (q/Q, cm, device colours, text state and position), so each
-// object has its matrix, fill and stroke colours, text font and size, path points and fill
-// mode; its bounds are those of its path, its image's unit square, its form's /BBox, or its
-// text's glyphs measured as the renderer draws them (half the font size wide). The list of a
-// parsed page is built on first use and kept with the document; positions are ids of list
-// entries (0: none). GenerateContent writes the list back as the page's content, making the
-// content of new or changed objects in their own graphics state: q, a cm taking the CTM the
-// content before them leaves to their matrix, their colours, then the text in its font
+// follows the graphics state (q/Q, cm, device colours, text state and position, clip paths
+// W/W* and clipping text Tr 4-7, line width, cap, join, miter and dashes, ExtGState opacity and
+// blend mode), so each object has its matrix, colours, clips, opacity, blend mode, graph state,
+// text font and size, path points and fill mode; its bounds are those of its path, its image's
+// unit square, its form's /BBox, or its text's glyphs measured as the renderer draws them (half
+// the font size wide). The list of a parsed page (or of a form's content) is built on first use
+// and kept with the document; positions are ids of list entries (0: none). GenerateContent
+// writes the list back as the page's content (or the form's stream), making the content of new
+// or changed objects in their own graphics state: q, the clips, opacity, blend mode and graph
+// state they have that the content before them does not, a cm taking the CTM that content
+// leaves to their matrix, their colours, then the text in its font
 // (Helvetica, 12 pt, unless a text state gives another), the path, or Do of the image or form
 // XObject, and Q. An Image is a BMP file (uncompressed 24/32-bit) decoded into RGB samples.
 
