@@ -52,6 +52,11 @@ Matrix matrix_of(QPDFObjectHandle array);
 // The matrix mapping an annotation's appearance stream `ap` (its /BBox through its /Matrix)
 // onto the annotation's /Rect (PDF 12.5.5); false when either is missing.
 bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_m);
+struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join, cap and dashes
+    float line_width = 1, miter_limit = 10, dash_phase = 0;
+    int line_join = 0, line_cap = 0;
+    std::vector<float> dashes;
+};
 
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
@@ -84,6 +89,14 @@ struct Canvas {
 
 // A canvas on the bitmap of a Renderer handle, as the renderer paints (its byte order, colour mode, clip).
 std::shared_ptr<Canvas> renderer_canvas(void* renderer);
+// An 8-bit DeviceRGB image XObject of q with the bitmap's pixels, and a DeviceGray /SMask of the
+// alpha of `mask` (an 8-bit mask's values, or a grey bitmap's greys) or, without one, of the
+// bitmap's own alpha when it has one (ARGB, 8-bit mask).
+QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp,
+                              const std::shared_ptr<BitmapData>& mask = nullptr);
+// The pixels of an 8-bit DeviceGray or DeviceRGB image XObject: ARGB with its /SMask's alpha,
+// else RGB (e_ErrUnsupported for other images).
+std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image);
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
 // shows the optional content group `ocg`. The renderer's own answer is `fallback` (the
