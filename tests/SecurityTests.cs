@@ -348,6 +348,64 @@ namespace Evviria.Tests
             Assert.True(Library2.UnregisterSecurityCallback("MicrosoftIRMServices"));
         }
 
+        // Encrypt data and handlers built from their parts (default constructors, Set, setters,
+        // copies): an RMS handler's round trip, and AES-256 modify flags that change the
+        // permissions only, keeping the passwords; the certificate director reaches its host.
+        [Fact]
+        public void HandlersBuiltFromTheirPartsCompleteTheirRoundTrips()
+        {
+            using var parts = new RMSEncryptData2();
+            parts.Set(true, "<draft/>", new List<IBuffer> { Buffer("eul 0") }, 1.0f);
+            parts.publish_license = "<license/>";
+            parts.is_encrypt_metadata = false;
+            parts.server_eul_list = new List<IBuffer> { Buffer("eul 1"), Buffer("eul 2") };
+            parts.irm_version = 2.5f;
+            var rms = new HostCipher(EncryptType.e_EncryptRMS, 0x33);
+            var handler = new RMSSecurityHandler2();
+            Assert.True(handler.Initialize(new RMSEncryptData2(parts), rms));
+            string path = EncryptContent(new RMSSecurityHandler2(handler));
+            Assert.True(Library2.RegisterSecurityCallback("MicrosoftIRMServices", rms));
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                AssertContentReadsBack(doc);
+                using RMSEncryptData2 data = doc.GetRMSEncryptData();
+                Assert.False(data.is_encrypt_metadata);
+                Assert.Equal("<license/>", data.publish_license);
+                Assert.Equal(new[] { "eul 1", "eul 2" }, data.server_eul_list.Select(b => Encoding.ASCII.GetString(Bytes(b))));
+                Assert.Equal(2.5f, data.irm_version);
+            }
+            Assert.True(Library2.UnregisterSecurityCallback("MicrosoftIRMServices"));
+
+            string saved = TestPdf.TempPath("modified.pdf");
+            using (var doc = new PdfDocument(EncryptNewDocument(InternalCipherType.e_CipherAES, 32, Print))) {
+                Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW("owner"));
+                using var data = new StdEncryptData2();
+                data.Set(true, Print, InternalCipherType.e_CipherRC4, 16);
+                data.put_cipher(InternalCipherType.e_CipherAES);
+                data.put_key_length(32);
+                data.put_user_permissions(FillForms);
+                var std = new StdSecurityHandler2();
+                Assert.True(std.InitializeW(new StdEncryptData2(data), "other", "other"));
+                std.SetAES256ModifyFlags(0x1);
+                Assert.True(doc.SetSecurityHandler(new StdSecurityHandler2(std)));
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using (var doc = new PdfDocument(saved)) {
+                Assert.Equal(PasswordKind.e_PwdInvalid, doc.CheckPassword("other"));
+                Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW("user"));
+                using StdEncryptData2 data = doc.GetStdEncryptData();
+                Assert.Equal(FillForms, data.get_user_permissions());
+            }
+
+            var host = new HostCertificateCallback("recipient 1", "the file key");
+            var director = new CertificateSecurityCallback(host);
+            Assert.Equal(EncryptionMethod.e_EncryptCertificate, director.GetSecurityType());
+            IntPtr envelope = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("recipient 1");
+            Assert.Equal("the file key", director.GetDecryptionKey(envelope, 11));
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(envelope);
+            director.Release();
+            Assert.True(host.Released);
+        }
+
         sealed class HostDrm : IDRMSecurityCallback
         {
             public string FileId = "file-42", Key = "initial key";

@@ -116,8 +116,12 @@ class SecurityModulePINVOKE {
   static SecurityModulePINVOKE() {
   }
 
+  // The arrays cross with their length (the engine cannot see it).
+  public static void CertificateEncryptData_Set(global::System.IntPtr jarg1, bool jarg2, int jarg3, global::System.IntPtr[] jarg4, int[] jarg5) {
+    CertificateEncryptData_Set_(jarg1, jarg2, jarg3, jarg4, jarg5, jarg4.Length);
+  }
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="CertificateEncryptData_Set")]
-  public static extern void CertificateEncryptData_Set(global::System.IntPtr jarg1, bool jarg2, int jarg3, global::System.IntPtr[] jarg4, int[] jarg5);
+  static extern void CertificateEncryptData_Set_(global::System.IntPtr jarg1, bool jarg2, int jarg3, global::System.IntPtr[] jarg4, int[] jarg5, int count);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="CertificateEncryptData_cipher_get")]
   public static extern int CertificateEncryptData_cipher_get(global::System.IntPtr jarg1);
@@ -202,8 +206,11 @@ class SecurityModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DRMSecurityHandler_VerifyEncryptionParams")]
   public static extern bool DRMSecurityHandler_VerifyEncryptionParams(global::System.IntPtr jarg1);
 
+  public static void RMSEncryptData_Set(global::System.IntPtr jarg1, bool jarg2, string jarg3, global::System.IntPtr[] jarg4, int[] jarg5, float jarg6) {
+    RMSEncryptData_Set_(jarg1, jarg2, jarg3, jarg4, jarg5, jarg4.Length, jarg6);
+  }
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RMSEncryptData_Set")]
-  public static extern void RMSEncryptData_Set(global::System.IntPtr jarg1, bool jarg2, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg3, global::System.IntPtr[] jarg4, int[] jarg5, float jarg6);
+  static extern void RMSEncryptData_Set_(global::System.IntPtr jarg1, bool jarg2, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]string jarg3, global::System.IntPtr[] jarg4, int[] jarg5, int count, float jarg6);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="RMSEncryptData_irm_version_get")]
   public static extern float RMSEncryptData_irm_version_get(global::System.IntPtr jarg1);

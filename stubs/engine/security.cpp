@@ -133,6 +133,7 @@ struct HandlerCore {
     bool initialized = false;
     StdData std;
     std::string user, owner;
+    int modify_flags = 0;  // SetAES256ModifyFlags: 0x1 permissions, 0x2 user password (0: all)
     CertData cert;
     std::string cert_key;
     // DRM, custom and RMS: the /Encrypt dictionary's /Filter and /SubFilter (no slash), the
@@ -536,6 +537,44 @@ QPDFObjectHandle encrypt_dict_of(void* doc, int method, const std::string& handl
 
 std::string narrow_bytes(const char* s) { return s ? std::string(s) : std::string(); }
 
+// The copy of a handle (the SWIG copy constructors).
+template <class T>
+void* copy_of(void* other)
+{
+    return guard<void*>(M_Security, nullptr, [&] { return out(new T(*as<T>(other, "other"))); });
+}
+
+// The byte strings of a C# string list (pointers, lengths, count).
+std::vector<std::string> strings_of(const char* const* values, const int32_t* lengths, int32_t count)
+{
+    std::vector<std::string> r;
+    for (int32_t i = 0; i < count; ++i) r.emplace_back(values[i], size_t(lengths[i]));
+    return r;
+}
+
+// The same list as the C# SafeArray_StringArray { int count; char** values; int* lengths; } gives it.
+std::vector<std::string> strings_of(void* value)
+{
+    if (!value) fail_null("value");
+    struct Array {
+        int32_t count;
+        char** values;
+        int32_t* lengths;
+    };
+    const Array* a = static_cast<const Array*>(value);
+    return strings_of(a->values, a->lengths, a->count);
+}
+
+// The host certificate callback's key for an envelope ("" when it gives none).
+std::string host_key(SecurityCallbackFns& f, const std::string& envelope)
+{
+    if (!f.get_key || f.released) return std::string();
+    char* k = f.get_key(envelope.data(), int32_t(envelope.size()));
+    std::string key = k ? std::string(k) : std::string();
+    std::free(k);
+    return key;
+}
+
 // ---------------------------------------------------------------- DRM, custom and RMS handlers
 // DRM: the standard handler's encryption (RC4/AES) with the host's initial key as password;
 // qpdf writes it and an incremental update then redefines the /Encrypt object with the DRM
@@ -905,6 +944,28 @@ void plan_handler(QPDFWriter& w, const HandlerCore& h)
     }
 }
 
+// SetAES256ModifyFlags: an AES-256 document saved again with AES-256 keeps what the flags leave
+// out: its permissions (0x1 unset) and its passwords, file key and all (0x2 unset). False when
+// the flags do not apply.
+bool keep_aes256(QPDF& q, QPDFWriter& w, HandlerCore h)
+{
+    StdData cur = method_of(q) == e_EncryptPassword ? std_data_of(encrypt_dict(q)) : StdData();
+    if (!h.modify_flags || h.method != e_EncryptPassword || h.std.key_length != 32 || cur.key_length != 32) return false;
+    if (!(h.modify_flags & 0x1)) h.std.perms = cur.perms;
+    if (h.modify_flags & 0x2) {
+        apply_standard(w, h);
+        return true;
+    }
+    QPDFObjectHandle e = encrypt_dict(q);
+    int p = h.modify_flags & 0x1 ? int(0xFFFFF0C0u | uint32_t(h.std.perms & k_perm_bits)) : e.getKey("/P").getIntValueAsInt();
+    std::string key = q.getEncryptionKey();
+    std::shared_ptr<QPDF> t = key_template(key, h.std.meta, perms_block(key, p, h.std.meta));
+    for (const char* k : {"/O", "/U", "/OE", "/UE"}) encrypt_dict(*t).replaceKey(k, QPDFObjectHandle::newString(e.getKey(k).getStringValue()));
+    encrypt_dict(*t).replaceKey("/P", QPDFObjectHandle::newInteger(p));
+    w.copyEncryptionParameters(*t);
+    return true;
+}
+
 }  // namespace
 
 std::string source_bytes(DocCore& d)
@@ -941,7 +1002,7 @@ void security_before_write(QPDF& q, QPDFWriter& w)
     if (get_pending(q, p)) {
         if (p.remove)
             w.setPreserveEncryption(false);
-        else
+        else if (!keep_aes256(q, w, p.h))
             plan_handler(w, p.h);
         return;
     }
@@ -1016,10 +1077,7 @@ bool security_open(DocCore& d, QPDF& q, const std::string& /*password*/)
         fail(e_ErrUnsupported, "the security handler of filter " + filter + " is not supported");
     std::string key;
     for (const std::string& env : r.recipients) {
-        if (!cb.fns->get_key || cb.fns->released) break;
-        char* k = cb.fns->get_key(env.data(), int32_t(env.size()));
-        std::string answer = k ? std::string(k) : std::string();
-        std::free(k);
+        std::string answer = host_key(*cb.fns, env);
         if (answer.empty()) continue;
         std::string file_key = sha256(answer);
         if (perms_match(file_key, r.perms)) {
@@ -1092,12 +1150,14 @@ EV_API void* new_StdSecurityHandler__SWIG_0()
     });
 }
 
-EV_API int32_t StdSecurityHandler_InitializeW(void* self, void* encrypt_data, const char16_t* user_password, const char16_t* owner_password)
+namespace {
+
+// Initialize and InitializeW (passwords as bytes or UTF-8).
+int32_t initialize_std(void* self, void* encrypt_data, const std::string& user, const std::string& owner)
 {
     return guard<int32_t>(M_Security, 0, [&] {
         HandlerCore& h = as<SecurityHandlerHandle>(self)->h;
         const StdData& d = as<StdEncryptDataHandle>(encrypt_data, "encrypt_data")->d;
-        std::string user = utf8(user_password), owner = utf8(owner_password);
         if (!valid_std(d) || (user.empty() && owner.empty())) return 0;
         h.method = e_EncryptPassword;
         h.std = d;
@@ -1106,6 +1166,18 @@ EV_API int32_t StdSecurityHandler_InitializeW(void* self, void* encrypt_data, co
         h.initialized = true;
         return 1;
     });
+}
+
+}  // namespace
+
+EV_API int32_t StdSecurityHandler_InitializeW(void* self, void* encrypt_data, const char16_t* user_password, const char16_t* owner_password)
+{
+    return initialize_std(self, encrypt_data, utf8(user_password), utf8(owner_password));
+}
+
+EV_API int32_t StdSecurityHandler_Initialize(void* self, void* encrypt_data, const char* user_password, const char* owner_password)
+{
+    return initialize_std(self, encrypt_data, narrow(user_password), narrow(owner_password));
 }
 
 EV_API void* new_CertificateSecurityHandler__SWIG_0()
@@ -1166,18 +1238,7 @@ EV_API void CertificateEncryptData_is_encrypt_metadata_set(void* self, int32_t v
 // value: the C# SafeArray_StringArray { int count; char** values; int* lengths; }.
 EV_API void CertificateEncryptData_envelopes_set(void* self, void* value)
 {
-    quiet_void([&] {
-        CertData& d = as<CertEncryptDataHandle>(self)->d;
-        if (!value) fail_null("value");
-        struct Array {
-            int32_t count;
-            char** values;
-            int32_t* lengths;
-        };
-        const Array* a = static_cast<const Array*>(value);
-        d.envelopes.clear();
-        for (int32_t i = 0; i < a->count; ++i) d.envelopes.emplace_back(a->values[i], size_t(a->lengths[i]));
-    });
+    quiet_void([&] { as<CertEncryptDataHandle>(self)->d.envelopes = strings_of(value); });
 }
 
 EV_API void delete_CertificateEncryptData(void* p) { destroy(p); }
@@ -1386,7 +1447,7 @@ EV_API void* new_CertificateEncryptData__SWIG_0(int32_t is_encrypt_metadata, int
         auto* h = new CertEncryptDataHandle;
         h->d.meta = is_encrypt_metadata != 0;
         h->d.cipher = cipher;
-        for (int32_t i = 0; i < count; ++i) h->d.envelopes.emplace_back(values[i], size_t(lengths[i]));
+        h->d.envelopes = strings_of(values, lengths, count);
         return out(h);
     });
 }
@@ -1464,14 +1525,7 @@ EV_API void* new_DRMEncryptData__SWIG_1()
     return quiet<void*>(nullptr, [] { return out(new DrmEncryptDataHandle); });
 }
 
-EV_API void* new_DRMEncryptData__SWIG_2(void* other)
-{
-    return guard<void*>(M_Security, nullptr, [&] {
-        auto* h = new DrmEncryptDataHandle;
-        h->d = as<DrmEncryptDataHandle>(other, "other")->d;
-        return out(h);
-    });
-}
+EV_API void* new_DRMEncryptData__SWIG_2(void* other) { return copy_of<DrmEncryptDataHandle>(other); }
 
 EV_API void delete_DRMEncryptData(void* p) { destroy(p); }
 
@@ -1482,7 +1536,7 @@ EV_API void* new_RMSEncryptData__SWIG_0(int32_t is_encrypt_metadata, const char1
         auto* h = new RmsEncryptDataHandle;
         h->meta = is_encrypt_metadata != 0;
         h->license = utf8(publish_license);
-        for (int32_t i = 0; i < count; ++i) h->euls.emplace_back(values[i], size_t(lengths[i]));
+        h->euls = strings_of(values, lengths, count);
         h->version = irm_version;
         return out(h);
     });
@@ -1538,15 +1592,6 @@ void* new_handler(int method)
     return out(h);
 }
 
-void* copy_handler(void* other)
-{
-    return guard<void*>(M_Security, nullptr, [&] {
-        auto* h = new SecurityHandlerHandle;
-        h->h = as<SecurityHandlerHandle>(other, "other")->h;
-        return out(h);
-    });
-}
-
 std::shared_ptr<SecurityCallbackFns> callback_fns(void* callback)
 {
     return as<SecurityCallbackHandle>(callback, "callback")->fns;
@@ -1555,7 +1600,7 @@ std::shared_ptr<SecurityCallbackFns> callback_fns(void* callback)
 }  // namespace
 
 EV_API void* new_CustomSecurityHandler__SWIG_0() { return quiet<void*>(nullptr, [] { return new_handler(e_EncryptCustom); }); }
-EV_API void* new_CustomSecurityHandler__SWIG_1(void* other) { return copy_handler(other); }
+EV_API void* new_CustomSecurityHandler__SWIG_1(void* other) { return copy_of<SecurityHandlerHandle>(other); }
 
 EV_API int32_t CustomSecurityHandler_Initialize(void* self, void* encrypt_data, void* callback, const char16_t* encrypt_info)
 {
@@ -1605,7 +1650,7 @@ EV_API int32_t RMSSecurityHandler_Initialize(void* self, void* encrypt_data, voi
 EV_API void delete_RMSSecurityHandler(void* p) { destroy(p); }
 
 EV_API void* new_DRMSecurityHandler__SWIG_0() { return quiet<void*>(nullptr, [] { return new_handler(e_EncryptEvviriaDRM); }); }
-EV_API void* new_DRMSecurityHandler__SWIG_1(void* other) { return copy_handler(other); }
+EV_API void* new_DRMSecurityHandler__SWIG_1(void* other) { return copy_of<SecurityHandlerHandle>(other); }
 
 EV_API int32_t DRMSecurityHandler_Initialize(void* self, void* encrypt_data, const char16_t* file_id, const char16_t* initial_key)
 {
@@ -1721,5 +1766,118 @@ EV_API void DRMSecurityCallback_director_connect(void* self, void (*release)(), 
         f.drm_key_length = key_length;
         f.drm_file_id = file_id;
         f.drm_initial_key = initial_key;
+    });
+}
+
+// ---------------------------------------------------------------- encrypt data: construction and setters
+
+EV_API void* new_StdEncryptData__SWIG_1() { return quiet<void*>(nullptr, [] { return out(new StdEncryptDataHandle); }); }
+EV_API void* new_StdEncryptData__SWIG_2(void* other) { return copy_of<StdEncryptDataHandle>(other); }
+
+EV_API void StdEncryptData_Set(void* self, int32_t is_encrypt_metadata, int32_t user_permissions, int32_t cipher, int32_t key_length)
+{
+    quiet_void([&] { as<StdEncryptDataHandle>(self)->d = StdData{is_encrypt_metadata != 0, user_permissions, cipher, key_length}; });
+}
+
+EV_API void StdEncryptData_user_permissions_set(void* self, int32_t value) { quiet_void([&] { as<StdEncryptDataHandle>(self)->d.perms = value; }); }
+EV_API void StdEncryptData_cipher_set(void* self, int32_t value) { quiet_void([&] { as<StdEncryptDataHandle>(self)->d.cipher = value; }); }
+EV_API void StdEncryptData_key_length_set(void* self, int32_t value) { quiet_void([&] { as<StdEncryptDataHandle>(self)->d.key_length = value; }); }
+
+EV_API void* new_CertificateEncryptData__SWIG_2(void* other) { return copy_of<CertEncryptDataHandle>(other); }
+
+EV_API void CertificateEncryptData_Set(void* self, int32_t is_encrypt_metadata, int32_t cipher, const char** values, const int32_t* lengths,
+                                       int32_t count)
+{
+    quiet_void([&] { as<CertEncryptDataHandle>(self)->d = CertData{is_encrypt_metadata != 0, cipher, strings_of(values, lengths, count)}; });
+}
+
+EV_API void* new_CustomEncryptData__SWIG_1() { return quiet<void*>(nullptr, [] { return out(new CustomEncryptDataHandle); }); }
+EV_API void* new_CustomEncryptData__SWIG_2(void* other) { return copy_of<CustomEncryptDataHandle>(other); }
+
+EV_API void CustomEncryptData_Set(void* self, int32_t is_encrypt_metadata, const char16_t* filter, const char16_t* sub_filter)
+{
+    quiet_void([&] {
+        CustomEncryptDataHandle* h = as<CustomEncryptDataHandle>(self);
+        h->meta = is_encrypt_metadata != 0;
+        h->filter = utf8(filter);
+        h->sub_filter = utf8(sub_filter);
+    });
+}
+
+EV_API void CustomEncryptData_is_encrypt_metadata_set(void* self, int32_t value) { quiet_void([&] { as<CustomEncryptDataHandle>(self)->meta = value != 0; }); }
+EV_API void CustomEncryptData_filter_set(void* self, const char16_t* value) { quiet_void([&] { as<CustomEncryptDataHandle>(self)->filter = utf8(value); }); }
+EV_API void CustomEncryptData_sub_filter_set(void* self, const char16_t* value) { quiet_void([&] { as<CustomEncryptDataHandle>(self)->sub_filter = utf8(value); }); }
+
+EV_API void* new_RMSEncryptData__SWIG_1() { return quiet<void*>(nullptr, [] { return out(new RmsEncryptDataHandle); }); }
+EV_API void* new_RMSEncryptData__SWIG_2(void* other) { return copy_of<RmsEncryptDataHandle>(other); }
+
+EV_API void RMSEncryptData_Set(void* self, int32_t is_encrypt_metadata, const char16_t* publish_license, const char** values,
+                               const int32_t* lengths, int32_t count, float irm_version)
+{
+    quiet_void([&] {
+        RmsEncryptDataHandle* h = as<RmsEncryptDataHandle>(self);
+        h->meta = is_encrypt_metadata != 0;
+        h->license = utf8(publish_license);
+        h->euls = strings_of(values, lengths, count);
+        h->version = irm_version;
+    });
+}
+
+EV_API void RMSEncryptData_is_encrypt_metadata_set(void* self, int32_t value) { quiet_void([&] { as<RmsEncryptDataHandle>(self)->meta = value != 0; }); }
+EV_API void RMSEncryptData_publish_license_set(void* self, const char16_t* value) { quiet_void([&] { as<RmsEncryptDataHandle>(self)->license = utf8(value); }); }
+EV_API void RMSEncryptData_server_eul_list_set(void* self, void* value) { quiet_void([&] { as<RmsEncryptDataHandle>(self)->euls = strings_of(value); }); }
+EV_API void RMSEncryptData_irm_version_set(void* self, float value) { quiet_void([&] { as<RmsEncryptDataHandle>(self)->version = value; }); }
+
+// ---------------------------------------------------------------- handlers: construction, AES-256 modify flags
+
+EV_API void* new_SecurityHandler__SWIG_0() { return quiet<void*>(nullptr, [] { return new_handler(e_EncryptNone); }); }
+EV_API void* new_SecurityHandler__SWIG_1(void* other) { return copy_of<SecurityHandlerHandle>(other); }
+EV_API void* new_StdSecurityHandler__SWIG_1(void* other) { return copy_of<SecurityHandlerHandle>(other); }
+EV_API void* new_CertificateSecurityHandler__SWIG_1(void* other) { return copy_of<SecurityHandlerHandle>(other); }
+EV_API void* new_RMSSecurityHandler__SWIG_1(void* other) { return copy_of<SecurityHandlerHandle>(other); }
+
+EV_API void StdSecurityHandler_SetAES256ModifyFlags(void* self, int32_t modify_flags)
+{
+    guard_void(M_Security, [&] { as<SecurityHandlerHandle>(self)->h.modify_flags = modify_flags; });
+}
+
+// ---------------------------------------------------------------- SecurityCallback director
+
+EV_API void* new_SecurityCallback() { return quiet<void*>(nullptr, [] { return out(new SecurityCallbackHandle); }); }
+
+EV_API void SecurityCallback_director_connect(void* self, void (*release)(), int32_t (*get_type)())
+{
+    quiet_void([&] {
+        SecurityCallbackFns& f = *as<SecurityCallbackHandle>(self)->fns;
+        f.release = release;
+        f.get_type = get_type;
+    });
+}
+
+EV_API void SecurityCallback_Release(void* self) { quiet_void([&] { as<SecurityCallbackHandle>(self)->fns->release_once(); }); }
+
+// The host's type; SwigExplicit: the callback class's own (none for the base, certificate, ...).
+EV_API int32_t SecurityCallback_GetSecurityType(void* self)
+{
+    return quiet<int32_t>(e_EncryptNone, [&] {
+        SecurityCallbackHandle* h = as<SecurityCallbackHandle>(self);
+        return h->fns->get_type ? h->fns->get_type() : h->method;
+    });
+}
+EV_API int32_t SecurityCallback_GetSecurityTypeSwigExplicitSecurityCallback(void* self)
+{
+    return quiet<int32_t>(e_EncryptNone, [&] { return as<SecurityCallbackHandle>(self)->method; });
+}
+EV_API int32_t CertificateSecurityCallback_GetSecurityType(void* self) { return SecurityCallback_GetSecurityType(self); }
+EV_API int32_t CertificateSecurityCallback_GetSecurityTypeSwigExplicitCertificateSecurityCallback(void* self)
+{
+    return SecurityCallback_GetSecurityTypeSwigExplicitSecurityCallback(self);
+}
+
+EV_API char16_t* CertificateSecurityCallback_GetDecryptionKey(void* self, const void* envelope_buffer, int32_t envelope_length)
+{
+    return quiet<char16_t*>(nullptr, [&] {
+        std::string envelope(static_cast<const char*>(envelope_buffer), size_t(envelope_length));
+        return dup_utf16(host_key(*as<SecurityCallbackHandle>(self)->fns, envelope));
     });
 }
