@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -27,7 +30,7 @@ namespace Evviria.Tests
             return path;
         }
 
-        const int APFlagLabel = 0x2, APFlagReason = 0x4, APFlagSigningTime = 0x8, APFlagSigner = 0x40;
+        const int APFlagLabel = 0x2, APFlagReason = 0x4, APFlagSigningTime = 0x8, APFlagSigner = 0x40, APFlagBitmap = 0x80;
 
         // A PKCS#12 file of a self-signed certificate, protected by "pw".
         static string RealCertificateFile()
@@ -123,13 +126,13 @@ namespace Evviria.Tests
             return path;
         }
 
-        static int VerifyState(byte[] file)
+        static int VerifyState(byte[] file, int index = 0)
         {
             string path = TestPdf.TempPath("check.pdf");
             File.WriteAllBytes(path, file);
             using var doc = new PdfDocument(path);
             Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
-            Signature2 sig = doc.GetSignature(0);
+            Signature2 sig = doc.GetSignature(index);
             using Progressive2 progress = sig.StartVerify(null, null);
             Assert.Equal(State.e_Finished, progress.Continue());
             return sig.GetState();
@@ -237,6 +240,148 @@ namespace Evviria.Tests
             }
             using var rect = new Rect(0, 0, 10, 10);
             Assert.Throws<ArgumentException>(() => doc.GetPage(0).AddSignature(rect, "Sig1"));
+        }
+
+        // Issue 25: a certificate file that is no PKCS#12 refuses the signing, as a wrong password does.
+        [Fact]
+        public void ACertificateFileThatIsNoPkcs12RefusesTheSigning()
+        {
+            string cert = TestPdf.TempPath("five.pfx"), target = TestPdf.TempPath("out.pdf");
+            File.WriteAllBytes(cert, new byte[] { 1, 2, 3, 4, 5 });
+            using PdfDocument doc = NewDocumentWithSignatureField(out Signature2 sig);
+            Assert.Throws<ApplicationException>(() => sig.StartSign(cert, Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, target, null, null));
+            Assert.False(File.Exists(target));
+            Assert.False(sig.IsSigned());
+        }
+
+        // Signing a file that holds a signature appends an incremental update: the first signature
+        // stays valid (changed after it) and its signed version is the file it signed; an edit of
+        // the update is an invalid second signature and a change for the first.
+        [Fact]
+        public void ASecondSignatureKeepsTheFirstValid()
+        {
+            string first = SignNewDocument(), second = TestPdf.TempPath("twice.pdf"), version = TestPdf.TempPath("version.pdf");
+            using (PdfDocument doc = TestPdf.Open(first)) {
+                using var rect = new Rect(10, 100, 110, 150);
+                Signature2 witness = doc.GetPage(0).AddSignature(rect, "Witness");
+                witness.SetKeyValue(SignatureKeyName.e_KeyNameSigner, "Bob");
+                using Progressive2 progress = witness.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA384, second, null, null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+            }
+            byte[] firstBytes = File.ReadAllBytes(first), bytes = File.ReadAllBytes(second);
+            Assert.Equal(firstBytes, bytes.Take(firstBytes.Length));
+            Assert.Equal(Signed | VerifyValid | VerifyChange, VerifyState(bytes, 0));
+            Assert.Equal(Signed | VerifyValid, VerifyState(bytes, 1));
+            using (PdfDocument doc = TestPdf.Open(second))
+            using (PdfDocument signedVersion = doc.GetSignature(0).GetSignedVersionDocument(version))
+                Assert.Equal(1, signedVersion.GetSignatureCount());
+            Assert.Equal(firstBytes, File.ReadAllBytes(version));
+
+            byte[] edited = Replace(bytes, @"\(Bob\)", m => "(Rob)");
+            Assert.Equal(Signed | VerifyValid | VerifyChange, VerifyState(edited, 0));
+            Assert.Equal(Signed | VerifyInvalid, VerifyState(edited, 1));
+        }
+
+        // The appearance's bitmap and the certificate chain are saved with the field; a signature
+        // made from the field's dictionary reads them, signs with its contents length and clears
+        // its signed data.
+        [Fact]
+        public void ASignatureKeepsItsBitmapAndChainAndItsSignedDataClears()
+        {
+            string path = TestPdf.TempPath("unsigned.pdf"), signedPath = TestPdf.TempPath("signed.pdf"), cleared = TestPdf.TempPath("cleared.pdf");
+            using (PdfDocument doc = NewDocumentWithSignatureField(out Signature2 sig)) {
+                var pixels = new Windows.Storage.Streams.DataWriter();
+                pixels.WriteBytes(new byte[] { 255, 0, 0, 255, 0, 0, 255, 255 });          // blue, red
+                using var bitmap = new Bitmap2(2, 1, DIBFormat.e_DIBRgb32, pixels.DetachBuffer(), 8);
+                sig.SetBitmap(bitmap);
+                sig.SetAppearanceFlags(APFlagBitmap);
+                Assert.Equal(APFlagBitmap, sig.GetAppearanceFlags());
+                using var chain = new StringArray();
+                chain.Add("3082aa01");
+                chain.Add("3082bb02");
+                sig.SetCertChain(chain);
+                Assert.True(doc.SaveAs(path, 0));
+            }
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                var sig = new Signature2(doc, doc.GetCatalog().GetElement("AcroForm").GetDict().GetElement("Fields").GetArray().GetElement(0).GetDict());
+                Assert.False(sig.IsEmpty());
+                using (Bitmap2 bitmap = sig.GetBitmap())
+                    Assert.Equal(new byte[] { 255, 0, 0, 0, 0, 255 }, bitmap.GetBuffer().Take(6));
+                Assert.Equal(2, sig.GetCertCount());
+                Assert.Equal("3082bb02", sig.GetCert(1));
+                sig.SetDefaultContentsLength(1024);
+                using Progressive2 progress = sig.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, signedPath, null, null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+            }
+            using (PdfDocument doc = TestPdf.Open(signedPath)) {
+                Signature2 sig = doc.GetSignature(0);
+                var range = new int[4];
+                Assert.True(sig.GetByteRangeArray(range));
+                Assert.Equal(2 + 2 * 1024, range[2] - range[1]);
+                Assert.Equal("Sig", sig.GetSignatureDict().GetElement("Type").GetName());
+                Assert.True(sig.ClearSignedData());
+                Assert.True(doc.SaveAs(cleared, 0));
+            }
+            using (PdfDocument doc = TestPdf.Open(cleared))
+                Assert.False(doc.GetSignature(0).IsSigned());
+        }
+
+        // The time-stamp server stand-in (stubs/tsa) on a free port of this machine, stopped when disposed.
+        sealed class TimeStampAuthority : IDisposable
+        {
+            readonly Process process;
+            public readonly string Url;
+            public TimeStampAuthority()
+            {
+                process = Process.Start(new ProcessStartInfo(System.IO.Path.Combine(AppContext.BaseDirectory, "tsa"), "0") { RedirectStandardInput = true, RedirectStandardOutput = true });
+                Url = process.StandardOutput.ReadLine();
+            }
+            public void Dispose()
+            {
+                process.Kill();
+                process.WaitForExit();
+                process.Dispose();
+            }
+        }
+
+        // A document time stamp (sub-filter ETSI.RFC3161) is the default server's token for the
+        // signed bytes and verifies; a changed byte fails it; a server refusing the connection
+        // answers FailToConnect.
+        [Fact]
+        public void ADocumentTimeStampFromTheStandInServerVerifies()
+        {
+            string path = TestPdf.TempPath("stamped.pdf");
+            Assert.Equal(ErrorCode.e_ErrSuccess, TimeStampServerMgr2.Initialize());
+            try {
+                using var tsa = new TimeStampAuthority();
+                using TimeStampServer2 server = TimeStampServerMgr2.AddServer("stand-in", tsa.Url, "", "");
+                TimeStampServerMgr2.SetDefaultServer(0);
+                using (PdfDocument doc = NewDocumentWithSignatureField(out Signature2 sig)) {
+                    sig.SetSubFilter("ETSI.RFC3161");
+                    sig.SetKeyValue(SignatureKeyName.e_KeyNameSigner, "Alice");
+                    using Progressive2 progress = sig.StartSign("", new byte[0], InternalDigestAlgorithm.e_DigestSHA256, path, null, null);
+                    Assert.Equal(State.e_Finished, progress.Continue());
+                }
+                Assert.StartsWith("30", server.GetTimeStampMessage());
+
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                string refusing = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
+                listener.Stop();
+                using TimeStampServer2 closed = TimeStampServerMgr2.AddServer("closed", refusing, "", "");
+                Assert.Equal(InternalSendResult.e_SendResultFailToConnect, closed.SendTimeStampRequest("3000"));
+            } finally {
+                TimeStampServerMgr2.Release();
+            }
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                Signature2 sig = doc.GetSignature(0);
+                Assert.True(sig.IsTimeStamp());
+                Assert.Equal(InternalSignatureType.e_SignatureTypeTimeStamp, sig.GetSignatureType());
+                using Progressive2 progress = sig.StartVerify(null, null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+                Assert.Equal(Signed | VerifyValid, sig.GetState());
+            }
+            Assert.Equal(Signed | VerifyInvalid, VerifyState(Replace(File.ReadAllBytes(path), @"\(Alice\)", m => "(Blice)")));
         }
 
         [Fact]

@@ -904,9 +904,7 @@ EV_API void* new_Image__SWIG_1(const char16_t* path)
 {
     return guard<void*>(M_Common, nullptr, [&] {
         if (!path) fail_null("path");
-        std::ifstream f(utf8(path), std::ios::binary);
-        if (!f) fail(e_ErrFile, "cannot open the image file " + utf8(path));
-        return decode_image(std::string((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>()));
+        return image_file(utf8(path));
     });
 }
 
@@ -982,6 +980,13 @@ EV_API int32_t Image_GetFrameCount(void* self)
 }
 
 QPDFObjectHandle ev::image_stream(QPDF& q, void* image, int frame_index) { return image_xobject(q, image, frame_index); }
+
+void* ev::image_file(const std::string& path)
+{
+    std::ifstream f(path, std::ios::binary);
+    if (!f) fail(e_ErrFile, "cannot open the image file " + path);
+    return decode_image(std::string((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>()));
+}
 
 // ---------------------------------------------------------------- GraphicsObject
 

@@ -43,6 +43,8 @@ DocPtr object_doc(PdfObjHandle& h);
 QPDFObjectHandle adopt(QPDF& q, QPDFObjectHandle obj);
 // Frame `frame_index` of an Image handle as an image XObject of q (watermarks draw it).
 QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
+// An Image handle of the image file at `path` (new_Image from a path).
+void* image_file(const std::string& path);
 
 struct DocExtra {
     virtual ~DocExtra() = default;

@@ -108,6 +108,24 @@ void* new_page_basic_info(const PageGeometry& g)
     return out(h);
 }
 
+std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image)
+{
+    if (!image.isStream()) return std::make_shared<BitmapData>();
+    QPDFObjectHandle d = image.getDict(), cs = d.getKey("/ColorSpace");
+    int comps = cs.isNameAndEquals("/DeviceRGB") ? 3 : cs.isNameAndEquals("/DeviceGray") ? 1 : 0;
+    QPDFObjectHandle bpc = d.getKey("/BitsPerComponent");
+    if (!comps || !bpc.isInteger() || bpc.getIntValue() != 8) fail(e_ErrUnsupported, "only 8-bit DeviceGray and DeviceRGB images are read");
+    int w = d.getKey("/Width").getIntValueAsInt(), h = d.getKey("/Height").getIntValueAsInt();
+    std::shared_ptr<Buffer> data = image.getStreamData(qpdf_dl_generalized);
+    if (w <= 0 || h <= 0 || data->getSize() < size_t(w) * size_t(h) * size_t(comps)) fail(e_ErrFormat, "the image is truncated");
+    Canvas canvas{make_bitmap(w, h, e_DIBRgb, nullptr, 0)};
+    const unsigned char* px = data->getBuffer();
+    for (int y = 0; y < h; ++y)
+        for (int x = 0; x < w; ++x, px += comps)
+            canvas.blend(x, y, Rgba{px[0] / 255.0, px[comps / 2] / 255.0, px[comps - 1] / 255.0, 1});
+    return canvas.bmp;
+}
+
 }  // namespace ev
 
 using namespace ev;
@@ -228,22 +246,7 @@ EV_API int32_t PDFPage_Flatten(void* self, int32_t for_display, int32_t options)
 EV_API void* PDFPage_LoadThumbnail(void* self)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        QPDFObjectHandle thumb = as<PageHandle>(self)->obj.getKey("/Thumb");
-        if (!thumb.isStream()) return out(new BitmapHandle(std::make_shared<BitmapData>()));
-        QPDFObjectHandle d = thumb.getDict(), cs = d.getKey("/ColorSpace");
-        int comps = cs.isNameAndEquals("/DeviceRGB") ? 3 : cs.isNameAndEquals("/DeviceGray") ? 1 : 0;
-        QPDFObjectHandle bpc = d.getKey("/BitsPerComponent");
-        if (!comps || !bpc.isInteger() || bpc.getIntValue() != 8)
-            fail(e_ErrUnsupported, "only 8-bit DeviceGray and DeviceRGB thumbnails are read");
-        int w = d.getKey("/Width").getIntValueAsInt(), h = d.getKey("/Height").getIntValueAsInt();
-        std::shared_ptr<Buffer> data = thumb.getStreamData(qpdf_dl_generalized);
-        if (w <= 0 || h <= 0 || data->getSize() < size_t(w) * size_t(h) * size_t(comps)) fail(e_ErrFormat, "the thumbnail image is truncated");
-        Canvas canvas{make_bitmap(w, h, e_DIBRgb, nullptr, 0)};
-        const unsigned char* px = data->getBuffer();
-        for (int y = 0; y < h; ++y)
-            for (int x = 0; x < w; ++x, px += comps)
-                canvas.blend(x, y, Rgba{px[0] / 255.0, px[comps / 2] / 255.0, px[comps - 1] / 255.0, 1});
-        return out(new BitmapHandle(canvas.bmp));
+        return out(new BitmapHandle(image_bitmap(as<PageHandle>(self)->obj.getKey("/Thumb"))));
     });
 }
 

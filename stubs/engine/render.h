@@ -33,6 +33,12 @@ struct BitmapHandle : Handle {   // Bitmap
 // allocates the pixels, zeroed; else they are the caller's `pitch` * `height` bytes.
 std::shared_ptr<BitmapData> make_bitmap(int width, int height, int format, void* buffer, int pitch);
 
+// An image XObject of q of the bitmap's pixels (8-bit DeviceRGB, with an /SMask of the alpha of a
+// bitmap that has one); and a 24-bit bitmap of an 8-bit DeviceGray or DeviceRGB image XObject
+// (empty for no stream; e_ErrUnsupported for other images).
+QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp);
+std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image);
+
 struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d y + f
     double a = 1, b = 0, c = 0, d = 1, e = 0, f = 0;
     Matrix() = default;

@@ -642,24 +642,6 @@ HandlerCore handler_of(QPDF& q)
     return h;
 }
 
-// Append an incremental update that redefines object id/gen as `body`.
-void append_update(std::string& bytes, int id, int gen, const std::string& body)
-{
-    size_t t = bytes.rfind("trailer"), sx = bytes.rfind("startxref");
-    size_t b = t == std::string::npos ? t : bytes.find("<<", t);
-    size_t e = sx == std::string::npos ? sx : bytes.rfind(">>", sx);
-    if (b == std::string::npos || e == std::string::npos || e < b) fail(e_ErrFormat, "the document has no trailer");
-    // The trailer's entries as they are written (their references resolve in no document here).
-    std::string tr = "<< /Prev " + std::to_string(std::stoll(bytes.substr(sx + 9))) +
-                     std::regex_replace(bytes.substr(b + 2, e - b), std::regex("/Prev\\s+\\d+"), "");
-    if (bytes.back() != '\n') bytes += '\n';
-    size_t at = bytes.size();
-    bytes += std::to_string(id) + " " + std::to_string(gen) + " obj\n" + body + "\nendobj\n";
-    size_t x = bytes.size();
-    char line[64];
-    std::snprintf(line, sizeof line, "xref\n%d 1\n%010zu %05d n \n", id, at, gen);
-    bytes += line + std::string("trailer\n") + tr + "\nstartxref\n" + std::to_string(x) + "\n%%EOF\n";
-}
 
 // The DRM dictionary in place of the standard one qpdf wrote.
 void drm_rewrite(std::string& bytes, const HandlerCore& h)
@@ -668,7 +650,7 @@ void drm_rewrite(std::string& bytes, const HandlerCore& h)
     if (!find_raw_encrypt(bytes, r)) fail(e_ErrUnknown, "the written document has no encryption dictionary");
     QPDFObjectHandle e = QPDFObjectHandle::parse(r.text);
     put_handler_entries(e, h);
-    append_update(bytes, r.id, r.gen, e.unparse());
+    append_update(bytes, {{QPDFObjGen(r.id, r.gen), e.unparse()}});
 }
 
 using Crypt = std::function<std::string(int id, int gen, const std::string& data)>;
@@ -725,17 +707,7 @@ std::string write_objects(QPDF& q, const std::string& encrypt)
         QPDFObjGen og = o.getObjGen();
         at[og.getObj()] = {s.size(), og.getGen()};
         last = std::max(last, og.getObj());
-        s += std::to_string(og.getObj()) + " " + std::to_string(og.getGen()) + " obj\n";
-        if (o.isStream()) {
-            std::shared_ptr<Buffer> raw = o.getRawStreamData();
-            QPDFObjectHandle d = o.getDict();
-            d.replaceKey("/Length", QPDFObjectHandle::newInteger(int64_t(raw->getSize())));
-            s += d.unparse() + "\nstream\n" + std::string(reinterpret_cast<const char*>(raw->getBuffer()), raw->getSize()) +
-                 "\nendstream";
-        } else {
-            s += o.unparseResolved();
-        }
-        s += "\nendobj\n";
+        s += std::to_string(og.getObj()) + " " + std::to_string(og.getGen()) + " obj\n" + object_body(o) + "\nendobj\n";
     }
     int enc = last + 1;
     at[enc] = {s.size(), 0};
@@ -908,7 +880,7 @@ void open_drm(QPDF& q, std::string& bytes, const RawEncrypt& r, SecurityCallback
         fail(e_ErrSecurityHandler, "the DRM callback's cipher or key length is not the document's");
     std::string key = take16(f.drm_initial_key(sub.c_str()));
     e.replaceKey("/Filter", QPDFObjectHandle::newName("/Standard"));
-    append_update(bytes, r.id, r.gen, e.unparse());
+    append_update(bytes, {{QPDFObjGen(r.id, r.gen), e.unparse()}});
     try {
         process_bytes(q, bytes, key);
     } catch (const QPDFExc& x) {
@@ -967,6 +939,42 @@ bool keep_aes256(QPDF& q, QPDFWriter& w, HandlerCore h)
 }
 
 }  // namespace
+
+std::string object_body(QPDFObjectHandle o)
+{
+    if (!o.isStream()) return o.unparseResolved();
+    std::shared_ptr<Buffer> raw = o.getRawStreamData();
+    QPDFObjectHandle d = o.getDict();
+    d.replaceKey("/Length", QPDFObjectHandle::newInteger(int64_t(raw->getSize())));
+    return d.unparse() + "\nstream\n" + std::string(reinterpret_cast<const char*>(raw->getBuffer()), raw->getSize()) + "\nendstream";
+}
+
+std::map<QPDFObjGen, size_t> append_update(std::string& bytes, const std::map<QPDFObjGen, std::string>& bodies, std::string entries)
+{
+    size_t sx = bytes.rfind("startxref");
+    if (entries.empty()) {
+        size_t t = bytes.rfind("trailer");
+        size_t b = t == std::string::npos ? t : bytes.find("<<", t);
+        size_t e = sx == std::string::npos ? sx : bytes.rfind(">>", sx);
+        if (b == std::string::npos || e == std::string::npos || e < b) fail(e_ErrFormat, "the document has no trailer");
+        // The trailer's entries as they are written (their references resolve in no document here).
+        entries = std::regex_replace(bytes.substr(b + 2, e - b - 2), std::regex("/Prev\\s+\\d+"), "");
+    }
+    if (sx == std::string::npos) fail(e_ErrFormat, "the document has no startxref");
+    std::string xref = "xref\n";
+    std::map<QPDFObjGen, size_t> at;
+    if (bytes.back() != '\n') bytes += '\n';
+    for (const auto& b : bodies) {
+        char line[64];
+        std::snprintf(line, sizeof line, "%d 1\n%010zu %05d n \n", b.first.getObj(), bytes.size(), b.first.getGen());
+        xref += line;
+        at[b.first] = bytes.size();
+        bytes += std::to_string(b.first.getObj()) + " " + std::to_string(b.first.getGen()) + " obj\n" + b.second + "\nendobj\n";
+    }
+    std::string x = std::to_string(bytes.size());
+    bytes += xref + "trailer\n<< /Prev " + std::to_string(std::stoll(bytes.substr(sx + 9))) + " " + entries + " >>\nstartxref\n" + x + "\n%%EOF\n";
+    return at;
+}
 
 std::string source_bytes(DocCore& d)
 {

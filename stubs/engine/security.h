@@ -3,6 +3,7 @@
 
 #include "engine.h"
 
+#include <map>
 #include <string>
 
 namespace ev {
@@ -10,6 +11,15 @@ namespace ev {
 // The bytes of the file a document was opened from (path, memory or host reader); empty
 // for a new document.
 std::string source_bytes(DocCore& d);
+
+// An indirect object's body as a file holds it between "N G obj" and "endobj" (a stream with
+// its raw data and /Length).
+std::string object_body(QPDFObjectHandle o);
+// Appends to the file `bytes` an incremental update: the objects (number -> body), a
+// cross-reference table and a trailer of `entries` (empty: those of the file's last classic
+// trailer) with /Prev. Answers where each object was written.
+std::map<QPDFObjGen, size_t> append_update(std::string& bytes, const std::map<QPDFObjGen, std::string>& bodies,
+                                           std::string entries = "");
 
 }  // namespace ev
 

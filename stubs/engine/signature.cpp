@@ -5,11 +5,14 @@
 //    the /AcroForm /Fields) whose /V signature dictionary holds /Filter, /SubFilter, the
 //    key values (/Name, /Location, /Reason, /ContactInfo, /DN, /Text) and, once signed,
 //    /ByteRange and /Contents.
-//  * Signing writes the document (qpdf, no object streams) with a /Contents placeholder,
-//    fills /ByteRange with the two ranges around it and /Contents with the digest
-//    (SHA-256/384/512, qpdf's crypto provider) of those ranges: one length byte, then the
-//    digest. The stand-in makes no PKCS#7 signature: a PKCS#12 certificate file (OpenSSL) only
-//    gives its certificate, kept DER-encoded in /Cert for GetCertificateInfo.
+//  * Signing writes the document with a /Contents placeholder, fills /ByteRange with the two
+//    ranges around it and /Contents with the digest (SHA-256/384/512, qpdf's crypto provider)
+//    of those ranges: one length byte, then the digest. A new document is written whole (qpdf,
+//    no object streams); a loaded one keeps its file's bytes unchanged and gets an incremental
+//    update with the objects that differ from the file's, so earlier signatures stay valid.
+//    The stand-in makes no PKCS#7 signature: a PKCS#12 certificate file (OpenSSL) only gives its
+//    certificate, kept DER-encoded in /Cert (the certificate chain, when set) for
+//    GetCertificateInfo; a file that is no PKCS#12 refuses the signing.
 //  * A host's signature callback registered for the signature's /Filter and /SubFilter
 //    computes the digest over the byte ranges (reading the file through a FileReaderCallback),
 //    signs it into /Contents and verifies it instead.
@@ -18,10 +21,16 @@
 //  * Verifying reads the bytes of the file the document was opened from and recomputes the
 //    digest of the signed ranges: valid, invalid, or a byte range the file does not hold;
 //    bytes after the signed ranges (a later incremental update) add e_StateVerifyChange.
-//  * Time-stamp servers are a process-wide list with a default one; no request is sent.
+//  * Time-stamp servers are a process-wide list with a default one. A request (RFC 3161, DER)
+//    is POSTed to the server's http:// URL and the reply kept; the wrapper's strings carry
+//    both as hex. A signature whose /SubFilter is ETSI.RFC3161 is a document time stamp: its
+//    /Contents is the token the default server gives for the digest of the byte ranges, and
+//    verifying checks the token's imprint and signature (its own certificate trusted).
 
 #include "engine.h"
 #include "geometry.h"
+#include "objects.h"
+#include "render.h"
 #include "security.h"
 
 #include <qpdf/QPDFCryptoImpl.hh>
@@ -30,7 +39,12 @@
 #include <qpdf/QUtil.hh>
 
 #include <openssl/pkcs12.h>
+#include <openssl/ts.h>
 #include <openssl/x509.h>
+
+#include <netdb.h>
+#include <sys/socket.h>
+#include <unistd.h>
 
 #include <algorithm>
 #include <cstdio>
@@ -38,6 +52,7 @@
 #include <fstream>
 #include <map>
 #include <mutex>
+#include <regex>
 
 namespace ev {
 
@@ -53,7 +68,7 @@ enum SigState : uint32_t {
 enum Digest : int { e_DigestSHA1 = 0, e_DigestSHA256 = 1, e_DigestSHA384 = 2, e_DigestSHA512 = 3 };
 
 const char* const k_key_names[] = {"/Name", "/Location", "/Reason", "/ContactInfo", "/DN", "/Text"};
-const size_t k_contents_length = 512;
+const size_t k_contents_length = 512, k_time_stamp_length = 4096;  // default /Contents bytes
 const char* const k_range_placeholder = "1111111111";
 
 struct SignatureHandle : DocObject {  // Signature (obj is the field dictionary)
@@ -61,12 +76,14 @@ struct SignatureHandle : DocObject {  // Signature (obj is the field dictionary)
     uint32_t verified = 0;              // the state StartVerify found, 0 before
     int ap_flags = 0;                   // SetAppearanceFlags
     std::string ap_content;             // SetAppearanceContent
+    QPDFObjectHandle ap_image;          // SetBitmap, SetImage: an image XObject
+    int contents_length = 0;            // SetDefaultContentsLength (0 or less: the default)
 };
 
 // Signature::APFlags
 enum APFlag : int {
     e_APFlagLabel = 0x2, e_APFlagReason = 0x4, e_APFlagSigningTime = 0x8, e_APFlagDN = 0x10,
-    e_APFlagLocation = 0x20, e_APFlagSigner = 0x40, e_APFlagText = 0x100
+    e_APFlagLocation = 0x20, e_APFlagSigner = 0x40, e_APFlagBitmap = 0x80, e_APFlagText = 0x100
 };
 
 // ---------------------------------------------------------------- host signature callbacks
@@ -210,7 +227,9 @@ void draw_appearance(SignatureHandle& s)
             {e_APFlagLocation, "Location: ", "/Location"}, {e_APFlagDN, "DN: ", "/DN"},
             {e_APFlagSigningTime, "Date: ", "/M"}, {e_APFlagText, "", "/Text"}};
         QPDFObjectHandle v = sig_dict(s, false);
-        content = "BT /Helv 8 Tf\n";
+        if ((s.ap_flags & e_APFlagBitmap) && s.ap_image.isStream())
+            content = "q " + pdf_number(w, 2) + " 0 0 " + pdf_number(h, 2) + " 0 0 cm /Img Do Q\n";
+        content += "BT /Helv 8 Tf\n";
         double y = h - 10;
         for (const auto& l : lines) {
             if (!(s.ap_flags & l.flag)) continue;
@@ -226,32 +245,58 @@ void draw_appearance(SignatureHandle& s)
     ap.getDict().replaceKey("/Subtype", QPDFObjectHandle::newName("/Form"));
     ap.getDict().replaceKey("/BBox", QPDFObjectHandle::newArray(QPDFObjectHandle::Rectangle(0, 0, w, h)));
     ap.getDict().replaceKey("/Resources", QPDFObjectHandle::parse("<< /Font << /Helv << /Type /Font /Subtype /Type1 /BaseFont /Helvetica >> >> >>"));
+    if (s.ap_image.isStream()) ap.getDict().getKey("/Resources").replaceKey("/XObject", QPDFObjectHandle::newDictionary({{"/Img", s.ap_image}}));
     QPDFObjectHandle apd = QPDFObjectHandle::newDictionary();
     apd.replaceKey("/N", ap);
     s.obj.replaceKey("/AP", apd);
 }
 
-// The certificate of a PKCS#12 file, DER-encoded; empty when the file is not PKCS#12.
+// An OpenSSL object DER-encoded.
+template <class T, class F>
+std::string der_of(T* x, F i2d)
+{
+    unsigned char* der = nullptr;
+    int n = x ? i2d(x, &der) : 0;
+    std::string r = n > 0 ? std::string(reinterpret_cast<char*>(der), size_t(n)) : std::string();
+    OPENSSL_free(der);
+    return r;
+}
+
+// The certificate of a PKCS#12 file, DER-encoded; a file that is no PKCS#12, or a wrong
+// password, fails with e_ErrCertificate.
 std::string certificate_der(const std::string& path, const std::string& password)
 {
     BIO* in = BIO_new_file(path.c_str(), "rb");
     PKCS12* p12 = in ? d2i_PKCS12_bio(in, nullptr) : nullptr;
     BIO_free(in);
-    if (!p12) return std::string();
     EVP_PKEY* key = nullptr;
     X509* cert = nullptr;
-    int ok = PKCS12_parse(p12, password.c_str(), &key, &cert, nullptr);
+    int ok = p12 && PKCS12_parse(p12, password.c_str(), &key, &cert, nullptr);
     PKCS12_free(p12);
     EVP_PKEY_free(key);
-    if (!ok || !cert) {
-        X509_free(cert);
-        fail(e_ErrCertificate, "cannot open the certificate '" + path + "' with the password");
-    }
-    unsigned char* der = nullptr;
-    int n = i2d_X509(cert, &der);
-    std::string r = n > 0 ? std::string(reinterpret_cast<char*>(der), size_t(n)) : std::string();
-    OPENSSL_free(der);
+    std::string r = ok ? der_of(cert, i2d_X509) : std::string();
     X509_free(cert);
+    if (r.empty()) fail(e_ErrCertificate, "cannot open the certificate '" + path + "' as PKCS#12 with the password");
+    return r;
+}
+
+// Certificate `index` of /Cert (one string, or an array of them: a chain); null when none.
+QPDFObjectHandle cert_at(QPDFObjectHandle v, int index)
+{
+    QPDFObjectHandle c = v.isDictionary() ? v.getKey("/Cert") : QPDFObjectHandle::newNull();
+    if (c.isString()) return index == 0 ? c : QPDFObjectHandle::newNull();
+    return c.isArray() && index >= 0 && index < c.getArrayNItems() ? c.getArrayItem(index) : QPDFObjectHandle::newNull();
+}
+
+bool is_time_stamp(QPDFObjectHandle v) { return name_value(v, "/SubFilter") == "ETSI.RFC3161"; }
+
+// /ByteRange's four numbers (-1 for what is not an integer); fewer when it is no such array.
+std::vector<long long> byte_range(QPDFObjectHandle v)
+{
+    QPDFObjectHandle br = v.isDictionary() ? v.getKey("/ByteRange") : QPDFObjectHandle::newNull();
+    std::vector<long long> r;
+    for (int i = 0; br.isArray() && i < br.getArrayNItems(); ++i)
+        r.push_back(br.getArrayItem(i).isInteger() ? br.getArrayItem(i).getIntValue() : -1);
     return r;
 }
 
@@ -283,8 +328,33 @@ void set_name(SignatureHandle& s, const char* key, const char16_t* value)
     sig_dict(s, true).replaceKey(key, QPDFObjectHandle::newName("/" + n));
 }
 
+// The loaded document's file with an incremental update of the objects that differ from the
+// file's or are new; answers where object `og` was written.
+size_t incremental_bytes(DocCore& d, QPDFObjGen og, std::string& bytes)
+{
+    QPDF& q = d.q();
+    bytes = source_bytes(d);
+    std::map<QPDFObjGen, std::string> changed;
+    long long size = q.getTrailer().getKey("/Size").isInteger() ? q.getTrailer().getKey("/Size").getIntValue() : 0;
+    {
+        QPDF file;
+        file.setSuppressWarnings(true);
+        file.processMemoryFile("signed file", bytes.data(), bytes.size());
+        for (QPDFObjectHandle o : q.getAllObjects()) {
+            std::string body = object_body(o);
+            if (object_body(file.getObjectByObjGen(o.getObjGen())) != body) changed[o.getObjGen()] = body;
+            size = std::max(size, (long long)o.getObjectID() + 1);
+        }
+    }
+    std::string entries = "/Size " + std::to_string(size);
+    for (const char* k : {"/Root", "/Info", "/ID"})
+        if (q.getTrailer().hasKey(k)) entries += std::string(" ") + k + " " + q.getTrailer().getKey(k).unparse();
+    return append_update(bytes, changed, entries)[og];
+}
+
 // Sign: write the document with placeholders, fill the byte range and the digest.
-// host: the host's signing (the signed bytes for the byte ranges of the file), or empty.
+// host: the host's signing or the time stamp (the signed bytes for the byte ranges of the
+// file), or empty.
 std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
                          const std::function<std::string(const std::string&, const int32_t*)>& host)
 {
@@ -294,20 +364,27 @@ std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
     if (!v.getKey("/SubFilter").isName()) v.replaceKey("/SubFilter", QPDFObjectHandle::newName("/adbe.pkcs7.detached"));
     if (!v.getKey("/M").isString()) v.replaceKey("/M", QPDFObjectHandle::newString(QUtil::qpdf_time_to_pdf_time(QUtil::get_current_qpdf_time())));
     std::string placeholder = std::string("[0 ") + k_range_placeholder + " " + k_range_placeholder + " " + k_range_placeholder + "]";
+    size_t length = s.contents_length > 0 ? size_t(s.contents_length) : is_time_stamp(v) ? k_time_stamp_length : k_contents_length;
     v.replaceKey("/ByteRange", QPDFObjectHandle::parse(placeholder));
-    v.replaceKey("/Contents", QPDFObjectHandle::newString(std::string(k_contents_length, '\0')));
+    v.replaceKey("/Contents", QPDFObjectHandle::newString(std::string(length, '\0')));
+    if (is_time_stamp(v)) v.replaceKey("/Type", QPDFObjectHandle::newName("/DocTimeStamp"));
     if (!cert.empty()) v.replaceKey("/Cert", QPDFObjectHandle::newString(cert));
     if (s.ap_flags || !s.ap_content.empty()) draw_appearance(s);
     q.getRoot().getKey("/AcroForm").replaceKey("/SigFlags", QPDFObjectHandle::newInteger(3));
 
-    QPDFWriter w(q);
-    w.setOutputMemory();
-    w.setObjectStreamMode(qpdf_o_disable);
-    w.write();
-    std::shared_ptr<Buffer> buf = w.getBufferSharedPointer();
-    std::string bytes(reinterpret_cast<const char*>(buf->getBuffer()), buf->getSize());
-    QPDFObjGen og = w.getRenumberedObjGen(v.getObjGen());
-    size_t at = size_t(w.getWrittenXRefTable()[og].getOffset());
+    std::string bytes;
+    size_t at;
+    if (s.doc->source == DocCore::Source::New) {
+        QPDFWriter w(q);
+        w.setOutputMemory();
+        w.setObjectStreamMode(qpdf_o_disable);
+        w.write();
+        std::shared_ptr<Buffer> buf = w.getBufferSharedPointer();
+        bytes.assign(reinterpret_cast<const char*>(buf->getBuffer()), buf->getSize());
+        at = size_t(w.getWrittenXRefTable()[w.getRenumberedObjGen(v.getObjGen())].getOffset());
+    } else {
+        at = incremental_bytes(*s.doc, v.getObjGen(), bytes);
+    }
     // The signed document's in-memory dictionary stays unsigned: the signed one is the file.
     v.removeKey("/ByteRange");
     v.removeKey("/Contents");
@@ -316,7 +393,7 @@ std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
     size_t c = bytes.find("/Contents", at);
     size_t cs = c == std::string::npos ? c : bytes.find('<', c);
     size_t ce = cs == std::string::npos ? cs : bytes.find('>', cs);
-    if (ce == std::string::npos || ce > end_obj || ce - cs - 1 != 2 * k_contents_length)
+    if (ce == std::string::npos || ce > end_obj || ce - cs - 1 != 2 * length)
         fail(e_ErrUnknown, "the signature contents placeholder was not written as expected");
     ++ce;
     size_t ranges[3] = {cs, ce, bytes.size() - ce};
@@ -333,7 +410,7 @@ std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
     if (host) {
         const int32_t r[4] = {0, int32_t(cs), int32_t(ce), int32_t(bytes.size() - ce)};
         contents = QUtil::hex_encode(host(bytes, r));
-        if (contents.size() > 2 * k_contents_length) fail(e_ErrUnknown, "the signed data does not fit the signature contents");
+        if (contents.size() > 2 * length) fail(e_ErrUnknown, "the signed data does not fit the signature contents");
     } else {
         std::string digest = digest_of(bits, bytes.substr(0, cs), bytes.substr(ce));
         contents = QUtil::hex_encode(std::string(1, char(digest.size())) + digest);
@@ -342,36 +419,58 @@ std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
     return bytes;
 }
 
+// A document time stamp's token (DER) checked against the signed bytes: its imprint, and its
+// signature with the certificates it carries trusted.
+uint32_t verify_time_stamp(const std::string& token, const std::string& data)
+{
+    const unsigned char* p = reinterpret_cast<const unsigned char*>(token.data());
+    PKCS7* t = d2i_PKCS7(nullptr, &p, long(token.size()));
+    if (!t || !PKCS7_type_is_signed(t)) {
+        PKCS7_free(t);
+        return e_StateSigned | e_StateVerifyErrorData;
+    }
+    X509_STORE* store = X509_STORE_new();
+    for (int i = 0; i < sk_X509_num(t->d.sign->cert); ++i) X509_STORE_add_cert(store, sk_X509_value(t->d.sign->cert, i));
+    TS_VERIFY_CTX* ctx = TS_VERIFY_CTX_new();
+    TS_VERIFY_CTX_set_flags(ctx, TS_VFY_VERSION | TS_VFY_SIGNATURE | TS_VFY_DATA);
+    TS_VERIFY_CTX_set_store(ctx, store);
+    TS_VERIFY_CTX_set_data(ctx, BIO_new_mem_buf(data.data(), int(data.size())));
+    int ok = TS_RESP_verify_token(ctx, t);
+    TS_VERIFY_CTX_free(ctx);
+    PKCS7_free(t);
+    return e_StateSigned | (ok == 1 ? e_StateVerifyValid : e_StateVerifyInvalid);
+}
+
 uint32_t verify_bytes(QPDFObjectHandle v, const std::string& bytes, void* client_data)
 {
-    QPDFObjectHandle br = v.getKey("/ByteRange");
-    std::vector<long long> r;
-    for (int i = 0; i < br.getArrayNItems(); ++i)
-        r.push_back(br.getArrayItem(i).isInteger() ? br.getArrayItem(i).getIntValue() : -1);
+    std::vector<long long> r = byte_range(v);
     if (r.size() != 4 || r[0] != 0 || r[1] < 0 || r[2] < r[1] || r[3] < 0 ||
         size_t(r[2] + r[3]) > bytes.size())
         return e_StateSigned | e_StateVerifyErrorByteRange;
     std::string contents = v.getKey("/Contents").getStringValue();
+    std::string signed_a = bytes.substr(0, size_t(r[1])), signed_b = bytes.substr(size_t(r[2]), size_t(r[3]));
+    uint32_t state;
     if (std::shared_ptr<SignatureFns> host = callback_for(v)) {
         const int32_t ranges[4] = {int32_t(r[0]), int32_t(r[1]), int32_t(r[2]), int32_t(r[3])};
         std::string digest = host_digest(*host, bytes, ranges, client_data);
         contents.erase(contents.find_last_not_of('\0') + 1);
-        uint32_t state = uint32_t(host->verify_sig_state(digest.data(), int32_t(digest.size()), contents.data(), int32_t(contents.size()), client_data));
-        return size_t(r[2] + r[3]) < bytes.size() ? state | e_StateVerifyChange : state;
+        state = uint32_t(host->verify_sig_state(digest.data(), int32_t(digest.size()), contents.data(), int32_t(contents.size()), client_data));
+    } else if (is_time_stamp(v)) {
+        state = verify_time_stamp(contents, signed_a + signed_b);
+    } else {
+        size_t len = contents.empty() ? 0 : size_t(static_cast<unsigned char>(contents[0]));
+        int bits = len == 32 ? 256 : len == 48 ? 384 : len == 64 ? 512 : 0;
+        if (!bits || contents.size() < 1 + len) return e_StateSigned | e_StateVerifyErrorData;
+        state = e_StateSigned | (digest_of(bits, signed_a, signed_b) == contents.substr(1, len) ? e_StateVerifyValid : e_StateVerifyInvalid);
     }
-    size_t len = contents.empty() ? 0 : size_t(static_cast<unsigned char>(contents[0]));
-    int bits = len == 32 ? 256 : len == 48 ? 384 : len == 64 ? 512 : 0;
-    if (!bits || contents.size() < 1 + len) return e_StateSigned | e_StateVerifyErrorData;
-    std::string digest = digest_of(bits, bytes.substr(0, size_t(r[1])), bytes.substr(size_t(r[2]), size_t(r[3])));
-    uint32_t state = e_StateSigned | (digest == contents.substr(1, len) ? e_StateVerifyValid : e_StateVerifyInvalid);
-    if (size_t(r[2] + r[3]) < bytes.size()) state |= e_StateVerifyChange;
-    return state;
+    return size_t(r[2] + r[3]) < bytes.size() ? state | e_StateVerifyChange : state;
 }
 
 // ---------------------------------------------------------------- time-stamp servers
 
 struct TsServer {
     std::string name, url, user, password;
+    std::string reply;  // the last request's reply (DER)
 };
 struct TsManager {
     std::mutex mu;
@@ -398,6 +497,85 @@ void remove_server(TsManager& m, size_t index)
 {
     if (m.def == m.servers[index]) m.def.reset();
     m.servers.erase(m.servers.begin() + long(index));
+}
+
+void check_index(TsManager& m, int32_t index)
+{
+    if (index < 0 || size_t(index) >= m.servers.size())
+        fail_range("index", "server index " + std::to_string(index) + " is out of range (count " + std::to_string(m.servers.size()) + ")");
+}
+
+// InternalSendResult
+enum SendResult : int {
+    e_SendResultSuccess = 0, e_SendResultFailToCreateSocket = 1, e_SendResultFailToConnect = 2, e_SendResultFailToSendData = 3,
+    e_SendResultFailToReceiveData = 4, e_SendResultFailToRequest = 5, e_SendResultFailToGetData = 6
+};
+
+// POSTs an RFC 3161 request (DER) to the server's http:// URL (HTTP/1.0, Basic authentication
+// when it has a user) and keeps the reply's body.
+int send_request(TsServer& s, const std::string& request)
+{
+    std::smatch m;
+    if (!std::regex_match(s.url, m, std::regex("http://([^/:]+)(?::(\\d+))?(/.*)?"))) return e_SendResultFailToRequest;
+    addrinfo hints{}, *ai = nullptr;
+    hints.ai_socktype = SOCK_STREAM;
+    if (getaddrinfo(m[1].str().c_str(), m[2].matched ? m[2].str().c_str() : "80", &hints, &ai) != 0) return e_SendResultFailToConnect;
+    int fd = socket(ai->ai_family, ai->ai_socktype, ai->ai_protocol);
+    int result = fd < 0 ? e_SendResultFailToCreateSocket : connect(fd, ai->ai_addr, ai->ai_addrlen) ? e_SendResultFailToConnect : e_SendResultSuccess;
+    freeaddrinfo(ai);
+    std::string auth, in;
+    if (!s.user.empty()) {
+        std::string plain = s.user + ":" + s.password, b64(4 * ((plain.size() + 2) / 3) + 1, '\0');
+        b64.resize(size_t(EVP_EncodeBlock(reinterpret_cast<unsigned char*>(&b64[0]), reinterpret_cast<const unsigned char*>(plain.data()), int(plain.size()))));
+        auth = "Authorization: Basic " + b64 + "\r\n";
+    }
+    std::string out = "POST " + (m[3].matched ? m[3].str() : "/") + " HTTP/1.0\r\nHost: " + m[1].str() +
+                      "\r\nContent-Type: application/timestamp-query\r\nContent-Length: " + std::to_string(request.size()) + "\r\n" + auth + "\r\n" + request;
+    for (size_t sent = 0; result == e_SendResultSuccess && sent < out.size();) {
+        ssize_t n = send(fd, out.data() + sent, out.size() - sent, MSG_NOSIGNAL);
+        if (n <= 0) result = e_SendResultFailToSendData;
+        sent += size_t(std::max<ssize_t>(n, 0));
+    }
+    char buf[4096];
+    for (ssize_t n = 1; result == e_SendResultSuccess && n > 0;) {
+        n = recv(fd, buf, sizeof buf, 0);
+        if (n < 0) result = e_SendResultFailToReceiveData;
+        in.append(buf, size_t(std::max<ssize_t>(n, 0)));
+    }
+    if (fd >= 0) close(fd);
+    if (result != e_SendResultSuccess) return result;
+    size_t body = in.find("\r\n\r\n");
+    if (in.compare(0, 9, "HTTP/1.0 ") != 0 && in.compare(0, 9, "HTTP/1.1 ") != 0) return e_SendResultFailToReceiveData;
+    if (in.compare(9, 3, "200") != 0) return e_SendResultFailToRequest;
+    if (body == std::string::npos || body + 4 == in.size()) return e_SendResultFailToGetData;
+    s.reply = in.substr(body + 4);
+    return e_SendResultSuccess;
+}
+
+// A document time stamp: the token (DER) the server grants for `digest` (SHA-2 of `bits`).
+std::string time_stamp_token(TsServer& server, const std::string& digest, int bits)
+{
+    TS_MSG_IMPRINT* imprint = TS_MSG_IMPRINT_new();
+    X509_ALGOR* alg = X509_ALGOR_new();
+    X509_ALGOR_set0(alg, OBJ_nid2obj(bits == 256 ? NID_sha256 : bits == 384 ? NID_sha384 : NID_sha512), V_ASN1_NULL, nullptr);
+    TS_MSG_IMPRINT_set_algo(imprint, alg);
+    TS_MSG_IMPRINT_set_msg(imprint, reinterpret_cast<unsigned char*>(const_cast<char*>(digest.data())), int(digest.size()));
+    TS_REQ* req = TS_REQ_new();
+    TS_REQ_set_version(req, 1);
+    TS_REQ_set_msg_imprint(req, imprint);
+    TS_REQ_set_cert_req(req, 1);
+    std::string request = der_of(req, i2d_TS_REQ);
+    TS_REQ_free(req);
+    TS_MSG_IMPRINT_free(imprint);
+    X509_ALGOR_free(alg);
+    int result = send_request(server, request);
+    if (result != e_SendResultSuccess) fail(e_ErrUnknown, "the time-stamp server " + server.url + " gave no reply (send result " + std::to_string(result) + ")");
+    const unsigned char* p = reinterpret_cast<const unsigned char*>(server.reply.data());
+    TS_RESP* resp = d2i_TS_RESP(nullptr, &p, long(server.reply.size()));
+    std::string token = resp ? der_of(TS_RESP_get_token(resp), i2d_PKCS7) : std::string();
+    TS_RESP_free(resp);
+    if (token.empty()) fail(e_ErrUnknown, "the time-stamp server " + server.url + " granted no time stamp");
+    return token;
 }
 
 }  // namespace
@@ -536,12 +714,9 @@ EV_API void Signature_SetSignTime(void* self, void* sign_time)
 EV_API int32_t Signature_GetByteRangeArray(void* self, int32_t* out_byte_range_array)
 {
     return guard<int32_t>(M_Signature, 0, [&] {
-        QPDFObjectHandle v = sig_dict(sig_of(self), false);
-        QPDFObjectHandle br = v.isDictionary() ? v.getKey("/ByteRange") : QPDFObjectHandle();
-        if (!br.isArray() || br.getArrayNItems() != 4) return 0;
-        for (int i = 0; i < 4; ++i)
-            if (!br.getArrayItem(i).isInteger()) return 0;
-        for (int i = 0; i < 4; ++i) out_byte_range_array[i] = int32_t(br.getArrayItem(i).getIntValue());
+        std::vector<long long> r = byte_range(sig_dict(sig_of(self), false));
+        if (r.size() != 4 || *std::min_element(r.begin(), r.end()) < 0) return 0;
+        std::copy(r.begin(), r.end(), out_byte_range_array);
         return 1;
     });
 }
@@ -549,8 +724,7 @@ EV_API int32_t Signature_GetByteRangeArray(void* self, int32_t* out_byte_range_a
 EV_API char16_t* Signature_GetCertificateInfo(void* self, const char16_t* key)
 {
     return quiet<char16_t*>(nullptr, [&] {
-        QPDFObjectHandle v = sig_dict(sig_of(self), false);
-        QPDFObjectHandle cert = v.isDictionary() ? v.getKey("/Cert") : QPDFObjectHandle();
+        QPDFObjectHandle cert = cert_at(sig_dict(sig_of(self), false), 0);
         return dup_utf16(cert.isString() ? certificate_info(cert.getStringValue(), utf8(key)) : std::string());
     });
 }
@@ -570,6 +744,151 @@ EV_API void Signature_SetAppearanceContent(void* self, const char16_t* appearanc
         SignatureHandle& s = sig_of(self);
         s.ap_content = utf8(appearance_content);
         draw_appearance(s);
+    });
+}
+
+EV_API int32_t Signature_GetAppearanceFlags(void* self) { return quiet<int32_t>(0, [&] { return sig_of(self).ap_flags; }); }
+
+// The image the normal appearance draws (e_APFlagBitmap), as a bitmap; an empty bitmap when none.
+EV_API void* Signature_GetBitmap(void* self)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        QPDFObjectHandle n = sig_of(self).obj.getKey("/AP").getKey("/N");
+        QPDFObjectHandle xobjects = n.isStream() ? n.getDict().getKey("/Resources").getKey("/XObject") : n;
+        return out(new BitmapHandle(image_bitmap(xobjects.isDictionary() ? xobjects.getKey("/Img") : xobjects)));
+    });
+}
+
+EV_API void Signature_SetBitmap(void* self, void* bitmap)
+{
+    guard_void(M_Signature, [&] {
+        SignatureHandle& s = sig_of(self);
+        s.ap_image = bitmap_image(s.doc->q(), as<BitmapHandle>(bitmap, "bitmap")->bmp);
+        draw_appearance(s);
+    });
+}
+
+EV_API void Signature_SetImage__SWIG_0(void* self, void* image, int32_t frame_index)
+{
+    guard_void(M_Signature, [&] {
+        SignatureHandle& s = sig_of(self);
+        s.ap_image = image_stream(s.doc->q(), image, frame_index);
+        draw_appearance(s);
+    });
+}
+
+EV_API void Signature_SetImage__SWIG_1(void* self, const char16_t* file_path, int32_t frame_index)
+{
+    guard_void(M_Signature, [&] {
+        std::unique_ptr<Handle> image(static_cast<Handle*>(image_file(utf8(file_path))));
+        Signature_SetImage__SWIG_0(self, image.get(), frame_index);
+    });
+}
+
+EV_API void* Signature_GetSignatureDict(void* self)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        SignatureHandle& s = sig_of(self);
+        QPDFObjectHandle v = sig_dict(s, false);
+        return v.isDictionary() ? object_handle(s.doc, v) : nullptr;
+    });
+}
+
+EV_API void Signature_SetDefaultContentsLength(void* self, int32_t default_length)
+{
+    guard_void(M_Signature, [&] { sig_of(self).contents_length = default_length; });
+}
+
+// The certificates of /Cert cross as hex strings of their DER bytes.
+EV_API int32_t Signature_GetCertCount(void* self)
+{
+    return quiet<int32_t>(0, [&] {
+        QPDFObjectHandle v = sig_dict(sig_of(self), false);
+        int32_t n = 0;
+        while (cert_at(v, n).isString()) ++n;
+        return n;
+    });
+}
+
+EV_API char16_t* Signature_GetCert(void* self, int32_t index)
+{
+    return quiet<char16_t*>(nullptr, [&] {
+        QPDFObjectHandle c = cert_at(sig_dict(sig_of(self), false), index);
+        return dup_utf16(c.isString() ? QUtil::hex_encode(c.getStringValue()) : std::string());
+    });
+}
+
+EV_API void Signature_SetCertChain(void* self, void* cert_chain)
+{
+    guard_void(M_Signature, [&] {
+        QPDFObjectHandle chain = QPDFObjectHandle::newArray();
+        for (const std::string& c : as<StringArrayHandle>(cert_chain, "cert_chain")->items) chain.appendItem(QPDFObjectHandle::newString(QUtil::hex_decode(c)));
+        sig_dict(sig_of(self), true).replaceKey("/Cert", chain);
+    });
+}
+
+EV_API int32_t Signature_GetSignatureType(void* self)
+{
+    return guard<int32_t>(M_Signature, 0, [&] { return is_time_stamp(sig_dict(sig_of(self), false)) ? 3 /* e_SignatureTypeTimeStamp */ : 0; });
+}
+
+EV_API int32_t Signature_IsTimeStamp(void* self)
+{
+    return guard<int32_t>(M_Signature, 0, [&] { return is_time_stamp(sig_dict(sig_of(self), false)) ? 1 : 0; });
+}
+
+EV_API int32_t Signature_IsEmpty(void* self) { return quiet<int32_t>(1, [&] { return sig_of(self).obj.isDictionary() ? 0 : 1; }); }
+
+// Removes /ByteRange and /Contents; false when the signature holds no signed data.
+EV_API int32_t Signature_ClearSignedData(void* self)
+{
+    return guard<int32_t>(M_Signature, 0, [&] {
+        QPDFObjectHandle v = sig_dict(sig_of(self), false);
+        if (!is_signed(v)) return 0;
+        v.removeKey("/ByteRange");
+        v.removeKey("/Contents");
+        return 1;
+    });
+}
+
+EV_API void* Signature_GetDocument(void* self)
+{
+    return guard<void*>(M_Signature, nullptr, [&] { return out(new DocHandle(sig_of(self).doc)); });
+}
+
+// The file as it was when signed (its bytes up to the end of the byte ranges) written to
+// `file_path`, opened and loaded.
+EV_API void* Signature_GetSignedVersionDocument(void* self, const char16_t* file_path)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        SignatureHandle& s = sig_of(self);
+        std::vector<long long> r = byte_range(sig_dict(s, false));
+        std::string bytes = source_bytes(*s.doc), path = utf8(file_path);
+        if (r.size() != 4 || r[2] < 0 || r[3] < 0 || size_t(r[2] + r[3]) > bytes.size())
+            fail(e_ErrInvalidState, "the signature has no byte range within the document's file");
+        std::ofstream f(path, std::ios::binary | std::ios::trunc);
+        if (!f.write(bytes.data(), std::streamsize(r[2] + r[3])) || !f.flush()) fail(e_ErrFile, "cannot write '" + path + "'");
+        auto d = std::make_shared<DocCore>();
+        d->source = DocCore::Source::Path;
+        d->path = path;
+        if (int code = load_document(*d, "")) fail(code, "the signed version of the document does not load");
+        return out(new DocHandle(d));
+    });
+}
+
+EV_API void* new_Signature__SWIG_0(void* field)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        DocObject* f = as<DocObject>(field, "field");
+        return out(new SignatureHandle(f->doc, is_sig_field(f->obj) ? f->obj : QPDFObjectHandle::newNull()));
+    });
+}
+
+EV_API void* new_Signature__SWIG_1(void* document, void* sig_field_dict)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        QPDFObjectHandle o = object_of(sig_field_dict, "sig_field_dict").obj;
+        return out(new SignatureHandle(as<DocHandle>(document, "document")->doc, is_sig_field(o) ? o : QPDFObjectHandle::newNull()));
     });
 }
 
@@ -632,45 +951,78 @@ EV_API int32_t Library_RegisterSignatureCallback(const char16_t* filter, const c
 
 // ---------------------------------------------------------------- sign and verify
 
+namespace {
+
+// StartSign: the signed document's bytes go to `write` (a file, a host stream).
+void* start_sign(void* self, const char16_t* cert_path, const char* cert_password, int32_t digest_algorithm,
+                 std::function<void(const std::string&)> write, void* client_data, void* pause)
+{
+    SignatureHandle* s = as<SignatureHandle>(self);
+    QPDF& q = s->doc->q();
+    std::string cert = utf8(cert_path);
+    if (digest_algorithm == e_DigestSHA1) fail(e_ErrUnsupported, "SHA-1 digests are not supported");
+    if (digest_algorithm < e_DigestSHA1 || digest_algorithm > e_DigestSHA512)
+        fail_range("digest_algorithm", "unknown digest algorithm " + std::to_string(digest_algorithm));
+    if (is_signed(sig_dict(*s, false))) fail(e_ErrInvalidState, "the signature is already signed");
+    if (q.isEncrypted()) fail(e_ErrUnsupported, "signing an encrypted document is not supported");
+    bool ts = is_time_stamp(sig_dict(*s, false));
+    if (!ts && !std::ifstream(cert, std::ios::binary)) fail(e_ErrFile, "cannot read the certificate '" + cert + "'");
+    int bits = digest_algorithm == e_DigestSHA256 ? 256 : digest_algorithm == e_DigestSHA384 ? 384 : 512;
+    std::string password = narrow(cert_password), der;
+    std::function<std::string(const std::string&, const int32_t*)> host_sign;
+    if (std::shared_ptr<SignatureFns> host = callback_for(sig_dict(*s, false))) {
+        std::u16string cert16 = utf16(cert);
+        host_sign = [host, cert16, password, digest_algorithm, client_data](const std::string& bytes, const int32_t* r) {
+            std::string digest = host_digest(*host, bytes, r, client_data);
+            return host_bytes([&](void* b, int32_t n) {
+                return host->sign(digest.data(), int32_t(digest.size()), cert16.c_str(), password.data(), int32_t(password.size()),
+                                  digest_algorithm, client_data, b, n);
+            }, "signed data");
+        };
+    } else if (ts) {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        if (!m.def) fail(e_ErrNotFound, "no default time-stamp server is set");
+        std::shared_ptr<TsServer> server = m.def;
+        host_sign = [server, bits](const std::string& bytes, const int32_t* r) {
+            return time_stamp_token(*server, digest_of(bits, bytes.substr(0, size_t(r[1])), bytes.substr(size_t(r[2]))), bits);
+        };
+    } else {
+        der = certificate_der(cert, password);
+    }
+    auto p = std::make_unique<Progressive>();
+    p->pause = pause ? as<PauseHandle>(pause, "pause")->fns : nullptr;
+    SignatureHandle sig = *s;
+    p->step = [sig, bits, write, der, host_sign](Progressive&) mutable {
+        write(signed_bytes(sig, bits, der, host_sign));
+        return true;
+    };
+    return start_progressive(std::move(p));
+}
+
+}  // namespace
+
 EV_API void* Signature_StartSign__SWIG_0(void* self, const char16_t* cert_path, const char* cert_password, int32_t digest_algorithm,
                                          const char16_t* save_path, void* client_data, void* pause)
 {
     return guard<void*>(M_Signature, nullptr, [&] {
-        SignatureHandle* s = as<SignatureHandle>(self);
-        QPDF& q = s->doc->q();
-        std::string cert = utf8(cert_path), path = utf8(save_path);
+        std::string path = utf8(save_path);
         if (path.empty()) fail_arg("save_path", "the save path is empty");
-        if (digest_algorithm == e_DigestSHA1) fail(e_ErrUnsupported, "SHA-1 digests are not supported");
-        if (digest_algorithm < e_DigestSHA1 || digest_algorithm > e_DigestSHA512)
-            fail_range("digest_algorithm", "unknown digest algorithm " + std::to_string(digest_algorithm));
-        if (is_signed(sig_dict(*s, false))) fail(e_ErrInvalidState, "the signature is already signed");
-        if (q.isEncrypted()) fail(e_ErrUnsupported, "signing an encrypted document is not supported");
-        if (!std::ifstream(cert, std::ios::binary)) fail(e_ErrFile, "cannot read the certificate '" + cert + "'");
-        int bits = digest_algorithm == e_DigestSHA256 ? 256 : digest_algorithm == e_DigestSHA384 ? 384 : 512;
-        std::string password = narrow(cert_password), der = certificate_der(cert, password);
-        std::function<std::string(const std::string&, const int32_t*)> host_sign;
-        if (std::shared_ptr<SignatureFns> host = callback_for(sig_dict(*s, false))) {
-            std::u16string cert16 = utf16(cert);
-            host_sign = [host, cert16, password, digest_algorithm, client_data](const std::string& bytes, const int32_t* r) {
-                std::string digest = host_digest(*host, bytes, r, client_data);
-                return host_bytes([&](void* b, int32_t n) {
-                    return host->sign(digest.data(), int32_t(digest.size()), cert16.c_str(), password.data(), int32_t(password.size()),
-                                      digest_algorithm, client_data, b, n);
-                }, "signed data");
-            };
-        }
-        auto p = std::make_unique<Progressive>();
-        p->pause = pause ? as<PauseHandle>(pause, "pause")->fns : nullptr;
-        SignatureHandle sig(s->doc, s->obj);
-        sig.ap_flags = s->ap_flags;
-        sig.ap_content = s->ap_content;
-        p->step = [sig, bits, path, der, host_sign](Progressive&) mutable {
-            std::string bytes = signed_bytes(sig, bits, der, host_sign);
+        return start_sign(self, cert_path, cert_password, digest_algorithm, [path](const std::string& bytes) {
             std::ofstream f(path, std::ios::binary | std::ios::trunc);
             if (!f.write(bytes.data(), std::streamsize(bytes.size()))) fail(e_ErrFile, "cannot write '" + path + "'");
-            return true;
-        };
-        return start_progressive(std::move(p));
+        }, client_data, pause);
+    });
+}
+
+EV_API void* Signature_StartSign__SWIG_1(void* self, const char16_t* cert_path, const char* cert_password, int32_t digest_algorithm,
+                                         void* stream_callback, void* client_data, void* pause)
+{
+    return guard<void*>(M_Signature, nullptr, [&] {
+        std::shared_ptr<StreamFns> stream = as<StreamHandle>(stream_callback, "stream_callback")->fns;
+        return start_sign(self, cert_path, cert_password, digest_algorithm,
+                          [stream](const std::string& bytes) { write_stream(*stream, bytes); }, client_data, pause);
     });
 }
 
@@ -723,7 +1075,7 @@ EV_API void* TimeStampServerMgr_AddServer(const char16_t* name, const char16_t* 
         TsManager& m = tsm();
         std::lock_guard<std::mutex> lock(m.mu);
         require_initialized(m);
-        auto s = std::make_shared<TsServer>(TsServer{utf8(name), utf8(url), utf8(user), utf8(password)});
+        auto s = std::make_shared<TsServer>(TsServer{utf8(name), utf8(url), utf8(user), utf8(password), ""});
         if (s->name.empty()) fail_arg("server_name", "the server name is empty");
         if (s->url.empty()) fail_arg("server_url", "the server URL is empty");
         m.servers.push_back(s);
@@ -749,8 +1101,7 @@ EV_API void* TimeStampServerMgr_GetServer(int32_t index)
         TsManager& m = tsm();
         std::lock_guard<std::mutex> lock(m.mu);
         require_initialized(m);
-        if (index < 0 || size_t(index) >= m.servers.size())
-            fail_range("index", "server index " + std::to_string(index) + " is out of range (count " + std::to_string(m.servers.size()) + ")");
+        check_index(m, index);
         auto* h = new TimeStampServerHandle;
         h->server = m.servers[size_t(index)];
         return out(h);
@@ -763,8 +1114,7 @@ EV_API void TimeStampServerMgr_RemoveServer__SWIG_0(int32_t index)
         TsManager& m = tsm();
         std::lock_guard<std::mutex> lock(m.mu);
         require_initialized(m);
-        if (index < 0 || size_t(index) >= m.servers.size())
-            fail_range("index", "server index " + std::to_string(index) + " is out of range (count " + std::to_string(m.servers.size()) + ")");
+        check_index(m, index);
         remove_server(m, size_t(index));
     });
 }
@@ -817,6 +1167,44 @@ EV_API void* TimeStampServerMgr_GetDefaultServer()
         auto* h = new TimeStampServerHandle;
         h->server = m.def;
         return out(h);
+    });
+}
+
+EV_API void TimeStampServerMgr_SetDefaultServer__SWIG_0(int32_t index)
+{
+    guard_void(M_Signature, [&] {
+        TsManager& m = tsm();
+        std::lock_guard<std::mutex> lock(m.mu);
+        require_initialized(m);
+        check_index(m, index);
+        m.def = m.servers[size_t(index)];
+    });
+}
+
+// The manager is process-wide: its handle holds nothing.
+EV_API void* new_TimeStampServerMgr() { return quiet<void*>(nullptr, [] { return out(new Handle); }); }
+EV_API void delete_TimeStampServerMgr(void* p) { destroy(p); }
+
+EV_API void* new_TimeStampServer(void* other)
+{
+    return guard<void*>(M_Signature, nullptr, [&] { return out(new TimeStampServerHandle(*as<TimeStampServerHandle>(other, "other"))); });
+}
+
+// request: the RFC 3161 request's DER bytes in hex; GetTimeStampMessage: the reply's, in hex.
+EV_API int32_t TimeStampServer_SendTimeStampRequest(void* self, const char16_t* request)
+{
+    return guard<int32_t>(M_Signature, e_SendResultFailToRequest, [&] {
+        std::shared_ptr<TsServer> s = as<TimeStampServerHandle>(self)->server;
+        if (!s) fail(e_ErrHandle, "the time-stamp server is empty");
+        return send_request(*s, QUtil::hex_decode(utf8(request)));
+    });
+}
+
+EV_API char16_t* TimeStampServer_GetTimeStampMessage(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] {
+        std::shared_ptr<TsServer> s = as<TimeStampServerHandle>(self)->server;
+        return dup_utf16(s ? QUtil::hex_encode(s->reply) : std::string());
     });
 }
 

@@ -364,6 +364,41 @@ void insert(WatermarkHandle* w, PageHandle* p)
 
 }  // namespace
 
+QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp)
+{
+    const BitmapData& bd = *bmp;
+    Canvas canvas;
+    canvas.bmp = bmp;
+    std::string pixels, alpha;
+    bool has_alpha = bd.format == e_DIBArgb || bd.format == e_DIB8bppMask;
+    for (int y = 0; y < bd.height; ++y) {
+        for (int x = 0; x < bd.width; ++x) {
+            Rgba c = canvas.pixel(x, y);
+            pixels.push_back(char(std::lround(c.r * 255)));
+            pixels.push_back(char(std::lround(c.g * 255)));
+            pixels.push_back(char(std::lround(c.b * 255)));
+            alpha.push_back(char(std::lround(c.a * 255)));
+        }
+    }
+    auto image_dict = [&](QPDFObjectHandle st, const char* cs) {
+        QPDFObjectHandle d = st.getDict();
+        d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+        d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
+        d.replaceKey("/Width", QPDFObjectHandle::newInteger(bd.width));
+        d.replaceKey("/Height", QPDFObjectHandle::newInteger(bd.height));
+        d.replaceKey("/ColorSpace", QPDFObjectHandle::newName(cs));
+        d.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
+    };
+    QPDFObjectHandle image = q.newStream(pixels);
+    image_dict(image, "/DeviceRGB");
+    if (has_alpha) {
+        QPDFObjectHandle smask = q.newStream(alpha);
+        image_dict(smask, "/DeviceGray");
+        image.getDict().replaceKey("/SMask", smask);
+    }
+    return image;
+}
+
 }  // namespace ev
 
 using namespace ev;
@@ -532,38 +567,9 @@ EV_API void* new_Watermark__SWIG_1(void* document, void* bitmap, void* settings)
         check_settings(*s);
         if (!b->bmp || !b->bmp->data) fail_arg("bitmap", "the bitmap is empty");
         const BitmapData& bd = *b->bmp;
-        Canvas canvas;
-        canvas.bmp = b->bmp;
-        std::string pixels, alpha;
-        bool has_alpha = bd.format == e_DIBArgb || bd.format == e_DIB8bppMask;
-        for (int y = 0; y < bd.height; ++y) {
-            for (int x = 0; x < bd.width; ++x) {
-                Rgba c = canvas.pixel(x, y);
-                pixels.push_back(char(std::lround(c.r * 255)));
-                pixels.push_back(char(std::lround(c.g * 255)));
-                pixels.push_back(char(std::lround(c.b * 255)));
-                alpha.push_back(char(std::lround(c.a * 255)));
-            }
-        }
-        auto image_dict = [&](QPDFObjectHandle st, const char* cs) {
-            QPDFObjectHandle d = st.getDict();
-            d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-            d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
-            d.replaceKey("/Width", QPDFObjectHandle::newInteger(bd.width));
-            d.replaceKey("/Height", QPDFObjectHandle::newInteger(bd.height));
-            d.replaceKey("/ColorSpace", QPDFObjectHandle::newName(cs));
-            d.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
-        };
-        QPDFObjectHandle image = q.newStream(pixels);
-        image_dict(image, "/DeviceRGB");
-        if (has_alpha) {
-            QPDFObjectHandle smask = q.newStream(alpha);
-            image_dict(smask, "/DeviceGray");
-            image.getDict().replaceKey("/SMask", smask);
-        }
         QPDFObjectHandle res = QPDFObjectHandle::newDictionary();
         res.replaceKey("/XObject", QPDFObjectHandle::newDictionary());
-        res.getKey("/XObject").replaceKey("/Im0", image);
+        res.getKey("/XObject").replaceKey("/Im0", bitmap_image(q, b->bmp));
         auto w = new WatermarkHandle;
         w->doc = as<DocHandle>(document, "document")->doc;
         w->width = float(bd.width);    // a pixel per point
