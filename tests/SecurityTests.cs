@@ -282,6 +282,15 @@ namespace Evviria.Tests
             Assert.Equal("Secret words", Encoding.ASCII.GetString(data));
         }
 
+        static void AssertRmsDataReadsBack(PdfDocument doc, float version)
+        {
+            using RMSEncryptData2 data = doc.GetRMSEncryptData();
+            Assert.False(data.is_encrypt_metadata);
+            Assert.Equal("<license/>", data.publish_license);
+            Assert.Equal(new[] { "eul 1", "eul 2" }, data.server_eul_list.Select(b => Encoding.ASCII.GetString(Bytes(b))));
+            Assert.Equal(version, data.irm_version);
+        }
+
         [Fact]
         public void CustomAndRmsEncryptionRunTheHostCipherAndReopenThroughItsCallback()
         {
@@ -338,11 +347,7 @@ namespace Evviria.Tests
                 Assert.Equal(new[] { "MicrosoftIRMServices||<license/>" }, rmsReader.Contexts);
                 Assert.Equal(Print, doc.GetUserPermissions());
                 AssertContentReadsBack(doc);
-                using RMSEncryptData2 data = doc.GetRMSEncryptData();
-                Assert.False(data.is_encrypt_metadata);
-                Assert.Equal("<license/>", data.publish_license);
-                Assert.Equal(new[] { "eul 1", "eul 2" }, data.server_eul_list.Select(b => Encoding.ASCII.GetString(Bytes(b))));
-                Assert.Equal(1.5f, data.irm_version);
+                AssertRmsDataReadsBack(doc, 1.5f);
             }
             Assert.True(Library2.UnregisterSecurityCallback("EvCustom"));
             Assert.True(Library2.UnregisterSecurityCallback("MicrosoftIRMServices"));
@@ -367,11 +372,7 @@ namespace Evviria.Tests
             Assert.True(Library2.RegisterSecurityCallback("MicrosoftIRMServices", rms));
             using (PdfDocument doc = TestPdf.Open(path)) {
                 AssertContentReadsBack(doc);
-                using RMSEncryptData2 data = doc.GetRMSEncryptData();
-                Assert.False(data.is_encrypt_metadata);
-                Assert.Equal("<license/>", data.publish_license);
-                Assert.Equal(new[] { "eul 1", "eul 2" }, data.server_eul_list.Select(b => Encoding.ASCII.GetString(Bytes(b))));
-                Assert.Equal(2.5f, data.irm_version);
+                AssertRmsDataReadsBack(doc, 2.5f);
             }
             Assert.True(Library2.UnregisterSecurityCallback("MicrosoftIRMServices"));
 

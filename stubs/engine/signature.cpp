@@ -499,10 +499,16 @@ void remove_server(TsManager& m, size_t index)
     m.servers.erase(m.servers.begin() + long(index));
 }
 
-void check_index(TsManager& m, int32_t index)
+// f(manager, index) on the initialized manager, locked, once `index` is one of its servers.
+template <class F>
+auto at_index(int32_t index, F f)
 {
+    TsManager& m = tsm();
+    std::lock_guard<std::mutex> lock(m.mu);
+    require_initialized(m);
     if (index < 0 || size_t(index) >= m.servers.size())
         fail_range("index", "server index " + std::to_string(index) + " is out of range (count " + std::to_string(m.servers.size()) + ")");
+    return f(m, size_t(index));
 }
 
 // InternalSendResult
@@ -1098,25 +1104,17 @@ EV_API int32_t TimeStampServerMgr_GetServerCount()
 EV_API void* TimeStampServerMgr_GetServer(int32_t index)
 {
     return guard<void*>(M_Signature, nullptr, [&] {
-        TsManager& m = tsm();
-        std::lock_guard<std::mutex> lock(m.mu);
-        require_initialized(m);
-        check_index(m, index);
-        auto* h = new TimeStampServerHandle;
-        h->server = m.servers[size_t(index)];
-        return out(h);
+        return at_index(index, [](TsManager& m, size_t i) {
+            auto* h = new TimeStampServerHandle;
+            h->server = m.servers[i];
+            return out(h);
+        });
     });
 }
 
 EV_API void TimeStampServerMgr_RemoveServer__SWIG_0(int32_t index)
 {
-    guard_void(M_Signature, [&] {
-        TsManager& m = tsm();
-        std::lock_guard<std::mutex> lock(m.mu);
-        require_initialized(m);
-        check_index(m, index);
-        remove_server(m, size_t(index));
-    });
+    guard_void(M_Signature, [&] { at_index(index, remove_server); });
 }
 
 EV_API void TimeStampServerMgr_RemoveServer__SWIG_1(void* server)
@@ -1172,13 +1170,7 @@ EV_API void* TimeStampServerMgr_GetDefaultServer()
 
 EV_API void TimeStampServerMgr_SetDefaultServer__SWIG_0(int32_t index)
 {
-    guard_void(M_Signature, [&] {
-        TsManager& m = tsm();
-        std::lock_guard<std::mutex> lock(m.mu);
-        require_initialized(m);
-        check_index(m, index);
-        m.def = m.servers[size_t(index)];
-    });
+    guard_void(M_Signature, [&] { at_index(index, [](TsManager& m, size_t i) { m.def = m.servers[i]; }); });
 }
 
 // The manager is process-wide: its handle holds nothing.
