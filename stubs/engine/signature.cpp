@@ -521,6 +521,7 @@ enum SendResult : int {
 // when it has a user) and keeps the reply's body.
 int send_request(TsServer& s, const std::string& request)
 {
+    s.reply.clear();
     std::smatch m;
     if (!std::regex_match(s.url, m, std::regex("http://([^/:]+)(?::(\\d+))?(/.*)?"))) return e_SendResultFailToRequest;
     addrinfo hints{}, *ai = nullptr;
