@@ -228,8 +228,7 @@ EV_API int32_t PDFPage_Flatten(void* self, int32_t for_display, int32_t options)
 EV_API void* PDFPage_LoadThumbnail(void* self)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
-        QPDFObjectHandle thumb = as<PageHandle>(self)->obj.getKey("/Thumb");
-        return out(new BitmapHandle(thumb.isStream() ? image_bitmap(thumb) : std::make_shared<BitmapData>()));
+        return out(new BitmapHandle(image_bitmap(as<PageHandle>(self)->obj.getKey("/Thumb"))));
     });
 }
 

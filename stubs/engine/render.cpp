@@ -263,6 +263,7 @@ QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp, c
 
 std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image)
 {
+    if (!image.isStream()) return std::make_shared<BitmapData>();
     QPDFObjectHandle d = image.getDict(), cs = d.getKey("/ColorSpace"), bpc = d.getKey("/BitsPerComponent"), smask = d.getKey("/SMask");
     int comps = cs.isNameAndEquals("/DeviceRGB") ? 3 : cs.isNameAndEquals("/DeviceGray") ? 1 : 0;
     if (!comps || !bpc.isInteger() || bpc.getIntValue() != 8) fail(e_ErrUnsupported, "only 8-bit DeviceGray and DeviceRGB images are read");

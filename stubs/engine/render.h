@@ -95,7 +95,7 @@ std::shared_ptr<Canvas> renderer_canvas(void* renderer);
 QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp,
                               const std::shared_ptr<BitmapData>& mask = nullptr);
 // The pixels of an 8-bit DeviceGray or DeviceRGB image XObject: ARGB with its /SMask's alpha,
-// else RGB (e_ErrUnsupported for other images).
+// else RGB (empty for no stream; e_ErrUnsupported for other images).
 std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image);
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
