@@ -72,6 +72,31 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void BookmarksFromTheirDictionariesAndReadingBookmarkChangesAreReadBack()
+        {
+            PdfDocument doc = TestPdf.NewDocument(3);
+            Bookmark2 chapter = doc.CreateRootBookmark().Insert("Chapter", InsertPosition.e_PosLastChild);
+            var same = new Bookmark2(doc, chapter.GetDict());
+            same.SetTitle("Chapter one");
+            Assert.Equal("Chapter one", new Bookmark2(chapter).GetTitle());
+            Assert.True(new Bookmark2(doc, null).IsEmpty());
+            ReadingBookmark2 reading = new ReadingBookmark2(doc.InsertReadingBookmark(0, "draft", 0));
+            reading.SetTitle("read up to here");
+            reading.SetPageIndex(2);
+            reading.SetDateTime(new evviria.common.PdfDateTime(2024, 3, 4, 5, 6, 7, 0, 1, 0), true);
+            Assert.Throws<ArgumentException>(() => reading.SetDateTime(new evviria.common.PdfDateTime(), false));
+            string path = Path.Combine(dir, "changed.pdf");
+            Assert.True(doc.SaveAs(path, 0));
+
+            PdfDocument reopened = TestPdf.Open(path);
+            Assert.Equal("Chapter one", new Bookmark2(reopened, reopened.GetRootBookmark().GetFirstChild().GetDict()).GetTitle());
+            ReadingBookmark2 read = reopened.GetReadingBookmark(0);
+            Assert.Equal(("read up to here", 2), (read.GetTitle(), read.GetPageIndex()));
+            Assert.Equal("D:20240304050607+01'00'", read.GetDateTime(true).ToString());
+            Assert.True(read.GetDateTime(false).IsValid());
+        }
+
+        [Fact]
         public void RemovingABookmarkRelinksItsSiblingsAndRemovesItsChildren()
         {
             PdfDocument doc = TestPdf.NewDocument(1);

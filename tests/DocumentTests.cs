@@ -97,7 +97,7 @@ namespace Evviria.Tests
             AssertTwoPages(doc);
         }
 
-        sealed class ArrayReader : evviria.common.fxcrt.IFileReaderCallback
+        internal sealed class ArrayReader : evviria.common.fxcrt.IFileReaderCallback
         {
             readonly byte[] data;
             public ArrayReader(byte[] data) { this.data = data; }

@@ -159,6 +159,71 @@ namespace Evviria.Tests
             Assert.Matches(@"/AF \[ \d+ 0 R \]", text);
         }
 
+        static string Stream(string dict, string data) => "<< " + dict + " /Length " + data.Length + " >>\nstream\n" + data + "\nendstream";
+
+        [Fact]
+        public void FilesAssociatedWithGraphicsObjectsAndMarkedContentAndEmbeddedFromAHostReader()
+        {
+            byte[] figure = Encoding.ASCII.GetBytes("x,y\n1,2\n");
+            string path = HandWrittenPdf.Write(System.IO.Path.GetDirectoryName(TestPdf.TempPath("figure.pdf")),
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 400] /Resources << /XObject << /Im 5 0 R /Fm 6 0 R >> /Properties << /MC0 7 0 R >> >> /Contents 4 0 R >>",
+                Stream("", "/Figure /MC0 BDC q 10 0 0 10 50 50 cm /Im Do Q EMC /Fm Do"),
+                Stream("/Type /XObject /Subtype /Image /Width 1 /Height 1 /ColorSpace /DeviceGray /BitsPerComponent 8", "A"),
+                Stream("/Type /XObject /Subtype /Form /BBox [0 0 50 50]", "0 0 50 50 re f"),
+                "<< /Title (figure 1) >>");
+            string saved = TestPdf.TempPath("associated.pdf");
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                PdfPage page = doc.GetPage(0);
+                using (Progressive2 parse = page.StartParse(0, null, false)) Assert.Equal(evviria.common.State.e_Finished, parse.Continue());
+                var image = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeImage));
+                var form = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeFormXObject));
+                var spec = new FileSpec2(doc);
+                spec.SetFileName("figure.csv");
+                Assert.True(spec.Embed(new DocumentTests.ArrayReader(figure)));
+                var other = new FileSpec2(doc);
+                other.SetFileName("other.txt");
+                using var associated = new AssociatedFiles2(doc);
+                associated.AssociateFile(image.GetImageObject(), spec);
+                associated.AssociateFile(form.GetFormXObject(), other);
+                associated.AssociateFile(form.GetFormXObject(), spec);
+                associated.RemoveAssociatedFile(form, 0);
+                PdfDictionary resources = page.GetDict().GetElement("Resources").GetDict();
+                associated.AssociateFile(image, 0, resources, "MC0", other);
+                Assert.Throws<ArgumentOutOfRangeException>(() => associated.AssociateFile(form, 0, resources, "MC1", other));   // in no marked content
+                var attachments = new Attachments2(doc, null);
+                Assert.True(attachments.SetEmbeddedFile("figure", other));
+                Assert.True(attachments.SetEmbeddedFile("figure", spec));        // replaced
+                Assert.Equal(1, new Attachments2(attachments).GetNameTree().GetCount());
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+
+            using (PdfDocument doc = TestPdf.Open(saved)) {
+                PdfPage page = doc.GetPage(0);
+                using (Progressive2 parse = page.StartParse(0, null, false)) Assert.Equal(evviria.common.State.e_Finished, parse.Continue());
+                using var associated = new AssociatedFiles2(doc);
+                Assert.False(associated.IsEmpty());
+                var image = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeImage));
+                var form = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeFormXObject));
+                Assert.Equal((1, 1), (associated.GetAssociatedFilesCount(image), associated.GetAssociatedFilesCount(form)));
+                Assert.Equal("figure.csv", associated.GetAssociatedFile(form, 0).GetFileName());
+                PdfDictionary mc0 = page.GetDict().GetElement("Resources").GetDict().GetElement("Properties").GetDict().GetElement("MC0").GetDict();
+                Assert.Equal("other.txt", associated.GetAssociatedFile(mc0, 0).GetFileName());
+                associated.RemoveAssociatedFile(mc0, 0);
+                Assert.Equal(0, associated.GetAssociatedFilesCount(mc0));
+
+                var spec = new FileSpec2(doc, associated.GetAssociatedFile(image, 0).GetDict());
+                Assert.Equal("figure.csv", spec.GetFileName());
+                IFileReaderCallback data = spec.GetFileData();
+                var read = new byte[data.GetSize()];
+                Assert.True(data.ReadBlock(read, 0, (uint)read.Length));
+                Assert.Equal(figure, read);
+                using var attachments = new Attachments2(doc, null);
+                Assert.Equal("figure.csv", attachments.GetEmbeddedFile("figure").GetFileName());
+            }
+        }
+
         [Fact]
         public void AttachmentRulesMissingFilesDuplicateKeysAndUnknownKeys()
         {

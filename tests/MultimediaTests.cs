@@ -5,6 +5,7 @@ using System.Text;
 using evviria.pdf;
 using evviria.pdf.actions;
 using evviria.pdf.annots;
+using Windows.Storage.Streams;
 using Xunit;
 
 namespace Evviria.Tests
@@ -135,6 +136,83 @@ namespace Evviria.Tests
             Assert.Equal("video/mp4", read.GetMediaClipContentType());
             Assert.Equal(MediaTempPermission.e_MediaPermTempAlways, read.GetPermission());
             Assert.Equal("vnd.adobe.swname:ADBE_MCI", read.GetMediaPlayer(MediaPlayerUsage.e_MediaPlayerAvailable, 0).GetSoftwareURI());
+        }
+
+        static evviria.common.StringArray Strings(params string[] items)
+        {
+            var array = new evviria.common.StringArray();
+            foreach (string item in items) array.Add(item);
+            return array;
+        }
+
+        static IBuffer Bytes(string text)
+        {
+            var writer = new DataWriter();
+            writer.WriteBytes(Encoding.ASCII.GetBytes(text));
+            return writer.DetachBuffer();
+        }
+
+        [Fact]
+        public void RenditionSettingsAndMediaPlayersAreReadBackAfterSaveAndReopen()
+        {
+            const MediaOptionMode Must = MediaOptionMode.e_MediaOptionMustBeHonored, Best = MediaOptionMode.e_MediaOptionBestEffort;
+            PdfDocument doc = TestPdf.NewDocument(1);
+            var rendition = new Rendition2(doc, null);
+            Assert.Equal((100, true, 1, 0, FloatingWindowType.e_WindowTypeAnnotRect, 0xFFFFFF, 1f, true),
+                         (rendition.GetVolume(), rendition.IsAutoPlay(), rendition.GetRepeatCount(), rendition.GetDuration(), rendition.GetWindowType(),
+                          rendition.GetBackgroundColor(), rendition.GetBackgroundOpacity(), rendition.HasFloatingWindowTitleBar()));   // PDF's defaults
+            rendition.SetMediaBaseURL("https://example.org/media/", Best);
+            rendition.SetMediaDescriptions(Strings("en-US", "An intro", "de", "Ein Intro"));
+            rendition.SetVolume(40, Must);
+            rendition.SetVolume(60, Best);                                   // moves from /MH to /BE
+            rendition.EnableControlBarVisible(true, Must);
+            rendition.SetFitStyle(MediaFitStyle.e_MediaPlayerFitStyleSlice, Best);
+            rendition.SetDuration(90, Must);
+            rendition.EnableAutoPlay(false, Must);
+            rendition.SetRepeatCount(3, Best);
+            rendition.SetWindowType(FloatingWindowType.e_WindowTypeFloating, Must);
+            rendition.SetBackgroundColor(0x336699, Must);
+            rendition.SetBackgroundOpacity(0.5f, Best);
+            rendition.SetMonitorSpecifier(MonitorSelector.e_MonitorSpecifierPrimary, Must);
+            rendition.SetFloatingWindowSize(640, 360, Must);
+            rendition.SetFloatingWindowRelatedWindowType(RelatedWindowKind.e_FloatingWindowRelatedWindowApplication, Must);
+            rendition.SetFloatingWindowPosition((InsertPosition)8, Best);
+            rendition.SetFloatingWindowOffscreenEvent(OffscreenEventKind.e_FloatingWindowOffscreenEventNonViable, Must);
+            rendition.EnableFloatingWindowTitleBar(false, Must);
+            rendition.EnableFloatingWindowCloseButton(false, Best);
+            rendition.SetFloatingWindowResizeType(ResizeMode.e_FloatingWindowResizeTypeAspectRatio, Must);
+            rendition.SetFloatingWindowTitles(Strings("en", "Intro"), Must);
+            var player = new MediaPlayer2(null);
+            player.SetOSIdentifiers(new List<IBuffer> { Bytes("Windows"), Bytes("Mac OS") });
+            var dropped = new MediaPlayer2(null);
+            rendition.AddMediaPlayer(MediaPlayerUsage.e_MediaPlayerMustUsed, player);
+            rendition.AddMediaPlayer(MediaPlayerUsage.e_MediaPlayerMustUsed, dropped);
+            rendition.RemoveMediaPlayer(MediaPlayerUsage.e_MediaPlayerMustUsed, dropped);
+            var screen = new ScreenAnnotation(doc.GetPage(0).AddAnnot(AnnotSubtype.e_Screen, new evviria.common.fxcrt.Rect(100, 400, 400, 600)));
+            Action2 action = Action2.Create(doc, Type2.e_TypeRendition);
+            new RenditionAction2(action).InsertRendition(new Rendition2(rendition), 0);
+            screen.SetAction(action);
+            string path = Path.GetTempFileName();
+            Assert.True(doc.SaveAs(path, 0));
+
+            Rendition2 read = new RenditionAction2(new ScreenAnnotation(TestPdf.Open(path).GetPage(0).GetAnnot(0)).GetAction()).GetRendition(0);
+            Assert.False(read.IsEmpty());
+            Assert.Equal("https://example.org/media/", read.GetMediaBaseURL());
+            evviria.common.StringArray descriptions = read.GetMediaDescriptions();
+            Assert.Equal((4u, "Ein Intro"), (descriptions.GetSize(), descriptions.GetAt(3)));
+            Assert.Equal((60, true, MediaFitStyle.e_MediaPlayerFitStyleSlice, 90, false, 3),
+                         (read.GetVolume(), read.IsControlBarVisible(), read.GetFitStyle(), read.GetDuration(), read.IsAutoPlay(), read.GetRepeatCount()));
+            Assert.False(read.GetDict().GetElement("P").GetDict().GetElement("MH").GetDict().HasKey("V"));
+            Assert.Equal((FloatingWindowType.e_WindowTypeFloating, 0x336699, 0.5f, MonitorSelector.e_MonitorSpecifierPrimary),
+                         (read.GetWindowType(), read.GetBackgroundColor(), read.GetBackgroundOpacity(), read.GetMonitorSpecifier()));
+            Assert.Equal((640, 360, RelatedWindowKind.e_FloatingWindowRelatedWindowApplication, (InsertPosition)8),
+                         (read.GetFloatingWindowWidth(), read.GetFloatingWindowHeight(), read.GetFloatingWindowRelatedWindowType(), read.GetFloatingWindowPosition()));
+            Assert.Equal((OffscreenEventKind.e_FloatingWindowOffscreenEventNonViable, false, false, ResizeMode.e_FloatingWindowResizeTypeAspectRatio),
+                         (read.GetFloatingWindowOffscreenEvent(), read.HasFloatingWindowTitleBar(), read.HasFloatingWindowCloseButton(), read.GetFloatingWindowResizeType()));
+            Assert.Equal("Intro", read.GetFloatingWindowTitles().GetAt(1));
+            Assert.Equal(1, read.GetMediaPlayerCount(MediaPlayerUsage.e_MediaPlayerMustUsed));
+            evviria.pdf.objects.PdfArray os = read.GetMediaPlayer(MediaPlayerUsage.e_MediaPlayerMustUsed, 0).GetDict().GetElement("PID").GetDict().GetElement("OS").GetArray();
+            Assert.Equal((2, "Mac OS"), (os.GetElementCount(), os.GetElement(1).GetString()));
         }
 
         [Fact]

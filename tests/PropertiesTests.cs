@@ -167,6 +167,50 @@ namespace Evviria.Tests
             Assert.False(new DocumentMetadata(TestPdf.NewDocument(1)).GetCreationDateTime().IsValid());   // no date
         }
 
+        [Fact]
+        public void ViewerAreasPrintRangeCustomKeyRemovalLabelTreeAndWrapperSettersAreReadBack()
+        {
+            PdfDocument doc = TestPdf.NewDocument(6, 200, 200);
+            var metadata = new DocumentMetadata(doc);
+            Assert.True(metadata.SetValues("Department", Values("QA")));
+            Assert.True(metadata.SetValues("Project", Values("X")));
+            metadata.RemoveCustomerKey("Department");
+            Assert.Throws<ArgumentException>(() => metadata.RemoveCustomerKey("Title"));
+            var labels = new PageLabels2(doc);
+            labels.SetPageLabel(2, Decimal, 1, "p-");
+            Assert.True(labels.GetNumberTree().HasNumber(2));
+            labels.RemoveAll();
+            var prefs = new DocViewerPrefs2(doc, null);
+            prefs.SetViewArea(PageBoxType.e_MediaBox);
+            prefs.SetPrintClip(PageBoxType.e_BleedBox);
+            var range = new evviria.common.Range2(0, 1, evviria.common.Filter.e_All);
+            range.AddSegment(3, 5, evviria.common.Filter.e_Odd);                // pages 4 and 6 of the file
+            prefs.SetPrintRange(range);
+            var data = new WrapperData2();
+            data.put_version(3);
+            data.put_type("Report");
+            data.Set(data.get_version(), data.get_type(), "app", "https://example.org/r", "set");
+            data.put_description("a wrapper");
+            string saved = Path.GetTempFileName(), wrapped = Path.GetTempFileName();
+            Assert.True(doc.SaveAs(saved, 0));
+            Assert.True(doc.SaveAsWrapperFile(wrapped, new WrapperData2(data), 0, null));
+
+            PdfDocument reopened = TestPdf.Open(saved);
+            StringArray custom = new DocumentMetadata(reopened).GetCustomerKeys();
+            Assert.Equal((1u, "Project"), (custom.GetSize(), custom.GetAt(0)));
+            Assert.False(new PageLabels2(reopened).HasPageLabel(2));
+            prefs = new DocViewerPrefs2(reopened, null);
+            Assert.Equal((PageBoxType.e_MediaBox, PageBoxType.e_CropBox, PageBoxType.e_BleedBox),
+                         (prefs.GetViewArea(), prefs.GetViewClip(), prefs.GetPrintClip()));
+            evviria.common.Range2 read = prefs.GetPrintRange();
+            Assert.Equal(3, read.GetSegmentCount());
+            Assert.Equal((0, 1, 3, 3, 5, 5), (read.GetSegmentStart(0), read.GetSegmentEnd(0), read.GetSegmentStart(1), read.GetSegmentEnd(1), read.GetSegmentStart(2), read.GetSegmentEnd(2)));
+            Assert.Equal(6, prefs.GetDict().GetElement("PrintPageRange").GetArray().GetElementCount());
+            WrapperData2 wrapper = TestPdf.Open(wrapped).GetWrapperData();
+            Assert.Equal((3, "Report", "app", "https://example.org/r", "a wrapper"),
+                         (wrapper.get_version(), wrapper.get_type(), wrapper.get_app_id(), wrapper.get_uri(), wrapper.get_description()));
+        }
+
         sealed class PayloadWriter : evviria.common.fxcrt.IFileWriterCallback
         {
             public readonly MemoryStream Data = new MemoryStream();

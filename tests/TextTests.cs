@@ -141,6 +141,58 @@ namespace Evviria.Tests
             Assert.False(empty.FindNext());
         }
 
+        sealed class CancelAfter : ISearchCancelCallback
+        {
+            int asked;
+            readonly int answers;
+            public CancelAfter(int answers) { this.answers = answers; }
+            public bool NeedToCancelNow() => ++asked > answers;
+        }
+
+        [Fact]
+        public void TextPageAndAnnotationSearchesBaselinesLinkRectsAndTheHostsCancel()
+        {
+            using PdfDocument doc = Open();
+            using var cancelled = new TextSearch2(doc, new CancelAfter(1));
+            Assert.True(cancelled.SetPattern("fox"));
+            Assert.True(cancelled.FindNext());
+            Assert.False(cancelled.FindNext());                              // page 1's Fox is not searched: the host cancels
+
+            using var textPage = new TextPage2(ParsedPage(doc, 1), 0);
+            using var onPage = new TextSearch2(textPage);
+            Assert.True(onPage.SetPattern("jumps"));
+            Assert.True(onPage.FindNext());
+            Assert.Equal((1, "The Fox jumps over it!", 8), (onPage.GetMatchPageIndex(), onPage.GetMatchSentence(), onPage.GetMatchSentenceStartIndex()));
+            Assert.False(onPage.FindNext());
+
+            using var firstPage = new TextPage2(ParsedPage(doc, 0), 0);
+            using (var links = new PageTextLinks2(firstPage))
+            using (TextLink2 link = new TextLink2(links.GetTextLink(0)))
+            using (RectArray rects = link.GetRects()) {
+                Assert.Equal(1, rects.GetSize());
+                AssertRect((108, 706, 252, 718), rects.GetAt(0));             // after "Visit ", 24 glyphs of 6
+            }
+            using (PdfDocument turnedDoc = TestPdf.Open(ContentPdf.WriteFile("turned.pdf", "q 0 1 -1 0 300 300 cm BT /F1 12 Tf 0 0 Td (AB) Tj ET Q")))
+            using (var turned = new TextPage2(ParsedPage(turnedDoc, 0), 0)) {
+                Assert.Equal(1, turned.GetTextRectCount(0, -1));
+                Assert.Equal(Rotation.e_Rotation90, turned.GetBaselineRotation(0));
+            }
+            Assert.Equal(1, firstPage.GetTextRectCount(0, 5));
+            Assert.Equal(Rotation.e_Rotation0, firstPage.GetBaselineRotation(0));
+
+            evviria.pdf.annots.Annot2 note = doc.GetPage(0).AddAnnot(evviria.pdf.annots.AnnotSubtype.e_FreeText, new Rect(300, 100, 500, 150));
+            note.SetContent("Call me at noon. Thanks");
+            Assert.True(note.ResetAppearanceStream());
+            using var inNote = new TextSearch2(note, 0, 0, 0);
+            Assert.True(inNote.SetPattern("noon"));
+            Assert.True(inNote.FindNext());
+            Assert.Equal((0, "Call me at noon."), (inNote.GetMatchPageIndex(), inNote.GetMatchSentence()));
+            using (RectArray rects = inNote.GetMatchRects()) {
+                Rect r = rects.GetAt(0);
+                Assert.True(r.left > 300 && r.right < 500 && r.bottom > 100 && r.top < 150);
+            }
+        }
+
         [Fact]
         public void EngineRejectsUnparsedPagesBadIndexesAndMissingMatches()
         {

@@ -188,7 +188,7 @@ class FileSpecModulePINVOKE {
   public static extern global::System.IntPtr FileSpec_GetDict(global::System.IntPtr jarg1);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FileSpec_GetFileData")]
-  public static extern void FileSpec_GetFileData(global::System.IntPtr jarg1);
+  public static extern global::System.IntPtr FileSpec_GetFileData(global::System.IntPtr jarg1);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="FileSpec_GetFileName")]
   [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)]

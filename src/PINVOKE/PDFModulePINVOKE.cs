@@ -1189,6 +1189,9 @@ class PDFModulePINVOKE {
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Rendition_SetWindowType")]
   public static extern void Rendition_SetWindowType(global::System.IntPtr jarg1, int jarg2, int jarg3);
 
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="SearchCancelCallback_director_connect")]
+  public static extern void SearchCancelCallback_director_connect(global::System.IntPtr jarg1, SearchCancelCallback.SwigDelegateSearchCancelCallback_0 jarg2);
+
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="SearchCancelCallback_NeedToCancelNow")]
   public static extern bool SearchCancelCallback_NeedToCancelNow(global::System.IntPtr jarg1);
 
@@ -1493,6 +1496,9 @@ class PDFModulePINVOKE {
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_Rendition__SWIG_1")]
   public static extern global::System.IntPtr new_Rendition__SWIG_1(global::System.IntPtr jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_SearchCancelCallback")]
+  public static extern global::System.IntPtr new_SearchCancelCallback();
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="new_TabOrderMgr__SWIG_0")]
   public static extern global::System.IntPtr new_TabOrderMgr__SWIG_0(global::System.IntPtr jarg1);

@@ -319,9 +319,9 @@ internal sealed partial class FileSpec2 : global::System.IDisposable, global::ev
   }
 
   public global::evviria.common.fxcrt.IFileReaderCallback GetFileData() {
-    FileSpecModulePINVOKE.FileSpec_GetFileData(swigCPtr);
+    global::evviria.common.fxcrt.FileReaderCallback ret = new global::evviria.common.fxcrt.FileReaderCallback(FileSpecModulePINVOKE.FileSpec_GetFileData(swigCPtr), true);
     if (FileSpecModulePINVOKE.SWIGPendingException.Pending) throw FileSpecModulePINVOKE.SWIGPendingException.Retrieve();
-    return null;
+    return ret;
   }
 
   [global::Windows.Foundation.Metadata.DefaultOverload]
@@ -331,8 +331,8 @@ internal sealed partial class FileSpec2 : global::System.IDisposable, global::ev
     return ret;
   }
 
-  public bool Embed(global::evviria.pdf.objects.PdfObject pdf_object) {
-    bool ret = FileSpecModulePINVOKE.FileSpec_Embed__SWIG_1(swigCPtr, global::evviria.pdf.objects.PdfObject.getCPtr(pdf_object));
+  public bool Embed(global::evviria.common.fxcrt.IFileReaderCallback file_read) {
+    bool ret = FileSpecModulePINVOKE.FileSpec_Embed__SWIG_1(swigCPtr, global::evviria.common.fxcrt.FileReaderCallback.getCPtr(new global::evviria.common.fxcrt.FileReaderCallback(file_read)));
     if (FileSpecModulePINVOKE.SWIGPendingException.Pending) throw FileSpecModulePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -475,5 +475,31 @@ internal partial class SearchCancelCallback : global::System.IDisposable {
     bool ret = PDFModulePINVOKE.SearchCancelCallback_NeedToCancelNow(swigCPtr);
     return ret;
   }
+
+  public SearchCancelCallback(ISearchCancelCallback callback) : this(PDFModulePINVOKE.new_SearchCancelCallback(), true) {
+    SwigDirectorConnect();
+    derivedObj = callback;
+    gch = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
+  }
+
+  private void SwigDirectorConnect() {
+    if (SwigDerivedClassHasMethod("NeedToCancelNow", swigMethodTypes0))
+      swigDelegate0 = new SwigDelegateSearchCancelCallback_0(SwigDirectorNeedToCancelNow);
+    PDFModulePINVOKE.SearchCancelCallback_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
+    return true;
+  }
+
+  private bool SwigDirectorNeedToCancelNow() {
+    return derivedObj != null && derivedObj.NeedToCancelNow();
+  }
+
+  private static global::System.Type[] swigMethodTypes0 = new global::System.Type[0];
+  private SwigDelegateSearchCancelCallback_0 swigDelegate0;
+  private global::System.Runtime.InteropServices.GCHandle gch;
+  private ISearchCancelCallback derivedObj;
+  internal delegate bool SwigDelegateSearchCancelCallback_0();
 }
 }

@@ -8,6 +8,7 @@
 
 #include "actions.h"
 #include "annots.h"
+#include "objects.h"
 #include "security.h"
 
 #include <qpdf/QUtil.hh>
@@ -545,3 +546,75 @@ EV_API int32_t ReadingBookmark_GetPageIndex(void* self)
 }
 
 EV_API void delete_ReadingBookmark(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- Bookmark: constructors, dictionary
+
+// The bookmark of an outline item (or the outline dictionary) of the document; empty for NULL.
+EV_API void* new_Bookmark__SWIG_0(void* pdf_doc, void* bookmark_dict)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(pdf_doc, "pdf_doc");
+        d->doc->q();
+        if (!bookmark_dict) return new_bookmark(d->doc, null());
+        PdfObjHandle& o = object_of(bookmark_dict, "bookmark_dict");
+        if (!o.obj.isDictionary()) fail_arg("bookmark_dict", "the object is not a dictionary");
+        if (object_doc(o) != d->doc) fail_arg("bookmark_dict", "the dictionary belongs to another document");
+        return new_bookmark(d->doc, o.obj);
+    });
+}
+
+EV_API void* new_Bookmark__SWIG_1(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new BookmarkHandle(*as<BookmarkHandle>(other, "other"))); });
+}
+
+EV_API void* Bookmark_GetDict(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        BookmarkHandle* b = as<BookmarkHandle>(self);
+        return b->obj.isDictionary() ? object_handle(b->doc, b->obj) : nullptr;
+    });
+}
+
+// ---------------------------------------------------------------- ReadingBookmark: copy, setters, dates
+
+EV_API void* new_ReadingBookmark(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new ReadingBookmarkHandle(*as<ReadingBookmarkHandle>(other, "other"))); });
+}
+
+EV_API void ReadingBookmark_SetTitle(void* self, const char16_t* title)
+{
+    guard_void(M_PDF, [&] {
+        ReadingBookmarkHandle* r = reading_of(self);
+        if (!title) fail_null("title");
+        r->obj.replaceKey("/Title", QPDFObjectHandle::newUnicodeString(utf8(title)));
+    });
+}
+
+EV_API void ReadingBookmark_SetPageIndex(void* self, int32_t index)
+{
+    guard_void(M_PDF, [&] {
+        ReadingBookmarkHandle* r = reading_of(self);
+        r->obj.replaceKey("/Page", page_at(r->doc->q(), index));
+    });
+}
+
+// /CreationDate (is_creation_date) or /ModDate.
+EV_API void* ReadingBookmark_GetDateTime(void* self, int32_t is_creation_date)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFObjectHandle v = reading_of(self)->obj.getKey(is_creation_date ? "/CreationDate" : "/ModDate");
+        return new_date(v.isString() ? v.getUTF8Value() : "");
+    });
+}
+
+EV_API void ReadingBookmark_SetDateTime(void* self, void* date_time, int32_t is_creation_date)
+{
+    guard_void(M_PDF, [&] {
+        ReadingBookmarkHandle* r = reading_of(self);
+        DateTimeHandle* d = as<DateTimeHandle>(date_time, "date_time");
+        if (!valid(*d)) fail_arg("date_time", "not a valid date");
+        r->obj.replaceKey(is_creation_date ? "/CreationDate" : "/ModDate", QPDFObjectHandle::newString(pdf_date(*d)));
+    });
+}

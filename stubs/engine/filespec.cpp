@@ -4,7 +4,8 @@
 // file holds, made and read through qpdf's helpers: a /Filespec dictionary with /F and /UF,
 // /Desc and /AFRelationship, its /EF embedded-file stream (/Subtype, /Params /Size,
 // /CreationDate, /ModDate, /CheckSum), the catalog's /Names
-// /EmbeddedFiles tree, an annotation's /FS and an object's /AF array.
+// /EmbeddedFiles tree, an annotation's /FS and an object's /AF array: a page's, an
+// annotation's, an image or form XObject's, a marked-content property list's.
 
 #include "annots.h"
 #include "engine.h"
@@ -12,6 +13,7 @@
 #include "objects.h"
 #include "security.h"
 
+#include <qpdf/Buffer.hh>
 #include <qpdf/QPDFEFStreamObjectHelper.hh>
 #include <qpdf/QPDFEmbeddedFileDocumentHelper.hh>
 #include <qpdf/QPDFFileSpecObjectHelper.hh>
@@ -109,12 +111,43 @@ void associate_file(AssociatedFilesHandle* h, const DocPtr& owner, QPDFObjectHan
     af.appendItem(s.obj);
 }
 
-// The /AF array of a PDF object (a catalog, page or annotation dictionary).
-QPDFObjectHandle af_of(void* pdf_object)
+// The /AF array of a dictionary (a catalog, page, annotation or XObject dictionary) holding
+// `index` (when not -1).
+QPDFObjectHandle af_of(QPDFObjectHandle o, int index = -1)
 {
-    QPDFObjectHandle o = object_of(pdf_object, "pdf_object").obj;
     QPDFObjectHandle af = o.isDictionary() ? o.getKey("/AF") : QPDFObjectHandle();
-    return af.isArray() ? af : QPDFObjectHandle::newArray();
+    af = af.isArray() ? af : QPDFObjectHandle::newArray();
+    if (index != -1 && (index < 0 || index >= af.getArrayNItems()))
+        fail_range("index", "associated file index " + std::to_string(index) + " is out of range (count " + std::to_string(af.getArrayNItems()) + ")");
+    return af;
+}
+
+// The dictionary holding a graphics object's associated files: its XObject's.
+QPDFObjectHandle gfx_owner(void* graphics_object)
+{
+    DocPtr doc;
+    return graphics_xobject(graphics_object, doc).getDict();
+}
+
+// The decoded data of the specification's embedded file.
+std::string file_data(FileSpecHandle& s)
+{
+    std::shared_ptr<Buffer> b = embedded_of(s).getObjectHandle().getStreamData(qpdf_dl_generalized);
+    return std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
+}
+
+// Adds (replace: or replaces) the document's embedded file `key`; false when it is there and not replaced.
+int32_t put_embedded_file(void* self, const char16_t* key, void* file_spec, bool replace)
+{
+    AttachmentsHandle& a = attachments_of(self);
+    FileSpecHandle& s = spec_of(file_spec, "file_spec");
+    std::string name = utf8(key);
+    if (name.empty()) fail_arg("key", "the attachment key is empty");
+    if (s.doc != a.doc) fail_arg("file_spec", "the file specification belongs to another document");
+    QPDFEmbeddedFileDocumentHelper files(a.doc->q());
+    if (!replace && files.getEmbeddedFile(name)) return 0;
+    files.replaceEmbeddedFile(name, QPDFFileSpecObjectHelper(s.obj));
+    return 1;
 }
 
 }  // namespace
@@ -362,17 +395,12 @@ EV_API int32_t Attachments_AddFromFilePath(void* self, const char16_t* key, cons
 
 EV_API int32_t Attachments_AddEmbeddedFile(void* self, const char16_t* key, void* file_spec)
 {
-    return guard<int32_t>(M_PDF, 0, [&] {
-        AttachmentsHandle& a = attachments_of(self);
-        FileSpecHandle& s = spec_of(file_spec, "file_spec");
-        std::string name = utf8(key);
-        if (name.empty()) fail_arg("key", "the attachment key is empty");
-        if (s.doc != a.doc) fail_arg("file_spec", "the file specification belongs to another document");
-        QPDFEmbeddedFileDocumentHelper files(a.doc->q());
-        if (files.getEmbeddedFile(name)) return 0;
-        files.replaceEmbeddedFile(name, QPDFFileSpecObjectHelper(s.obj));
-        return 1;
-    });
+    return guard<int32_t>(M_PDF, 0, [&] { return put_embedded_file(self, key, file_spec, false); });
+}
+
+EV_API int32_t Attachments_SetEmbeddedFile(void* self, const char16_t* key, void* file_spec)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return put_embedded_file(self, key, file_spec, true); });
 }
 
 EV_API int32_t Attachments_RemoveEmbeddedFile(void* self, const char16_t* key)
@@ -487,7 +515,7 @@ EV_API int32_t AssociatedFiles_GetAssociatedFilesCount__SWIG_0(void* self, void*
 {
     return guard<int32_t>(M_FileSpec, 0, [&] {
         as<AssociatedFilesHandle>(self);
-        return int32_t(af_of(pdf_object).getArrayNItems());
+        return int32_t(af_of(object_of(pdf_object, "pdf_object").obj).getArrayNItems());
     });
 }
 
@@ -495,11 +523,140 @@ EV_API void* AssociatedFiles_GetAssociatedFile__SWIG_0(void* self, void* pdf_obj
 {
     return guard<void*>(M_FileSpec, nullptr, [&] {
         AssociatedFilesHandle* h = as<AssociatedFilesHandle>(self);
-        QPDFObjectHandle af = af_of(pdf_object);
-        if (index < 0 || index >= af.getArrayNItems())
-            fail_range("index", "associated file index " + std::to_string(index) + " is out of range (count " + std::to_string(af.getArrayNItems()) + ")");
-        return out(new FileSpecHandle(h->doc, af.getArrayItem(index)));
+        return out(new FileSpecHandle(h->doc, af_of(object_of(pdf_object, "pdf_object").obj, index).getArrayItem(index)));
     });
 }
 
 EV_API void delete_AssociatedFiles(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- FileSpec: the rest
+
+// The file specification dictionary given (its document's); an empty specification for anything else.
+EV_API void* new_FileSpec__SWIG_1(void* document, void* pdf_object)
+{
+    return guard<void*>(M_FileSpec, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(document, "document");
+        PdfObjHandle& o = object_of(pdf_object, "pdf_object");
+        if (object_doc(o) != d->doc) fail_arg("pdf_object", "the object belongs to another document");
+        return out(new FileSpecHandle(d->doc, o.obj.isDictionary() ? o.obj : QPDFObjectHandle()));
+    });
+}
+
+EV_API void* FileSpec_GetDict(void* self)
+{
+    return guard<void*>(M_FileSpec, nullptr, [&] {
+        FileSpecHandle& s = spec_of(self);
+        return object_handle(s.doc, s.obj);
+    });
+}
+
+// The embedded file's data, to be read by the host as a FileReaderCallback.
+EV_API void* FileSpec_GetFileData(void* self)
+{
+    return guard<void*>(M_FileSpec, nullptr, [&] {
+        auto reader = std::make_unique<BytesReaderHandle>();
+        reader->bytes = file_data(spec_of(self));
+        return out(reader.release());
+    });
+}
+
+// The host reader is read whole (GetSize, ReadBlock) and embedded, then released.
+EV_API int32_t FileSpec_Embed__SWIG_1(void* self, void* file_read)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        FileSpecHandle& s = spec_of(self);
+        std::shared_ptr<ReaderFns> r = as<ReaderHandle>(file_read, "file_read")->fns;
+        std::string data(size_t(std::max(0, r->get_size ? r->get_size() : 0)), '\0');
+        bool read = r->read_block && (data.empty() || r->read_block(&data[0], 0, uint32_t(data.size())));
+        r->release_once();
+        if (read) embed(s, data);
+        return read ? 1 : 0;
+    });
+}
+
+// ---------------------------------------------------------------- Attachments: the rest
+
+EV_API void* new_Attachments__SWIG_1(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new AttachmentsHandle(attachments_of(other))); });
+}
+
+EV_API int32_t Attachments_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return attachments_of(self).doc ? 0 : 1; });
+}
+
+// The document's /EmbeddedFiles name tree. The wrapper reads no pending exception.
+EV_API void* Attachments_GetNameTree(void* self)
+{
+    return quiet<void*>(nullptr, [&] { return tree_handle(attachments_of(self).doc, 3, false); });
+}
+
+// ---------------------------------------------------------------- AssociatedFiles: graphics objects, removal
+
+EV_API int32_t AssociatedFiles_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<AssociatedFilesHandle>(self)->doc ? 0 : 1; });
+}
+
+EV_API void AssociatedFiles_AssociateFile__SWIG_3(void* self, void* image, void* file_spec)
+{
+    guard_void(M_FileSpec, [&] {
+        DocPtr doc;
+        QPDFObjectHandle x = graphics_xobject(image, doc);
+        associate_file(as<AssociatedFilesHandle>(self), doc, x.getDict(), file_spec);
+    });
+}
+
+EV_API void AssociatedFiles_AssociateFile__SWIG_4(void* self, void* form_xobject, void* file_spec)
+{
+    AssociatedFiles_AssociateFile__SWIG_3(self, form_xobject, file_spec);
+}
+
+// The marked-content item's property list, named in the /Properties of `current_resource`
+// (the resources of the object's page or form); an item that names none is refused.
+EV_API void AssociatedFiles_AssociateFile__SWIG_1(void* self, void* graphics_object, int32_t mark_content_item_index,
+                                                  void* current_resource, const char16_t* property_name, void* file_spec)
+{
+    guard_void(M_FileSpec, [&] {
+        AssociatedFilesHandle* h = as<AssociatedFilesHandle>(self);
+        std::string name = marked_property(h->doc, graphics_object, mark_content_item_index);
+        if (name.empty()) fail(e_ErrUnsupported, "the marked-content item names no property list");
+        PdfObjHandle& r = object_of(current_resource, "current_resource");
+        QPDFObjectHandle props = r.obj.getKeyIfDict("/Properties").getKeyIfDict(name);
+        if (!props.isDictionary()) fail_arg("current_resource", "the resources hold no property list " + name);
+        associate_file(h, object_doc(r), props, file_spec);
+    });
+}
+
+EV_API int32_t AssociatedFiles_GetAssociatedFilesCount__SWIG_1(void* self, void* graphics_object)
+{
+    return guard<int32_t>(M_FileSpec, 0, [&] {
+        as<AssociatedFilesHandle>(self);
+        return int32_t(af_of(gfx_owner(graphics_object)).getArrayNItems());
+    });
+}
+
+EV_API void* AssociatedFiles_GetAssociatedFile__SWIG_1(void* self, void* graphics_object, int32_t index)
+{
+    return guard<void*>(M_FileSpec, nullptr, [&] {
+        AssociatedFilesHandle* h = as<AssociatedFilesHandle>(self);
+        return out(new FileSpecHandle(h->doc, af_of(gfx_owner(graphics_object), index).getArrayItem(index)));
+    });
+}
+
+EV_API void AssociatedFiles_RemoveAssociatedFile__SWIG_0(void* self, void* pdf_object, int32_t index)
+{
+    guard_void(M_FileSpec, [&] {
+        as<AssociatedFilesHandle>(self);
+        af_of(object_of(pdf_object, "pdf_object").obj, index).eraseItem(index);
+    });
+}
+
+EV_API void AssociatedFiles_RemoveAssociatedFile__SWIG_1(void* self, void* graphics_object, int32_t index)
+{
+    guard_void(M_FileSpec, [&] {
+        as<AssociatedFilesHandle>(self);
+        af_of(gfx_owner(graphics_object), index).eraseItem(index);
+    });
+}

@@ -754,8 +754,8 @@ struct GfxArrayHandle : Handle {       // GraphicsObjectArray (the objects stay 
 };
 
 // For each entry of the list, the marked-content sequences open around it, outermost first:
-// the /Properties name of an /OC sequence, "" for others.
-std::vector<std::vector<std::string>> open_marks(const PageList& l)
+// the /Properties name of an /OC sequence (of any sequence naming one when not `oc_only`), "" for others.
+std::vector<std::vector<std::string>> open_marks(const PageList& l, bool oc_only = true)
 {
     std::vector<std::vector<std::string>> at;
     std::vector<std::string> stack;
@@ -774,7 +774,7 @@ std::vector<std::vector<std::string>> open_marks(const PageList& l)
             }
             if (tok.getValue() == "BMC") stack.push_back("");
             else if (tok.getValue() == "BDC")
-                stack.push_back(operands.size() == 2 && operands[0].getValue() == "/OC" &&
+                stack.push_back(operands.size() == 2 && (!oc_only || operands[0].getValue() == "/OC") &&
                                         operands[1].getType() == QPDFTokenizer::tt_name
                                     ? operands[1].getValue() : "");
             else if (tok.getValue() == "EMC" && !stack.empty()) stack.pop_back();
@@ -887,6 +887,29 @@ bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle oc
         return true;
     }
     return false;
+}
+
+QPDFObjectHandle graphics_xobject(void* graphics_object, DocPtr& doc)
+{
+    GfxHandle& g = gfx_of(graphics_object, "graphics_object");
+    if ((g.type != g_Image && g.type != g_Form) || !g.xobject.isStream())
+        fail(e_ErrUnsupported, "the graphics object is no image or form XObject");
+    doc = g.doc.lock();
+    return g.xobject;
+}
+
+std::string marked_property(const DocPtr& doc, void* graphics_object, int index)
+{
+    GfxHandle* g = &gfx_of(graphics_object, "graphics_object");
+    for (auto& [og, list] : doc_extra<GfxStore>(doc, "graphics").pages) {
+        long i = index_of(list, g);
+        if (i < 0) continue;
+        std::vector<std::string> open = open_marks(list, false)[size_t(i)];
+        if (index < 0 || size_t(index) >= open.size())
+            fail_range("mark_content_item_index", "marked-content item " + std::to_string(index) + " of " + std::to_string(open.size()));
+        return open[size_t(index)];
+    }
+    fail(e_ErrNotFound, "the graphics object is on no parsed page of the document");
 }
 
 }  // namespace ev

@@ -7,11 +7,16 @@
 // rendition makes. A media rendition (/S /MR) has its name /N, its media clip /C
 // (<< /S /MCD /N name /D file specification /CT type /P << /TF permission >> >>)
 // and its play parameters /P whose /PL lists media players by usage: /MU must be used,
-// /A available, /NU not used. A media player is << /PID << /U software URI >> >>.
+// /A available, /NU not used. A media player is << /PID << /U software URI /OS [...] >> >>.
+// The clip's base URL, the play parameters (volume, controller, fit, duration, auto play,
+// repeat count) and the screen parameters /SP (window type, background, opacity, monitor,
+// floating window /F) are kept in their /MH (must honour) or /BE (best effort) dictionary:
+// set in the one the caller names, read from /MH, else /BE, else the PDF default.
 
 #include "annots.h"
 #include "filespec.h"
 #include "objects.h"
+#include "security.h"
 
 // Actions handed to C# are the actions area's handles where that area is built in
 // (actions.h), so that its Action_* entry points accept them; a plain DocObject else.
@@ -92,12 +97,82 @@ QPDFObjectHandle players_of(RenditionHandle& r, int usage)
 
 const char* const k_permissions[] = {"TEMPNEVER", "TEMPEXTRACT", "TEMPACCESS", "TEMPALWAYS"};
 
-// The rendition's media clip data dictionary /C, made when missing.
-QPDFObjectHandle media_clip(void* self)
+// The dictionary `key` of `d`, made from `fresh` when missing.
+QPDFObjectHandle made(QPDFObjectHandle d, const char* key, const char* fresh)
 {
-    QPDFObjectHandle r = rendition_of(self).obj, c = r.getKey("/C");
-    if (!c.isDictionary()) r.replaceKey("/C", c = QPDFObjectHandle::parse("<< /Type /MediaClip /S /MCD >>"));
-    return c;
+    QPDFObjectHandle v = d.getKey(key);
+    if (!v.isDictionary()) d.replaceKey(key, v = QPDFObjectHandle::parse(fresh));
+    return v;
+}
+
+// The rendition's media clip data dictionary /C, made when missing.
+QPDFObjectHandle media_clip(void* self) { return made(rendition_of(self).obj, "/C", "<< /Type /MediaClip /S /MCD >>"); }
+QPDFObjectHandle play_params(void* self) { return made(rendition_of(self).obj, "/P", "<< /Type /MediaPlayParams >>"); }
+QPDFObjectHandle screen_params(void* self) { return made(rendition_of(self).obj, "/SP", "<< /Type /MediaScreenParams >>"); }
+
+// The dictionary holding `key` among the /MH (must honour), else the /BE (best effort)
+// dictionaries of the rendition's `params` (/C clip, /P play, /SP screen; `fw`: in their
+// floating window parameters /F); null when neither holds it.
+QPDFObjectHandle holder(void* self, const char* params, const char* key, bool fw = false)
+{
+    QPDFObjectHandle p = rendition_of(self).obj.getKey(params);
+    for (const char* which : {"/MH", "/BE"}) {
+        QPDFObjectHandle d = p.getKeyIfDict(which);
+        if (fw) d = d.getKeyIfDict("/F");
+        if (d.isDictionary() && d.hasKey(key)) return d;
+    }
+    return QPDFObjectHandle::newNull();
+}
+
+QPDFObjectHandle param(void* self, const char* params, const char* key, bool fw = false)
+{
+    return holder(self, params, key, fw).getKeyIfDict(key);
+}
+int32_t int_param(void* self, const char* params, const char* key, int32_t fallback, bool fw = false)
+{
+    QPDFObjectHandle v = param(self, params, key, fw);
+    return v.isNumber() ? int32_t(v.getNumericValue()) : fallback;
+}
+int32_t bool_param(void* self, const char* params, const char* key, bool fallback, bool fw = false)
+{
+    QPDFObjectHandle v = param(self, params, key, fw);
+    return (v.isBool() ? v.getBoolValue() : fallback) ? 1 : 0;
+}
+
+// Where a setter writes `key`: the /MH (opt_type e_MediaOptionMustBeHonored) or /BE
+// (e_MediaOptionBestEffort) dictionary of `parent` (`fw`: its /F), made when missing; the
+// other one loses `key`, so that the value set is the one read.
+QPDFObjectHandle target(QPDFObjectHandle parent, int opt_type, const char* key, bool fw = false)
+{
+    if (opt_type != 0 && opt_type != 1) fail_range("opt_type", "unknown media option mode " + std::to_string(opt_type));
+    QPDFObjectHandle other = parent.getKeyIfDict(opt_type ? "/MH" : "/BE");
+    if (fw) other = other.getKeyIfDict("/F");
+    if (other.isDictionary()) other.removeKey(key);
+    QPDFObjectHandle d = made(parent, opt_type ? "/BE" : "/MH", "<< >>");
+    return fw ? made(d, "/F", "<< /Type /FWParams >>") : d;
+}
+void set_int(QPDFObjectHandle parent, int opt_type, const char* key, int value, bool fw = false)
+{
+    target(parent, opt_type, key, fw).replaceKey(key, QPDFObjectHandle::newInteger(value));
+}
+void set_bool(QPDFObjectHandle parent, int opt_type, const char* key, bool value, bool fw = false)
+{
+    target(parent, opt_type, key, fw).replaceKey(key, QPDFObjectHandle::newBool(value));
+}
+
+// A WStringArray of the text strings of a PDF array, and back.
+void* strings_of(QPDFObjectHandle array)
+{
+    auto* a = new StringArrayHandle;
+    for (auto& item : array.isArray() ? array.getArrayAsVector() : std::vector<QPDFObjectHandle>())
+        if (item.isString()) a->items.push_back(item.getUTF8Value());
+    return out(a);
+}
+QPDFObjectHandle string_array(void* strings, const char* param)
+{
+    QPDFObjectHandle list = QPDFObjectHandle::newArray();
+    for (const std::string& s : as<StringArrayHandle>(strings, param)->items) list.appendItem(QPDFObjectHandle::newUnicodeString(s));
+    return list;
 }
 
 // The dictionary a Rendition or MediaPlayer is made from: the given one (of `doc`, when it has
@@ -380,10 +455,7 @@ EV_API int32_t Rendition_AddMediaPlayer(void* self, int32_t type, void* player)
         if (m->doc && m->doc != r.doc) fail_arg("player", "the media player belongs to another document");
         QPDFObjectHandle list = players_of(r, type);
         static const char* const keys[] = {"/MU", "/A", "/NU"};
-        if (!r.obj.getKey("/P").isDictionary()) r.obj.replaceKey("/P", QPDFObjectHandle::parse("<< /Type /MediaPlayParams >>"));
-        QPDFObjectHandle p = r.obj.getKey("/P");
-        if (!p.getKey("/PL").isDictionary()) p.replaceKey("/PL", QPDFObjectHandle::parse("<< /Type /MediaPlayers >>"));
-        p.getKey("/PL").replaceKey(keys[type], list);
+        made(play_params(self), "/PL", "<< /Type /MediaPlayers >>").replaceKey(keys[type], list);
         list.appendItem(m->obj);
         return list.getArrayNItems() - 1;
     });
@@ -406,7 +478,340 @@ EV_API void MediaPlayer_SetSoftwareURI(void* self, const char16_t* uri)
     guard_void(M_PDF, [&] {
         auto* m = as<MediaPlayerHandle>(self);
         if (!m->obj.isDictionary()) fail(e_ErrHandle, "the media player is empty");
-        if (!m->obj.getKey("/PID").isDictionary()) m->obj.replaceKey("/PID", QPDFObjectHandle::parse("<< /Type /SoftwareIdentifier >>"));
-        m->obj.getKey("/PID").replaceKey("/U", QPDFObjectHandle::newString(utf8(uri)));
+        made(m->obj, "/PID", "<< /Type /SoftwareIdentifier >>").replaceKey("/U", QPDFObjectHandle::newString(utf8(uri)));
+    });
+}
+
+// ---------------------------------------------------------------- Rendition: copies, dictionary, players
+
+EV_API void* new_Rendition__SWIG_1(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new RenditionHandle(*as<RenditionHandle>(other, "other"))); });
+}
+
+EV_API int32_t Rendition_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return quiet_rendition(self) ? 0 : 1; });
+}
+
+EV_API void* Rendition_GetDict(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        RenditionHandle* r = quiet_rendition(self);
+        return r ? object_handle(r->doc, r->obj) : nullptr;
+    });
+}
+
+// Takes the player (the same dictionary) out of the list of its usage.
+EV_API void Rendition_RemoveMediaPlayer(void* self, int32_t type, void* player)
+{
+    guard_void(M_PDF, [&] {
+        QPDFObjectHandle list = players_of(rendition_of(self), type);
+        QPDFObjectHandle m = as<MediaPlayerHandle>(player, "player")->obj;
+        for (int i = list.getArrayNItems() - 1; i >= 0; --i)
+            if (list.getArrayItem(i).isSameObjectAs(m)) list.eraseItem(i);
+    });
+}
+
+// ---------------------------------------------------------------- Rendition: media clip /Alt, /MH|/BE /BU
+
+EV_API void* Rendition_GetMediaDescriptions(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return strings_of(rendition_of(self).obj.getKey("/C").getKeyIfDict("/Alt")); });
+}
+
+// A multi-language text array: language and text, in pairs.
+EV_API void Rendition_SetMediaDescriptions(void* self, void* description_array)
+{
+    guard_void(M_PDF, [&] { media_clip(self).replaceKey("/Alt", string_array(description_array, "description_array")); });
+}
+
+EV_API char16_t* Rendition_GetMediaBaseURL(void* self)
+{
+    return quiet<char16_t*>(nullptr, [&] {
+        QPDFObjectHandle v = param(self, "/C", "/BU");
+        return dup_utf16(v.isString() ? v.getUTF8Value() : "");
+    });
+}
+
+EV_API void Rendition_SetMediaBaseURL(void* self, const char16_t* base_url, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] { target(media_clip(self), opt_type, "/BU").replaceKey("/BU", QPDFObjectHandle::newString(utf8(base_url))); });
+}
+
+// ---------------------------------------------------------------- Rendition: play parameters /P /MH|/BE (PDF 13.2.5)
+
+EV_API int32_t Rendition_GetVolume(void* self)
+{
+    return guard<int32_t>(M_PDF, 100, [&] { return int_param(self, "/P", "/V", 100); });
+}
+
+EV_API void Rendition_SetVolume(void* self, int32_t volume, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (volume < 0 || volume > 100) fail_range("volume", "a volume is 0 to 100");
+        set_int(play_params(self), opt_type, "/V", volume);
+    });
+}
+
+EV_API int32_t Rendition_IsControlBarVisible(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return bool_param(self, "/P", "/C", false); });
+}
+
+EV_API void Rendition_EnableControlBarVisible(void* self, int32_t is_visible, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] { set_bool(play_params(self), opt_type, "/C", is_visible); });
+}
+
+EV_API int32_t Rendition_GetFitStyle(void* self)
+{
+    return guard<int32_t>(M_PDF, 5, [&] { return int_param(self, "/P", "/F", 5); });
+}
+
+EV_API void Rendition_SetFitStyle(void* self, int32_t fit_style, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (fit_style < 0 || fit_style > 5) fail_range("fit_style", "unknown fit style " + std::to_string(fit_style));
+        set_int(play_params(self), opt_type, "/F", fit_style);
+    });
+}
+
+// Seconds; -1 for an infinite duration (/S /F), 0 for the media's own (/S /I, the default).
+EV_API int32_t Rendition_GetDuration(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle d = param(self, "/P", "/D"), s = d.getKeyIfDict("/S");
+        if (s.isNameAndEquals("/F")) return -1;
+        QPDFObjectHandle v = d.getKeyIfDict("/T").getKeyIfDict("/V");
+        return s.isNameAndEquals("/T") && v.isNumber() ? int32_t(v.getNumericValue()) : 0;
+    });
+}
+
+EV_API void Rendition_SetDuration(void* self, int32_t duration, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (duration < -1) fail_range("duration", "a duration is -1 (infinite), 0 (the media's own) or seconds");
+        std::string d = duration < 0 ? "/F" : duration == 0 ? "/I" : "/T /T << /Type /Timespan /S /S /V " + std::to_string(duration) + " >>";
+        target(play_params(self), opt_type, "/D").replaceKey("/D", QPDFObjectHandle::parse("<< /Type /MediaDuration /S " + d + " >>"));
+    });
+}
+
+EV_API int32_t Rendition_IsAutoPlay(void* self)
+{
+    return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/P", "/A", true); });
+}
+
+EV_API void Rendition_EnableAutoPlay(void* self, int32_t is_auto_play, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] { set_bool(play_params(self), opt_type, "/A", is_auto_play); });
+}
+
+// 0: repeat for ever.
+EV_API int32_t Rendition_GetRepeatCount(void* self)
+{
+    return guard<int32_t>(M_PDF, 1, [&] { return int_param(self, "/P", "/RC", 1); });
+}
+
+EV_API void Rendition_SetRepeatCount(void* self, int32_t count, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (count < 0) fail_range("count", "a repeat count is 0 (for ever) or more");
+        set_int(play_params(self), opt_type, "/RC", count);
+    });
+}
+
+// ---------------------------------------------------------------- Rendition: screen parameters /SP /MH|/BE (PDF 13.2.6)
+
+EV_API int32_t Rendition_GetWindowType(void* self)
+{
+    return guard<int32_t>(M_PDF, 3, [&] { return int_param(self, "/SP", "/W", 3); });
+}
+
+EV_API void Rendition_SetWindowType(void* self, int32_t window_type, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (window_type < 0 || window_type > 3) fail_range("window_type", "unknown window type " + std::to_string(window_type));
+        set_int(screen_params(self), opt_type, "/W", window_type);
+    });
+}
+
+// 0xRRGGBB; white by default.
+EV_API int32_t Rendition_GetBackgroundColor(void* self)
+{
+    return quiet<int32_t>(0xFFFFFF, [&] {
+        QPDFObjectHandle d = holder(self, "/SP", "/B");
+        return d.isDictionary() ? rgb_of(d, "/B") : 0xFFFFFF;
+    });
+}
+
+EV_API void Rendition_SetBackgroundColor(void* self, int32_t color, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] { set_rgb(target(screen_params(self), opt_type, "/B"), "/B", color); });
+}
+
+EV_API float Rendition_GetBackgroundOpacity(void* self)
+{
+    return guard<float>(M_PDF, 1, [&] {
+        QPDFObjectHandle v = param(self, "/SP", "/O");
+        return v.isNumber() ? float(v.getNumericValue()) : 1.0f;
+    });
+}
+
+EV_API void Rendition_SetBackgroundOpacity(void* self, float opacity, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (opacity < 0 || opacity > 1) fail_range("opacity", "an opacity is 0 to 1");
+        target(screen_params(self), opt_type, "/O").replaceKey("/O", QPDFObjectHandle::newReal(opacity, 3));
+    });
+}
+
+EV_API int32_t Rendition_GetMonitorSpecifier(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return int_param(self, "/SP", "/M", 0); });
+}
+
+EV_API void Rendition_SetMonitorSpecifier(void* self, int32_t monitor_specifier, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (monitor_specifier < 0 || monitor_specifier > 6) fail_range("monitor_specifier", "unknown monitor specifier " + std::to_string(monitor_specifier));
+        set_int(screen_params(self), opt_type, "/M", monitor_specifier);
+    });
+}
+
+// ---------------------------------------------------------------- Rendition: floating window /SP /MH|/BE /F (PDF 13.2.6, table 284)
+
+// The window's size /D [width height]; 0 when not given.
+EV_API int32_t Rendition_GetFloatingWindowWidth(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle d = param(self, "/SP", "/D", true);
+        return d.isArray() && d.getArrayItem(0).isNumber() ? int32_t(d.getArrayItem(0).getNumericValue()) : 0;
+    });
+}
+
+EV_API int32_t Rendition_GetFloatingWindowHeight(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDFObjectHandle d = param(self, "/SP", "/D", true);
+        return d.isArray() && d.getArrayItem(1).isNumber() ? int32_t(d.getArrayItem(1).getNumericValue()) : 0;
+    });
+}
+
+EV_API void Rendition_SetFloatingWindowSize(void* self, int32_t width, int32_t height, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (width < 0 || height < 0) fail_range(width < 0 ? "width" : "height", "a window size is not negative");
+        target(screen_params(self), opt_type, "/D", true)
+            .replaceKey("/D", QPDFObjectHandle::newArray({QPDFObjectHandle::newInteger(width), QPDFObjectHandle::newInteger(height)}));
+    });
+}
+
+EV_API int32_t Rendition_GetFloatingWindowRelatedWindowType(void* self)
+{
+    return guard<int32_t>(M_PDF, 3, [&] { return int_param(self, "/SP", "/RT", 3, true); });
+}
+
+EV_API void Rendition_SetFloatingWindowRelatedWindowType(void* self, int32_t window_type, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (window_type < 0 || window_type > 3) fail_range("window_type", "unknown related window " + std::to_string(window_type));
+        set_int(screen_params(self), opt_type, "/RT", window_type, true);
+    });
+}
+
+// 0 upper left to 8 lower right, row by row; 4 (the centre) by default.
+EV_API int32_t Rendition_GetFloatingWindowPosition(void* self)
+{
+    return guard<int32_t>(M_PDF, 4, [&] { return int_param(self, "/SP", "/P", 4, true); });
+}
+
+EV_API void Rendition_SetFloatingWindowPosition(void* self, int32_t position, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (position < 0 || position > 8) fail_range("position", "a window position is 0 to 8");
+        set_int(screen_params(self), opt_type, "/P", position, true);
+    });
+}
+
+EV_API int32_t Rendition_GetFloatingWindowOffscreenEvent(void* self)
+{
+    return guard<int32_t>(M_PDF, 1, [&] { return int_param(self, "/SP", "/O", 1, true); });
+}
+
+EV_API void Rendition_SetFloatingWindowOffscreenEvent(void* self, int32_t offscreen_event, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (offscreen_event < 0 || offscreen_event > 2) fail_range("offscreen_event", "unknown off-screen event " + std::to_string(offscreen_event));
+        set_int(screen_params(self), opt_type, "/O", offscreen_event, true);
+    });
+}
+
+EV_API int32_t Rendition_HasFloatingWindowTitleBar(void* self)
+{
+    return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/SP", "/T", true, true); });
+}
+
+EV_API void Rendition_EnableFloatingWindowTitleBar(void* self, int32_t is_visible, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] { set_bool(screen_params(self), opt_type, "/T", is_visible, true); });
+}
+
+EV_API int32_t Rendition_HasFloatingWindowCloseButton(void* self)
+{
+    return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/SP", "/UC", true, true); });
+}
+
+EV_API void Rendition_EnableFloatingWindowCloseButton(void* self, int32_t is_visible, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] { set_bool(screen_params(self), opt_type, "/UC", is_visible, true); });
+}
+
+EV_API int32_t Rendition_GetFloatingWindowResizeType(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return int_param(self, "/SP", "/R", 0, true); });
+}
+
+EV_API void Rendition_SetFloatingWindowResizeType(void* self, int32_t resize_type, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] {
+        if (resize_type < 0 || resize_type > 2) fail_range("resize_type", "unknown resize type " + std::to_string(resize_type));
+        set_int(screen_params(self), opt_type, "/R", resize_type, true);
+    });
+}
+
+// The window's title /TT: a multi-language text array (language and text, in pairs).
+EV_API void* Rendition_GetFloatingWindowTitles(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return strings_of(param(self, "/SP", "/TT", true)); });
+}
+
+EV_API void Rendition_SetFloatingWindowTitles(void* self, void* titles, int32_t opt_type)
+{
+    guard_void(M_PDF, [&] { target(screen_params(self), opt_type, "/TT", true).replaceKey("/TT", string_array(titles, "titles")); });
+}
+
+// ---------------------------------------------------------------- MediaPlayer: dictionary, OS identifiers
+
+EV_API int32_t MediaPlayer_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<MediaPlayerHandle>(self)->obj.isDictionary() ? 0 : 1; });
+}
+
+EV_API void* MediaPlayer_GetDict(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        auto* m = as<MediaPlayerHandle>(self);
+        return m->obj.isDictionary() ? object_handle(m->doc, m->obj) : nullptr;
+    });
+}
+
+// The operating systems the player is for: its software identifier's /OS.
+EV_API void MediaPlayer_SetOSIdentifiers(void* self, void* identifier_array)
+{
+    guard_void(M_PDF, [&] {
+        auto* m = as<MediaPlayerHandle>(self);
+        if (!m->obj.isDictionary()) fail(e_ErrHandle, "the media player is empty");
+        made(m->obj, "/PID", "<< /Type /SoftwareIdentifier >>").replaceKey("/OS", string_array(identifier_array, "identifier_array"));
     });
 }

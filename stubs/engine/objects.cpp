@@ -318,14 +318,19 @@ void* new_tree(void* document, int type, bool number)
     d->doc->q();
     if (number ? type != 1 : !name_tree_key(type))
         fail_range("type", "unsupported tree type " + std::to_string(type));
+    return tree_handle(d->doc, type, number);
+}
+
+}  // namespace
+
+void* ev::tree_handle(const DocPtr& doc, int type, bool number)
+{
     auto* t = new TreeHandle;
-    t->doc = d->doc;
+    t->doc = doc;
     t->type = type;
     t->number = number;
     return out(t);
 }
-
-}  // namespace
 
 // ---------------------------------------------------------------- PDFObject
 

@@ -41,6 +41,9 @@ DocPtr object_doc(PdfObjHandle& h);
 // `obj` made usable inside document q: indirect objects (streams) of another QPDF are
 // copied in, recursively through direct arrays and dictionaries.
 QPDFObjectHandle adopt(QPDF& q, QPDFObjectHandle obj);
+// A PDFNameTree (number false: of type `type`, 3 embedded files, ...) or PDFNumberTree (type 1,
+// page labels) handle of the document's tree.
+void* tree_handle(const DocPtr& doc, int type, bool number);
 // Frame `frame_index` of an Image handle as an image XObject of q (watermarks draw it).
 QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
 
@@ -79,5 +82,11 @@ std::vector<ContentItem> parse_content(QPDFObjectHandle page);
 bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg);     // false: not on the page
 void* marked_objects(void* page, QPDFObjectHandle ocg);                       // a GraphicsObjectArray
 bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg);  // false: not in the layer
+
+// Associated files (filespec.cpp): the XObject stream of an image or form object and its document
+// (else e_ErrUnsupported); the /Properties name of the `index`th marked-content sequence around
+// an object of a parsed page of `doc`, outermost first ("" when it names none).
+QPDFObjectHandle graphics_xobject(void* graphics_object, DocPtr& doc);
+std::string marked_property(const DocPtr& doc, void* graphics_object, int index);
 
 }  // namespace ev

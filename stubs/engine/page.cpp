@@ -322,3 +322,24 @@ EV_API int32_t PageBasicInfo_rotation_get(void* self)
 }
 
 EV_API void delete_PageBasicInfo(void* p) { destroy(p); }
+
+namespace {
+PageBasicInfoHandle* basic_info(void* self) { return dynamic_cast<PageBasicInfoHandle*>(static_cast<Handle*>(self)); }
+}  // namespace
+
+EV_API void* new_PageBasicInfo__SWIG_0(float width, float height, int32_t rotation) { return new_page_basic_info({width, height, rotation}); }
+EV_API void* new_PageBasicInfo__SWIG_1() { return new_page_basic_info({0, 0, 0}); }
+
+EV_API void* new_PageBasicInfo__SWIG_2(void* page_info)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return new_page_basic_info(as<PageBasicInfoHandle>(page_info, "page_info")->g); });
+}
+
+EV_API void PageBasicInfo_Set(void* self, float width, float height, int32_t rotation)
+{
+    if (basic_info(self)) basic_info(self)->g = {width, height, rotation};
+}
+
+EV_API void PageBasicInfo_width_set(void* self, float value) { if (basic_info(self)) basic_info(self)->g.width = value; }
+EV_API void PageBasicInfo_height_set(void* self, float value) { if (basic_info(self)) basic_info(self)->g.height = value; }
+EV_API void PageBasicInfo_rotation_set(void* self, int32_t value) { if (basic_info(self)) basic_info(self)->g.rotation = value; }

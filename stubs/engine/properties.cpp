@@ -5,7 +5,7 @@
 // catalog's /PageLabels number tree (read with its /Kids, written back as one flat /Nums
 // array); a page's label is the prefix and the number of the page in its labelling range,
 // in the range's style. Viewer preferences are a /ViewerPreferences dictionary (the one
-// given, else the catalog's). A wrapper file is the document written with a /Wrapper
+// given, else the catalog's); its print range /PrintPageRange holds page numbers from 1. A wrapper file is the document written with a /Wrapper
 // dictionary in its trailer (version, type, application, URI, description), encrypted
 // with the given owner password and permissions when an owner password is given; a
 // document is a wrapper when its trailer holds that dictionary. A payload file (PDF 2.0
@@ -16,6 +16,7 @@
 // SDK's string array.
 
 #include "engine.h"
+#include "objects.h"
 #include "security.h"
 
 #include <qpdf/Buffer.hh>
@@ -598,25 +599,48 @@ EV_API void DocViewerPrefs_SetUIDisplayStatus(void* self, int32_t pref, int32_t 
 
 // ---------------------------------------------------------------- WrapperData
 
+namespace {
+WrapperDataHandle* wrapper_data(void* self) { return dynamic_cast<WrapperDataHandle*>(static_cast<Handle*>(self)); }
+WrapperDataHandle* set_wrapper(WrapperDataHandle* w, int32_t version, const char16_t* type, const char16_t* app_id,
+                               const char16_t* uri, const char16_t* description)
+{
+    if (!w) return w;
+    w->version = version;
+    w->type = utf8(type);
+    w->app_id = utf8(app_id);
+    w->uri = utf8(uri);
+    w->description = utf8(description);
+    return w;
+}
+}  // namespace
+
 EV_API void* new_WrapperData__SWIG_1(int32_t version, const char16_t* type, const char16_t* app_id,
                                      const char16_t* uri, const char16_t* description)
 {
-    return guard<void*>(M_PDF, nullptr, [&] {
-        auto w = std::make_unique<WrapperDataHandle>();
-        w->version = version;
-        w->type = utf8(type);
-        w->app_id = utf8(app_id);
-        w->uri = utf8(uri);
-        w->description = utf8(description);
-        return out(w.release());
-    });
+    return guard<void*>(M_PDF, nullptr, [&] { return out(set_wrapper(new WrapperDataHandle, version, type, app_id, uri, description)); });
 }
 
 EV_API void delete_WrapperData(void* p) { destroy(p); }
 
-namespace {
-WrapperDataHandle* wrapper_data(void* self) { return dynamic_cast<WrapperDataHandle*>(static_cast<Handle*>(self)); }
-}  // namespace
+// The wrappers of these read no pending exception.
+EV_API void* new_WrapperData__SWIG_0() { return out(new WrapperDataHandle); }
+
+EV_API void* new_WrapperData__SWIG_2(void* wrapper_data)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new WrapperDataHandle(*as<WrapperDataHandle>(wrapper_data, "wrapper_data"))); });
+}
+
+EV_API void WrapperData_Set(void* self, int32_t version, const char16_t* type, const char16_t* app_id, const char16_t* uri,
+                            const char16_t* description)
+{
+    set_wrapper(wrapper_data(self), version, type, app_id, uri, description);
+}
+
+EV_API void WrapperData_version_set(void* self, int32_t value) { if (wrapper_data(self)) wrapper_data(self)->version = value; }
+EV_API void WrapperData_type_set(void* self, const char16_t* value) { if (wrapper_data(self)) wrapper_data(self)->type = utf8(value); }
+EV_API void WrapperData_app_id_set(void* self, const char16_t* value) { if (wrapper_data(self)) wrapper_data(self)->app_id = utf8(value); }
+EV_API void WrapperData_uri_set(void* self, const char16_t* value) { if (wrapper_data(self)) wrapper_data(self)->uri = utf8(value); }
+EV_API void WrapperData_description_set(void* self, const char16_t* value) { if (wrapper_data(self)) wrapper_data(self)->description = utf8(value); }
 
 EV_API int32_t WrapperData_version_get(void* self)
 {
@@ -964,3 +988,117 @@ EV_PAYLOAD_STRING(description)
 #undef EV_PAYLOAD_STRING
 
 EV_API void delete_PayLoadData(void* p) { destroy(p); }
+
+// ---------------------------------------------------------------- Metadata, PageLabels, DocViewerPrefs: the rest
+
+EV_API int32_t Metadata_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<MetadataHandle>(self)->doc ? 0 : 1; });
+}
+
+// Removes a key of the information dictionary that is not a standard one.
+EV_API void Metadata_RemoveCustomerKey(void* self, const char16_t* key)
+{
+    guard_void(M_PDF, [&] {
+        std::string k = metadata_key(key);
+        if (std::find(std::begin(kStandardKeys), std::end(kStandardKeys), k) != std::end(kStandardKeys))
+            fail_arg("key", "'" + k + "' is a standard key, not a customer key");
+        QPDFObjectHandle info = info_dict(as<MetadataHandle>(self)->doc->q(), false);
+        if (info.isDictionary()) info.removeKey("/" + k);
+    });
+}
+
+EV_API int32_t PageLabels_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<PageLabelsHandle>(self)->doc ? 0 : 1; });
+}
+
+EV_API void PageLabels_RemoveAll(void* self)
+{
+    guard_void(M_PDF, [&] { as<PageLabelsHandle>(self)->doc->q().getRoot().removeKey("/PageLabels"); });
+}
+
+// The catalog's /PageLabels number tree. The wrapper reads no pending exception.
+EV_API void* PageLabels_GetNumberTree(void* self)
+{
+    return quiet<void*>(nullptr, [&] { return tree_handle(as<PageLabelsHandle>(self)->doc, 1, true); });
+}
+
+EV_API void* new_DocViewerPrefs__SWIG_1(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new ViewerPrefsHandle(*as<ViewerPrefsHandle>(other, "other"))); });
+}
+
+EV_API int32_t DocViewerPrefs_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<ViewerPrefsHandle>(self)->doc ? 0 : 1; });
+}
+
+EV_API void* DocViewerPrefs_GetDict(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        ViewerPrefsHandle* h = as<ViewerPrefsHandle>(self);
+        QPDFObjectHandle d = prefs_dict(h, false);
+        return d.isDictionary() ? object_handle(h->doc, d) : nullptr;
+    });
+}
+
+namespace {
+// PageBoxType names: the page boxes of /ViewArea, /ViewClip, /PrintArea and /PrintClip (CropBox by default).
+const char* const kBoxes[] = {"/MediaBox", "/CropBox", "/TrimBox", "/ArtBox", "/BleedBox"};
+
+int32_t get_box(void* self, const char* key)
+{
+    QPDFObjectHandle v = prefs_dict(as<ViewerPrefsHandle>(self), false).getKeyIfDict(key);
+    for (int i = 0; i < 5; ++i)
+        if (v.isNameAndEquals(kBoxes[i])) return i;
+    return 1;
+}
+
+void set_box(void* self, const char* key, int32_t box_type)
+{
+    ViewerPrefsHandle* h = as<ViewerPrefsHandle>(self);
+    if (box_type < 0 || box_type > 4) fail_range("box_type", "unknown page box " + std::to_string(box_type));
+    prefs_dict(h, true).replaceKey(key, QPDFObjectHandle::newName(kBoxes[box_type]));
+}
+}  // namespace
+
+EV_API int32_t DocViewerPrefs_GetViewArea(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return get_box(self, "/ViewArea"); }); }
+EV_API void DocViewerPrefs_SetViewArea(void* self, int32_t box_type) { guard_void(M_PDF, [&] { set_box(self, "/ViewArea", box_type); }); }
+EV_API int32_t DocViewerPrefs_GetViewClip(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return get_box(self, "/ViewClip"); }); }
+EV_API void DocViewerPrefs_SetViewClip(void* self, int32_t box_type) { guard_void(M_PDF, [&] { set_box(self, "/ViewClip", box_type); }); }
+EV_API int32_t DocViewerPrefs_GetPrintArea(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return get_box(self, "/PrintArea"); }); }
+EV_API void DocViewerPrefs_SetPrintArea(void* self, int32_t box_type) { guard_void(M_PDF, [&] { set_box(self, "/PrintArea", box_type); }); }
+EV_API int32_t DocViewerPrefs_GetPrintClip(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return get_box(self, "/PrintClip"); }); }
+EV_API void DocViewerPrefs_SetPrintClip(void* self, int32_t box_type) { guard_void(M_PDF, [&] { set_box(self, "/PrintClip", box_type); }); }
+
+// /PrintPageRange's pairs of first and last page numbers (from 1) as a Range of page
+// indexes; an empty Range (all pages) when there is none.
+EV_API void* DocViewerPrefs_GetPrintRange(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFObjectHandle v = prefs_dict(as<ViewerPrefsHandle>(self), false).getKeyIfDict("/PrintPageRange");
+        auto r = std::make_unique<RangeHandle>();
+        for (int i = 0; v.isArray() && i + 1 < v.getArrayNItems(); i += 2)
+            r->segments.push_back({v.getArrayItem(i).getIntValueAsInt() - 1, v.getArrayItem(i + 1).getIntValueAsInt() - 1, 0});
+        return out(r.release());
+    });
+}
+
+// The range's pages (its filters applied) written as runs of consecutive pages.
+EV_API void DocViewerPrefs_SetPrintRange(void* self, void* page_range)
+{
+    guard_void(M_PDF, [&] {
+        ViewerPrefsHandle* h = as<ViewerPrefsHandle>(self);
+        std::vector<int> pages = as<RangeHandle>(page_range, "page_range")->indexes(int(pages_of(h->doc->q()).size()));
+        QPDFObjectHandle list = QPDFObjectHandle::newArray();
+        for (size_t i = 0; i < pages.size(); ++i) {
+            size_t e = i;
+            while (e + 1 < pages.size() && pages[e + 1] == pages[e] + 1) ++e;
+            list.appendItem(QPDFObjectHandle::newInteger(pages[i] + 1));
+            list.appendItem(QPDFObjectHandle::newInteger(pages[e] + 1));
+            i = e;
+        }
+        prefs_dict(h, true).replaceKey("/PrintPageRange", list);
+    });
+}

@@ -580,7 +580,8 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
     }
 };
 
-// The /Rect of an annotation and the matrix mapping its appearance's box into it (PDF 12.5.5).
+}  // namespace
+
 bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_m)
 {
     QPDFObjectHandle r = annot.getKey("/Rect");
@@ -600,6 +601,8 @@ bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_
     out_m = Matrix(sx, 0, 0, sy, rect.llx - bx0 * sx, rect.lly - by0 * sy);
     return true;
 }
+
+namespace {
 
 struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join, cap and dashes
     float line_width = 1, miter_limit = 10, dash_phase = 0;

@@ -48,6 +48,9 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
 
 // The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
 Matrix matrix_of(QPDFObjectHandle array);
+// The matrix mapping an annotation's appearance stream `ap` into its /Rect (PDF 12.5.5); false
+// when either has no box.
+bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_m);
 
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;

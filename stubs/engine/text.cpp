@@ -12,10 +12,15 @@
 // The sentence of a match runs from the end of the previous sentence ('.', '!' or '?'
 // followed by a space, or a line break) to the end of its own. Links are the URLs written in
 // the text (http://, https://, www.). TextPage's parse flags are taken and not interpreted.
+// A text rectangle's baseline rotation is its baseline's direction rounded to quarter turns
+// counterclockwise. A search of a text page searches its page; of an annotation, the text
+// its normal appearance shows, on its page; it stops when the host's cancel callback says so.
 
+#include "annots.h"
 #include "geometry.h"
 #include "objects.h"
 #include "render.h"
+#include "security.h"
 
 #include <qpdf/QUtil.hh>
 
@@ -46,11 +51,20 @@ struct TextPageHandle : Handle {
     std::u16string text;
     std::vector<CharBox> boxes;
     std::vector<RectFHandle> rects;   // made by the last GetTextRectCount
+    std::vector<double> angles;       // their baselines' directions
 };
 
 struct TextLinkHandle : Handle {
     std::u16string uri;
     int start = 0, end = 0;  // char indexes in the page text, end inclusive
+    std::vector<RectFHandle> rects;
+};
+
+struct CancelFns {
+    int32_t (*need_to_cancel_now)() = nullptr;
+};
+struct CancelHandle : Handle {            // SearchCancelCallback
+    std::shared_ptr<CancelFns> fns = std::make_shared<CancelFns>();
 };
 
 struct PageTextLinksHandle : Handle {
@@ -70,6 +84,8 @@ struct TextSearchHandle : Handle {
     bool found = false;
     int match_page = -1, match_start = -1, match_end = -1, sentence_start = -1;
     std::u16string sentence;
+    std::shared_ptr<CancelFns> cancel;
+    QPDFObjectHandle annot;   // an annotation search: the annotation
 };
 
 const int k_MatchCase = 1, k_WholeWord = 2;
@@ -317,13 +333,15 @@ bool same_line(const CharBox& a, const CharBox& b)
 // The rectangles of the characters `chosen` picks among [start, end): the boxes of each run
 // of drawn characters on one line joined, a line break ending a run.
 template <class Chosen>
-std::vector<RectFHandle> text_rects(const std::u16string& text, const std::vector<CharBox>& boxes, size_t start, size_t end, Chosen chosen)
+std::vector<RectFHandle> text_rects(const std::u16string& text, const std::vector<CharBox>& boxes, size_t start, size_t end, Chosen chosen,
+                                    std::vector<double>* angles = nullptr)
 {
     std::vector<RectFHandle> rects;
     bool open = false;
     CharBox run;
     auto close = [&] {
         if (open) rects.emplace_back(float(run.left), float(run.bottom), float(run.right), float(run.top));
+        if (open && angles) angles->push_back(run.angle);
         open = false;
     };
     for (size_t i = start; i < end && i < boxes.size(); ++i) {
@@ -391,9 +409,19 @@ void check_page(DocCore& d, int index, const char* param)
         fail_range(param, "page index " + std::to_string(index) + " is out of range (page count " + std::to_string(n) + ")");
 }
 
+// The text the annotation's normal appearance shows, placed on its page.
+PageText annot_layout(QPDFObjectHandle annot)
+{
+    TextLayout l;
+    QPDFObjectHandle ap = annot.getKey("/AP").getKeyIfDict("/N");
+    l.resources.push_back(QPDFObjectHandle::newDictionary());
+    if (ap.isStream() && appearance_matrix(annot, ap, l.gs().ctm)) l.form(ap);
+    return std::move(l.page);
+}
+
 void load_page(TextSearchHandle& s, const std::vector<QPDFObjectHandle>& pages)
 {
-    PageText pt = layout(pages[size_t(s.page)]);
+    PageText pt = s.annot.isDictionary() ? annot_layout(s.annot) : layout(pages[size_t(s.page)]);
     s.text = std::move(pt.text);
     s.boxes = std::move(pt.boxes);
 }
@@ -408,6 +436,9 @@ int found(TextSearchHandle& s, size_t at)
     set_sentence(s);
     return 1;
 }
+
+// The host's cancel callback, asked before each page is searched.
+bool cancelled(TextSearchHandle& s) { return s.cancel && s.cancel->need_to_cancel_now && s.cancel->need_to_cancel_now(); }
 
 void restart(TextSearchHandle& s)
 {
@@ -516,7 +547,8 @@ EV_API int32_t TextPage_GetTextRectCount(void* self, int32_t start, int32_t coun
         if (start < 0 || size_t(start) > t.text.size()) fail_range("start", "character " + std::to_string(start) + " of " + std::to_string(t.text.size()));
         if (count < -1) fail_range("count", "a count is -1 (to the end) or more, not " + std::to_string(count));
         size_t end = count < 0 ? t.text.size() : std::min(t.text.size(), size_t(start) + size_t(count));
-        t.rects = text_rects(t.text, t.boxes, size_t(start), end, [](size_t) { return true; });
+        t.angles.clear();
+        t.rects = text_rects(t.text, t.boxes, size_t(start), end, [](size_t) { return true; }, &t.angles);
         return int32_t(t.rects.size());
     });
 }
@@ -573,6 +605,7 @@ EV_API void* new_TextSearch__SWIG_0(void* document, void* cancel)
         d->doc->q();
         auto* s = new TextSearchHandle;
         s->doc = d->doc;
+        if (CancelHandle* c = as_opt<CancelHandle>(cancel, "cancel")) s->cancel = c->fns;
         return out(s);
     });
 }
@@ -638,7 +671,7 @@ EV_API int32_t TextSearch_FindNext(void* self)
             s.from = 0;
             if (s.page < int(pages.size())) load_page(s, pages);
         }
-        while (s.page <= last) {
+        while (s.page <= last && !cancelled(s)) {
             size_t at = find(s.text, s.pattern, s.from, s.flags);
             if (at != std::u16string::npos) return found(s, at);
             if (++s.page <= last) load_page(s, pages);
@@ -664,7 +697,7 @@ EV_API int32_t TextSearch_FindPrev(void* self)
             if (s.page >= 0) load_page(s, pages);
             before = s.text.size();
         }
-        while (s.page >= s.start_page && s.page >= 0) {
+        while (s.page >= s.start_page && s.page >= 0 && !cancelled(s)) {
             size_t at = find_back(s.text, s.pattern, before, s.flags);
             if (at != std::u16string::npos) return found(s, at);
             if (--s.page >= s.start_page && s.page >= 0) load_page(s, pages);
@@ -724,6 +757,8 @@ EV_API void* new_PageTextLinks__SWIG_0(void* page)
         TextPageHandle* t = as<TextPageHandle>(page, "page");
         auto* l = new PageTextLinksHandle;
         l->links = find_links(t->text);
+        for (TextLinkHandle& link : l->links)
+            link.rects = text_rects(t->text, t->boxes, size_t(link.start), size_t(link.end) + 1, [](size_t) { return true; });
         return out(l);
     });
 }
@@ -764,3 +799,109 @@ EV_API int32_t TextLink_GetEndCharIndex(void* self)
 {
     return guard<int32_t>(M_PDF, -1, [&] { return int32_t(as<TextLinkHandle>(self)->end); });
 }
+
+// ---------------------------------------------------------------- copies, emptiness, the rest
+
+EV_API void* new_TextPage__SWIG_1(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new TextPageHandle(*as<TextPageHandle>(other, "other"))); });
+}
+
+EV_API int32_t TextPage_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<TextPageHandle>(self)->doc ? 0 : 1; });
+}
+
+// Of a rectangle made by the last GetTextRectCount: evviria.common.Rotation.
+EV_API int32_t TextPage_GetBaselineRotation(void* self, int32_t rect_index)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        TextPageHandle& t = *as<TextPageHandle>(self);
+        if (rect_index < 0 || size_t(rect_index) >= t.angles.size())
+            fail_range("rect_index", "rectangle " + std::to_string(rect_index) + " of " + std::to_string(t.angles.size()) + " (GetTextRectCount)");
+        return int32_t(std::lround(t.angles[size_t(rect_index)] / (M_PI / 2)) + 4) % 4;
+    });
+}
+
+EV_API int32_t PageTextLinks_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<PageTextLinksHandle>(self) ? 0 : 1; });
+}
+
+EV_API void* new_TextLink(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new TextLinkHandle(*as<TextLinkHandle>(other, "other"))); });
+}
+
+EV_API int32_t TextLink_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<TextLinkHandle>(self)->uri.empty() ? 1 : 0; });
+}
+
+// The rectangles of the link's text, one per line it runs on.
+EV_API void* TextLink_GetRects(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return rect_array(as<TextLinkHandle>(self)->rects); });
+}
+
+EV_API int32_t TextSearch_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return search_of(self).doc ? 0 : 1; });
+}
+
+// A search of the text page's page.
+EV_API void* new_TextSearch__SWIG_2(void* text_page)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        TextPageHandle* t = as<TextPageHandle>(text_page, "text_page");
+        auto* s = new TextSearchHandle;
+        s->doc = t->doc;
+        s->start_page = s->end_page = page_index(t->doc->q(), t->page);
+        return out(s);
+    });
+}
+
+// A search of the text the annotation's normal appearance shows.
+EV_API void* new_TextSearch__SWIG_3(void* annot)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocObject& a = annot_of(annot, "annot");
+        auto s = std::make_unique<TextSearchHandle>();
+        s->doc = a.doc;
+        s->annot = a.obj;
+        s->start_page = s->end_page = page_index(a.doc->q(), page_of_annot(a));
+        if (s->start_page < 0) fail_arg("annot", "the annotation is on no page");
+        return out(s.release());
+    });
+}
+
+// Where the match starts in its sentence.
+EV_API int32_t TextSearch_GetMatchSentenceStartIndex(void* self)
+{
+    return guard<int32_t>(M_PDF, -1, [&] {
+        TextSearchHandle& s = match_of(self);
+        return int32_t(s.match_start - s.sentence_start);
+    });
+}
+
+// ---------------------------------------------------------------- SearchCancelCallback (director)
+
+EV_API void* new_SearchCancelCallback()
+{
+    return guard<void*>(M_PDF, nullptr, [] { return out(new CancelHandle); });
+}
+
+EV_API void SearchCancelCallback_director_connect(void* self, int32_t (*need_to_cancel_now)())
+{
+    guard_void(M_PDF, [&] { as<CancelHandle>(self)->fns->need_to_cancel_now = need_to_cancel_now; });
+}
+
+EV_API int32_t SearchCancelCallback_NeedToCancelNow(void* self)
+{
+    return quiet<int32_t>(0, [&] {
+        CancelFns& f = *as<CancelHandle>(self)->fns;
+        return f.need_to_cancel_now ? f.need_to_cancel_now() : 0;
+    });
+}
+
+EV_API void delete_SearchCancelCallback(void* p) { destroy(p); }

@@ -55,7 +55,13 @@ internal sealed partial class MediaPlayer2 : global::System.IDisposable, IMediaP
 	}
 
 	public void SetOSIdentifiers(IList<IBuffer> identifier_array) {
-		PDFModulePINVOKE.MediaPlayer_SetOSIdentifiers(swigCPtr, global::System.IntPtr.Zero);
+		global::evviria.common.StringArray identifiers = new global::evviria.common.StringArray();
+		foreach (IBuffer identifier in identifier_array) {
+			byte[] bytes = new byte[identifier.Length];
+			DataReader.FromBuffer(identifier).ReadBytes(bytes);
+			identifiers.Add(global::System.Text.Encoding.UTF8.GetString(bytes));
+		}
+		PDFModulePINVOKE.MediaPlayer_SetOSIdentifiers(swigCPtr, global::evviria.common.StringArray.getCPtr(identifiers));
 		if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
 	}
 

@@ -65,7 +65,7 @@ internal sealed partial class TextSearch2  : global::System.IDisposable , ITextS
 	/// 
 	/// <para> e_ErrNotParsed    The page has not been parsed.</para>
 	/// </exception>
-	public TextSearch2(evviria.pdf.PdfDocument document, ISearchCancelCallback cancel) : this(PDFModulePINVOKE.new_TextSearch__SWIG_0(evviria.pdf.PdfDocument.getCPtr(document), IntPtr.Zero), true) {
+	public TextSearch2(evviria.pdf.PdfDocument document, ISearchCancelCallback cancel) : this(PDFModulePINVOKE.new_TextSearch__SWIG_0(evviria.pdf.PdfDocument.getCPtr(document), evviria.pdf.SearchCancelCallback.getCPtr(new evviria.pdf.SearchCancelCallback(cancel))), true) {
 		if (PDFModulePINVOKE.SWIGPendingException.Pending) throw PDFModulePINVOKE.SWIGPendingException.Retrieve();
 	}
 	
