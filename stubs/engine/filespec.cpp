@@ -13,7 +13,6 @@
 #include "objects.h"
 #include "security.h"
 
-#include <qpdf/Buffer.hh>
 #include <qpdf/QPDFEFStreamObjectHelper.hh>
 #include <qpdf/QPDFEmbeddedFileDocumentHelper.hh>
 #include <qpdf/QPDFFileSpecObjectHelper.hh>
@@ -127,13 +126,6 @@ QPDFObjectHandle gfx_owner(void* graphics_object)
 {
     DocPtr doc;
     return graphics_xobject(graphics_object, doc).getDict();
-}
-
-// The decoded data of the specification's embedded file.
-std::string file_data(FileSpecHandle& s)
-{
-    std::shared_ptr<Buffer> b = embedded_of(s).getObjectHandle().getStreamData(qpdf_dl_generalized);
-    return std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
 }
 
 // Adds (replace: or replaces) the document's embedded file `key`; false when it is there and not replaced.
@@ -554,8 +546,9 @@ EV_API void* FileSpec_GetDict(void* self)
 EV_API void* FileSpec_GetFileData(void* self)
 {
     return guard<void*>(M_FileSpec, nullptr, [&] {
+        std::shared_ptr<Buffer> b = embedded_of(spec_of(self)).getObjectHandle().getStreamData(qpdf_dl_generalized);
         auto reader = std::make_unique<BytesReaderHandle>();
-        reader->bytes = file_data(spec_of(self));
+        reader->bytes.assign(reinterpret_cast<const char*>(b->getBuffer()), b->getSize());
         return out(reader.release());
     });
 }
@@ -614,7 +607,8 @@ EV_API void AssociatedFiles_AssociateFile__SWIG_4(void* self, void* form_xobject
 }
 
 // The marked-content item's property list, named in the /Properties of `current_resource`
-// (the resources of the object's page or form); an item that names none is refused.
+// (the resources of the object's page or form). `property_name` would name a list made for an
+// item that names none: the stand-in refuses such an item.
 EV_API void AssociatedFiles_AssociateFile__SWIG_1(void* self, void* graphics_object, int32_t mark_content_item_index,
                                                   void* current_resource, const char16_t* property_name, void* file_spec)
 {

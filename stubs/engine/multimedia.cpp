@@ -105,14 +105,17 @@ QPDFObjectHandle made(QPDFObjectHandle d, const char* key, const char* fresh)
     return v;
 }
 
-// The rendition's media clip data dictionary /C, made when missing.
-QPDFObjectHandle media_clip(void* self) { return made(rendition_of(self).obj, "/C", "<< /Type /MediaClip /S /MCD >>"); }
-QPDFObjectHandle play_params(void* self) { return made(rendition_of(self).obj, "/P", "<< /Type /MediaPlayParams >>"); }
-QPDFObjectHandle screen_params(void* self) { return made(rendition_of(self).obj, "/SP", "<< /Type /MediaScreenParams >>"); }
+// The rendition's media clip data /C, play parameters /P or screen parameters /SP, made when missing.
+QPDFObjectHandle params_of(void* self, const std::string& key)
+{
+    return made(rendition_of(self).obj, key.c_str(), key == "/C" ? "<< /Type /MediaClip /S /MCD >>"
+                                                    : key == "/P" ? "<< /Type /MediaPlayParams >>" : "<< /Type /MediaScreenParams >>");
+}
+QPDFObjectHandle media_clip(void* self) { return params_of(self, "/C"); }
 
 // The dictionary holding `key` among the /MH (must honour), else the /BE (best effort)
-// dictionaries of the rendition's `params` (/C clip, /P play, /SP screen; `fw`: in their
-// floating window parameters /F); null when neither holds it.
+// dictionaries of the rendition's `params` (/C, /P, /SP; `fw`: in their floating window
+// parameters /F); null when neither holds it.
 QPDFObjectHandle holder(void* self, const char* params, const char* key, bool fw = false)
 {
     QPDFObjectHandle p = rendition_of(self).obj.getKey(params);
@@ -140,24 +143,26 @@ int32_t bool_param(void* self, const char* params, const char* key, bool fallbac
 }
 
 // Where a setter writes `key`: the /MH (opt_type e_MediaOptionMustBeHonored) or /BE
-// (e_MediaOptionBestEffort) dictionary of `parent` (`fw`: its /F), made when missing; the
-// other one loses `key`, so that the value set is the one read.
-QPDFObjectHandle target(QPDFObjectHandle parent, int opt_type, const char* key, bool fw = false)
+// (e_MediaOptionBestEffort) dictionary of the rendition's `params` (`fw`: its /F), made when
+// missing; the other one loses `key`, so that the value set is the one read.
+QPDFObjectHandle target(void* self, const char* params, int opt_type, const char* key, bool fw = false)
 {
     if (opt_type != 0 && opt_type != 1) fail_range("opt_type", "unknown media option mode " + std::to_string(opt_type));
-    QPDFObjectHandle other = parent.getKeyIfDict(opt_type ? "/MH" : "/BE");
+    QPDFObjectHandle parent = params_of(self, params), other = parent.getKeyIfDict(opt_type ? "/MH" : "/BE");
     if (fw) other = other.getKeyIfDict("/F");
     if (other.isDictionary()) other.removeKey(key);
     QPDFObjectHandle d = made(parent, opt_type ? "/BE" : "/MH", "<< >>");
     return fw ? made(d, "/F", "<< /Type /FWParams >>") : d;
 }
-void set_int(QPDFObjectHandle parent, int opt_type, const char* key, int value, bool fw = false)
+// An integer setting from 0 to `max` (the parameter `name`).
+void set_int(void* self, const char* params, int opt_type, const char* key, int value, int max, const char* name, bool fw = false)
 {
-    target(parent, opt_type, key, fw).replaceKey(key, QPDFObjectHandle::newInteger(value));
+    if (value < 0 || value > max) fail_range(name, std::string(name) + " " + std::to_string(value) + " is not 0 to " + std::to_string(max));
+    target(self, params, opt_type, key, fw).replaceKey(key, QPDFObjectHandle::newInteger(value));
 }
-void set_bool(QPDFObjectHandle parent, int opt_type, const char* key, bool value, bool fw = false)
+void set_bool(void* self, const char* params, int opt_type, const char* key, bool value, bool fw = false)
 {
-    target(parent, opt_type, key, fw).replaceKey(key, QPDFObjectHandle::newBool(value));
+    target(self, params, opt_type, key, fw).replaceKey(key, QPDFObjectHandle::newBool(value));
 }
 
 // A WStringArray of the text strings of a PDF array, and back.
@@ -455,7 +460,7 @@ EV_API int32_t Rendition_AddMediaPlayer(void* self, int32_t type, void* player)
         if (m->doc && m->doc != r.doc) fail_arg("player", "the media player belongs to another document");
         QPDFObjectHandle list = players_of(r, type);
         static const char* const keys[] = {"/MU", "/A", "/NU"};
-        made(play_params(self), "/PL", "<< /Type /MediaPlayers >>").replaceKey(keys[type], list);
+        made(params_of(self, "/P"), "/PL", "<< /Type /MediaPlayers >>").replaceKey(keys[type], list);
         list.appendItem(m->obj);
         return list.getArrayNItems() - 1;
     });
@@ -536,46 +541,22 @@ EV_API char16_t* Rendition_GetMediaBaseURL(void* self)
 
 EV_API void Rendition_SetMediaBaseURL(void* self, const char16_t* base_url, int32_t opt_type)
 {
-    guard_void(M_PDF, [&] { target(media_clip(self), opt_type, "/BU").replaceKey("/BU", QPDFObjectHandle::newString(utf8(base_url))); });
+    guard_void(M_PDF, [&] { target(self, "/C", opt_type, "/BU").replaceKey("/BU", QPDFObjectHandle::newString(utf8(base_url))); });
 }
 
 // ---------------------------------------------------------------- Rendition: play parameters /P /MH|/BE (PDF 13.2.5)
 
-EV_API int32_t Rendition_GetVolume(void* self)
-{
-    return guard<int32_t>(M_PDF, 100, [&] { return int_param(self, "/P", "/V", 100); });
-}
-
-EV_API void Rendition_SetVolume(void* self, int32_t volume, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (volume < 0 || volume > 100) fail_range("volume", "a volume is 0 to 100");
-        set_int(play_params(self), opt_type, "/V", volume);
-    });
-}
-
-EV_API int32_t Rendition_IsControlBarVisible(void* self)
-{
-    return guard<int32_t>(M_PDF, 0, [&] { return bool_param(self, "/P", "/C", false); });
-}
-
-EV_API void Rendition_EnableControlBarVisible(void* self, int32_t is_visible, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] { set_bool(play_params(self), opt_type, "/C", is_visible); });
-}
-
-EV_API int32_t Rendition_GetFitStyle(void* self)
-{
-    return guard<int32_t>(M_PDF, 5, [&] { return int_param(self, "/P", "/F", 5); });
-}
-
-EV_API void Rendition_SetFitStyle(void* self, int32_t fit_style, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (fit_style < 0 || fit_style > 5) fail_range("fit_style", "unknown fit style " + std::to_string(fit_style));
-        set_int(play_params(self), opt_type, "/F", fit_style);
-    });
-}
+EV_API int32_t Rendition_GetVolume(void* self) { return guard<int32_t>(M_PDF, 100, [&] { return int_param(self, "/P", "/V", 100); }); }
+EV_API void Rendition_SetVolume(void* self, int32_t volume, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/P", opt_type, "/V", volume, 100, "volume"); }); }
+EV_API int32_t Rendition_IsControlBarVisible(void* self) { return guard<int32_t>(M_PDF, 0, [&] { return bool_param(self, "/P", "/C", false); }); }
+EV_API void Rendition_EnableControlBarVisible(void* self, int32_t is_visible, int32_t opt_type) { guard_void(M_PDF, [&] { set_bool(self, "/P", opt_type, "/C", is_visible); }); }
+EV_API int32_t Rendition_GetFitStyle(void* self) { return guard<int32_t>(M_PDF, 5, [&] { return int_param(self, "/P", "/F", 5); }); }
+EV_API void Rendition_SetFitStyle(void* self, int32_t fit_style, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/P", opt_type, "/F", fit_style, 5, "fit_style"); }); }
+EV_API int32_t Rendition_IsAutoPlay(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/P", "/A", true); }); }
+EV_API void Rendition_EnableAutoPlay(void* self, int32_t is_auto_play, int32_t opt_type) { guard_void(M_PDF, [&] { set_bool(self, "/P", opt_type, "/A", is_auto_play); }); }
+// 0: repeat for ever.
+EV_API int32_t Rendition_GetRepeatCount(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return int_param(self, "/P", "/RC", 1); }); }
+EV_API void Rendition_SetRepeatCount(void* self, int32_t count, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/P", opt_type, "/RC", count, INT32_MAX, "count"); }); }
 
 // Seconds; -1 for an infinite duration (/S /F), 0 for the media's own (/S /I, the default).
 EV_API int32_t Rendition_GetDuration(void* self)
@@ -593,48 +574,16 @@ EV_API void Rendition_SetDuration(void* self, int32_t duration, int32_t opt_type
     guard_void(M_PDF, [&] {
         if (duration < -1) fail_range("duration", "a duration is -1 (infinite), 0 (the media's own) or seconds");
         std::string d = duration < 0 ? "/F" : duration == 0 ? "/I" : "/T /T << /Type /Timespan /S /S /V " + std::to_string(duration) + " >>";
-        target(play_params(self), opt_type, "/D").replaceKey("/D", QPDFObjectHandle::parse("<< /Type /MediaDuration /S " + d + " >>"));
-    });
-}
-
-EV_API int32_t Rendition_IsAutoPlay(void* self)
-{
-    return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/P", "/A", true); });
-}
-
-EV_API void Rendition_EnableAutoPlay(void* self, int32_t is_auto_play, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] { set_bool(play_params(self), opt_type, "/A", is_auto_play); });
-}
-
-// 0: repeat for ever.
-EV_API int32_t Rendition_GetRepeatCount(void* self)
-{
-    return guard<int32_t>(M_PDF, 1, [&] { return int_param(self, "/P", "/RC", 1); });
-}
-
-EV_API void Rendition_SetRepeatCount(void* self, int32_t count, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (count < 0) fail_range("count", "a repeat count is 0 (for ever) or more");
-        set_int(play_params(self), opt_type, "/RC", count);
+        target(self, "/P", opt_type, "/D").replaceKey("/D", QPDFObjectHandle::parse("<< /Type /MediaDuration /S " + d + " >>"));
     });
 }
 
 // ---------------------------------------------------------------- Rendition: screen parameters /SP /MH|/BE (PDF 13.2.6)
 
-EV_API int32_t Rendition_GetWindowType(void* self)
-{
-    return guard<int32_t>(M_PDF, 3, [&] { return int_param(self, "/SP", "/W", 3); });
-}
-
-EV_API void Rendition_SetWindowType(void* self, int32_t window_type, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (window_type < 0 || window_type > 3) fail_range("window_type", "unknown window type " + std::to_string(window_type));
-        set_int(screen_params(self), opt_type, "/W", window_type);
-    });
-}
+EV_API int32_t Rendition_GetWindowType(void* self) { return guard<int32_t>(M_PDF, 3, [&] { return int_param(self, "/SP", "/W", 3); }); }
+EV_API void Rendition_SetWindowType(void* self, int32_t window_type, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/SP", opt_type, "/W", window_type, 3, "window_type"); }); }
+EV_API int32_t Rendition_GetMonitorSpecifier(void* self) { return guard<int32_t>(M_PDF, 0, [&] { return int_param(self, "/SP", "/M", 0); }); }
+EV_API void Rendition_SetMonitorSpecifier(void* self, int32_t monitor_specifier, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/SP", opt_type, "/M", monitor_specifier, 6, "monitor_specifier"); }); }
 
 // 0xRRGGBB; white by default.
 EV_API int32_t Rendition_GetBackgroundColor(void* self)
@@ -647,7 +596,7 @@ EV_API int32_t Rendition_GetBackgroundColor(void* self)
 
 EV_API void Rendition_SetBackgroundColor(void* self, int32_t color, int32_t opt_type)
 {
-    guard_void(M_PDF, [&] { set_rgb(target(screen_params(self), opt_type, "/B"), "/B", color); });
+    guard_void(M_PDF, [&] { set_rgb(target(self, "/SP", opt_type, "/B"), "/B", color); });
 }
 
 EV_API float Rendition_GetBackgroundOpacity(void* self)
@@ -662,20 +611,7 @@ EV_API void Rendition_SetBackgroundOpacity(void* self, float opacity, int32_t op
 {
     guard_void(M_PDF, [&] {
         if (opacity < 0 || opacity > 1) fail_range("opacity", "an opacity is 0 to 1");
-        target(screen_params(self), opt_type, "/O").replaceKey("/O", QPDFObjectHandle::newReal(opacity, 3));
-    });
-}
-
-EV_API int32_t Rendition_GetMonitorSpecifier(void* self)
-{
-    return guard<int32_t>(M_PDF, 0, [&] { return int_param(self, "/SP", "/M", 0); });
-}
-
-EV_API void Rendition_SetMonitorSpecifier(void* self, int32_t monitor_specifier, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (monitor_specifier < 0 || monitor_specifier > 6) fail_range("monitor_specifier", "unknown monitor specifier " + std::to_string(monitor_specifier));
-        set_int(screen_params(self), opt_type, "/M", monitor_specifier);
+        target(self, "/SP", opt_type, "/O").replaceKey("/O", QPDFObjectHandle::newReal(opacity, 3));
     });
 }
 
@@ -702,83 +638,24 @@ EV_API void Rendition_SetFloatingWindowSize(void* self, int32_t width, int32_t h
 {
     guard_void(M_PDF, [&] {
         if (width < 0 || height < 0) fail_range(width < 0 ? "width" : "height", "a window size is not negative");
-        target(screen_params(self), opt_type, "/D", true)
+        target(self, "/SP", opt_type, "/D", true)
             .replaceKey("/D", QPDFObjectHandle::newArray({QPDFObjectHandle::newInteger(width), QPDFObjectHandle::newInteger(height)}));
     });
 }
 
-EV_API int32_t Rendition_GetFloatingWindowRelatedWindowType(void* self)
-{
-    return guard<int32_t>(M_PDF, 3, [&] { return int_param(self, "/SP", "/RT", 3, true); });
-}
-
-EV_API void Rendition_SetFloatingWindowRelatedWindowType(void* self, int32_t window_type, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (window_type < 0 || window_type > 3) fail_range("window_type", "unknown related window " + std::to_string(window_type));
-        set_int(screen_params(self), opt_type, "/RT", window_type, true);
-    });
-}
-
+EV_API int32_t Rendition_GetFloatingWindowRelatedWindowType(void* self) { return guard<int32_t>(M_PDF, 3, [&] { return int_param(self, "/SP", "/RT", 3, true); }); }
+EV_API void Rendition_SetFloatingWindowRelatedWindowType(void* self, int32_t window_type, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/SP", opt_type, "/RT", window_type, 3, "window_type", true); }); }
 // 0 upper left to 8 lower right, row by row; 4 (the centre) by default.
-EV_API int32_t Rendition_GetFloatingWindowPosition(void* self)
-{
-    return guard<int32_t>(M_PDF, 4, [&] { return int_param(self, "/SP", "/P", 4, true); });
-}
-
-EV_API void Rendition_SetFloatingWindowPosition(void* self, int32_t position, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (position < 0 || position > 8) fail_range("position", "a window position is 0 to 8");
-        set_int(screen_params(self), opt_type, "/P", position, true);
-    });
-}
-
-EV_API int32_t Rendition_GetFloatingWindowOffscreenEvent(void* self)
-{
-    return guard<int32_t>(M_PDF, 1, [&] { return int_param(self, "/SP", "/O", 1, true); });
-}
-
-EV_API void Rendition_SetFloatingWindowOffscreenEvent(void* self, int32_t offscreen_event, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (offscreen_event < 0 || offscreen_event > 2) fail_range("offscreen_event", "unknown off-screen event " + std::to_string(offscreen_event));
-        set_int(screen_params(self), opt_type, "/O", offscreen_event, true);
-    });
-}
-
-EV_API int32_t Rendition_HasFloatingWindowTitleBar(void* self)
-{
-    return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/SP", "/T", true, true); });
-}
-
-EV_API void Rendition_EnableFloatingWindowTitleBar(void* self, int32_t is_visible, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] { set_bool(screen_params(self), opt_type, "/T", is_visible, true); });
-}
-
-EV_API int32_t Rendition_HasFloatingWindowCloseButton(void* self)
-{
-    return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/SP", "/UC", true, true); });
-}
-
-EV_API void Rendition_EnableFloatingWindowCloseButton(void* self, int32_t is_visible, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] { set_bool(screen_params(self), opt_type, "/UC", is_visible, true); });
-}
-
-EV_API int32_t Rendition_GetFloatingWindowResizeType(void* self)
-{
-    return guard<int32_t>(M_PDF, 0, [&] { return int_param(self, "/SP", "/R", 0, true); });
-}
-
-EV_API void Rendition_SetFloatingWindowResizeType(void* self, int32_t resize_type, int32_t opt_type)
-{
-    guard_void(M_PDF, [&] {
-        if (resize_type < 0 || resize_type > 2) fail_range("resize_type", "unknown resize type " + std::to_string(resize_type));
-        set_int(screen_params(self), opt_type, "/R", resize_type, true);
-    });
-}
+EV_API int32_t Rendition_GetFloatingWindowPosition(void* self) { return guard<int32_t>(M_PDF, 4, [&] { return int_param(self, "/SP", "/P", 4, true); }); }
+EV_API void Rendition_SetFloatingWindowPosition(void* self, int32_t position, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/SP", opt_type, "/P", position, 8, "position", true); }); }
+EV_API int32_t Rendition_GetFloatingWindowOffscreenEvent(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return int_param(self, "/SP", "/O", 1, true); }); }
+EV_API void Rendition_SetFloatingWindowOffscreenEvent(void* self, int32_t offscreen_event, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/SP", opt_type, "/O", offscreen_event, 2, "offscreen_event", true); }); }
+EV_API int32_t Rendition_GetFloatingWindowResizeType(void* self) { return guard<int32_t>(M_PDF, 0, [&] { return int_param(self, "/SP", "/R", 0, true); }); }
+EV_API void Rendition_SetFloatingWindowResizeType(void* self, int32_t resize_type, int32_t opt_type) { guard_void(M_PDF, [&] { set_int(self, "/SP", opt_type, "/R", resize_type, 2, "resize_type", true); }); }
+EV_API int32_t Rendition_HasFloatingWindowTitleBar(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/SP", "/T", true, true); }); }
+EV_API void Rendition_EnableFloatingWindowTitleBar(void* self, int32_t is_visible, int32_t opt_type) { guard_void(M_PDF, [&] { set_bool(self, "/SP", opt_type, "/T", is_visible, true); }); }
+EV_API int32_t Rendition_HasFloatingWindowCloseButton(void* self) { return guard<int32_t>(M_PDF, 1, [&] { return bool_param(self, "/SP", "/UC", true, true); }); }
+EV_API void Rendition_EnableFloatingWindowCloseButton(void* self, int32_t is_visible, int32_t opt_type) { guard_void(M_PDF, [&] { set_bool(self, "/SP", opt_type, "/UC", is_visible, true); }); }
 
 // The window's title /TT: a multi-language text array (language and text, in pairs).
 EV_API void* Rendition_GetFloatingWindowTitles(void* self)
@@ -788,7 +665,7 @@ EV_API void* Rendition_GetFloatingWindowTitles(void* self)
 
 EV_API void Rendition_SetFloatingWindowTitles(void* self, void* titles, int32_t opt_type)
 {
-    guard_void(M_PDF, [&] { target(screen_params(self), opt_type, "/TT", true).replaceKey("/TT", string_array(titles, "titles")); });
+    guard_void(M_PDF, [&] { target(self, "/SP", opt_type, "/TT", true).replaceKey("/TT", string_array(titles, "titles")); });
 }
 
 // ---------------------------------------------------------------- MediaPlayer: dictionary, OS identifiers

@@ -5,7 +5,7 @@
 // catalog's /PageLabels number tree (read with its /Kids, written back as one flat /Nums
 // array); a page's label is the prefix and the number of the page in its labelling range,
 // in the range's style. Viewer preferences are a /ViewerPreferences dictionary (the one
-// given, else the catalog's); its print range /PrintPageRange holds page numbers from 1. A wrapper file is the document written with a /Wrapper
+// given, else the catalog's). A wrapper file is the document written with a /Wrapper
 // dictionary in its trailer (version, type, application, URI, description), encrypted
 // with the given owner password and permissions when an owner password is given; a
 // document is a wrapper when its trailer holds that dictionary. A payload file (PDF 2.0
@@ -622,7 +622,7 @@ EV_API void* new_WrapperData__SWIG_1(int32_t version, const char16_t* type, cons
 
 EV_API void delete_WrapperData(void* p) { destroy(p); }
 
-// The wrappers of these read no pending exception.
+// Its wrapper, as those of Set and the field setters, reads no pending exception.
 EV_API void* new_WrapperData__SWIG_0() { return out(new WrapperDataHandle); }
 
 EV_API void* new_WrapperData__SWIG_2(void* wrapper_data)

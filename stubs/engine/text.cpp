@@ -437,7 +437,7 @@ int found(TextSearchHandle& s, size_t at)
     return 1;
 }
 
-// The host's cancel callback, asked before each page is searched.
+// The host's cancel callback, asked each time a search is to look into a page's text.
 bool cancelled(TextSearchHandle& s) { return s.cancel && s.cancel->need_to_cancel_now && s.cancel->need_to_cancel_now(); }
 
 void restart(TextSearchHandle& s)
@@ -849,29 +849,32 @@ EV_API int32_t TextSearch_IsEmpty(void* self)
     return quiet<int32_t>(1, [&] { return search_of(self).doc ? 0 : 1; });
 }
 
-// A search of the text page's page.
+namespace {
+// A search of one page of the document: of its text, or of the text `annot`'s appearance shows.
+void* one_page_search(const DocPtr& doc, QPDFObjectHandle page, QPDFObjectHandle annot, const char* param)
+{
+    auto s = std::make_unique<TextSearchHandle>();
+    s->doc = doc;
+    s->annot = annot;
+    s->start_page = s->end_page = page_index(doc->q(), page);
+    if (s->start_page < 0) fail_arg(param, "it is on no page of the document");
+    return out(s.release());
+}
+}  // namespace
+
 EV_API void* new_TextSearch__SWIG_2(void* text_page)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
         TextPageHandle* t = as<TextPageHandle>(text_page, "text_page");
-        auto* s = new TextSearchHandle;
-        s->doc = t->doc;
-        s->start_page = s->end_page = page_index(t->doc->q(), t->page);
-        return out(s);
+        return one_page_search(t->doc, t->page, QPDFObjectHandle(), "text_page");
     });
 }
 
-// A search of the text the annotation's normal appearance shows.
 EV_API void* new_TextSearch__SWIG_3(void* annot)
 {
     return guard<void*>(M_PDF, nullptr, [&] {
         DocObject& a = annot_of(annot, "annot");
-        auto s = std::make_unique<TextSearchHandle>();
-        s->doc = a.doc;
-        s->annot = a.obj;
-        s->start_page = s->end_page = page_index(a.doc->q(), page_of_annot(a));
-        if (s->start_page < 0) fail_arg("annot", "the annotation is on no page");
-        return out(s.release());
+        return one_page_search(a.doc, page_of_annot(a), a.obj, "annot");
     });
 }
 
