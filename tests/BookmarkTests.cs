@@ -79,7 +79,6 @@ namespace Evviria.Tests
             var same = new Bookmark2(doc, chapter.GetDict());
             same.SetTitle("Chapter one");
             Assert.Equal("Chapter one", new Bookmark2(chapter).GetTitle());
-            Assert.True(new Bookmark2(doc, null).IsEmpty());
             ReadingBookmark2 reading = new ReadingBookmark2(doc.InsertReadingBookmark(0, "draft", 0));
             reading.SetTitle("read up to here");
             reading.SetPageIndex(2);

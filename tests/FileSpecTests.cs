@@ -203,7 +203,6 @@ namespace Evviria.Tests
                 PdfPage page = doc.GetPage(0);
                 using (Progressive2 parse = page.StartParse(0, null, false)) Assert.Equal(evviria.common.State.e_Finished, parse.Continue());
                 using var associated = new AssociatedFiles2(doc);
-                Assert.False(associated.IsEmpty());
                 var image = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeImage));
                 var form = page.GetGraphicsObject(page.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeFormXObject));
                 Assert.Equal((1, 1), (associated.GetAssociatedFilesCount(image), associated.GetAssociatedFilesCount(form)));

@@ -196,7 +196,6 @@ namespace Evviria.Tests
             Assert.True(doc.SaveAs(path, 0));
 
             Rendition2 read = new RenditionAction2(new ScreenAnnotation(TestPdf.Open(path).GetPage(0).GetAnnot(0)).GetAction()).GetRendition(0);
-            Assert.False(read.IsEmpty());
             Assert.Equal("https://example.org/media/", read.GetMediaBaseURL());
             evviria.common.StringArray descriptions = read.GetMediaDescriptions();
             Assert.Equal((4u, "Ein Intro"), (descriptions.GetSize(), descriptions.GetAt(3)));

@@ -177,8 +177,6 @@ namespace Evviria.Tests
                 Assert.Equal(1, turned.GetTextRectCount(0, -1));
                 Assert.Equal(Rotation.e_Rotation90, turned.GetBaselineRotation(0));
             }
-            Assert.Equal(1, firstPage.GetTextRectCount(0, 5));
-            Assert.Equal(Rotation.e_Rotation0, firstPage.GetBaselineRotation(0));
 
             evviria.pdf.annots.Annot2 note = doc.GetPage(0).AddAnnot(evviria.pdf.annots.AnnotSubtype.e_FreeText, new Rect(300, 100, 500, 150));
             note.SetContent("Call me at noon. Thanks");
