@@ -43,6 +43,9 @@ DocPtr object_doc(PdfObjHandle& h);
 // `obj` made usable inside document q: indirect objects (streams) of another QPDF are
 // copied in, recursively through direct arrays and dictionaries.
 QPDFObjectHandle adopt(QPDF& q, QPDFObjectHandle obj);
+// A PDFNameTree (number false: of type `type`, 3 embedded files, ...) or PDFNumberTree (type 1,
+// page labels) handle of the document's tree.
+void* tree_handle(const DocPtr& doc, int type, bool number);
 // Frame `frame_index` of an Image handle as an image XObject of q (watermarks draw it).
 QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
 // An Image handle of the image file at `path` (new_Image from a path).
@@ -88,5 +91,11 @@ std::vector<QPDFObjectHandle> object_layers(const DocPtr& doc, void* graphics_ob
 
 // The whole of a host reader, which is released once read (e_ErrFile when it gives less).
 std::string read_all(const std::shared_ptr<ReaderFns>& r);
+
+// Associated files (filespec.cpp): the XObject stream of an image or form object and its document
+// (else e_ErrUnsupported); the /Properties name of the `index`th marked-content sequence around
+// an object of a parsed page of `doc`, outermost first ("" when it names none).
+QPDFObjectHandle graphics_xobject(void* graphics_object, DocPtr& doc);
+std::string marked_property(const DocPtr& doc, void* graphics_object, int index);
 
 }  // namespace ev

@@ -48,10 +48,10 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
 
 // The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
 Matrix matrix_of(QPDFObjectHandle array);
-
 // The matrix mapping an annotation's appearance stream `ap` (its /BBox through its /Matrix)
 // onto the annotation's /Rect (PDF 12.5.5); false when either is missing.
 bool appearance_matrix(QPDFObjectHandle annot, QPDFObjectHandle ap, Matrix& out_m);
+
 struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join, cap and dashes
     float line_width = 1, miter_limit = 10, dash_phase = 0;
     int line_join = 0, line_cap = 0;
