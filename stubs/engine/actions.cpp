@@ -41,6 +41,16 @@ int action_type(QPDFObjectHandle dict)
     return e_TypeUnknown;
 }
 
+// A JavaScript action's script (/JS, a text string or a stream); "" for none.
+std::string script_of(QPDFObjectHandle dict)
+{
+    QPDFObjectHandle js = dict.isDictionary() ? dict.getKey("/JS") : QPDFObjectHandle::newNull();
+    if (js.isString()) return js.getUTF8Value();
+    if (!js.isStream()) return "";
+    std::shared_ptr<Buffer> data = js.getStreamData();
+    return QPDFObjectHandle::newString(std::string(reinterpret_cast<const char*>(data->getBuffer()), data->getSize())).getUTF8Value();
+}
+
 // ZoomType values and the destination array's fit names.
 const char* const k_zoom_names[] = {nullptr, "/XYZ", "/Fit", "/FitH", "/FitV", "/FitR", "/FitB", "/FitBH", "/FitBV"};
 
@@ -424,14 +434,7 @@ EV_API void* new_JavaScriptAction(void* action)
 EV_API char16_t* JavaScriptAction_GetScript(void* self)
 {
     try {  // the wrapper does not look for a pending exception here: an empty action has no script
-        QPDFObjectHandle dict = as<ActionHandle>(self)->obj;
-        QPDFObjectHandle js = dict.isDictionary() ? dict.getKey("/JS") : QPDFObjectHandle::newNull();
-        if (js.isString()) return dup_utf16(js.getUTF8Value());
-        if (js.isStream()) {
-            std::shared_ptr<Buffer> data = js.getStreamData();
-            std::string bytes(reinterpret_cast<const char*>(data->getBuffer()), data->getSize());
-            return dup_utf16(QPDFObjectHandle::newString(bytes).getUTF8Value());
-        }
+        return dup_utf16(script_of(as<ActionHandle>(self)->obj));
     } catch (...) {
     }
     return dup_utf16("");
@@ -656,6 +659,27 @@ EV_API int32_t AdditionalAction_RemoveAction(void* self, int32_t trigger)
 EV_API void delete_AdditionalAction(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- PDFDoc: open action
+
+// The stand-in runs no JavaScript: the document-level scripts (the /Names /JavaScript tree) and a
+// JavaScript open action are logged, not run; true when the document has any.
+EV_API int32_t PDFDoc_DoJSOpenAction(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDF& q = doc_of(self).q();
+        std::vector<QPDFObjectHandle> actions;
+        QPDFObjectHandle tree = q.getRoot().getKey("/Names").getKeyIfDict("/JavaScript");
+        if (tree.isDictionary())
+            for (auto& entry : QPDFNameTreeObjectHelper(tree, q)) actions.push_back(entry.second);
+        actions.push_back(q.getRoot().getKey("/OpenAction"));
+        int32_t scripts = 0;
+        for (QPDFObjectHandle a : actions)
+            if (action_type(a) == e_TypeJavaScript) {
+                log("JavaScript not run: " + script_of(a));
+                ++scripts;
+            }
+        return scripts ? 1 : 0;
+    });
+}
 
 EV_API void* PDFDoc_GetOpenAction(void* self)
 {

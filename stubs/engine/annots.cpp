@@ -20,6 +20,7 @@
 #include "font.h"
 #include "geometry.h"
 #include "objects.h"
+#include "render.h"
 
 #include <qpdf/QUtil.hh>
 
@@ -377,6 +378,250 @@ EV_API int32_t PDFPage_RemoveAnnot(void* self, void* annot)
                     annots.eraseItem(i);
                     break;
                 }
+        return 1;
+    });
+}
+
+namespace {
+
+// Moves the annotation within the page's /Annots (its drawing order) to the index `to(i, n)`
+// gives for its index i among n.
+void move_annot(void* self, void* annot, int (*to)(int i, int n))
+{
+    QPDFObjectHandle annots = annots_array(as<PageHandle>(self)->obj, false);
+    int i = index_in(annots, annot_of(annot, "annot").obj);
+    if (i < 0) fail_arg("annot", "the annotation is not on this page");
+    QPDFObjectHandle item = annots.getArrayItem(i);
+    int n = annots.getArrayNItems();
+    annots.eraseItem(i);
+    annots.insertItem(to(i, n), item);
+}
+
+// The page's annotation whose /Rect, mapped by m, lies within `tolerance` of the point: the
+// topmost (last drawn) first; an empty annotation when there is none.
+void* annot_at(void* self, void* point, float tolerance, const Matrix& m)
+{
+    PageHandle* p = as<PageHandle>(self);
+    PointFHandle* pt = as<PointFHandle>(point, "position");
+    QPDFObjectHandle annots = annots_array(p->obj, false);
+    for (int i = annots.isArray() ? annots.getArrayNItems() : 0; i-- > 0;) {
+        QPDFObjectHandle a = annots.getArrayItem(i);
+        QPDFObjectHandle::Rectangle r = a.getKey("/Rect").getArrayAsRectangle();
+        double b[4] = {std::min(r.llx, r.urx), std::min(r.lly, r.ury), std::max(r.llx, r.urx), std::max(r.lly, r.ury)}, d[4];
+        map_box(b, m, d);
+        if (a.getKey("/Rect").isRectangle() && near_box(d, pt->x, pt->y, tolerance)) return new_annot(p->doc, a);
+    }
+    return new_annot(p->doc, QPDFObjectHandle());
+}
+
+}  // namespace
+
+EV_API void PDFPage_MoveAnnotToFirst(void* self, void* annot)
+{
+    guard_void(M_PDF, [&] { move_annot(self, annot, [](int, int) { return 0; }); });
+}
+
+EV_API void PDFPage_MoveAnnotToLast(void* self, void* annot)
+{
+    guard_void(M_PDF, [&] { move_annot(self, annot, [](int, int n) { return n - 1; }); });
+}
+
+EV_API void PDFPage_MoveAnnotToPrev(void* self, void* annot)
+{
+    guard_void(M_PDF, [&] { move_annot(self, annot, [](int i, int) { return std::max(i - 1, 0); }); });
+}
+
+EV_API void PDFPage_MoveAnnotToNext(void* self, void* annot)
+{
+    guard_void(M_PDF, [&] { move_annot(self, annot, [](int i, int n) { return std::min(i + 1, n - 1); }); });
+}
+
+EV_API void* PDFPage_GetAnnotAtPoint(void* self, void* position, float tolerance)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return annot_at(self, position, tolerance, Matrix()); });
+}
+
+EV_API void* PDFPage_GetAnnotAtDevicePoint(void* self, void* position, float tolerance, void* matrix)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return annot_at(self, position, tolerance, as<MatrixHandle>(matrix, "matrix")->m); });
+}
+
+// A group (PDF 32000-1:2008, 12.5.6.2): the markups other than the header answer it (/IRT) with the
+// reply type /Group; the header leaves a group it was in. False when one is not a markup of the page.
+EV_API int32_t PDFPage_SetAnnotGroup(void* self, void* annot_array, int32_t header_index)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        std::vector<AnnotHandle>& items = as<AnnotArrayHandle>(annot_array, "annot_array")->items;
+        if (header_index < 0 || size_t(header_index) >= items.size())
+            fail_range("header_index", "header " + std::to_string(header_index) + " of " + std::to_string(items.size()) + " annotations");
+        for (AnnotHandle& a : items)
+            if (is_empty(a) || !is_markup_subtype(annot_subtype(a.obj)) || index_in(annots_array(p->obj, false), a.obj) < 0) return 0;
+        QPDFObjectHandle header = items[size_t(header_index)].obj;
+        if (header.getKey("/RT").isNameAndEquals("/Group")) {
+            header.removeKey("/IRT");
+            header.removeKey("/RT");
+        }
+        for (AnnotHandle& a : items)
+            if (!same(a.obj, header)) {
+                a.obj.replaceKey("/IRT", header);
+                a.obj.replaceKey("/RT", QPDFObjectHandle::newName("/Group"));
+            }
+        return 1;
+    });
+}
+
+// ---------------------------------------------------------------- TabOrderMgr
+// The page's /Tabs: /R row order (top to bottom, then left to right, by the /Rect's top left), /C
+// column order (left to right, then top to bottom), /S structure order (the order of the
+// structure tree's object references to them, the others after them); none: the /Annots order.
+// The order is taken when the manager is made, and again by Reload and SetOrderType.
+
+namespace {
+
+const char* const k_tab_names[] = {nullptr, "/R", "/C", "/S"};   // ArrangementKind e_Row.. e_Structure
+
+struct TabOrderHandle : DocObject {   // TabOrderMgr (obj: the page)
+    using DocObject::DocObject;
+    std::vector<QPDFObjectHandle> order;
+};
+
+TabOrderHandle& tab_of(void* p) { return *as<TabOrderHandle>(p); }
+
+int tab_type(QPDFObjectHandle page)
+{
+    for (int t = 1; t < 4; ++t)
+        if (page.getKey("/Tabs").isNameAndEquals(k_tab_names[t])) return t;
+    return 0;
+}
+
+// The structure tree's object references (OBJR) under `k`, in tree order.
+void object_refs(QPDFObjectHandle k, std::vector<QPDFObjectHandle>& refs, int depth = 0)
+{
+    if (k.isArray() && depth < 64)
+        for (QPDFObjectHandle e : k.aitems()) object_refs(e, refs, depth + 1);
+    else if (k.isDictionary() && k.getKey("/Type").isNameAndEquals("/OBJR"))
+        refs.push_back(k);
+    else if (k.isDictionary() && depth < 64)
+        object_refs(k.getKey("/K"), refs, depth + 1);
+}
+
+std::vector<QPDFObjectHandle> structure_refs(TabOrderHandle& t)
+{
+    std::vector<QPDFObjectHandle> refs;
+    object_refs(t.doc->q().getRoot().getKey("/StructTreeRoot").getKeyIfDict("/K"), refs);
+    return refs;
+}
+
+void reload(TabOrderHandle& t)
+{
+    QPDFObjectHandle annots = annots_array(t.obj, false);
+    t.order = annots.isArray() ? annots.getArrayAsVector() : std::vector<QPDFObjectHandle>();
+    std::vector<QPDFObjectHandle> refs = structure_refs(t);
+    auto key = [&](QPDFObjectHandle a) {
+        QPDFObjectHandle::Rectangle r = a.getKey("/Rect").getArrayAsRectangle();
+        double top = std::max(r.lly, r.ury), left = std::min(r.llx, r.urx);
+        switch (tab_type(t.obj)) {
+        case 1: return std::make_pair(-top, left);
+        case 2: return std::make_pair(left, -top);
+        case 3: {
+            size_t i = 0;
+            while (i < refs.size() && !same(refs[i].getKey("/Obj"), a)) ++i;
+            return std::make_pair(double(i), 0.0);
+        }
+        default: return std::make_pair(0.0, 0.0);
+        }
+    };
+    std::stable_sort(t.order.begin(), t.order.end(), [&](QPDFObjectHandle a, QPDFObjectHandle b) { return key(a) < key(b); });
+}
+
+// The annotation `step` places after `annot` in the order; an empty one at either end.
+void* neighbour(void* self, void* annot, int step)
+{
+    TabOrderHandle& t = tab_of(self);
+    DocObject& a = annot_of(annot, "annot");
+    for (size_t i = 0; i < t.order.size(); ++i)
+        if (same(t.order[i], a.obj) && i + step < t.order.size()) return new_annot(t.doc, t.order[i + step]);
+    return new_annot(t.doc, QPDFObjectHandle());
+}
+
+}  // namespace
+
+EV_API void* new_TabOrderMgr__SWIG_0(void* page)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        PageHandle* p = as<PageHandle>(page, "page");
+        auto* t = new TabOrderHandle(p->doc, p->obj);
+        reload(*t);
+        return out(t);
+    });
+}
+
+EV_API void delete_TabOrderMgr(void* p) { destroy(p); }
+
+// The wrapper does not check for errors: it never raises.
+EV_API int32_t TabOrderMgr_IsEmpty(void* self) { return !self || !dynamic_cast<TabOrderHandle*>(static_cast<Handle*>(self)); }
+
+EV_API void TabOrderMgr_Reload(void* self) { guard_void(M_PDF, [&] { reload(tab_of(self)); }); }
+
+EV_API int32_t TabOrderMgr_GetOrderType(void* self) { return guard<int32_t>(M_PDF, 0, [&] { return tab_type(tab_of(self).obj); }); }
+
+EV_API void TabOrderMgr_SetOrderType(void* self, int32_t order_type)
+{
+    guard_void(M_PDF, [&] {
+        TabOrderHandle& t = tab_of(self);
+        if (order_type < 0 || order_type > 3) fail_range("order_type", "unknown order type " + std::to_string(order_type));
+        if (order_type) t.obj.replaceKey("/Tabs", QPDFObjectHandle::newName(k_tab_names[order_type]));
+        else t.obj.removeKey("/Tabs");
+        reload(t);
+    });
+}
+
+EV_API void* TabOrderMgr_GetFirstAnnot(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        TabOrderHandle& t = tab_of(self);
+        return new_annot(t.doc, t.order.empty() ? QPDFObjectHandle() : t.order.front());
+    });
+}
+
+EV_API void* TabOrderMgr_GetLastAnnot(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        TabOrderHandle& t = tab_of(self);
+        return new_annot(t.doc, t.order.empty() ? QPDFObjectHandle() : t.order.back());
+    });
+}
+
+EV_API void* TabOrderMgr_GetNextAnnot(void* self, void* annot)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return neighbour(self, annot, 1); });
+}
+
+EV_API void* TabOrderMgr_GetPrevAnnot(void* self, void* annot)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return neighbour(self, annot, -1); });
+}
+
+// The structure tree's references to the annotations of the array, in tree order, made to refer
+// to them in the array's order (each annotation taking the /StructParent of the slot's first one).
+// False when one of them has no reference in the tree.
+EV_API int32_t TabOrderMgr_AdjustStructureOrder(void* self, void* annot_array)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        TabOrderHandle& t = tab_of(self);
+        std::vector<AnnotHandle>& items = as<AnnotArrayHandle>(annot_array, "annot_array")->items;
+        std::vector<QPDFObjectHandle> slots, parents;
+        for (QPDFObjectHandle ref : structure_refs(t))
+            for (AnnotHandle& a : items)
+                if (!is_empty(a) && same(ref.getKey("/Obj"), a.obj)) slots.push_back(ref);
+        if (slots.size() != items.size()) return 0;
+        for (QPDFObjectHandle ref : slots) parents.push_back(ref.getKey("/Obj").getKey("/StructParent"));
+        for (size_t i = 0; i < slots.size(); ++i) {
+            slots[i].replaceKey("/Obj", items[i].obj);
+            items[i].obj.replaceKey("/StructParent", parents[i]);
+        }
+        reload(t);
         return 1;
     });
 }

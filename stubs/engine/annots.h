@@ -24,6 +24,10 @@ struct AnnotHandle : DocObject {
     using DocObject::DocObject;
     AnnotHandle() : DocObject(nullptr, QPDFObjectHandle()) {}
 };
+// AnnotArray and MarkupArray (both arrays of annotations): the annotations they hold.
+struct AnnotArrayHandle : Handle {
+    std::vector<AnnotHandle> items;
+};
 // The annotation entry points take any DocObject whose obj is the annotation dictionary
 // (so a widget handle of the forms area works with Annot_* too).
 inline bool is_empty(DocObject& a) { return !a.doc || !a.obj.isDictionary(); }

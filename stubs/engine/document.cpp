@@ -8,6 +8,7 @@
 // tagged, linearized, permissions) is read from the file qpdf opened.
 
 #include "engine.h"
+#include "font.h"
 #include "security.h"
 
 #include <qpdf/Buffer.hh>
@@ -276,6 +277,12 @@ EV_API void* new_PDFDoc__SWIG_3(void* file_read, int32_t is_async)
     });
 }
 
+// Another handle of the same document.
+EV_API void* new_PDFDoc__SWIG_4(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new DocHandle(as<DocHandle>(other, "other")->doc)); });
+}
+
 EV_API void delete_PDFDoc(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- loading
@@ -380,6 +387,100 @@ EV_API int32_t PDFDoc_GetUserPermissions(void* self)
         int R = 0, P = 0;
         QPDFObjectHandle p = doc_of(self).q().getTrailer().getKey("/Encrypt").getKeyIfDict("/P");
         return doc_of(self).q().isEncrypted(R, P) ? int32_t(P) : p.isInteger() ? int32_t(p.getIntValue()) : -1;
+    });
+}
+
+// An XFA form: the AcroForm dictionary has /XFA (PDF 32000-1:2008, 12.7.8).
+EV_API int32_t PDFDoc_IsXFA(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return doc_of(self).q().getRoot().getKey("/AcroForm").getKeyIfDict("/XFA").isNull() ? 0 : 1; });
+}
+
+// A portable collection (portfolio): the catalog has /Collection (12.3.5).
+EV_API int32_t PDFDoc_IsPortfolio(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] { return doc_of(self).q().getRoot().getKey("/Collection").isDictionary() ? 1 : 0; });
+}
+
+// A connected PDF carries its identity in the catalog's /ConnectedPDF dictionary: the document's
+// /URI and its server's /Endpoint. GetDocURI and GetEndpoint read no pending exception: "" then.
+namespace {
+QPDFObjectHandle connected_pdf(void* self) { return doc_of(self).q().getRoot().getKey("/ConnectedPDF"); }
+char16_t* connected_pdf_text(void* self, const char* key)
+{
+    try {
+        QPDFObjectHandle v = connected_pdf(self).getKeyIfDict(key);
+        return dup_utf16(v.isString() ? v.getUTF8Value() : "");
+    } catch (...) {
+        return dup_utf16("");
+    }
+}
+}  // namespace
+
+EV_API int32_t PDFDoc_IsCPDF(void* self) { return guard<int32_t>(M_PDF, 0, [&] { return connected_pdf(self).isDictionary() ? 1 : 0; }); }
+EV_API char16_t* PDFDoc_GetDocURI(void* self) { return connected_pdf_text(self, "/URI"); }
+EV_API char16_t* PDFDoc_GetEndpoint(void* self) { return connected_pdf_text(self, "/Endpoint"); }
+
+// Every page of a loaded document is there; of a linearized one the first to come is the page its
+// linearization parameter dictionary, the file's first object, names (/P, PDF 32000-1:2008, F.2.2).
+EV_API int32_t PDFDoc_GetFirstAvailPageIndex(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDF& q = doc_of(self).q();
+        if (!q.isLinearized()) return 0;
+        std::map<QPDFObjGen, QPDFXRefEntry> xref = q.getXRefTable();
+        auto first = std::min_element(xref.begin(), xref.end(), [](const auto& a, const auto& b) {
+            return a.second.getType() == 1 && (b.second.getType() != 1 || a.second.getOffset() < b.second.getOffset());
+        });
+        QPDFObjectHandle p = q.getObject(first->first).getKeyIfDict("/P");
+        return p.isInteger() ? p.getIntValueAsInt() : 0;
+    });
+}
+
+// The stand-in keeps no render cache: there is nothing to clear.
+EV_API void PDFDoc_ClearRenderCache(void* self) { guard_void(M_PDF, [&] { doc_of(self); }); }
+
+// ---------------------------------------------------------------- fonts
+// The fonts of the pages' resources (and of the form XObjects they paint), each once, in page order.
+
+namespace {
+void collect_fonts(QPDFObjectHandle resources, std::vector<QPDFObjectHandle>& fonts, std::set<QPDFObjGen>& seen)
+{
+    QPDFObjectHandle f = resources.getKeyIfDict("/Font"), x = resources.getKeyIfDict("/XObject");
+    for (const std::string& k : f.isDictionary() ? f.getKeys() : std::set<std::string>())
+        if (f.getKey(k).isDictionary() && (!f.getKey(k).isIndirect() || seen.insert(f.getKey(k).getObjGen()).second))
+            fonts.push_back(f.getKey(k));
+    for (const std::string& k : x.isDictionary() ? x.getKeys() : std::set<std::string>())
+        if (x.getKey(k).isStream() && x.getKey(k).getDict().getKey("/Subtype").isNameAndEquals("/Form") &&
+            seen.insert(x.getKey(k).getObjGen()).second)
+            collect_fonts(x.getKey(k).getDict().getKey("/Resources"), fonts, seen);
+}
+
+std::vector<QPDFObjectHandle> doc_fonts(void* self)
+{
+    std::vector<QPDFObjectHandle> fonts;
+    std::set<QPDFObjGen> seen;
+    for (QPDFObjectHandle page : doc_of(self).q().getAllPages())
+        collect_fonts(QPDFPageObjectHelper(page).getAttribute("/Resources", false), fonts, seen);
+    return fonts;
+}
+}  // namespace
+
+EV_API int32_t PDFDoc_GetFontCount(void* self) { return guard<int32_t>(M_PDF, 0, [&] { return int32_t(doc_fonts(self).size()); }); }
+
+// A Font of the font's /BaseFont (its StandardID when it is one of the 14 standard fonts).
+EV_API void* PDFDoc_GetFont(void* self, int32_t index)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        std::vector<QPDFObjectHandle> fonts = doc_fonts(self);
+        if (index < 0 || size_t(index) >= fonts.size())
+            fail_range("index", "font " + std::to_string(index) + " of " + std::to_string(fonts.size()));
+        QPDFObjectHandle name = fonts[size_t(index)].getKey("/BaseFont");
+        auto* f = new FontHandle;
+        f->base_font = name.isName() ? name.getName().substr(1) : "";
+        for (int id = 0; id < 14; ++id)
+            if (standard_font_name(id) == f->base_font) f->standard_id = id;
+        return out(f);
     });
 }
 

@@ -134,19 +134,6 @@ Matrix inverse(const Matrix& m)
                   (m.b * m.e - m.a * m.f) / det);
 }
 
-// The bounds of the box (left, bottom, right, top) mapped by m.
-void map_box(const double* box, const Matrix& m, double* out)
-{
-    for (int i = 0; i < 4; ++i) {
-        double x, y;
-        m.apply(box[i & 1 ? 2 : 0], box[i & 2 ? 3 : 1], x, y);
-        out[0] = i ? std::min(out[0], x) : x;
-        out[1] = i ? std::min(out[1], y) : y;
-        out[2] = i ? std::max(out[2], x) : x;
-        out[3] = i ? std::max(out[3], y) : y;
-    }
-}
-
 struct GState {
     Matrix ctm;
     uint32_t fill = 0xFF000000, stroke = 0xFF000000;
@@ -832,6 +819,60 @@ QPDFObjectHandle image_xobject(QPDF& q, void* image, int frame_index)
 
 GfxHandle& gfx_of(void* p, const char* param = "this") { return *as<GfxHandle>(p, param); }
 
+// An Image handle read from the image file at `path`.
+void* image_file(const char16_t* path)
+{
+    if (!path) fail_null("path");
+    std::ifstream f(utf8(path), std::ios::binary);
+    if (!f) fail(e_ErrFile, "cannot open the image file " + utf8(path));
+    return decode_image(std::string((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>()));
+}
+
+PageList& parsed_list(PageHandle& p)
+{
+    PageList* l = page_list(p, true);
+    if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
+    return *l;
+}
+
+// The page's objects (of type `filter`) whose bounds, mapped by m, lie within `tolerance` of the
+// point: the topmost (last painted) first.
+std::vector<GfxHandle*> objects_at(void* self, void* point, float tolerance, const Matrix& m, int filter)
+{
+    PageList& l = parsed_list(*as<PageHandle>(self));
+    PointFHandle* pt = as<PointFHandle>(point, "point");
+    std::vector<GfxHandle*> found;
+    for (auto s = l.segs.rbegin(); s != l.segs.rend(); ++s) {
+        double b[4], d[4];
+        if (!matches(*s, filter)) continue;
+        page_rect(*s->obj, b);
+        map_box(b, m, d);
+        if (near_box(d, pt->x, pt->y, tolerance)) found.push_back(s->obj.get());
+    }
+    return found;
+}
+
+void* first_object(const std::vector<GfxHandle*>& found) { return found.empty() ? nullptr : out(found.front()); }
+
+void* object_array(std::vector<GfxHandle*> found)
+{
+    auto* a = new GfxArrayHandle;
+    a->items = std::move(found);
+    return out(a);
+}
+
+// Encloses the page's whole content in "q <before> ... Q" (`ctm`: the CTM `before` leaves) and writes it.
+void enclose(PageHandle& p, PageList& l, const std::string& before, const Matrix& ctm)
+{
+    Seg a, z;
+    a.raw = "q " + before;
+    a.after = ctm;
+    z.raw = "Q";
+    l.segs.insert(l.segs.begin(), std::move(a));
+    l.segs.push_back(std::move(z));
+    generate(p, l);
+}
+
 }  // namespace
 
 std::vector<ContentItem> parse_content(QPDFObjectHandle content) { return collect(content, nullptr, nullptr); }
@@ -902,12 +943,7 @@ EV_API void* new_Image__SWIG_0()
 
 EV_API void* new_Image__SWIG_1(const char16_t* path)
 {
-    return guard<void*>(M_Common, nullptr, [&] {
-        if (!path) fail_null("path");
-        std::ifstream f(utf8(path), std::ios::binary);
-        if (!f) fail(e_ErrFile, "cannot open the image file " + utf8(path));
-        return decode_image(std::string((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>()));
-    });
+    return guard<void*>(M_Common, nullptr, [&] { return image_file(path); });
 }
 
 EV_API void* new_Image__SWIG_2(const void* buffer, uint32_t length)
@@ -1548,6 +1584,18 @@ EV_API void* FormXObject_GetGraphicsObjects(void* self)
 
 EV_API void delete_GraphicsObjects(void* p) { destroy(p); }
 
+// The objects of the same page or form.
+EV_API void* new_GraphicsObjects(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        if (auto* f = dynamic_cast<FormObjectsHandle*>(static_cast<Handle*>(other))) return out(new FormObjectsHandle(*f));
+        return out(new PageHandle(*as<PageHandle>(other, "other")));
+    });
+}
+
+// The wrapper does not check for errors: a page or a form's objects are never empty, anything else is.
+EV_API int32_t GraphicsObjects_IsEmpty(void* self) { return !self || !dynamic_cast<DocObject*>(static_cast<Handle*>(self)); }
+
 // ---------------------------------------------------------------- GraphicsObjects (PDFPage)
 
 // The wrappers of the position calls and InsertGraphicsObject do not check for errors:
@@ -1574,6 +1622,15 @@ EV_API int64_t GraphicsObjects_GetLastGraphicsObjectPosition(void* self, int32_t
     return guard<int64_t>(M_PDF, 0, [&]() -> int64_t {
         PageList* l = list_of(self);
         return l ? scan(*l, long(l->segs.size()) - 1, -1, filter) : 0;
+    });
+}
+
+EV_API int64_t GraphicsObjects_GetPrevGraphicsObjectPosition(void* self, int64_t position, int32_t filter)
+{
+    return guard<int64_t>(M_PDF, 0, [&]() -> int64_t {
+        PageList* l = list_of(self);
+        long i = l ? find_index(*l, long(position)) : -1;
+        return i < 0 ? 0 : scan(*l, i - 1, -1, filter);
     });
 }
 
@@ -1682,6 +1739,69 @@ EV_API int32_t PDFPage_AddImage(void* self, void* image, int32_t frame_index, vo
         l->segs.push_back(std::move(s));
         if (auto_generate_content) generate(*p, *l);
         return 1;
+    });
+}
+
+EV_API int32_t PDFPage_AddImageFromFilePath(void* self, const char16_t* file_path, void* position, float width, float height,
+                                            int32_t auto_generate_content)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        std::unique_ptr<Handle> image(static_cast<Handle*>(image_file(file_path)));
+        return PDFPage_AddImage(self, image.get(), 0, position, width, height, auto_generate_content);
+    });
+}
+
+// Hit tests on the parsed page's objects: at a page point, or at a device point under `matrix`.
+EV_API void* PDFPage_GetGraphicsObjectAtPoint(void* self, void* point, float tolerance, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return first_object(objects_at(self, point, tolerance, Matrix(), filter)); });
+}
+
+EV_API void* PDFPage_GetGraphicsObjectsAtPoint(void* self, void* point, float tolerance, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return object_array(objects_at(self, point, tolerance, Matrix(), filter)); });
+}
+
+EV_API void* PDFPage_GetGraphicsObjectAtDevicePoint(void* self, void* point, float tolerance, void* matrix, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        return first_object(objects_at(self, point, tolerance, as<MatrixHandle>(matrix, "matrix")->m, filter));
+    });
+}
+
+EV_API void* PDFPage_GetGraphicsObjectsAtDevicePoint(void* self, void* point, float tolerance, void* matrix, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        return object_array(objects_at(self, point, tolerance, as<MatrixHandle>(matrix, "matrix")->m, filter));
+    });
+}
+
+// The parsed page's objects moved by `matrix` and its content written again: with the clip paths,
+// the whole content under a cm of the matrix; without them, each object at its new place.
+EV_API int32_t PDFPage_Transform(void* self, void* matrix, int32_t need_transform_clip_path)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        Matrix m = as<MatrixHandle>(matrix, "matrix")->m;
+        PageList& l = parsed_list(*p);
+        for (Seg& s : l.segs) {
+            if (s.id) s.obj->m = s.obj->m.then(m);
+            if (need_transform_clip_path) s.after = s.after.then(m);
+            else if (s.id) s.obj->dirty = true;
+        }
+        if (need_transform_clip_path) enclose(*p, l, matrix_ops(m) + " cm", m);
+        else generate(*p, l);
+        return 1;
+    });
+}
+
+// The parsed page's whole content clipped to the rectangle, written again.
+EV_API void PDFPage_SetClipRect(void* self, void* clip_rect)
+{
+    guard_void(M_PDF, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        RectFHandle* r = as<RectFHandle>(clip_rect, "clip_rect");
+        enclose(*p, parsed_list(*p), num(r->left) + " " + num(r->bottom) + " " + num(r->right - r->left) + " " + num(r->top - r->bottom) + " re W n", Matrix());
     });
 }
 

@@ -822,6 +822,30 @@ EV_API void* PDFDoc_GetInfo(void* self)
     });
 }
 
+EV_API void* PDFDoc_GetPagesDict(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocHandle* d = as<DocHandle>(self);
+        return object_handle(d->doc, d->doc->q().getRoot().getKey("/Pages"));
+    });
+}
+
+// The trailer's /Encrypt; NULL for a document not encrypted.
+EV_API void* PDFDoc_GetEncryptDict(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&]() -> void* {
+        DocHandle* d = as<DocHandle>(self);
+        QPDFObjectHandle e = d->doc->q().getTrailer().getKey("/Encrypt");
+        return e.isDictionary() ? object_handle(d->doc, e) : nullptr;
+    });
+}
+
+// The object is gone: every reference to it now reads null (PDF 32000-1:2008, 7.3.10).
+EV_API void PDFDoc_DeleteIndirectObject(void* self, int32_t object_number)
+{
+    guard_void(M_PDF, [&] { doc_of(self).q().replaceObject(object_number, 0, QPDFObjectHandle::newNull()); });
+}
+
 EV_API void* PDFDoc_GetIndirectObject(void* self, int32_t object_number)
 {
     return guard<void*>(M_PDF, nullptr, [&]() -> void* {

@@ -9,6 +9,7 @@
 
 #include "engine.h"
 #include "geometry.h"
+#include "objects.h"
 #include "render.h"
 
 #include <qpdf/Buffer.hh>
@@ -68,6 +69,88 @@ void remove_form_node(QPDF& q, QPDFObjectHandle node)
     if (parent.isDictionary() && list.getArrayNItems() == 0) remove_form_node(q, parent);
 }
 
+// Draws the page's annotations (only `only` when it is one) into its content and removes them;
+// returns how many were drawn.
+size_t flatten(PageHandle* p, bool for_display, int options, QPDFObjectHandle only)
+{
+    QPDF& q = p->doc->q();
+    QPDFObjectHandle annots = p->obj.getKey("/Annots");
+    if (!annots.isArray()) return 0;
+    QPDFPageObjectHelper ph(p->obj);
+    QPDFObjectHandle resources = ph.getAttribute("/Resources", true);
+    if (!resources.isDictionary()) {
+        p->obj.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
+        resources = p->obj.getKey("/Resources");
+    }
+    resources.mergeResources(QPDFObjectHandle::parse("<< /XObject << >> >>"));
+    int rotate = page_geometry(p->obj).rotation * 90, next = 0;
+    int required = for_display ? 0 : an_print, forbidden = an_invisible | an_hidden | (for_display ? an_no_view : 0);
+    std::string content;
+    std::set<QPDFObjGen> flattened;
+    QPDFObjectHandle kept = QPDFObjectHandle::newArray();
+    for (QPDFObjectHandle annot : annots.getArrayAsVector()) {
+        QPDFAnnotationObjectHelper ah(annot);
+        bool widget = annot.getKey("/Subtype").isNameAndEquals("/Widget");
+        QPDFObjectHandle ap = ah.getAppearanceStream("/N");
+        if ((options & (widget ? 2 : 1)) || !ap.isStream() || (only.isInitialized() && !annot.isSameObjectAs(only))) {
+            kept.appendItem(annot);
+            continue;
+        }
+        std::string name = resources.getUniqueResourceName("/Fxo", next);
+        std::string drawn = ah.getPageContentForAppearance(name, rotate, required, forbidden);
+        if (!drawn.empty()) resources.getKey("/XObject").replaceKey(name, ap);
+        content += drawn;
+        flattened.insert(annot.getObjGen());
+        if (widget) remove_form_node(q, annot);
+    }
+    QPDFObjectHandle remaining = QPDFObjectHandle::newArray();
+    for (QPDFObjectHandle annot : kept.getArrayAsVector())  // popups go with their flattened markup
+        if (!(annot.getKey("/Subtype").isNameAndEquals("/Popup") && flattened.count(annot.getKey("/Parent").getObjGen())))
+            remaining.appendItem(annot);
+    if (remaining.getArrayNItems()) p->obj.replaceKey("/Annots", remaining); else p->obj.removeKey("/Annots");
+    if (!content.empty()) {
+        ph.addPageContents(q.newStream("q\n"), true);
+        ph.addPageContents(q.newStream("\nQ\n" + content), false);
+    }
+    return flattened.size();
+}
+
+// The handle of the page's entry `key` (inherited through the page tree for /Resources, /MediaBox,
+// /CropBox and /Rotate); NULL when the page has none.
+void* page_entry(void* self, const std::string& key)
+{
+    return guard<void*>(M_PDF, nullptr, [&]() -> void* {
+        PageHandle* p = as<PageHandle>(self);
+        QPDFObjectHandle o = QPDFPageObjectHelper(p->obj).getAttribute(key, false);
+        return o.isNull() ? nullptr : object_handle(p->doc, o);
+    });
+}
+
+// Whether resources paint with transparency (PDF 32000-1:2008, 11): an ExtGState with a constant
+// alpha below 1, a soft mask or a blend mode other than Normal, an image with a soft mask, a
+// transparency group, or a form whose resources do.
+bool transparent(QPDFObjectHandle resources, std::set<QPDFObjGen>& seen)
+{
+    if (!resources.isDictionary()) return false;
+    QPDFObjectHandle states = resources.getKey("/ExtGState"), xobjects = resources.getKey("/XObject");
+    for (const std::string& k : states.isDictionary() ? states.getKeys() : std::set<std::string>()) {
+        QPDFObjectHandle gs = states.getKey(k), bm = gs.getKeyIfDict("/BM");
+        for (const char* a : {"/CA", "/ca"})
+            if (gs.getKeyIfDict(a).isNumber() && gs.getKeyIfDict(a).getNumericValue() < 1) return true;
+        if (gs.getKeyIfDict("/SMask").isDictionary() || (bm.isName() && !bm.isNameAndEquals("/Normal") && !bm.isNameAndEquals("/Compatible")))
+            return true;
+    }
+    for (const std::string& k : xobjects.isDictionary() ? xobjects.getKeys() : std::set<std::string>()) {
+        QPDFObjectHandle x = xobjects.getKey(k);
+        if (!x.isStream() || !seen.insert(x.getObjGen()).second) continue;
+        QPDFObjectHandle d = x.getDict();
+        if (d.getKey("/SMask").isStream() || d.getKey("/Group").getKeyIfDict("/S").isNameAndEquals("/Transparency") ||
+            transparent(d.getKey("/Resources"), seen))
+            return true;
+    }
+    return false;
+}
+
 }  // namespace
 
 bool paper_size(int size, float& w, float& h)
@@ -112,7 +195,59 @@ void* new_page_basic_info(const PageGeometry& g)
 
 using namespace ev;
 
+EV_API void* new_PDFPage__SWIG_0(void* document, void* page_dict)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        DocPtr doc = as<DocHandle>(document, "document")->doc;
+        return out(new PageHandle(doc, object_of(page_dict, "page_dict").obj));
+    });
+}
+
+EV_API void* new_PDFPage__SWIG_1(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new PageHandle(*as<PageHandle>(other, "other"))); });
+}
+
 EV_API void delete_PDFPage(void* p) { destroy(p); }
+
+EV_API void* PDFPage_GetDocument(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return out(new DocHandle(as<PageHandle>(self)->doc)); });
+}
+
+EV_API void* PDFPage_GetAnnots(void* self) { return page_entry(self, "/Annots"); }
+EV_API void* PDFPage_GetResources(void* self) { return page_entry(self, "/Resources"); }
+EV_API void* PDFPage_GetContents(void* self) { return page_entry(self, "/Contents"); }
+EV_API void* PDFPage_GetThumb(void* self) { return page_entry(self, "/Thumb"); }
+EV_API void* PDFPage_GetInheritedAttribute(void* self, const char16_t* name) { return page_entry(self, "/" + utf8(name)); }
+
+// /UserUnit: the size of a user space unit in 1/72 inch (default 1).
+EV_API float PDFPage_GetUserUnitSize(void* self)
+{
+    return guard<float>(M_PDF, 0.0f, [&] {
+        QPDFObjectHandle u = as<PageHandle>(self)->obj.getKey("/UserUnit");
+        return u.isNumber() ? float(u.getNumericValue()) : 1.0f;
+    });
+}
+
+EV_API void PDFPage_SetUserUnitSize(void* self, float user_unit)
+{
+    guard_void(M_PDF, [&] { as<PageHandle>(self)->obj.replaceKey("/UserUnit", QPDFObjectHandle::newReal(user_unit, 4)); });
+}
+
+// A transparency group page, or resources that paint with transparency.
+EV_API int32_t PDFPage_HasTransparency(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        std::set<QPDFObjGen> seen;
+        return p->obj.getKey("/Group").getKeyIfDict("/S").isNameAndEquals("/Transparency") ||
+               transparent(QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false), seen);
+    });
+}
+
+// The stand-in keeps no render cache: there is nothing to clear. The wrapper does not check for errors.
+EV_API void PDFPage_ClearRenderCache(void* self) {}
 
 EV_API float PDFPage_GetWidth(void* self)
 {
@@ -180,47 +315,17 @@ EV_API void PDFPage_SetBox(void* self, int32_t box_type, void* box)
 EV_API int32_t PDFPage_Flatten(void* self, int32_t for_display, int32_t options)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
-        PageHandle* p = as<PageHandle>(self);
-        QPDF& q = p->doc->q();
-        QPDFObjectHandle annots = p->obj.getKey("/Annots");
-        if (!annots.isArray()) return 1;
-        QPDFPageObjectHelper ph(p->obj);
-        QPDFObjectHandle resources = ph.getAttribute("/Resources", true);
-        if (!resources.isDictionary()) {
-            p->obj.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
-            resources = p->obj.getKey("/Resources");
-        }
-        resources.mergeResources(QPDFObjectHandle::parse("<< /XObject << >> >>"));
-        int rotate = page_geometry(p->obj).rotation * 90, next = 0;
-        int required = for_display ? 0 : an_print, forbidden = an_invisible | an_hidden | (for_display ? an_no_view : 0);
-        std::string content;
-        std::set<QPDFObjGen> flattened;
-        QPDFObjectHandle kept = QPDFObjectHandle::newArray();
-        for (QPDFObjectHandle annot : annots.getArrayAsVector()) {
-            QPDFAnnotationObjectHelper ah(annot);
-            bool widget = annot.getKey("/Subtype").isNameAndEquals("/Widget");
-            QPDFObjectHandle ap = ah.getAppearanceStream("/N");
-            if ((options & (widget ? 2 : 1)) || !ap.isStream()) {
-                kept.appendItem(annot);
-                continue;
-            }
-            std::string name = resources.getUniqueResourceName("/Fxo", next);
-            std::string drawn = ah.getPageContentForAppearance(name, rotate, required, forbidden);
-            if (!drawn.empty()) resources.getKey("/XObject").replaceKey(name, ap);
-            content += drawn;
-            flattened.insert(annot.getObjGen());
-            if (widget) remove_form_node(q, annot);
-        }
-        QPDFObjectHandle remaining = QPDFObjectHandle::newArray();
-        for (QPDFObjectHandle annot : kept.getArrayAsVector())  // popups go with their flattened markup
-            if (!(annot.getKey("/Subtype").isNameAndEquals("/Popup") && flattened.count(annot.getKey("/Parent").getObjGen())))
-                remaining.appendItem(annot);
-        if (remaining.getArrayNItems()) p->obj.replaceKey("/Annots", remaining); else p->obj.removeKey("/Annots");
-        if (!content.empty()) {
-            ph.addPageContents(q.newStream("q\n"), true);
-            ph.addPageContents(q.newStream("\nQ\n" + content), false);
-        }
+        flatten(as<PageHandle>(self), for_display, options, QPDFObjectHandle());
         return 1;
+    });
+}
+
+// One annotation flattened as for display; false when it is not on the page or has no appearance.
+EV_API int32_t PDFPage_FlattenAnnot(void* self, void* annot)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        DocObject* a = as<DocObject>(annot, "annot");
+        return int32_t(flatten(as<PageHandle>(self), true, 0, a->obj));
     });
 }
 
@@ -244,6 +349,28 @@ EV_API void* PDFPage_LoadThumbnail(void* self)
             for (int x = 0; x < w; ++x, px += comps)
                 canvas.blend(x, y, Rgba{px[0] / 255.0, px[comps / 2] / 255.0, px[comps - 1] / 255.0, 1});
         return out(new BitmapHandle(canvas.bmp));
+    });
+}
+
+// The bitmap as the page's /Thumb: an 8-bit DeviceRGB image, its rows top first (as LoadThumbnail reads it).
+EV_API void PDFPage_SetThumbnail(void* self, void* thumbnail)
+{
+    guard_void(M_PDF, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        Canvas canvas{as<BitmapHandle>(thumbnail, "thumbnail")->bmp};
+        if (!canvas.bmp->data) fail_arg("thumbnail", "the bitmap is empty");
+        std::string rgb;
+        for (int y = 0; y < canvas.bmp->height; ++y)
+            for (int x = 0; x < canvas.bmp->width; ++x) {
+                Rgba c = canvas.pixel(x, y);
+                for (double v : {c.r, c.g, c.b}) rgb += char(std::lround(v * 255));
+            }
+        QPDFObjectHandle thumb = p->doc->q().newStream(rgb);
+        thumb.getDict().replaceKey("/Width", QPDFObjectHandle::newInteger(canvas.bmp->width));
+        thumb.getDict().replaceKey("/Height", QPDFObjectHandle::newInteger(canvas.bmp->height));
+        thumb.getDict().replaceKey("/ColorSpace", QPDFObjectHandle::newName("/DeviceRGB"));
+        thumb.getDict().replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
+        p->obj.replaceKey("/Thumb", thumb);
     });
 }
 

@@ -77,6 +77,38 @@ Matrix Matrix::then(const Matrix& m) const
                   e * m.a + f * m.c + m.e, e * m.b + f * m.d + m.f);
 }
 
+void map_box(const double* box, const Matrix& m, double* out)
+{
+    for (int i = 0; i < 4; ++i) {
+        double x, y;
+        m.apply(box[i & 1 ? 2 : 0], box[i & 2 ? 3 : 1], x, y);
+        out[0] = i ? std::min(out[0], x) : x;
+        out[1] = i ? std::min(out[1], y) : y;
+        out[2] = i ? std::max(out[2], x) : x;
+        out[3] = i ? std::max(out[3], y) : y;
+    }
+}
+
+Matrix display_matrix(double x0, double y0, double pw, double ph, int turn, double left, double top, double width, double height)
+{
+    double x1 = x0 + pw, y1 = y0 + ph;
+    double sx, sy;
+    switch (turn) {
+    case 0:
+        sx = width / pw, sy = height / ph;
+        return Matrix(sx, 0, 0, -sy, left - x0 * sx, top + y1 * sy);
+    case 1:   // 90 degrees clockwise: the box's left edge at the top
+        sx = width / ph, sy = height / pw;
+        return Matrix(0, sy, sx, 0, left - y0 * sx, top - x0 * sy);
+    case 2:
+        sx = width / pw, sy = height / ph;
+        return Matrix(-sx, 0, 0, sy, left + x1 * sx, top - y0 * sy);
+    default:  // 270 degrees
+        sx = width / ph, sy = height / pw;
+        return Matrix(0, -sy, -sx, 0, left + y1 * sx, top + x1 * sy);
+    }
+}
+
 // ---------------------------------------------------------------- canvas
 
 namespace {
@@ -711,6 +743,17 @@ PageGeometry page_box(QPDFObjectHandle page, double& x0, double& y0)
     return page_geometry(page);
 }
 
+// Paints the box at (x0, y0), w x h, white under m: a page, a reflowed page's content.
+void paint_white(Canvas& canvas, const Matrix& m, double x0, double y0, double w, double h, bool anti_alias)
+{
+    std::pair<double, double> c[4];
+    m.apply(x0, y0, c[0].first, c[0].second);
+    m.apply(x0 + w, y0, c[1].first, c[1].second);
+    m.apply(x0 + w, y0 + h, c[2].first, c[2].second);
+    m.apply(x0, y0 + h, c[3].first, c[3].second);
+    canvas.fill({{c[0], c[1], c[2], c[3]}}, Rgba{1, 1, 1, 1}, false, anti_alias);
+}
+
 }  // namespace
 
 }  // namespace ev
@@ -801,30 +844,8 @@ EV_API void* PDFPage_GetDisplayMatrix(void* self, int32_t left, int32_t top, int
         if (rotate < 0 || rotate > 3) fail_range("rotate", "unknown rotation " + std::to_string(rotate));
         double x0, y0;
         PageGeometry g = page_box(p->obj, x0, y0);
-        // the page's own /Rotate, then the caller's
-        int turn = (g.rotation + rotate) % 4;
-        double pw = g.width, ph = g.height;  // the unrotated box (page_geometry's size)
-        double x1 = x0 + pw, y1 = y0 + ph;
-        double sx, sy;
-        Matrix m;
-        switch (turn) {
-        case 0:
-            sx = width / pw, sy = height / ph;
-            m = Matrix(sx, 0, 0, -sy, left - x0 * sx, top + y1 * sy);
-            break;
-        case 1:   // 90 degrees clockwise: the page's left edge at the top
-            sx = width / ph, sy = height / pw;
-            m = Matrix(0, sy, sx, 0, left - y0 * sx, top - x0 * sy);
-            break;
-        case 2:
-            sx = width / pw, sy = height / ph;
-            m = Matrix(-sx, 0, 0, sy, left + x1 * sx, top - y0 * sy);
-            break;
-        default:  // 270 degrees
-            sx = width / ph, sy = height / pw;
-            m = Matrix(0, -sy, -sx, 0, left + y1 * sx, top + x1 * sy);
-            break;
-        }
+        // the page's own /Rotate, then the caller's; the unrotated box (page_geometry's size)
+        Matrix m = display_matrix(x0, y0, g.width, g.height, (g.rotation + rotate) % 4, left, top, width, height);
         return out(new MatrixHandle(m));
     });
 }
@@ -884,13 +905,7 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
             if (*stage == 0) {             // the page box, white
                 double x0, y0;
                 PageGeometry g = page_box(page_dict, x0, y0);
-                double w = g.width, h = g.height;  // the unrotated box, in user space
-                std::pair<double, double> c[4];
-                base.apply(x0, y0, c[0].first, c[0].second);
-                base.apply(x0 + w, y0, c[1].first, c[1].second);
-                base.apply(x0 + w, y0 + h, c[2].first, c[2].second);
-                base.apply(x0, y0 + h, c[3].first, c[3].second);
-                canvas->fill({{c[0], c[1], c[2], c[3]}}, Rgba{1, 1, 1, 1}, false, opt.path_aa);
+                paint_white(*canvas, base, x0, y0, g.width, g.height, opt.path_aa);  // the unrotated box, in user space
                 pr.rate = 30;
             } else if (*stage == 1) {      // the content stream
                 if (flags & e_RenderPage) {
@@ -908,6 +923,59 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
             return false;
         };
         return start_progressive(std::move(job));
+    });
+}
+
+// The reflowed page's content box white, then its glyphs in black.
+EV_API void* Renderer_StartRenderReflowPage(void* self, void* reflow_page, void* matrix, void* pause)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        RendererHandle* r = renderer_of(self);
+        auto layout = std::make_shared<ReflowHandle>(*as<ReflowHandle>(reflow_page, "reflow_page"));
+        Matrix base = as<MatrixHandle>(matrix, "matrix")->m;
+        if (!layout->parsed) fail(e_ErrNotParsed, "the reflow page has not been parsed (ReflowPage.StartParse)");
+        auto job = std::make_unique<Progressive>();
+        if (pause) job->pause = as<PauseHandle>(pause, "pause")->fns;
+        std::shared_ptr<Canvas> canvas = canvas_of(*r);
+        RenderOptions opt = r->opt;
+        job->step = [=](Progressive&) {
+            paint_white(*canvas, base, 0, 0, layout->width, layout->height, opt.path_aa);
+            Painter painter(*canvas, layout->doc->q(), nullptr, base, QPDFObjectHandle::newDictionary(), opt);
+            for (const ReflowHandle::Glyph& g : layout->glyphs) {
+                painter.tm = Matrix(1, 0, 0, 1, g.x, g.y);
+                painter.gs().font_size = g.size;
+                painter.show_text(1);
+            }
+            return true;
+        };
+        return start_progressive(std::move(job));
+    });
+}
+
+// The bounds of what the page's content paints (BoxCalculation e_CalcContentsBox), or of what it
+// paints not white (e_CalcDetection), found drawing it at a pixel per point inside the page box.
+EV_API void* PDFPage_CalcContentBBox(void* self, int32_t mode)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        PageHandle* p = as<PageHandle>(self);
+        double x0, y0;
+        PageGeometry g = page_box(p->obj, x0, y0);
+        Canvas canvas{make_bitmap(int(std::ceil(g.width)), int(std::ceil(g.height)), mode ? e_DIBRgb : e_DIB8bppMask, nullptr, 0)};
+        if (mode) std::fill(canvas.bmp->own.begin(), canvas.bmp->own.end(), 255);
+        RenderOptions opt;
+        opt.path_aa = opt.text_aa = false;
+        QPDFPageObjectHelper ph(p->obj);
+        Painter painter(canvas, p->doc->q(), nullptr, Matrix(1, 0, 0, 1, -x0, -y0), ph.getAttribute("/Resources", false), opt);
+        ph.parseContents(&painter);
+        int box[4] = {canvas.bmp->width, canvas.bmp->height, -1, -1};
+        for (int y = 0; y < canvas.bmp->height; ++y)
+            for (int x = 0; x < canvas.bmp->width; ++x) {
+                Rgba c = canvas.pixel(x, y);
+                if (mode ? c.r + c.g + c.b >= 3 : c.a <= 0) continue;
+                box[0] = std::min(box[0], x), box[1] = std::min(box[1], y), box[2] = std::max(box[2], x), box[3] = std::max(box[3], y);
+            }
+        if (box[2] < 0) return out(new RectFHandle);
+        return out(new RectFHandle(float(x0 + box[0]), float(y0 + box[1]), float(x0 + box[2] + 1), float(y0 + box[3] + 1)));
     });
 }
 

@@ -48,6 +48,16 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
 
 // The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
 Matrix matrix_of(QPDFObjectHandle array);
+// The bounds (left, bottom, right, top) of the box `box` (the same order) mapped by m.
+void map_box(const double* box, const Matrix& m, double* out);
+// Whether (x, y) lies within `tolerance` of the box (left, bottom, right, top): the hit tests.
+inline bool near_box(const double* b, double x, double y, double tolerance)
+{
+    return x >= b[0] - tolerance && x <= b[2] + tolerance && y >= b[1] - tolerance && y <= b[3] + tolerance;
+}
+// The matrix showing the box at (x0, y0), w x h, turned `turn` quarters clockwise, in the device
+// rectangle at (left, top), width x height (PDFPage and ReflowPage GetDisplayMatrix).
+Matrix display_matrix(double x0, double y0, double w, double h, int turn, double left, double top, double width, double height);
 
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
@@ -73,6 +83,21 @@ struct Canvas {
     Rgba pixel(int x, int y) const;
     void fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd = false,
               bool anti_alias = false);
+};
+
+// A reflowed page (ReflowPage, text.cpp): the page's text laid out in lines across the screen, in
+// reflow space (points, y up, the content from (0, 0) to (width, height)); each glyph is drawn as
+// the renderer draws page text, a box half its font size wide.
+struct ReflowHandle : Handle {
+    DocPtr doc;
+    QPDFObjectHandle page;
+    float screen_width = 0, screen_height = 0, line_space = 0, top_space = 0;
+    int margin[4] = {0, 0, 0, 0};   // left, top, right, bottom
+    int zoom = 100, flags = 0;      // percent; ReflowPage::Flags
+    bool parsed = false;
+    struct Glyph { int index; double x, y, size; };   // index in the page's text, baseline origin, font size
+    std::vector<Glyph> glyphs;
+    double width = 0, height = 0;
 };
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)

@@ -48,7 +48,7 @@ namespace {
 // evviria.pdf.EncryptionMethod, evviria.pdf.PasswordKind, evviria.pdf.security.InternalCipherType
 enum Method : int {
     e_EncryptNone = 0, e_EncryptPassword = 1, e_EncryptCertificate = 2, e_EncryptEvviriaDRM = 3,
-    e_EncryptCustom = 4, e_EncryptRMS = 5
+    e_EncryptCustom = 4, e_EncryptRMS = 5, e_EncryptCDRM = 6
 };
 enum PasswordKind : int { e_PwdInvalid = 0, e_PwdNoPassword = 1, e_PwdUser = 2, e_PwdOwner = 3 };
 enum Cipher : int { e_CipherNone = 0, e_CipherRC4 = 1, e_CipherAES = 2 };
@@ -287,6 +287,7 @@ int method_of_filter(const std::string& name)  // name with its slash
     if (name == std::string("/") + k_cert_filter) return e_EncryptCertificate;
     if (name == "/MicrosoftIRMServices") return e_EncryptRMS;
     if (name == "/FoxitDRM" || name == "/EvviriaDRM") return e_EncryptEvviriaDRM;
+    if (name == "/EvviriaCDRM") return e_EncryptCDRM;   // connected PDF DRM
     return e_EncryptCustom;
 }
 
@@ -1276,6 +1277,8 @@ EV_API int32_t PDFDoc_GetEncryptionType(void* self)
     });
 }
 
+EV_API int32_t PDFDoc_IsCDRM(void* self) { return PDFDoc_GetEncryptionType(self) == e_EncryptCDRM; }
+
 EV_API int32_t PDFDoc_GetPasswordType(void* self)
 {
     return guard<int32_t>(M_PDF, e_PwdInvalid, [&]() -> int32_t {
@@ -1474,6 +1477,18 @@ EV_API void* new_DRMEncryptData__SWIG_2(void* other)
 }
 
 EV_API void delete_DRMEncryptData(void* p) { destroy(p); }
+
+// A DRM document's values as it was opened: /P is -4 for the owner (open_drm).
+EV_API void* PDFDoc_GetDRMEncryptData(void* self)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFObjectHandle e = encrypt_dict_of(self, e_EncryptEvviriaDRM, "the DRM");
+        StdData d = std_data_of(e);
+        auto* h = new DrmEncryptDataHandle;
+        h->d = DrmData{d.meta, name_of(e.getKey("/SubFilter")), d.cipher, d.key_length, e.getKey("/P").isInteger() && e.getKey("/P").getIntValue() == -4, d.perms};
+        return out(h);
+    });
+}
 
 EV_API void* new_RMSEncryptData__SWIG_0(int32_t is_encrypt_metadata, const char16_t* publish_license, const char** values,
                                         const int32_t* lengths, int32_t count, float irm_version)

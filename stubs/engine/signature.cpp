@@ -440,6 +440,46 @@ EV_API void* PDFPage_AddSignature__SWIG_1(void* self, void* rect, const char16_t
     });
 }
 
+// Unnamed: the field is named "Signature<n>", the first n not taken.
+EV_API void* PDFPage_AddSignature__SWIG_0(void* self, void* rect)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        QPDFObjectHandle fields = as<PageHandle>(self)->doc->q().getRoot().getKey("/AcroForm").getKeyIfDict("/Fields");
+        int n = 0;
+        while (field_named(fields, "Signature" + std::to_string(n))) ++n;
+        return PDFPage_AddSignature__SWIG_1(self, rect, utf16("Signature" + std::to_string(n)).c_str());
+    });
+}
+
+// InternalSignatureType: e_SignatureTypeOrdinary (0), or e_SignatureTypeTimeStamp (3), a document
+// time stamp: its signature dictionary /Type /DocTimeStamp, sub-filter /ETSI.RFC3161 (PDF 2.0, 12.8.5).
+EV_API void* PDFPage_AddSignature__SWIG_2(void* self, void* rect, const char16_t* field_name, int32_t signature_type)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        if (signature_type != 0 && signature_type != 3) fail_range("signature_type", "unknown signature type " + std::to_string(signature_type));
+        void* sig = PDFPage_AddSignature__SWIG_1(self, rect, field_name);
+        QPDFObjectHandle ts = QPDFObjectHandle::parse("<< /Type /DocTimeStamp /Filter /Adobe.PPKLite /SubFilter /ETSI.RFC3161 >>");
+        for (const std::string& k : sig && signature_type == 3 ? ts.getKeys() : std::set<std::string>())
+            sig_dict(sig_of(sig), true).replaceKey(k, ts.getKey(k));
+        return sig;
+    });
+}
+
+// The document security store (PDF 2.0, 12.8.4.3) in the catalog, holding the certificates of the
+// signed signatures (their /Cert); a store the document has already is kept.
+EV_API void PDFDoc_CreateDSS(void* self)
+{
+    guard_void(M_PDF, [&] {
+        QPDF& q = doc_of(self).q();
+        if (q.getRoot().getKey("/DSS").isDictionary()) return;
+        QPDFObjectHandle dss = q.makeIndirectObject(QPDFObjectHandle::parse("<< /Type /DSS /Certs [] >>"));
+        for (QPDFObjectHandle field : signature_fields(q))
+            if (field.getKey("/V").getKeyIfDict("/Cert").isString())
+                dss.getKey("/Certs").appendItem(q.newStream(field.getKey("/V").getKey("/Cert").getStringValue()));
+        q.getRoot().replaceKey("/DSS", dss);
+    });
+}
+
 EV_API int32_t PDFDoc_GetSignatureCount(void* self)
 {
     return guard<int32_t>(M_PDF, 0, [&] { return int32_t(signature_fields(doc_of(self).q()).size()); });

@@ -28,11 +28,11 @@ using namespace ev;
 namespace {
 
 // A character's box in page space; `drawn` false for the breaks and spaces the extraction adds;
-// (x, y) its baseline's origin and `angle` the baseline's direction, in page space.
+// (x, y) its baseline's origin, `angle` the baseline's direction and `size` the font size, in page space.
 struct CharBox {
     double left = 0, bottom = 0, right = 0, top = 0;
     bool drawn = false;
-    double x = 0, y = 0, angle = 0;
+    double x = 0, y = 0, angle = 0, size = 0;
 };
 
 struct PageText {
@@ -208,7 +208,8 @@ struct TextLayout : QPDFObjectHandle::ParserCallbacks {
             m.apply(w, g.rise + g.size, xs[3], ys[3]);
             add(line, utf16(QUtil::win_ansi_to_utf8(std::string(1, char(c)))),
                 CharBox{*std::min_element(xs, xs + 4), *std::min_element(ys, ys + 4), *std::max_element(xs, xs + 4),
-                        *std::max_element(ys, ys + 4), true, xs[0], ys[0], std::atan2(m.b, m.a)});
+                        *std::max_element(ys, ys + 4), true, xs[0], ys[0], std::atan2(m.b, m.a),
+                        g.size * std::sqrt(std::fabs(m.a * m.d - m.b * m.c))});
             double advance = (glyph_width(c) * g.size + g.char_space + (c == ' ' ? g.word_space : 0)) * g.scale;
             tm = Matrix(1, 0, 0, 1, advance, 0).then(tm);
         }
@@ -445,6 +446,65 @@ std::vector<TextLinkHandle> find_links(const std::u16string& t)
     }
     return links;
 }
+
+// Lays the page's text out across the screen: each line of the text a paragraph whose words run
+// from the left margin and wrap at the screen's width less the margins (a word wider than that
+// broken, unless e_NoTruncate), each glyph half its font size (at the zoom) wide as the renderer
+// draws it, a line as high as its largest glyph, line_space between lines, top_space above them.
+void reflow(ReflowHandle& r)
+{
+    const int k_NoTruncate = 2;
+    PageText t = layout(r.page);
+    double avail = r.screen_width - r.margin[0] - r.margin[2], zoom = r.zoom / 100.0;
+    struct Line {
+        std::vector<ReflowHandle::Glyph> glyphs;
+        double width = 0, height = 0;
+    };
+    std::vector<Line> lines(1);
+    bool gap = false;   // a space before the next word
+    for (size_t i = 0; i < t.text.size();) {
+        char16_t c = t.text[i];
+        if (line_break(c) || c == u' ' || !t.boxes[i].drawn) {
+            if (line_break(c) && !lines.back().glyphs.empty()) lines.emplace_back();
+            gap = !line_break(c);
+            ++i;
+            continue;
+        }
+        size_t end = i;   // the word [i, end)
+        double w = 0, space = gap ? t.boxes[i].size * zoom / 2 : 0;
+        for (; end < t.text.size() && t.boxes[end].drawn && t.text[end] != u' '; ++end) w += t.boxes[end].size * zoom / 2;
+        if (!lines.back().glyphs.empty() && lines.back().width + space + w > avail) lines.emplace_back();
+        for (bool first = true; i < end; ++i, first = false) {
+            double size = t.boxes[i].size * zoom;
+            if (!(r.flags & k_NoTruncate) && !lines.back().glyphs.empty() && lines.back().width + size / 2 > avail) lines.emplace_back();
+            Line& l = lines.back();
+            double x = l.width + (first && !l.glyphs.empty() ? space : 0);
+            l.glyphs.push_back({int(i), x, 0, size});
+            l.width = x + size / 2;
+            l.height = std::max(l.height, size);
+        }
+        gap = false;
+    }
+    if (lines.back().glyphs.empty()) lines.pop_back();
+    r.height = r.margin[1] + r.top_space + r.margin[3];
+    for (size_t k = 0; k < lines.size(); ++k) r.height += lines[k].height + (k ? r.line_space : 0);
+    r.width = 0;
+    r.glyphs.clear();
+    double top = r.height - r.margin[1] - r.top_space;   // the top of the next line
+    for (const Line& l : lines) {
+        top -= l.height;
+        for (ReflowHandle::Glyph g : l.glyphs) {
+            g.x += r.margin[0];
+            g.y = top;
+            r.glyphs.push_back(g);
+        }
+        top -= r.line_space;
+        r.width = std::max(r.width, l.width);
+    }
+    r.width += r.margin[0] + r.margin[2];
+}
+
+ReflowHandle& reflow_of(void* p) { return *as<ReflowHandle>(p); }
 
 }  // namespace
 
@@ -763,4 +823,119 @@ EV_API int32_t TextLink_GetStartCharIndex(void* self)
 EV_API int32_t TextLink_GetEndCharIndex(void* self)
 {
     return guard<int32_t>(M_PDF, -1, [&] { return int32_t(as<TextLinkHandle>(self)->end); });
+}
+
+// ---------------------------------------------------------------- ReflowPage
+// Until SetScreenSize the screen is the page's size. Parse flags: e_NoTruncate (2) keeps long
+// words whole; e_WithImage (1) is taken and not interpreted (images are not reflowed).
+// Focus data is the index, in the page's text, of the character nearest a device point.
+
+EV_API void* new_ReflowPage__SWIG_0(void* page)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        PageHandle* p = as<PageHandle>(page, "page");
+        auto* r = new ReflowHandle;
+        r->doc = p->doc;
+        r->page = p->obj;
+        PageGeometry g = page_geometry(p->obj);
+        r->screen_width = g.width;
+        r->screen_height = g.height;
+        return out(r);
+    });
+}
+
+EV_API void delete_ReflowPage(void* p) { destroy(p); }
+
+// The wrappers of IsEmpty and GetFocusData do not check for errors: these never raise.
+EV_API int32_t ReflowPage_IsEmpty(void* self) { return !self || !dynamic_cast<ReflowHandle*>(static_cast<Handle*>(self)); }
+
+EV_API void ReflowPage_SetScreenSize(void* self, float width, float height)
+{
+    guard_void(M_PDF, [&] {
+        reflow_of(self).screen_width = width;
+        reflow_of(self).screen_height = height;
+    });
+}
+
+EV_API void ReflowPage_SetScreenMargin(void* self, int32_t left, int32_t top, int32_t right, int32_t bottom)
+{
+    guard_void(M_PDF, [&] {
+        int* m = reflow_of(self).margin;
+        m[0] = left, m[1] = top, m[2] = right, m[3] = bottom;
+    });
+}
+
+EV_API void ReflowPage_SetZoom(void* self, int32_t zoom) { guard_void(M_PDF, [&] { reflow_of(self).zoom = zoom; }); }
+EV_API void ReflowPage_SetParseFlags(void* self, int32_t flags) { guard_void(M_PDF, [&] { reflow_of(self).flags = flags; }); }
+EV_API void ReflowPage_SetLineSpace(void* self, float line_space) { guard_void(M_PDF, [&] { reflow_of(self).line_space = line_space; }); }
+EV_API void ReflowPage_SetTopSpace(void* self, float top_space) { guard_void(M_PDF, [&] { reflow_of(self).top_space = top_space; }); }
+
+// One step, run at once.
+EV_API void* ReflowPage_StartParse(void* self, void* pause)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        ReflowHandle* r = &reflow_of(self);
+        PauseHandle* ph = as_opt<PauseHandle>(pause, "pause");
+        auto job = std::make_unique<Progressive>();
+        job->pause = ph ? ph->fns : nullptr;
+        job->step = [r](Progressive&) {
+            reflow(*r);
+            r->parsed = true;
+            return true;
+        };
+        return start_progressive(std::move(job));
+    });
+}
+
+EV_API int32_t ReflowPage_IsParsed(void* self) { return guard<int32_t>(M_PDF, 0, [&] { return reflow_of(self).parsed ? 1 : 0; }); }
+EV_API float ReflowPage_GetContentWidth(void* self) { return guard<float>(M_PDF, 0, [&] { return float(reflow_of(self).width); }); }
+EV_API float ReflowPage_GetContentHeight(void* self) { return guard<float>(M_PDF, 0, [&] { return float(reflow_of(self).height); }); }
+
+EV_API void* ReflowPage_GetDisplayMatrix(void* self, float offset_x, float offset_y, int32_t width, int32_t height, int32_t rotate)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        ReflowHandle& r = reflow_of(self);
+        if (rotate < 0 || rotate > 3) fail_range("rotate", "unknown rotation " + std::to_string(rotate));
+        return out(new MatrixHandle(display_matrix(0, 0, r.width, r.height, rotate, offset_x, offset_y, width, height)));
+    });
+}
+
+EV_API char16_t* ReflowPage_GetFocusData(void* self, void* matrix, void* point)
+{
+    try {
+        ReflowHandle& r = reflow_of(self);
+        const Matrix& m = as<MatrixHandle>(matrix, "matrix")->m;
+        PointFHandle* p = as<PointFHandle>(point, "point");
+        int best = -1;
+        double best_d = 0;
+        for (const ReflowHandle::Glyph& g : r.glyphs) {
+            double b[4] = {g.x, g.y, g.x + g.size / 2, g.y + g.size}, d[4];
+            map_box(b, m, d);
+            double dist = std::hypot(std::max({d[0] - p->x, 0.0, p->x - d[2]}), std::max({d[1] - p->y, 0.0, p->y - d[3]}));
+            if (best < 0 || dist < best_d) best = g.index, best_d = dist;
+        }
+        return dup16(best < 0 ? u"" : utf16(std::to_string(best)));
+    } catch (...) {
+        return dup16(u"");
+    }
+}
+
+// The device point of the top left of the focus character (or the next one laid out).
+EV_API void* ReflowPage_GetFocusPosition(void* self, void* matrix, const char16_t* focus_data)
+{
+    return guard<void*>(M_PDF, nullptr, [&]() -> void* {
+        ReflowHandle& r = reflow_of(self);
+        const Matrix& m = as<MatrixHandle>(matrix, "matrix")->m;
+        std::string data = utf8(focus_data);
+        char* end = nullptr;
+        long index = std::strtol(data.c_str(), &end, 10);
+        if (data.empty() || *end) fail_arg("focus_data", "'" + data + "' is no focus data of a reflowed page");
+        for (const ReflowHandle::Glyph& g : r.glyphs)
+            if (g.index >= index) {
+                double x, y;
+                m.apply(g.x, g.y + g.size, x, y);
+                return out(new PointFHandle(float(x), float(y)));
+            }
+        fail(e_ErrNotFound, "the reflowed page has no text at or after the focus");
+    });
 }
