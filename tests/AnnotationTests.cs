@@ -337,5 +337,52 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentException>(() => square.SetModifiedDateTime(new PdfDateTime()));
             Assert.Throws<ArgumentException>(() => square.SetCreationDateTime(new PdfDateTime(2020, 13, 45, 30, 0, 0, 0, 0, 0)));
         }
+
+        // Of overlapping annotations the hit test finds the topmost: the last in /Annots, drawn last.
+        [Fact]
+        public void HitTestFindsTheTopmostOfOverlappingAnnotations()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 200f, 200f);
+            Annot2 under = page.AddAnnot(AnnotSubtype.e_Square, new Rect(10, 10, 100, 100));
+            page.AddAnnot(AnnotSubtype.e_Circle, new Rect(50, 50, 150, 150));
+            Assert.Equal(AnnotSubtype.e_Circle, page.GetAnnotAtPoint(new PointF2(60, 60), 0).GetType());
+            Assert.Equal(AnnotSubtype.e_Square, page.GetAnnotAtPoint(new PointF2(20, 20), 0).GetType());
+            Assert.True(page.GetAnnotAtPoint(new PointF2(104, 20), 0).IsEmpty());
+            Assert.Equal(AnnotSubtype.e_Square, page.GetAnnotAtPoint(new PointF2(104, 20), 5).GetType());
+            page.MoveAnnotToLast(under);
+            Assert.Equal(AnnotSubtype.e_Square, page.GetAnnotAtPoint(new PointF2(60, 60), 0).GetType());
+            // the page shown at two pixels a point: device (280, 120) is page (140, 140)
+            Matrix2D2 m = page.GetDisplayMatrix(0, 0, 400, 400, Rotation.e_Rotation0);
+            Assert.Equal(AnnotSubtype.e_Circle, page.GetAnnotAtDevicePoint(new PointF2(280, 120), 0, m).GetType());
+        }
+
+        // Tab order by row (top to bottom, then left to right) and by column, kept in /Tabs.
+        [Fact]
+        public void TabOrderByRowAndByColumn()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 612f, 792f);
+            page.AddAnnot(AnnotSubtype.e_Square, new Rect(300, 700, 350, 750));   // top right
+            page.AddAnnot(AnnotSubtype.e_Square, new Rect(100, 100, 150, 150));   // bottom left
+            page.AddAnnot(AnnotSubtype.e_Square, new Rect(100, 700, 150, 750));   // top left
+            static string Order(TabOrderManager tabs)
+            {
+                string order = "";
+                for (Annot2 a = tabs.GetFirstAnnot(); !a.IsEmpty(); a = tabs.GetNextAnnot(a)) order += a.GetRect().left + "," + a.GetRect().top + " ";
+                return order;
+            }
+            var tabs = new TabOrderManager(page);
+            Assert.Equal("300,750 100,150 100,750 ", Order(tabs));     // no order: the /Annots order
+            tabs.SetOrderType(ArrangementKind.e_Row);
+            Assert.Equal("100,750 300,750 100,150 ", Order(tabs));
+            tabs.SetOrderType(ArrangementKind.e_Column);
+            page = SaveAndReopen(doc, out PdfDocument reopened);
+            tabs = new TabOrderManager(page);
+            Assert.Equal(ArrangementKind.e_Column, tabs.GetOrderType());
+            Assert.Equal("100,750 100,150 300,750 ", Order(tabs));
+            Assert.Equal(150f, tabs.GetPrevAnnot(tabs.GetLastAnnot()).GetRect().top);
+            Assert.True(tabs.GetPrevAnnot(tabs.GetFirstAnnot()).IsEmpty());
+        }
     }
 }

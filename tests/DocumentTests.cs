@@ -190,5 +190,47 @@ namespace Evviria.Tests
             Assert.Equal(-4, locked.GetUserPermissions());
             Assert.Equal(14, locked.GetFileVersion());
         }
+    
+        // What the catalog says of the document (XFA form, portfolio, connected PDF, JavaScript at
+        // open), its fonts, a second handle of it, and an object deleted; the security store created.
+        [Fact]
+        public void DocumentFontsKindsObjectsAndSecurityStore()
+        {
+            string path = HandWrittenPdf.Write(System.IO.Path.GetDirectoryName(TestPdf.TempPath("x")),
+                "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [] /XFA [] >> /Collection << /Type /Collection >>" +
+                " /ConnectedPDF << /URI (cpdf:doc-42) /Endpoint (cpdf:server) >> /OpenAction 6 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] /Resources << /Font << /F1 4 0 R /F2 5 0 R >> >> >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Courier >>",
+                "<< /S /JavaScript /JS (this.print) >>");
+            string saved = TestPdf.TempPath("kinds.pdf");
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                Assert.True(doc.IsXFA() && doc.IsPortfolio() && doc.IsCPDF() && doc.DoJSOpenAction());
+                Assert.False(doc.IsCDRM());
+                Assert.Equal(("cpdf:doc-42", "cpdf:server"), (doc.GetDocURI(), doc.GetEndpoint()));
+                Assert.Equal(0, doc.GetFirstAvailPageIndex());
+                Assert.Equal(1, doc.GetPagesDict().GetElement("Count").GetInteger());
+                Assert.Null(doc.GetEncryptDict());
+                Assert.Equal(2, doc.GetFontCount());
+                Assert.NotNull(doc.GetFont(1));
+                Assert.Throws<ArgumentOutOfRangeException>(() => doc.GetFont(2));
+                using var second = new PdfDocument(doc, 0, 0, 0, 0);
+                second.DeleteIndirectObject(5);                      // the Courier font
+                Assert.Equal(1, doc.GetFontCount());
+                doc.CreateDSS();
+                doc.ClearRenderCache();
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using PdfDocument reopened = TestPdf.Open(saved);
+            Assert.Equal(1, reopened.GetFontCount());
+            Assert.Equal("DSS", reopened.GetCatalog().GetElement("DSS").GetDict().GetElement("Type").GetName());
+            using var plain = TestPdf.NewDocument(1);
+            Assert.False(plain.IsXFA() || plain.IsPortfolio() || plain.IsCPDF() || plain.DoJSOpenAction());
+            Assert.Equal("", plain.GetDocURI());
+            using var locked = new PdfDocument(WriteBytes(TestPdf.Build(TwoPages, "pw", null)));
+            Assert.Equal(ErrorCode.e_ErrSuccess, locked.LoadW("pw"));
+            Assert.Equal("Standard", locked.GetEncryptDict().GetElement("Filter").GetName());
+        }
     }
 }

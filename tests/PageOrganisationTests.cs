@@ -1,4 +1,5 @@
 using evviria.common;
+using evviria.common.fxcrt;
 using evviria.pdf;
 using Xunit;
 
@@ -140,6 +141,65 @@ namespace Evviria.Tests
             for (long pos = back.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeFormXObject); pos != 0;
                  pos = back.GetNextGraphicsObjectPosition(pos, evviria.pdf.graphics.GraphicsObjectType.e_TypeFormXObject)) forms++;
             Assert.Equal(2, forms);    // the hidden square is dropped, not drawn
+        }
+    
+        // A page's content moved, clipped and measured, its annotations reordered and one flattened, its
+        // thumbnail, user unit and transparency set: all read back after save and reopen.
+        [Fact]
+        public void TransformClipContentBoxThumbnailAndAnnotationsOfAPage()
+        {
+            string path = ContentPdf.WriteFile("page.pdf", "0 0 1 rg 100 100 50 50 re f");
+            string saved = TestPdf.TempPath("page.pdf");
+            static float[] Box(Rect r) => new[] { r.left, r.bottom, r.right, r.top };
+            using (PdfDocument doc = TestPdf.Open(path)) {
+                PdfPage page = doc.GetPage(0);
+                Assert.Equal(new[] { 100f, 100f, 150f, 150f }, Box(page.CalcContentBBox(BoxCalculation.e_CalcContentsBox)));
+                Assert.Throws<System.ApplicationException>(() => page.Transform(new Matrix2D2(), false));   // not parsed
+                Finish(page.StartParse(0, null, false));
+                Assert.True(page.Transform(new Matrix2D2(1, 0, 0, 1, 10, 20), false));
+                Assert.Equal(new[] { 110f, 120f, 160f, 170f }, Box(page.CalcContentBBox(BoxCalculation.e_CalcDetection)));
+                Assert.NotNull(page.GetGraphicsObjectAtPoint(new PointF2(112, 122), 0, evviria.pdf.graphics.GraphicsObjectType.e_TypePath));
+                Assert.Null(page.GetGraphicsObjectAtPoint(new PointF2(105, 122), 0, evviria.pdf.graphics.GraphicsObjectType.e_TypeAll));
+                page.SetClipRect(new Rect(0, 0, 130, 792));
+
+                var square = page.AddAnnot(evviria.pdf.annots.AnnotSubtype.e_Square, new Rect(300, 300, 350, 350));
+                var note = page.AddAnnot(evviria.pdf.annots.AnnotSubtype.e_Note, new Rect(400, 400, 420, 420));
+                page.MoveAnnotToFirst(note);
+                Assert.Equal(evviria.pdf.annots.AnnotSubtype.e_Note, page.GetAnnot(0).GetType());
+                new evviria.pdf.annots.Square2(square).SetBorderColor(0xFF0000);
+                Assert.True(square.ResetAppearanceStream());
+                Assert.True(page.FlattenAnnot(square));
+                Assert.False(page.FlattenAnnot(square));
+                Assert.Equal(1, page.GetAnnotCount());
+
+                var writer = new Windows.Storage.Streams.DataWriter();
+                writer.WriteBytes(new byte[] { 0, 0, 255, 255, 0, 0, 0, 0 });       // red, blue (B G R)
+                page.SetThumbnail(new Bitmap2(2, 1, DIBFormat.e_DIBRgb, writer.DetachBuffer(), 0));
+                page.SetUserUnitSize(2);
+                Assert.False(page.HasTransparency());
+                var state = evviria.pdf.objects.PdfDictionary.Create();
+                state.SetAtFloat("ca", 0.5f);
+                var states = evviria.pdf.objects.PdfDictionary.Create();
+                states.SetAt("GS0", state);
+                page.GetResources().SetAt("ExtGState", states);
+                Assert.True(doc.SaveAs(saved, 0));
+            }
+            using PdfDocument reopened = TestPdf.Open(saved);
+            PdfPage back = reopened.GetPage(0);
+            Assert.Equal(2f, back.GetUserUnitSize());
+            Assert.True(back.HasTransparency());
+            Assert.Equal(new byte[] { 0, 0, 255, 255, 0, 0 }, back.LoadThumbnail().GetBuffer()[..6]);
+            Assert.Equal(2, back.GetThumb().GetDict().GetElement("Width").GetInteger());
+            Assert.Equal(612, back.GetInheritedAttribute("MediaBox").GetArray().GetElement(2).GetInteger());
+            Assert.Equal(1, back.GetAnnots().GetElementCount());
+            // the moved blue square and the square's appearance, now content
+            float[] content = Box(back.CalcContentBBox(BoxCalculation.e_CalcDetection));
+            Assert.Equal(new[] { 110f, 120f }, content[..2]);
+            Assert.True(content[2] >= 350 && content[3] >= 350);
+            var contents = back.GetContents().GetArray().GetElement(1).GetStream();
+            var data = new byte[contents.GetDataSize(false)];
+            Assert.True(contents.GetData(false, (uint)data.Length, data));
+            Assert.StartsWith("q 0 0 130 792 re W n", System.Text.Encoding.Latin1.GetString(data));
         }
     }
 }

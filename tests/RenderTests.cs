@@ -236,6 +236,29 @@ namespace Evviria.Tests
 
         static string Box(string rgb) => Stream("/Type /XObject /Subtype /Form /BBox [0 0 10 10]", rgb + " rg 0 0 10 10 re f");
 
+        // A reflowed page drawn as the renderer draws page text: zoomed to 200%, each glyph of the
+        // 10 pt text is a box 10 wide and 20 high; "aaa bb" wraps at the 40-point screen.
+        [Fact]
+        public void ReflowPageRenderedIntoBitmap()
+        {
+            using var doc = new PdfDocument(OnePagePdf("BT /F1 10 Tf 5 50 Td (aaa bb) Tj ET", "<< /Font << /F1 << /Type /Font /Subtype /Type1 /BaseFont /Helvetica >> >> >>"));
+            using var reflow = new ReflowPage2(ParsedPage(doc));
+            reflow.SetScreenSize(40, 100);
+            reflow.SetZoom(200);
+            var renderer = new Renderer2(new Bitmap2(1, 1, DIBFormat.e_DIBRgb32, null, 0), false);
+            Assert.Throws<ApplicationException>(() => renderer.StartRenderReflowPage(reflow, new Matrix2D2(), null));
+            using (Progressive2 parse = reflow.StartParse(null)) Assert.Equal(State.e_Finished, parse.Continue());
+            Assert.Equal((30f, 40f), (reflow.GetContentWidth(), reflow.GetContentHeight()));
+
+            using var bitmap = new Bitmap2(30, 40, DIBFormat.e_DIBRgb32, null, 0);
+            using (Progressive2 render = new Renderer2(bitmap, false).StartRenderReflowPage(reflow, reflow.GetDisplayMatrix(0, 0, 30, 40, Rotation.e_Rotation0), null))
+                Assert.Equal(State.e_Finished, render.Continue());
+            byte[] pixels = bitmap.GetBuffer();
+            Assert.Equal((0, 0, 0), Bgra(pixels, bitmap.GetPitch(), 25, 10));       // "aaa"
+            Assert.Equal((0, 0, 0), Bgra(pixels, bitmap.GetPitch(), 15, 30));       // "bb"
+            Assert.Equal((255, 255, 255), Bgra(pixels, bitmap.GetPitch(), 25, 30)); // the content's box, white
+        }
+
         [Fact]
         public void RenderErrors()
         {

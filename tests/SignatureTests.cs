@@ -123,13 +123,13 @@ namespace Evviria.Tests
             return path;
         }
 
-        static int VerifyState(byte[] file)
+        static int VerifyState(byte[] file, int index = 0)
         {
             string path = TestPdf.TempPath("check.pdf");
             File.WriteAllBytes(path, file);
             using var doc = new PdfDocument(path);
             Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW(""));
-            Signature2 sig = doc.GetSignature(0);
+            Signature2 sig = doc.GetSignature(index);
             using Progressive2 progress = sig.StartVerify(null, null);
             Assert.Equal(State.e_Finished, progress.Continue());
             return sig.GetState();
@@ -143,6 +143,23 @@ namespace Evviria.Tests
             string changed = text.Substring(0, m.Index) + replacement(m) + text.Substring(m.Index + m.Length);
             Assert.Equal(file.Length, changed.Length);
             return Encoding.Latin1.GetBytes(changed);
+        }
+
+        // A signature added without a name (and a document time stamp) is a field the existing signing signs.
+        [Fact]
+        public void AddedUnnamedSignatureSignsAndVerifies()
+        {
+            string path = TestPdf.TempPath("unnamed.pdf");
+            using (PdfDocument doc = NewDocumentWithSignatureField(out Signature2 named)) {
+                PdfPage page = doc.GetPage(0);
+                Signature2 stamp = page.AddSignature(new Rect(10, 200, 110, 250), "Stamp", InternalSignatureType.e_SignatureTypeTimeStamp);
+                Assert.Equal("ETSI.RFC3161", stamp.GetSubFilter());
+                Signature2 sig = page.AddSignature(new Rect(10, 70, 110, 120));
+                Assert.Equal("Signature0", sig.GetName());
+                using Progressive2 progress = sig.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, path, null, null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+            }
+            Assert.Equal(Signed | VerifyValid, VerifyState(File.ReadAllBytes(path), 2));
         }
 
         [Fact]

@@ -161,5 +161,38 @@ namespace Evviria.Tests
             Assert.Equal(0, links.GetTextLinkCount());
             Assert.Throws<ArgumentOutOfRangeException>(() => links.GetTextLink(0));
         }
+
+        // The page's text reflowed for a screen: glyphs half the font size wide (10 pt text: 5 points),
+        // words wrapping at the screen's width; the focus (a character) found again after a zoom.
+        [Fact]
+        public void ReflowBreaksLinesAtTheScreenWidthAndKeepsTheFocus()
+        {
+            using PdfDocument doc = TestPdf.Open(ContentPdf.WriteFile("reflow.pdf", "BT /F1 10 Tf 72 700 Td (one two three four) Tj ET"));
+            using var reflow = new ReflowPage2(doc.GetPage(0));
+            (float, float) Layout(float width, int flags)
+            {
+                reflow.SetScreenSize(width, 400);
+                reflow.SetParseFlags(flags);
+                using (Progressive2 parse = reflow.StartParse(null)) Assert.Equal(State.e_Finished, parse.Continue());
+                return (reflow.GetContentWidth(), reflow.GetContentHeight());
+            }
+            Assert.Equal((50f, 20f), Layout(60, 0));      // "one two" (35) | "three four" (50)
+            Assert.Equal((25f, 40f), Layout(30, 0));      // one | two | three | four
+            Assert.Equal((20f, 50f), Layout(20, 0));      // one | two | thre | e | four
+            Assert.Equal((25f, 40f), Layout(20, 2));      // e_NoTruncate: "three" stays whole
+            reflow.SetScreenMargin(5, 10, 5, 0);
+            reflow.SetLineSpace(2);
+            Assert.Equal((30f, 68f), Layout(30, 0));      // one | two | thre | e | four, 10 above, 2 between
+
+            Matrix2D2 m = reflow.GetDisplayMatrix(0, 0, 30, 68, Rotation.e_Rotation0);
+            string focus = reflow.GetFocusData(m, new PointF2(7, 63));   // the last line's first glyph: "f"
+            Assert.Equal("14", focus);
+            reflow.SetZoom(200);
+            Layout(30, 0);
+            m = reflow.GetDisplayMatrix(0, 0, (int)reflow.GetContentWidth(), (int)reflow.GetContentHeight(), Rotation.e_Rotation0);
+            PointF2 at = reflow.GetFocusPosition(m, focus);
+            Assert.Equal(focus, reflow.GetFocusData(m, new PointF2(at.x + 1, at.y + 1)));
+            Assert.True(reflow.IsParsed());
+        }
     }
 }
