@@ -24,8 +24,7 @@ struct AnnotHandle : DocObject {
     using DocObject::DocObject;
     AnnotHandle() : DocObject(nullptr, QPDFObjectHandle()) {}
 };
-// AnnotArray and MarkupArray (both arrays of annotations): the annotations they hold.
-struct AnnotArrayHandle : Handle {
+struct AnnotArrayHandle : Handle {         // AnnotArray, MarkupArray
     std::vector<AnnotHandle> items;
 };
 // The annotation entry points take any DocObject whose obj is the annotation dictionary

@@ -134,6 +134,22 @@ Matrix inverse(const Matrix& m)
                   (m.b * m.e - m.a * m.f) / det);
 }
 
+}  // namespace
+
+void map_box(const double* box, const Matrix& m, double* out)
+{
+    for (int i = 0; i < 4; ++i) {
+        double x, y;
+        m.apply(box[i & 1 ? 2 : 0], box[i & 2 ? 3 : 1], x, y);
+        out[0] = i ? std::min(out[0], x) : x;
+        out[1] = i ? std::min(out[1], y) : y;
+        out[2] = i ? std::max(out[2], x) : x;
+        out[3] = i ? std::max(out[3], y) : y;
+    }
+}
+
+namespace {
+
 struct GState {
     Matrix ctm;
     uint32_t fill = 0xFF000000, stroke = 0xFF000000;
@@ -819,6 +835,15 @@ QPDFObjectHandle image_xobject(QPDF& q, void* image, int frame_index)
 
 GfxHandle& gfx_of(void* p, const char* param = "this") { return *as<GfxHandle>(p, param); }
 
+// The list of a form's GraphicsObjects or of a parsed page.
+PageList& parsed_list(void* self)
+{
+    PageList* l = form_list(self);
+    if (!l) l = page_list(*as<PageHandle>(self), true);
+    if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
+    return *l;
+}
+
 // An Image handle read from the image file at `path`.
 void* image_file(const char16_t* path)
 {
@@ -828,18 +853,11 @@ void* image_file(const char16_t* path)
     return decode_image(std::string((std::istreambuf_iterator<char>(f)), std::istreambuf_iterator<char>()));
 }
 
-PageList& parsed_list(PageHandle& p)
-{
-    PageList* l = page_list(p, true);
-    if (!l) fail(e_ErrNotParsed, "the page is not parsed: call StartParse first");
-    return *l;
-}
-
 // The page's objects (of type `filter`) whose bounds, mapped by m, lie within `tolerance` of the
 // point: the topmost (last painted) first.
 std::vector<GfxHandle*> objects_at(void* self, void* point, float tolerance, const Matrix& m, int filter)
 {
-    PageList& l = parsed_list(*as<PageHandle>(self));
+    PageList& l = parsed_list(self);
     PointFHandle* pt = as<PointFHandle>(point, "point");
     std::vector<GfxHandle*> found;
     for (auto s = l.segs.rbegin(); s != l.segs.rend(); ++s) {
@@ -859,18 +877,6 @@ void* object_array(std::vector<GfxHandle*> found)
     auto* a = new GfxArrayHandle;
     a->items = std::move(found);
     return out(a);
-}
-
-// Encloses the page's whole content in "q <before> ... Q" (`ctm`: the CTM `before` leaves) and writes it.
-void enclose(PageHandle& p, PageList& l, const std::string& before, const Matrix& ctm)
-{
-    Seg a, z;
-    a.raw = "q " + before;
-    a.after = ctm;
-    z.raw = "Q";
-    l.segs.insert(l.segs.begin(), std::move(a));
-    l.segs.push_back(std::move(z));
-    generate(p, l);
 }
 
 }  // namespace
@@ -1776,22 +1782,33 @@ EV_API void* PDFPage_GetGraphicsObjectsAtDevicePoint(void* self, void* point, fl
     });
 }
 
+namespace {
+// Encloses the page's whole content in "q <before> ... Q" (`ctm`: the CTM `before` leaves) and writes it.
+int32_t enclose(void* self, PageList& l, const std::string& before, const Matrix& ctm)
+{
+    Seg a, z;
+    a.raw = "q " + before;
+    a.after = ctm;
+    z.raw = "Q";
+    l.segs.insert(l.segs.begin(), std::move(a));
+    l.segs.push_back(std::move(z));
+    return GraphicsObjects_GenerateContent(self);
+}
+}  // namespace
+
 // The parsed page's objects moved by `matrix` and its content written again: with the clip paths,
 // the whole content under a cm of the matrix; without them, each object at its new place.
 EV_API int32_t PDFPage_Transform(void* self, void* matrix, int32_t need_transform_clip_path)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
-        PageHandle* p = as<PageHandle>(self);
         Matrix m = as<MatrixHandle>(matrix, "matrix")->m;
-        PageList& l = parsed_list(*p);
+        PageList& l = parsed_list(as<PageHandle>(self));
         for (Seg& s : l.segs) {
             if (s.id) s.obj->m = s.obj->m.then(m);
             if (need_transform_clip_path) s.after = s.after.then(m);
             else if (s.id) s.obj->dirty = true;
         }
-        if (need_transform_clip_path) enclose(*p, l, matrix_ops(m) + " cm", m);
-        else generate(*p, l);
-        return 1;
+        return need_transform_clip_path ? enclose(self, l, matrix_ops(m) + " cm", m) : GraphicsObjects_GenerateContent(self);
     });
 }
 
@@ -1799,9 +1816,9 @@ EV_API int32_t PDFPage_Transform(void* self, void* matrix, int32_t need_transfor
 EV_API void PDFPage_SetClipRect(void* self, void* clip_rect)
 {
     guard_void(M_PDF, [&] {
-        PageHandle* p = as<PageHandle>(self);
         RectFHandle* r = as<RectFHandle>(clip_rect, "clip_rect");
-        enclose(*p, parsed_list(*p), num(r->left) + " " + num(r->bottom) + " " + num(r->right - r->left) + " " + num(r->top - r->bottom) + " re W n", Matrix());
+        enclose(self, parsed_list(as<PageHandle>(self)), num(r->left) + " " + num(r->bottom) + " " + num(r->right - r->left) + " " +
+                                                             num(r->top - r->bottom) + " re W n", Matrix());
     });
 }
 

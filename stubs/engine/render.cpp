@@ -77,18 +77,6 @@ Matrix Matrix::then(const Matrix& m) const
                   e * m.a + f * m.c + m.e, e * m.b + f * m.d + m.f);
 }
 
-void map_box(const double* box, const Matrix& m, double* out)
-{
-    for (int i = 0; i < 4; ++i) {
-        double x, y;
-        m.apply(box[i & 1 ? 2 : 0], box[i & 2 ? 3 : 1], x, y);
-        out[0] = i ? std::min(out[0], x) : x;
-        out[1] = i ? std::min(out[1], y) : y;
-        out[2] = i ? std::max(out[2], x) : x;
-        out[3] = i ? std::max(out[3], y) : y;
-    }
-}
-
 Matrix display_matrix(double x0, double y0, double pw, double ph, int turn, double left, double top, double width, double height)
 {
     double x1 = x0 + pw, y1 = y0 + ph;

@@ -48,8 +48,6 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
 
 // The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
 Matrix matrix_of(QPDFObjectHandle array);
-// The bounds (left, bottom, right, top) of the box `box` (the same order) mapped by m.
-void map_box(const double* box, const Matrix& m, double* out);
 // Whether (x, y) lies within `tolerance` of the box (left, bottom, right, top): the hit tests.
 inline bool near_box(const double* b, double x, double y, double tolerance)
 {
@@ -63,6 +61,9 @@ struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
     explicit MatrixHandle(const Matrix& m_) : m(m_) {}
 };
+
+// The bounds of the box (left, bottom, right, top) mapped by m (graphics.cpp).
+void map_box(const double* box, const Matrix& m, double* out);
 
 // A colour with alpha, components 0..1.
 struct Rgba {
