@@ -540,9 +540,10 @@ void* neighbour(void* self, void* annot, int step)
 {
     TabOrderHandle& t = tab_of(self);
     DocObject& a = annot_of(annot, "annot");
-    for (size_t i = 0; i < t.order.size(); ++i)
-        if (same(t.order[i], a.obj) && i + step < t.order.size()) return new_annot(t.doc, t.order[i + step]);
-    return new_annot(t.doc, QPDFObjectHandle());
+    long i = 0, n = long(t.order.size());
+    while (i < n && !same(t.order[size_t(i)], a.obj)) ++i;
+    i += step;
+    return new_annot(t.doc, i < n && i >= 0 ? t.order[size_t(i)] : QPDFObjectHandle());
 }
 
 }  // namespace

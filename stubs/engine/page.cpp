@@ -4,10 +4,10 @@
 // SetSize and SetRotation write those keys, SetBox the page boundaries (PDF 32000-1:2008, 14.11.2).
 // Flattening draws each annotation's normal appearance into the page content as a form XObject
 // and removes the annotation (a widget also from its form field); a thumbnail is the page's
-// /Thumb image (8-bit DeviceGray or DeviceRGB). Parsing a page (StartParse) parses each of
+// /Thumb image (8-bit DeviceGray or DeviceRGB; written as DeviceRGB). Parsing a page (StartParse) parses each of
 // its content streams in turn with qpdf's content-stream parser, one stream per step.
 
-#include "engine.h"
+#include "annots.h"
 #include "geometry.h"
 #include "objects.h"
 #include "render.h"
@@ -324,8 +324,7 @@ EV_API int32_t PDFPage_Flatten(void* self, int32_t for_display, int32_t options)
 EV_API int32_t PDFPage_FlattenAnnot(void* self, void* annot)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
-        DocObject* a = as<DocObject>(annot, "annot");
-        return int32_t(flatten(as<PageHandle>(self), true, 0, a->obj));
+        return int32_t(flatten(as<PageHandle>(self), true, 0, annot_of(annot, "annot").obj));
     });
 }
 

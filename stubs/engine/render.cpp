@@ -12,6 +12,7 @@
 // own clip (a device rectangle, a path filled or stroked) outside which nothing is painted; the
 // other option setters (image anti-aliasing, thin lines, ClearType, printing text as
 // graphics or images, down-sampling, halftone) store their value: the drawing has no such choice.
+// A reflowed page is drawn as its glyph boxes; a page's content box is found by drawing it.
 
 #include "render.h"
 #include "annots.h"

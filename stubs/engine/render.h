@@ -92,7 +92,7 @@ struct Canvas {
 struct ReflowHandle : Handle {
     DocPtr doc;
     QPDFObjectHandle page;
-    float screen_width = 0, screen_height = 0, line_space = 0, top_space = 0;
+    float screen_width = 0, line_space = 0, top_space = 0;   // the screen's height bounds no layout: the content scrolls
     int margin[4] = {0, 0, 0, 0};   // left, top, right, bottom
     int zoom = 100, flags = 0;      // percent; ReflowPage::Flags
     bool parsed = false;

@@ -12,6 +12,7 @@
 // The sentence of a match runs from the end of the previous sentence ('.', '!' or '?'
 // followed by a space, or a line break) to the end of its own. Links are the URLs written in
 // the text (http://, https://, www.). TextPage's parse flags are taken and not interpreted.
+// A ReflowPage lays the page's text out again for a screen (reflow, below).
 
 #include "geometry.h"
 #include "objects.h"
@@ -826,8 +827,9 @@ EV_API int32_t TextLink_GetEndCharIndex(void* self)
 }
 
 // ---------------------------------------------------------------- ReflowPage
-// Until SetScreenSize the screen is the page's size. Parse flags: e_NoTruncate (2) keeps long
-// words whole; e_WithImage (1) is taken and not interpreted (images are not reflowed).
+// Until SetScreenSize the screen is as wide as the page; its height bounds nothing (the content is
+// as high as its lines). Parse flags: e_NoTruncate (2) keeps long words whole; e_WithImage (1) is
+// taken and not interpreted (images are not reflowed).
 // Focus data is the index, in the page's text, of the character nearest a device point.
 
 EV_API void* new_ReflowPage__SWIG_0(void* page)
@@ -837,9 +839,7 @@ EV_API void* new_ReflowPage__SWIG_0(void* page)
         auto* r = new ReflowHandle;
         r->doc = p->doc;
         r->page = p->obj;
-        PageGeometry g = page_geometry(p->obj);
-        r->screen_width = g.width;
-        r->screen_height = g.height;
+        r->screen_width = page_geometry(p->obj).width;
         return out(r);
     });
 }
@@ -849,13 +849,7 @@ EV_API void delete_ReflowPage(void* p) { destroy(p); }
 // The wrappers of IsEmpty and GetFocusData do not check for errors: these never raise.
 EV_API int32_t ReflowPage_IsEmpty(void* self) { return !self || !dynamic_cast<ReflowHandle*>(static_cast<Handle*>(self)); }
 
-EV_API void ReflowPage_SetScreenSize(void* self, float width, float height)
-{
-    guard_void(M_PDF, [&] {
-        reflow_of(self).screen_width = width;
-        reflow_of(self).screen_height = height;
-    });
-}
+EV_API void ReflowPage_SetScreenSize(void* self, float width, float height) { guard_void(M_PDF, [&] { reflow_of(self).screen_width = width; }); }
 
 EV_API void ReflowPage_SetScreenMargin(void* self, int32_t left, int32_t top, int32_t right, int32_t bottom)
 {
