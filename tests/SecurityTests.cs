@@ -401,6 +401,8 @@ namespace Evviria.Tests
                 var read = new DRMSecurityHandler2(doc.GetSecurityHandler());
                 Assert.Equal("Evviria \u00e9", read.GetDRMValue("Issuer"));
                 Assert.Equal("file-42", read.GetDRMValue("FileID"));
+                var again = new DRMSecurityHandler2();   // the document's DRM data: AES with a 16-byte key, as written
+                Assert.True(again.Initialize(doc.GetDRMEncryptData(), "file-42", "initial key") && again.VerifyEncryptionParams());
                 Assert.True(doc.SaveAs(resaved, 0));
             }
             using (PdfDocument doc = TestPdf.Open(resaved))
