@@ -148,6 +148,23 @@ namespace Evviria.Tests
             return Encoding.Latin1.GetBytes(changed);
         }
 
+        // A signature added without a name (and a document time stamp) is a field the existing signing signs.
+        [Fact]
+        public void AddedUnnamedSignatureSignsAndVerifies()
+        {
+            string path = TestPdf.TempPath("unnamed.pdf");
+            using (PdfDocument doc = NewDocumentWithSignatureField(out Signature2 named)) {
+                PdfPage page = doc.GetPage(0);
+                Signature2 stamp = page.AddSignature(new Rect(10, 200, 110, 250), "Stamp", InternalSignatureType.e_SignatureTypeTimeStamp);
+                Assert.Equal("ETSI.RFC3161", stamp.GetSubFilter());
+                Signature2 sig = page.AddSignature(new Rect(10, 70, 110, 120));
+                Assert.Equal("Signature0", sig.GetName());
+                using Progressive2 progress = sig.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, path, null, null);
+                Assert.Equal(State.e_Finished, progress.Continue());
+            }
+            Assert.Equal(Signed | VerifyValid, VerifyState(File.ReadAllBytes(path), 2));
+        }
+
         [Fact]
         public void SignedFileIsFoundAndVerifiesAndAChangedSignedByteFailsIt()
         {

@@ -44,6 +44,16 @@ int action_type(QPDFObjectHandle dict)
     return e_TypeUnknown;
 }
 
+// A JavaScript action's script (/JS, a text string or a stream); "" for none.
+std::string script_of(QPDFObjectHandle dict)
+{
+    QPDFObjectHandle js = dict.isDictionary() ? dict.getKey("/JS") : QPDFObjectHandle::newNull();
+    if (js.isString()) return js.getUTF8Value();
+    if (!js.isStream()) return "";
+    std::shared_ptr<Buffer> data = js.getStreamData();
+    return QPDFObjectHandle::newString(std::string(reinterpret_cast<const char*>(data->getBuffer()), data->getSize())).getUTF8Value();
+}
+
 // ZoomType values and the destination array's fit names.
 const char* const k_zoom_names[] = {nullptr, "/XYZ", "/Fit", "/FitH", "/FitV", "/FitR", "/FitB", "/FitBH", "/FitBV"};
 
@@ -307,17 +317,6 @@ QPDFObjectHandle trigger_action(AAHandle* aa, int trigger)
     QPDFObjectHandle table = aa->obj.getKey("/AA");
     QPDFObjectHandle dict = table.isDictionary() ? table.getKey(key) : QPDFObjectHandle::newNull();
     return dict.isDictionary() ? dict : QPDFObjectHandle::newNull();
-}
-
-// An action's script /JS: a text string or a stream of text.
-std::string script_of(QPDFObjectHandle dict)
-{
-    QPDFObjectHandle js = dict.isDictionary() ? dict.getKey("/JS") : QPDFObjectHandle::newNull();
-    if (js.isStream()) {
-        std::shared_ptr<Buffer> data = js.getStreamData();
-        js = QPDFObjectHandle::newString(std::string(reinterpret_cast<const char*>(data->getBuffer()), data->getSize()));
-    }
-    return js.isString() ? js.getUTF8Value() : std::string();
 }
 
 // What stands for running the JavaScript of an action and of its sub-actions: each script is
@@ -717,6 +716,24 @@ EV_API int32_t AdditionalAction_RemoveAction(void* self, int32_t trigger)
 EV_API void delete_AdditionalAction(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- PDFDoc: open action
+
+// The stand-in runs no JavaScript: the document-level scripts (the /Names /JavaScript tree) and a
+// JavaScript open action are logged, not run; true when the document has any.
+EV_API int32_t PDFDoc_DoJSOpenAction(void* self)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        QPDF& q = doc_of(self).q();
+        std::vector<QPDFObjectHandle> actions;
+        QPDFObjectHandle tree = q.getRoot().getKey("/Names").getKeyIfDict("/JavaScript");
+        if (tree.isDictionary())
+            for (auto& entry : QPDFNameTreeObjectHelper(tree, q)) actions.push_back(entry.second);
+        actions.push_back(q.getRoot().getKey("/OpenAction"));
+        bool any = false;
+        for (QPDFObjectHandle a : actions)
+            if (a.isDictionary()) any = log_scripts(a) || any;
+        return any ? 1 : 0;
+    });
+}
 
 EV_API void* PDFDoc_GetOpenAction(void* self)
 {

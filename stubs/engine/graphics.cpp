@@ -205,6 +205,16 @@ std::vector<PathPt> transformed(std::vector<PathPt> points, const Matrix& m)
     return points;
 }
 
+// The clips moved by m (the clip texts copied: they may be shared with other objects).
+void move_clips(Look& l, const Matrix& m)
+{
+    for (Clip& c : l.clips) c.path = transformed(c.path, m);
+    for (auto& t : l.clip_texts) {
+        t = std::make_shared<GfxHandle>(*t);
+        t->m = t->m.then(m);
+    }
+}
+
 // Parser callbacks building the item list of a content stream.
 struct Collector : QPDFObjectHandle::ParserCallbacks {
     const std::string& data;
@@ -1020,6 +1030,32 @@ PageList& parsed_list(void* self)
     return *l;
 }
 
+// The page's objects (of type `filter`) whose bounds, mapped by m, lie within `tolerance` of the
+// point: the topmost (last painted) first.
+std::vector<GfxHandle*> objects_at(void* self, void* point, float tolerance, const Matrix& m, int filter)
+{
+    PageList& l = parsed_list(self);
+    PointFHandle* pt = as<PointFHandle>(point, "point");
+    std::vector<GfxHandle*> found;
+    for (auto s = l.segs.rbegin(); s != l.segs.rend(); ++s) {
+        double b[4], d[4];
+        if (!matches(*s, filter)) continue;
+        page_rect(*s->obj, b);
+        map_box(b, m, d);
+        if (near_box(d, pt->x, pt->y, tolerance)) found.push_back(s->obj.get());
+    }
+    return found;
+}
+
+void* first_object(const std::vector<GfxHandle*>& found) { return found.empty() ? nullptr : out(found.front()); }
+
+void* object_array(std::vector<GfxHandle*> found)
+{
+    auto* a = new GfxArrayHandle;
+    a->items = std::move(found);
+    return out(a);
+}
+
 }  // namespace
 
 std::vector<ContentItem> parse_content(QPDFObjectHandle content) { return collect(content, nullptr, nullptr); }
@@ -1271,13 +1307,7 @@ EV_API int32_t GraphicsObject_Transform(void* self, void* matrix, int32_t need_t
         GfxHandle& g = gfx_of(self);
         const Matrix& m = as<MatrixHandle>(matrix, "matrix")->m;
         g.m = g.m.then(m);
-        if (need_transform_clippath) {
-            for (Clip& c : g.clips) c.path = transformed(c.path, m);
-            for (auto& t : g.clip_texts) {
-                t = std::make_shared<GfxHandle>(*t);   // the clip texts may be shared with other objects
-                t->m = t->m.then(m);
-            }
-        }
+        if (need_transform_clippath) move_clips(g, m);
         g.dirty = true;
         return 1;
     });
@@ -2064,6 +2094,18 @@ EV_API void* FormXObject_GetStream(void* self)
 
 EV_API void delete_GraphicsObjects(void* p) { destroy(p); }
 
+// The objects of the same page or form.
+EV_API void* new_GraphicsObjects(void* other)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        if (auto* f = dynamic_cast<FormObjectsHandle*>(static_cast<Handle*>(other))) return out(new FormObjectsHandle(*f));
+        return out(new PageHandle(*as<PageHandle>(other, "other")));
+    });
+}
+
+// The wrapper does not check for errors: a page or a form's objects are never empty, anything else is.
+EV_API int32_t GraphicsObjects_IsEmpty(void* self) { return !self || !dynamic_cast<DocObject*>(static_cast<Handle*>(self)); }
+
 // ---------------------------------------------------------------- GraphicsObjects (PDFPage)
 
 // The wrappers of the position calls and InsertGraphicsObject do not check for errors:
@@ -2090,6 +2132,15 @@ EV_API int64_t GraphicsObjects_GetLastGraphicsObjectPosition(void* self, int32_t
     return guard<int64_t>(M_PDF, 0, [&]() -> int64_t {
         PageList* l = list_of(self);
         return l ? scan(*l, long(l->segs.size()) - 1, -1, filter) : 0;
+    });
+}
+
+EV_API int64_t GraphicsObjects_GetPrevGraphicsObjectPosition(void* self, int64_t position, int32_t filter)
+{
+    return guard<int64_t>(M_PDF, 0, [&]() -> int64_t {
+        PageList* l = list_of(self);
+        long i = l ? find_index(*l, long(position)) : -1;
+        return i < 0 ? 0 : scan(*l, i - 1, -1, filter);
     });
 }
 
@@ -2196,6 +2247,86 @@ EV_API int32_t PDFPage_AddImage(void* self, void* image, int32_t frame_index, vo
         l.segs.push_back(std::move(s));
         if (auto_generate_content) generate(p->doc, p->obj, l);
         return 1;
+    });
+}
+
+EV_API int32_t PDFPage_AddImageFromFilePath(void* self, const char16_t* file_path, void* position, float width, float height,
+                                            int32_t auto_generate_content)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        if (!file_path) fail_null("file_path");
+        std::unique_ptr<Handle> image(static_cast<Handle*>(image_file(utf8(file_path))));
+        return PDFPage_AddImage(self, image.get(), 0, position, width, height, auto_generate_content);
+    });
+}
+
+// Hit tests on the parsed page's objects: at a page point, or at a device point under `matrix`.
+EV_API void* PDFPage_GetGraphicsObjectAtPoint(void* self, void* point, float tolerance, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return first_object(objects_at(self, point, tolerance, Matrix(), filter)); });
+}
+
+EV_API void* PDFPage_GetGraphicsObjectsAtPoint(void* self, void* point, float tolerance, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] { return object_array(objects_at(self, point, tolerance, Matrix(), filter)); });
+}
+
+EV_API void* PDFPage_GetGraphicsObjectAtDevicePoint(void* self, void* point, float tolerance, void* matrix, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        return first_object(objects_at(self, point, tolerance, as<MatrixHandle>(matrix, "matrix")->m, filter));
+    });
+}
+
+EV_API void* PDFPage_GetGraphicsObjectsAtDevicePoint(void* self, void* point, float tolerance, void* matrix, int32_t filter)
+{
+    return guard<void*>(M_PDF, nullptr, [&] {
+        return object_array(objects_at(self, point, tolerance, as<MatrixHandle>(matrix, "matrix")->m, filter));
+    });
+}
+
+namespace {
+// Encloses the page's whole content in "q <before> ... Q" (`ctm`: the CTM `before` leaves) and writes it.
+int32_t enclose(void* self, PageList& l, const std::string& before, const Matrix& ctm)
+{
+    Seg a, z;
+    a.raw = "q " + before;
+    a.after.ctm = ctm;
+    z.raw = "Q";
+    l.segs.insert(l.segs.begin(), std::move(a));
+    l.segs.push_back(std::move(z));
+    return GraphicsObjects_GenerateContent(self);
+}
+}  // namespace
+
+// The parsed page's objects moved by `matrix` and its content written again: with the clip paths,
+// the whole content under a cm of the matrix; without them, each object at its new place.
+EV_API int32_t PDFPage_Transform(void* self, void* matrix, int32_t need_transform_clip_path)
+{
+    return guard<int32_t>(M_PDF, 0, [&] {
+        Matrix m = as<MatrixHandle>(matrix, "matrix")->m;
+        PageList& l = parsed_list(as<PageHandle>(self));
+        for (Seg& s : l.segs) {
+            if (s.id) s.obj->m = s.obj->m.then(m);
+            if (need_transform_clip_path) {
+                s.after.ctm = s.after.ctm.then(m);
+                move_clips(s.after, m);
+                if (s.id) move_clips(*s.obj, m);
+            } else if (s.id) {
+                s.obj->dirty = true;
+            }
+        }
+        return need_transform_clip_path ? enclose(self, l, matrix_ops(m) + " cm", m) : GraphicsObjects_GenerateContent(self);
+    });
+}
+
+// The parsed page's whole content clipped to the rectangle, written again.
+EV_API void PDFPage_SetClipRect(void* self, void* clip_rect)
+{
+    guard_void(M_PDF, [&] {
+        RectFHandle* r = as<RectFHandle>(clip_rect, "clip_rect");
+        enclose(self, parsed_list(as<PageHandle>(self)), num(r->left) + " " + num(r->bottom) + " " + num(r->right - r->left) + " " +
+                                                             num(r->top - r->bottom) + " re W n", Matrix());
     });
 }
 

@@ -57,6 +57,14 @@ struct GraphStateHandle : Handle {   // GraphState: a stroke's line width, join,
     int line_join = 0, line_cap = 0;
     std::vector<float> dashes;
 };
+// Whether (x, y) lies within `tolerance` of the box (left, bottom, right, top): the hit tests.
+inline bool near_box(const double* b, double x, double y, double tolerance)
+{
+    return x >= b[0] - tolerance && x <= b[2] + tolerance && y >= b[1] - tolerance && y <= b[3] + tolerance;
+}
+// The matrix showing the box at (x0, y0), w x h, turned `turn` quarters clockwise, in the device
+// rectangle at (left, top), width x height (PDFPage and ReflowPage GetDisplayMatrix).
+Matrix display_matrix(double x0, double y0, double w, double h, int turn, double left, double top, double width, double height);
 
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
@@ -97,6 +105,20 @@ QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp,
 // The pixels of an 8-bit DeviceGray or DeviceRGB image XObject: ARGB with its /SMask's alpha,
 // else RGB (empty for no stream; e_ErrUnsupported for other images).
 std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image);
+// A reflowed page (ReflowPage, text.cpp): the page's text laid out in lines across the screen, in
+// reflow space (points, y up, the content from (0, 0) to (width, height)); each glyph is drawn as
+// the renderer draws page text, a box half its font size wide.
+struct ReflowHandle : Handle {
+    DocPtr doc;
+    QPDFObjectHandle page;
+    float screen_width = 0, line_space = 0, top_space = 0;   // the screen's height bounds no layout: the content scrolls
+    int margin[4] = {0, 0, 0, 0};   // left, top, right, bottom
+    int zoom = 100, flags = 0;      // percent; ReflowPage::Flags
+    bool parsed = false;
+    struct Glyph { int index; double x, y, size; };   // index in the page's text, baseline origin, font size
+    std::vector<Glyph> glyphs;
+    double width = 0, height = 0;
+};
 
 // Optional content: whether the layer context `context` (a LayerContext handle, or NULL)
 // shows the optional content group `ocg`. The renderer's own answer is `fallback` (the
