@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
 using evviria.common;
+using evviria.pdf;
 using Xunit;
 
 namespace Evviria.Tests
@@ -39,14 +41,25 @@ namespace Evviria.Tests
             Assert.Contains("Reinitialize: e_ErrInvalidLicense", text);
         }
 
+        // Records the events of this test's thread (other tests open documents meanwhile), with the
+        // document's page count ("-" when it is not loaded) and the error code.
         sealed class DocEvents : IDocEventCallback
         {
-            public int WillOpen, Released;
-            public void OnDocWillOpen() => WillOpen++;
-            public void OnDocOpened(evviria.pdf.PDFDoc document, ErrorCode error_code) { }
-            public void OnDocSaved(evviria.pdf.PDFDoc document, ErrorCode error_code) { }
-            public void OnDocWillDestroy(evviria.pdf.PDFDoc document) { }
-            public void OnDocWillSave(evviria.pdf.PDFDoc document) { }
+            public int Released;
+            public readonly List<string> Seen = new List<string>();
+            readonly int thread = System.Environment.CurrentManagedThreadId;
+            void See(string name, PdfDocument doc = null, ErrorCode? code = null)
+            {
+                if (System.Environment.CurrentManagedThreadId != thread) return;
+                string pages = "";
+                if (doc != null) try { pages = " " + doc.GetPageCount(); } catch (System.Exception) { pages = " -"; }
+                Seen.Add(name + pages + (code == null ? "" : " " + code));
+            }
+            public void OnDocWillOpen() => See("WillOpen");
+            public void OnDocOpened(PdfDocument document, ErrorCode error_code) => See("Opened", document, error_code);
+            public void OnDocSaved(PdfDocument document, ErrorCode error_code) => See("Saved", document, error_code);
+            public void OnDocWillDestroy(PdfDocument document) => See("WillDestroy", document);
+            public void OnDocWillSave(PdfDocument document) => See("WillSave", document);
             public bool Release() { Released++; return true; }
         }
 
@@ -94,9 +107,12 @@ namespace Evviria.Tests
             Assert.True(Library2.SetActionCallback(actions));
             Assert.True(Library2.EnableJavaScript(false));
 
-            int before = events.WillOpen;
-            using (evviria.pdf.PdfDocument doc = TestPdf.Open(TestPdf.WriteFile("events.pdf", new TestPdf.Page())))
-                Assert.True(events.WillOpen > before);      // the load started
+            using (PdfDocument doc = TestPdf.Open(TestPdf.WriteFile("events.pdf", new TestPdf.Page(), new TestPdf.Page())))
+                Assert.True(doc.SaveAs(TestPdf.TempPath("saved.pdf"), 0));
+            using (var missing = new PdfDocument(TestPdf.TempPath("missing.pdf")))
+                Assert.Equal(ErrorCode.e_ErrFile, missing.LoadW(""));
+            Assert.Equal(new[] { "WillOpen", "Opened 2 e_ErrSuccess", "WillSave 2", "Saved 2 e_ErrSuccess", "WillDestroy 2",
+                                 "WillOpen", "Opened - e_ErrFile", "WillDestroy -" }, events.Seen);
 
             Library2.Release();
             Assert.Equal(1, events.Released);
@@ -129,6 +145,37 @@ namespace Evviria.Tests
             path.Transform(new evviria.common.fxcrt.Matrix2D2(2, 0, 0, 2, 10, 0));
             Assert.Equal(18f, path.GetPoint(3).x);
             Assert.Throws<System.ArgumentOutOfRangeException>(() => path.GetPoint(4));
+        }
+
+        // The PDF matrix rules (row vectors): Concat maps by the matrix, then by the one given;
+        // prepended, by the one given first. SetReverse and ConcatInverse undo a matrix.
+        [Fact]
+        public void MatrixInversionAndConcatenationOrder()
+        {
+            var m = new evviria.common.fxcrt.Matrix2D2(2, 0, 0, 2, 0, 0);
+            m.Translate(10, 0, false);                                              // scale, then move right
+            m.Concat(new evviria.common.fxcrt.Matrix2D2(1, 0, 0, 1, 0, 5), true);   // move up before both
+            Assert.Equal((2f, 0f, 0f, 2f, 10f, 10f), (m.a, m.b, m.c, m.d, m.e, m.f));
+            var p = new evviria.common.fxcrt.PointF2(1, 1);
+            m.TransformPoint(p);
+            Assert.Equal((12f, 12f), (p.x, p.y));
+            var inverse = new evviria.common.fxcrt.Matrix2D2();
+            inverse.SetReverse(m);
+            inverse.TransformPoint(p);
+            Assert.Equal((1f, 1f), (p.x, p.y));
+            var back = new evviria.common.fxcrt.Matrix2D2(2, 0, 0, 2, 10, 10);
+            back.ConcatInverse(m, false);
+            Assert.True(back.IsIdentity());
+
+            // a quarter turn counterclockwise and a stretch along x: the unit square lands where the order says
+            foreach (bool stretchFirst in new[] { false, true }) {
+                var turn = new evviria.common.fxcrt.Matrix2D2();
+                turn.Rotate((float)(System.Math.PI / 2), false);
+                turn.Scale(3, 1, stretchFirst);
+                evviria.common.fxcrt.Rect unit = turn.GetUnitRect();
+                Assert.Equal(stretchFirst ? (-1.0, 0.0, 0.0, 3.0) : (-3.0, 0.0, 0.0, 1.0),
+                             (System.Math.Round(unit.left, 4), System.Math.Round(unit.bottom, 4), System.Math.Round(unit.right, 4), System.Math.Round(unit.top, 4)));
+            }
         }
 
         [Fact]

@@ -151,7 +151,7 @@ class CommonModulePINVOKE {
   public static extern string DateTime_ToString(global::System.IntPtr jarg1);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="DocEventCallback_director_connect")]
-  public static extern void DocEventCallback_director_connect(global::System.IntPtr jarg1, DocEventCallback.SwigDelegateDocEventCallback_0 jarg2, DocEventCallback.SwigDelegateDocEventCallback_1 jarg3);
+  public static extern void DocEventCallback_director_connect(global::System.IntPtr jarg1, DocEventCallback.SwigDelegateDocEventCallback_0 jarg2, DocEventCallback.SwigDelegateDocEventCallback_1 jarg3, DocEventCallback.SwigDelegateDocEventCallback_2 jarg4, DocEventCallback.SwigDelegateDocEventCallback_3 jarg5, DocEventCallback.SwigDelegateDocEventCallback_4 jarg6, DocEventCallback.SwigDelegateDocEventCallback_5 jarg7);
 
   [global::System.Runtime.InteropServices.DllImport("evviria", EntryPoint="Image_AddFrame")]
   public static extern bool Image_AddFrame(global::System.IntPtr jarg1, global::System.IntPtr jarg2);

@@ -55,6 +55,11 @@ DocCore::~DocCore()
     if (reader) reader->release_once();
 }
 
+DocHandle::~DocHandle()
+{
+    if (counted && --doc->handles == 0) notify_doc(e_DocWillDestroy, doc.get());
+}
+
 DocCore& doc_of(void* pdfdoc, const char* param) { return *as<DocHandle>(pdfdoc, param)->doc; }
 
 std::shared_ptr<QPDF> open_pdf_file(const std::string& path, const std::string& password)
@@ -69,7 +74,9 @@ std::shared_ptr<QPDF> open_pdf_file(const std::string& path, const std::string& 
 int load_document(DocCore& d, const std::string& password)
 {
     if (d.loaded()) return e_ErrSuccess;
-    if (d.source != DocCore::Source::New) notify_doc_will_open();
+    bool events = d.source != DocCore::Source::New;
+    if (events) notify_doc(e_DocWillOpen);
+    int code = e_ErrSuccess;
     try {
         if (d.reader) d.reader->data_not_ready = false;
         auto q = std::make_shared<QPDF>();
@@ -92,13 +99,13 @@ int load_document(DocCore& d, const std::string& password)
         if (d.reader && d.reader->data_not_ready) fail(e_ErrDataNotReady, "the host reader has data still to download");
         d.pdf = q;
         log("document loaded: " + std::to_string(q->getAllPages().size()) + " page(s)");
-        return e_ErrSuccess;
     } catch (...) {
         std::string message;
-        int code = current_error_code(&message);
+        code = current_error_code(&message);
         log(std::string("document load failed: ") + error_name(code) + ": " + message);
-        return code;
     }
+    if (events) notify_doc(e_DocOpened, &d, code);
+    return code;
 }
 
 std::string write_pdf(QPDF& q, int /*save_flags*/)
@@ -216,6 +223,25 @@ std::unique_ptr<Progressive> import_job(DocPtr doc, int dest_index, std::functio
         return job->next >= job->indexes.size();
     };
     return p;
+}
+
+// A save's step, between the host's OnDocWillSave (before its first run) and OnDocSaved (after
+// its last, or its failure, with the error code).
+std::function<bool(Progressive&)> saving(DocPtr doc, std::function<bool(Progressive&)> step)
+{
+    auto begun = std::make_shared<bool>(false);
+    return [doc, step, begun](Progressive& p) {
+        if (!*begun) notify_doc(e_DocWillSave, doc.get());
+        *begun = true;
+        try {
+            if (!step(p)) return false;
+        } catch (...) {
+            notify_doc(e_DocSaved, doc.get(), current_error_code());
+            throw;
+        }
+        notify_doc(e_DocSaved, doc.get(), e_ErrSuccess);
+        return true;
+    };
 }
 
 std::shared_ptr<PauseFns> pause_of(void* pause)
@@ -519,19 +545,28 @@ EV_API void* PDFDoc_StartImportPages(void* self, int32_t dest_index, void* src_d
 EV_API int32_t PDFDoc_SaveAs(void* self, const char16_t* file_path, int32_t save_flags)
 {
     return guard<int32_t>(M_PDF, 0, [&] {
-        DocCore& d = doc_of(self);
+        DocPtr doc = as<DocHandle>(self)->doc;
         if (!file_path) fail_null("file_path");
-        std::string bytes = write_pdf(d.q(), save_flags);
+        doc->q();
         std::string path = utf8(file_path);
-        std::ofstream f(path, std::ios::binary | std::ios::trunc);
-        if (!f) {
-            log("SaveAs: cannot open " + path);
+        Progressive p;
+        p.step = saving(doc, [&](Progressive&) {
+            std::string bytes = write_pdf(doc->q(), save_flags);
+            std::ofstream f(path, std::ios::binary | std::ios::trunc);
+            if (!f) fail(e_ErrFile, "cannot open " + path);
+            f.write(bytes.data(), std::streamsize(bytes.size()));
+            f.close();
+            if (!f) fail(e_ErrFile, "cannot write " + path);
+            log("saved " + std::to_string(bytes.size()) + " bytes to " + path);
+            return true;
+        });
+        try {
+            p.run();
+        } catch (const Error& e) {
+            if (e.code != e_ErrFile) throw;
+            log("SaveAs: " + e.message);
             return 0;
         }
-        f.write(bytes.data(), std::streamsize(bytes.size()));
-        f.close();
-        if (!f) return 0;
-        log("saved " + std::to_string(bytes.size()) + " bytes to " + path);
         return 1;
     });
 }
@@ -548,7 +583,7 @@ EV_API void* PDFDoc_StartSaveAs__SWIG_0(void* self, const char16_t* file_path, i
         std::string path = utf8(file_path);
         auto p = std::make_unique<Progressive>();
         p->pause = pause_of(pause);
-        p->step = [job, path](Progressive& self) {
+        p->step = saving(h->doc, [job, path](Progressive& self) {
             if (!job->serialised) {
                 job->bytes = write_pdf(job->doc->q(), job->flags);
                 job->serialised = true;
@@ -560,7 +595,7 @@ EV_API void* PDFDoc_StartSaveAs__SWIG_0(void* self, const char16_t* file_path, i
             f.close();
             if (!f) fail(e_ErrFile, "cannot write " + path);
             return true;
-        };
+        });
         return start_progressive(std::move(p));
     });
 }
@@ -598,6 +633,8 @@ EV_API void* PDFDoc_StartSaveAs__SWIG_1(void* self, void* file, int32_t save_fla
     return guard<void*>(M_PDF, nullptr, [&] {
         DocPtr doc = as<DocHandle>(self)->doc;
         doc->q();
-        return start_progressive(writer_progressive(file, [doc, save_flags] { return write_pdf(doc->q(), save_flags); }, pause));
+        std::unique_ptr<Progressive> p = writer_progressive(file, [doc, save_flags] { return write_pdf(doc->q(), save_flags); }, pause);
+        p->step = saving(doc, std::move(p->step));
+        return start_progressive(std::move(p));
     });
 }

@@ -33,6 +33,7 @@
 #include <qpdf/QPDFObjectHandle.hh>
 #include <qpdf/QPDFPageObjectHelper.hh>
 
+#include <atomic>
 #include <cstdint>
 #include <functional>
 #include <memory>
@@ -129,7 +130,12 @@ void guard_void(Module m, F&& f)
 // Library services (library.cpp).
 void log(const std::string& line);  // appends to the file given by Library_SetLogFile
 void notify_out_of_memory();        // NotifierCallback::OnOutOfMemory
-void notify_doc_will_open();        // DocEventCallback::OnDocWillOpen (a document load starts)
+float text_gamma();                 // Library_SetRenderTextGamma's value: a text edge covering c of a pixel paints c^(1/gamma)
+// DocEventCallback: OnDocWillOpen (a load starts), OnDocOpened (with the load's error code),
+// OnDocWillSave, OnDocSaved (with the save's error code), OnDocWillDestroy (its last PDFDoc handle goes).
+enum DocEvent { e_DocWillOpen, e_DocOpened, e_DocWillSave, e_DocSaved, e_DocWillDestroy };
+struct DocCore;
+void notify_doc(DocEvent event, DocCore* doc = nullptr, int error_code = e_ErrSuccess);
 
 // ---------------------------------------------------------------- strings
 std::string utf8(const char16_t* s);                 // NULL -> ""
@@ -229,6 +235,8 @@ struct StreamHandle : Handle {
 // it from offset 0 then flushed (fileio.cpp). A failed or unconnected call throws e_ErrFile.
 std::string read_stream(StreamFns& s);
 void write_stream(StreamFns& s, const std::string& data);
+// Runs `use` on the host stream, then releases it; false when `use` failed with e_ErrFile.
+int32_t with_stream(void* stream, const std::function<void(StreamFns&)>& use);
 
 struct NotifierFns {
     void (*release)() = nullptr;
@@ -250,7 +258,7 @@ void* new_date(const std::string& pdf_date_string);            // a DateTime han
 bool valid(const DateTimeHandle& d);                           // a calendar date and time, an offset within -12..14 h
 
 // ---------------------------------------------------------------- documents
-struct DocCore {
+struct DocCore : std::enable_shared_from_this<DocCore> {
     enum class Source { New, Path, Memory, Reader };
     Source source = Source::New;
     std::string path;                      // Source::Path
@@ -259,6 +267,7 @@ struct DocCore {
     std::shared_ptr<QPDF> pdf;             // set once loaded
     std::vector<std::shared_ptr<QPDF>> foreign;  // documents pages were copied from
     std::set<QPDFObjGen> parsed_pages;     // pages StartParse has finished
+    std::atomic<int> handles{0};           // its PDFDoc handles
 
     bool loaded() const { return pdf != nullptr; }
     QPDF& q();                             // the loaded document, else e_ErrNotLoaded
@@ -268,7 +277,9 @@ using DocPtr = std::shared_ptr<DocCore>;
 
 struct DocHandle : Handle {                // PDFDoc
     DocPtr doc;
-    explicit DocHandle(DocPtr d) : doc(std::move(d)) {}
+    bool counted;                          // false: a handle lent to a host callback for the call
+    explicit DocHandle(DocPtr d, bool counted_ = true) : doc(std::move(d)), counted(counted_) { doc->handles += counted; }
+    ~DocHandle() override;                 // the last counted one gone: OnDocWillDestroy
 };
 
 // Anything that lives in a document: keeps the document alive.

@@ -167,6 +167,20 @@ void write_stream(StreamFns& s, const std::string& data)
     if (!s.flush()) fail(e_ErrFile, "the host stream could not flush");
 }
 
+int32_t with_stream(void* stream, const std::function<void(StreamFns&)>& use)
+{
+    std::shared_ptr<StreamFns> f = as<StreamHandle>(stream, "stream")->fns;
+    int32_t done = 1;
+    try {
+        use(*f);
+    } catch (const Error& e) {
+        if (e.code != e_ErrFile) throw;
+        done = 0;
+    }
+    if (f->release) f->release();
+    return done;
+}
+
 }  // namespace ev
 
 using namespace ev;
@@ -181,6 +195,11 @@ EV_API void* new_PauseCallback()
 EV_API void PauseCallback_director_connect(void* self, int32_t (*need_to_pause_now)())
 {
     guard_void(M_FXCRT, [&] { as<PauseHandle>(self)->fns->need_to_pause_now = need_to_pause_now; });
+}
+
+EV_API int32_t PauseCallback_NeedToPauseNow(void* self)
+{
+    return quiet<int32_t>(0, [&] { return int32_t(ask_pause(as<PauseHandle>(self)->fns)); });
 }
 
 EV_API void delete_PauseCallback(void* p) { destroy(p); }
@@ -251,6 +270,11 @@ EV_API int32_t FileReaderCallback_ReadBlock(void* self, void* buffer, int32_t of
     });
 }
 
+EV_API void FileReaderCallback_Release(void* self)
+{
+    quiet_void([&] { as<ReaderHandle>(self)->fns->release_once(); });
+}
+
 // ---------------------------------------------------------------- FileWriterCallback
 
 EV_API void* new_FileWriterCallback()
@@ -270,6 +294,26 @@ EV_API void FileWriterCallback_director_connect(void* self, void (*release)(), i
         f.write_block = write_block;
     });
 }
+
+// The members called on a writer or stream director reach the host's object (the wrappers look for
+// no pending exception: an unconnected member answers 0).
+EV_API void FileWriterCallback_Release(void* self)
+{
+    quiet_void([&] { as<WriterHandle>(self)->fns->release_once(); });
+}
+
+#define EV_HOST_CALL(R, Entry, H, member, params, args)                                        \
+    EV_API R Entry params                                                                     \
+    {                                                                                         \
+        return quiet<R>(0, [&] {                                                              \
+            auto& f = *as<H>(self)->fns;                                                      \
+            return f.member ? R(f.member args) : R(0);                                        \
+        });                                                                                   \
+    }
+EV_HOST_CALL(int32_t, FileWriterCallback_GetSize, WriterHandle, get_size, (void* self), ())
+EV_HOST_CALL(int32_t, FileWriterCallback_Flush, WriterHandle, flush, (void* self), ())
+EV_HOST_CALL(int32_t, FileWriterCallback_WriteBlock, WriterHandle, write_block,
+             (void* self, const void* buffer, int32_t offset, uint32_t size), (buffer, offset, size))
 
 EV_API void delete_FileWriterCallback(void* p) { destroy(p); }
 
@@ -307,5 +351,26 @@ EV_API void* FileStreamCallback_Retain(void* self)
 {
     return guard<void*>(M_FXCRT, nullptr, [&] { return out(as<StreamHandle>(self)); });
 }
+
+EV_HOST_CALL(int32_t, FileStreamCallback_GetSize, StreamHandle, get_size, (void* self), ())
+EV_HOST_CALL(int32_t, FileStreamCallback_IsEOF, StreamHandle, is_eof, (void* self), ())
+EV_HOST_CALL(int32_t, FileStreamCallback_GetPosition, StreamHandle, get_position, (void* self), ())
+EV_HOST_CALL(int32_t, FileStreamCallback_ReadBlock__SWIG_0, StreamHandle, read_block_at,
+             (void* self, void* buffer, int32_t offset, uint32_t size), (buffer, offset, size))
+EV_HOST_CALL(uint32_t, FileStreamCallback_ReadBlock__SWIG_1, StreamHandle, read_block, (void* self, void* buffer, uint32_t size),
+             (buffer, size))
+EV_HOST_CALL(int32_t, FileStreamCallback_WriteBlock, StreamHandle, write_block,
+             (void* self, const void* buffer, int32_t offset, uint32_t size), (buffer, offset, size))
+EV_HOST_CALL(int32_t, FileStreamCallback_Flush, StreamHandle, flush, (void* self), ())
+
+EV_API void FileStreamCallback_Release(void* self)
+{
+    quiet_void([&] {
+        StreamFns& f = *as<StreamHandle>(self)->fns;
+        if (f.release) f.release();
+    });
+}
+
+#undef EV_HOST_CALL
 
 EV_API void delete_FileStreamCallback(void* p) { destroy(p); }

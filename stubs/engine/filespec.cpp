@@ -168,22 +168,6 @@ EV_API int32_t FileSpec_Embed__SWIG_0(void* self, const char16_t* file_path)
     });
 }
 
-// Embed and ExportToFileStream: `use` reads or writes the host stream, which is released after;
-// a failed read or write answers false.
-static int32_t with_stream(void* stream, const std::function<void(StreamFns&)>& use)
-{
-    std::shared_ptr<StreamFns> f = as<StreamHandle>(stream, "stream")->fns;
-    int32_t done = 1;
-    try {
-        use(*f);
-    } catch (const Error& e) {
-        if (e.code != e_ErrFile) throw;
-        done = 0;
-    }
-    if (f->release) f->release();
-    return done;
-}
-
 // The host stream is read whole (GetSize, ReadBlock) and embedded.
 EV_API int32_t FileSpec_Embed__SWIG_2(void* self, void* stream)
 {

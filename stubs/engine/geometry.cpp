@@ -1,5 +1,5 @@
-// Stand-in for the Evviria SDK's native engine: evviria::common::fxcrt PointF, RectF, RectI, RectFArray and
-// FloatArray, and evviria::common::Path.
+// Stand-in for the Evviria SDK's native engine: evviria::common::fxcrt Point, PointF, RectF, RectI, RectFArray,
+// FloatArray, Int32Array and PointFArray, and evviria::common::Path.
 
 #include "geometry.h"
 #include "render.h"
@@ -17,26 +17,35 @@ void* new_rectf(QPDFObjectHandle a)
 
 using namespace ev;
 
-// ---------------------------------------------------------------- PointF
+// ---------------------------------------------------------------- Point, PointF
 
-EV_API void* new_PointF__SWIG_1(float x, float y)
-{
-    return guard<void*>(M_FXCRT, nullptr, [&] { return out(new PointFHandle(x, y)); });
-}
-
-EV_API float PointF_x_get(void* self)
-{
-    return guard<float>(M_FXCRT, 0.0f, [&] { return as<PointFHandle>(self)->x; });
-}
-
-EV_API float PointF_y_get(void* self)
-{
-    return guard<float>(M_FXCRT, 0.0f, [&] { return as<PointFHandle>(self)->y; });
-}
-
-EV_API void delete_PointF(void* p) { destroy(p); }
+#define EV_POINT(Name, H, T)                                                                                        \
+    EV_API void* new_##Name##__SWIG_0() { return guard<void*>(M_FXCRT, nullptr, [] { return out(new H); }); }      \
+    EV_API void* new_##Name##__SWIG_1(T x, T y) { return guard<void*>(M_FXCRT, nullptr, [&] { return out(new H(x, y)); }); } \
+    EV_API void* new_##Name##__SWIG_2(void* other)                                                                  \
+    {                                                                                                               \
+        return guard<void*>(M_FXCRT, nullptr, [&] { return out(new H(*as<H>(other, "other"))); });                  \
+    }                                                                                                               \
+    EV_API void Name##_Set__SWIG_0(void* self, T x, T y) { guard_void(M_FXCRT, [&] { *as<H>(self) = H(x, y); }); }  \
+    EV_API void Name##_Set__SWIG_1(void* self, void* psv) { guard_void(M_FXCRT, [&] { *as<H>(self) = *as<H>(psv, "psv"); }); } \
+    EV_API void Name##_Add(void* self, T x, T y) { guard_void(M_FXCRT, [&] { H* p = as<H>(self); p->x += x, p->y += y; }); } \
+    EV_API void Name##_Subtract(void* self, T x, T y) { guard_void(M_FXCRT, [&] { H* p = as<H>(self); p->x -= x, p->y -= y; }); } \
+    EV_API void Name##_Reset(void* self) { guard_void(M_FXCRT, [&] { *as<H>(self) = H(); }); }                      \
+    EV_API T Name##_x_get(void* self) { return guard<T>(M_FXCRT, 0, [&] { return as<H>(self)->x; }); }              \
+    EV_API T Name##_y_get(void* self) { return guard<T>(M_FXCRT, 0, [&] { return as<H>(self)->y; }); }              \
+    EV_API void Name##_x_set(void* self, T x) { guard_void(M_FXCRT, [&] { as<H>(self)->x = x; }); }                 \
+    EV_API void Name##_y_set(void* self, T y) { guard_void(M_FXCRT, [&] { as<H>(self)->y = y; }); }                 \
+    EV_API void delete_##Name(void* p) { destroy(p); }
+EV_POINT(Point, PointHandle, int32_t)
+EV_POINT(PointF, PointFHandle, float)
+#undef EV_POINT
 
 // ---------------------------------------------------------------- RectF
+
+EV_API void* new_RectF__SWIG_0()
+{
+    return guard<void*>(M_FXCRT, nullptr, [] { return out(new RectFHandle); });
+}
 
 EV_API void* new_RectF__SWIG_1(float left, float bottom, float right, float top)
 {
@@ -201,52 +210,111 @@ EV_API void* RectFArray_GetAt(void* self, int32_t index)
 
 EV_API void delete_RectFArray(void* p) { destroy(p); }
 
-// ---------------------------------------------------------------- FloatArray
+// ---------------------------------------------------------------- FloatArray, Int32Array, PointFArray
+// The rules of fxcrt's array template: SetAt stays within the array, SetAtGrow and Add grow it,
+// InsertAt past the end grows it to hold the new elements there, Find from a negative start is -1.
 
-EV_API void* new_FloatArray__SWIG_0()
+namespace {
+
+bool operator==(const PointFHandle& a, const PointFHandle& b) { return a.x == b.x && a.y == b.y; }
+
+PointFHandle point_arg(void* p) { return *as<PointFHandle>(p, "newElement"); }
+
+template <class T>
+int32_t set_at(std::vector<T>& v, int32_t index, const T& x, bool grow)
 {
-    return guard<void*>(M_FXCRT, nullptr, [] { return out(new FloatArrayHandle); });
+    if (index < 0 || (!grow && size_t(index) >= v.size())) return 0;
+    if (size_t(index) >= v.size()) v.resize(size_t(index) + 1);
+    v[size_t(index)] = x;
+    return 1;
 }
 
-EV_API void* new_FloatArray__SWIG_1(void* other)
+template <class T>
+int32_t insert_at(std::vector<T>& v, int32_t index, const T& x, int32_t count)
 {
-    return guard<void*>(M_FXCRT, nullptr, [&] { return out(new FloatArrayHandle(*as<FloatArrayHandle>(other, "other"))); });
+    if (index < 0 || count <= 0) return 0;
+    if (size_t(index) > v.size()) v.resize(size_t(index));
+    v.insert(v.begin() + index, size_t(count), x);
+    return 1;
 }
 
-EV_API int32_t FloatArray_GetSize(void* self)
+template <class T>
+int32_t find_from(const std::vector<T>& v, const T& x, int32_t start)
 {
-    return guard<int32_t>(M_FXCRT, 0, [&] { return int32_t(as<FloatArrayHandle>(self)->values.size()); });
+    for (size_t i = size_t(start); start >= 0 && i < v.size(); ++i)
+        if (v[i] == x) return int32_t(i);
+    return -1;
 }
 
-// Out of range: 0 (the wrapper checks for no error here).
+// Out of range: 0 (the wrappers check for no error here).
+template <class T>
+T value_at(const std::vector<T>& v, int32_t index)
+{
+    return index >= 0 && size_t(index) < v.size() ? v[size_t(index)] : T(0);
+}
+
+}  // namespace
+
+// `elem(x)`: the element an argument x gives.
+#define EV_ARRAY(Name, H, items, Arg, elem)                                                                      \
+    EV_API void* new_##Name##__SWIG_0() { return guard<void*>(M_FXCRT, nullptr, [] { return out(new H); }); }   \
+    EV_API void* new_##Name##__SWIG_1(void* other)                                                               \
+    {                                                                                                            \
+        return guard<void*>(M_FXCRT, nullptr, [&] { return out(new H(*as<H>(other, "other"))); });               \
+    }                                                                                                            \
+    EV_API int32_t Name##_GetSize(void* self) { return guard<int32_t>(M_FXCRT, 0, [&] { return int32_t(as<H>(self)->items.size()); }); } \
+    EV_API int32_t Name##_GetUpperBound(void* self)                                                              \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, -1, [&] { return int32_t(as<H>(self)->items.size()) - 1; });              \
+    }                                                                                                            \
+    EV_API int32_t Name##_SetSize(void* self, int32_t size, int32_t grow_by)                                     \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, 0, [&] { return size < 0 ? 0 : (as<H>(self)->items.resize(size_t(size)), 1); }); \
+    }                                                                                                            \
+    EV_API void Name##_RemoveAll(void* self) { guard_void(M_FXCRT, [&] { as<H>(self)->items.clear(); }); }      \
+    EV_API int32_t Name##_SetAt(void* self, int32_t index, Arg x)                                                \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, 0, [&] { return set_at(as<H>(self)->items, index, elem(x), false); });   \
+    }                                                                                                            \
+    EV_API int32_t Name##_SetAtGrow(void* self, int32_t index, Arg x)                                            \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, 0, [&] { return set_at(as<H>(self)->items, index, elem(x), true); });    \
+    }                                                                                                            \
+    EV_API int32_t Name##_Add(void* self, Arg x)                                                                 \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, 0, [&] { auto& v = as<H>(self)->items; return set_at(v, int32_t(v.size()), elem(x), true); }); \
+    }                                                                                                            \
+    EV_API int32_t Name##_InsertAt(void* self, int32_t index, Arg x, int32_t count)                              \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, 0, [&] { return insert_at(as<H>(self)->items, index, elem(x), count); }); \
+    }                                                                                                            \
+    EV_API int32_t Name##_RemoveAt(void* self, int32_t index, int32_t count)                                     \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, 0, [&] {                                                                  \
+            auto& v = as<H>(self)->items;                                                                        \
+            if (index < 0 || count <= 0 || size_t(index) + size_t(count) > v.size()) return 0;                  \
+            v.erase(v.begin() + index, v.begin() + index + count);                                               \
+            return 1;                                                                                            \
+        });                                                                                                      \
+    }                                                                                                            \
+    EV_API int32_t Name##_Find(void* self, Arg x, int32_t start)                                                 \
+    {                                                                                                            \
+        return guard<int32_t>(M_FXCRT, -1, [&] { return find_from(as<H>(self)->items, elem(x), start); });           \
+    }                                                                                                            \
+    EV_API void delete_##Name(void* p) { destroy(p); }
+EV_ARRAY(FloatArray, FloatArrayHandle, values, float, )
+EV_ARRAY(Int32Array, Int32ArrayHandle, values, int32_t, )
+EV_ARRAY(PointFArray, PointFArrayHandle, points, void*, point_arg)
+#undef EV_ARRAY
+
 EV_API float FloatArray_GetAt(void* self, int32_t index)
 {
-    return guard<float>(M_FXCRT, 0.0f, [&] {
-        const std::vector<float>& v = as<FloatArrayHandle>(self)->values;
-        return index >= 0 && size_t(index) < v.size() ? v[size_t(index)] : 0.0f;
-    });
+    return guard<float>(M_FXCRT, 0.0f, [&] { return value_at(as<FloatArrayHandle>(self)->values, index); });
 }
 
-EV_API int32_t FloatArray_Add(void* self, float value)
+EV_API int32_t Int32Array_GetAt(void* self, int32_t index)
 {
-    return guard<int32_t>(M_FXCRT, 0, [&] {
-        as<FloatArrayHandle>(self)->values.push_back(value);
-        return 1;
-    });
-}
-
-EV_API void delete_FloatArray(void* p) { destroy(p); }
-
-// ---------------------------------------------------------------- PointFArray
-
-EV_API void* new_PointFArray__SWIG_0()
-{
-    return guard<void*>(M_FXCRT, nullptr, [] { return out(new PointFArrayHandle); });
-}
-
-EV_API int32_t PointFArray_GetSize(void* self)
-{
-    return guard<int32_t>(M_FXCRT, 0, [&] { return int32_t(as<PointFArrayHandle>(self)->points.size()); });
+    return guard<int32_t>(M_FXCRT, 0, [&] { return value_at(as<Int32ArrayHandle>(self)->values, index); });
 }
 
 // Out of range: the point (0, 0) (the wrapper checks for no error here).
@@ -254,20 +322,9 @@ EV_API void* PointFArray_GetAt(void* self, int32_t index)
 {
     return guard<void*>(M_FXCRT, nullptr, [&] {
         const std::vector<PointFHandle>& v = as<PointFArrayHandle>(self)->points;
-        return out(index >= 0 && size_t(index) < v.size() ? new PointFHandle(v[size_t(index)].x, v[size_t(index)].y) : new PointFHandle);
+        return out(new PointFHandle(index >= 0 && size_t(index) < v.size() ? v[size_t(index)] : PointFHandle()));
     });
 }
-
-EV_API int32_t PointFArray_Add(void* self, void* element)
-{
-    return guard<int32_t>(M_FXCRT, 0, [&] {
-        PointFHandle* p = as<PointFHandle>(element, "newElement");
-        as<PointFArrayHandle>(self)->points.emplace_back(p->x, p->y);
-        return 1;
-    });
-}
-
-EV_API void delete_PointFArray(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- Path
 

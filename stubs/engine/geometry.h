@@ -1,6 +1,6 @@
 // Stand-in for the Evviria SDK's native engine: the value types of evviria::common::fxcrt
-// that annotations (and other areas) pass by pointer: PointF, RectF, RectI, RectFArray, FloatArray,
-// PointFArray and the path of evviria::common (Path). Each is a
+// that annotations (and other areas) pass by pointer: Point, PointF, RectF, RectI, RectFArray, FloatArray,
+// Int32Array, PointFArray and the path of evviria::common (Path). Each is a
 // plain heap object (an ev::Handle) holding its numbers; geometry.cpp exports their
 // constructors, field getters and delete_ entry points (FXCRT module).
 #pragma once
@@ -13,6 +13,12 @@ struct PointFHandle : Handle {             // PointF
     float x = 0, y = 0;
     PointFHandle() = default;
     PointFHandle(float x_, float y_) : x(x_), y(y_) {}
+};
+
+struct PointHandle : Handle {              // Point (integers)
+    int32_t x = 0, y = 0;
+    PointHandle() = default;
+    PointHandle(int32_t x_, int32_t y_) : x(x_), y(y_) {}
 };
 
 struct RectFHandle : Handle {              // RectF (evviria.common.fxcrt.Rect)
@@ -33,6 +39,10 @@ struct RectFArrayHandle : Handle {        // RectFArray
 
 struct FloatArrayHandle : Handle {         // FloatArray (a dash array, ...)
     std::vector<float> values;
+};
+
+struct Int32ArrayHandle : Handle {         // Int32Array
+    std::vector<int32_t> values;
 };
 
 // PathPointType values (evviria.common.PathPointType).

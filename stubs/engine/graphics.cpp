@@ -126,27 +126,6 @@ uint32_t argb(std::vector<QPDFObjectHandle> args)
            uint32_t(std::lround(b * 255));
 }
 
-Matrix inverse(const Matrix& m)
-{
-    double det = m.a * m.d - m.b * m.c;
-    if (det == 0) return Matrix();
-    return Matrix(m.d / det, -m.b / det, -m.c / det, m.a / det, (m.c * m.f - m.d * m.e) / det,
-                  (m.b * m.e - m.a * m.f) / det);
-}
-
-// The bounds of the box (left, bottom, right, top) mapped by m.
-void map_box(const double* box, const Matrix& m, double* out)
-{
-    for (int i = 0; i < 4; ++i) {
-        double x, y;
-        m.apply(box[i & 1 ? 2 : 0], box[i & 2 ? 3 : 1], x, y);
-        out[0] = i ? std::min(out[0], x) : x;
-        out[1] = i ? std::min(out[1], y) : y;
-        out[2] = i ? std::max(out[2], x) : x;
-        out[3] = i ? std::max(out[3], y) : y;
-    }
-}
-
 struct GState {
     Matrix ctm;
     uint32_t fill = 0xFF000000, stroke = 0xFF000000;
@@ -684,10 +663,13 @@ void measure_text(GfxHandle& g)
 // ---------------------------------------------------------------- images
 
 struct ImageHandle : Handle {
-    int type = 0;          // evviria.common.ImageType
-    int width = 0, height = 0;
+    int type = 0;          // evviria.common.ImageType (e_None for a new image)
     int x_dpi = 0, y_dpi = 0;
-    std::string rgb;       // 8-bit RGB samples, top row first
+    struct Frame {
+        int width = 0, height = 0;
+        std::string rgb;   // 8-bit RGB samples, top row first
+    };
+    std::vector<Frame> frames;
 };
 
 uint32_t le32(const std::string& b, size_t at)
@@ -715,21 +697,52 @@ void decode_bmp(const std::string& b, ImageHandle& img)
     size_t stride = (size_t(w) * (bpp / 8) + 3) / 4 * 4;
     if (offset + stride * size_t(h) > b.size()) fail(e_ErrFormat, "the BMP pixel data is truncated");
     img.type = 1;  // e_BMP
-    img.width = w;
-    img.height = h;
     img.x_dpi = int(int32_t(le32(b, 38)) * 0.0254 + 0.5);   // pixels per metre
     img.y_dpi = int(int32_t(le32(b, 42)) * 0.0254 + 0.5);
-    img.rgb.resize(size_t(w) * size_t(h) * 3);
+    img.frames.assign(1, ImageHandle::Frame{w, h, std::string(size_t(w) * size_t(h) * 3, '\0')});
     for (int y = 0; y < h; ++y) {
         size_t row = offset + stride * size_t(top_down ? y : h - 1 - y);
         for (int x = 0; x < w; ++x) {
             size_t px = row + size_t(x) * (bpp / 8);
-            char* o = &img.rgb[(size_t(y) * size_t(w) + size_t(x)) * 3];
+            char* o = &img.frames[0].rgb[(size_t(y) * size_t(w) + size_t(x)) * 3];
             o[0] = b[px + 2];
             o[1] = b[px + 1];
             o[2] = b[px];
         }
     }
+}
+
+// The file of the image in the format its extension names (BMP: 24-bit, its first frame).
+std::string encode_image(const ImageHandle& img, std::string extension)
+{
+    std::transform(extension.begin(), extension.end(), extension.begin(), ::tolower);
+    if (extension != "bmp" && extension != ".bmp") fail(e_ErrUnsupported, "images are written as BMP, not " + extension);
+    if (img.frames.empty()) fail(e_ErrParam, "the image has no frame");
+    const ImageHandle::Frame& f = img.frames[0];
+    size_t stride = (size_t(f.width) * 3 + 3) / 4 * 4, data = stride * size_t(f.height);
+    std::string b(54 + data, '\0');
+    auto put = [&](size_t at, uint32_t v, int bytes) {
+        for (int i = 0; i < bytes; ++i) b[at + size_t(i)] = char(v >> (8 * i));
+    };
+    b[0] = 'B', b[1] = 'M';
+    put(2, uint32_t(b.size()), 4);
+    put(10, 54, 4);
+    put(14, 40, 4);
+    put(18, uint32_t(f.width), 4);
+    put(22, uint32_t(f.height), 4);
+    put(26, 1, 2);
+    put(28, 24, 2);
+    put(34, uint32_t(data), 4);
+    put(38, uint32_t(std::lround(img.x_dpi / 0.0254)), 4);   // pixels per metre
+    put(42, uint32_t(std::lround(img.y_dpi / 0.0254)), 4);
+    for (int y = 0; y < f.height; ++y) {
+        for (int x = 0; x < f.width; ++x) {
+            const char* s = &f.rgb[(size_t(y) * size_t(f.width) + size_t(x)) * 3];
+            char* o = &b[54 + stride * size_t(f.height - 1 - y) + size_t(x) * 3];
+            o[0] = s[2], o[1] = s[1], o[2] = s[0];
+        }
+    }
+    return b;
 }
 
 // An image from its file bytes (new_Image from a path, a buffer or a host reader).
@@ -811,23 +824,19 @@ void wrap(PageList& l, long i, const std::string& before, const std::string& aft
 
 ImageHandle& image_of(void* p, const char* param = "this") { return *as<ImageHandle>(p, param); }
 
+const ImageHandle::Frame& frame_of(void* image, int index, const char* param = "frame_index")
+{
+    ImageHandle& img = image_of(image, "image");
+    if (index < 0 || size_t(index) >= img.frames.size())
+        fail_range(param, "frame " + std::to_string(index) + " of an image with " + std::to_string(img.frames.size()) + " frame(s)");
+    return img.frames[size_t(index)];
+}
+
 // An image XObject in q holding frame `frame_index` of the image.
 QPDFObjectHandle image_xobject(QPDF& q, void* image, int frame_index)
 {
-    ImageHandle& img = image_of(image, "image");
-    int frames = img.rgb.empty() ? 0 : 1;
-    if (frame_index < 0 || frame_index >= frames)
-        fail_range("frame_index", "frame " + std::to_string(frame_index) + " of an image with " +
-                                      std::to_string(frames) + " frame(s)");
-    QPDFObjectHandle x = q.newStream(img.rgb);
-    QPDFObjectHandle dict = x.getDict();
-    dict.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-    dict.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
-    dict.replaceKey("/Width", QPDFObjectHandle::newInteger(img.width));
-    dict.replaceKey("/Height", QPDFObjectHandle::newInteger(img.height));
-    dict.replaceKey("/ColorSpace", QPDFObjectHandle::newName("/DeviceRGB"));
-    dict.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
-    return x;
+    const ImageHandle::Frame& f = frame_of(image, frame_index);
+    return rgb_image(q, f.width, f.height, f.rgb);
 }
 
 GfxHandle& gfx_of(void* p, const char* param = "this") { return *as<GfxHandle>(p, param); }
@@ -871,6 +880,18 @@ void* marked_objects(void* page, QPDFObjectHandle ocg)
                 break;
             }
     return out(a.release());
+}
+
+bool object_content(void* page, void* graphics_object, std::string& before, std::string& object)
+{
+    PageHandle* p = as<PageHandle>(page, "page");
+    GfxHandle* g = as<GfxHandle>(graphics_object, "graphics_object");
+    PageList* l = page_list(*p, true);
+    if (!l) fail(e_ErrNotParsed, "the page is not parsed");
+    long i = index_of(*l, g);
+    for (long k = 0; k < i; ++k) before += (l->segs[size_t(k)].id ? l->segs[size_t(k)].obj->raw : l->segs[size_t(k)].raw) + "\n";
+    object = g->raw;
+    return i >= 0;
 }
 
 bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg)
@@ -941,7 +962,7 @@ EV_API void delete_Image(void* p) { destroy(p); }
 EV_API int32_t Image_IsEmpty(void* self)
 {
     try {
-        return image_of(self).rgb.empty() ? 1 : 0;
+        return image_of(self).frames.empty() ? 1 : 0;
     } catch (...) {
         return 1;  // the wrapper does not check for a pending exception here
     }
@@ -949,12 +970,12 @@ EV_API int32_t Image_IsEmpty(void* self)
 
 EV_API int32_t Image_GetWidth(void* self)
 {
-    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).width; });
+    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).frames.empty() ? 0 : image_of(self).frames[0].width; });
 }
 
 EV_API int32_t Image_GetHeight(void* self)
 {
-    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).height; });
+    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).frames.empty() ? 0 : image_of(self).frames[0].height; });
 }
 
 EV_API void Image_SetDPIs(void* self, int32_t x_dpi, int32_t y_dpi)
@@ -978,7 +999,65 @@ EV_API int32_t Image_GetYDPI(void* self)
 
 EV_API int32_t Image_GetFrameCount(void* self)
 {
-    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).rgb.empty() ? 0 : 1; });
+    return guard<int32_t>(M_Common, 0, [&] { return int32_t(image_of(self).frames.size()); });
+}
+
+EV_API int32_t Image_GetType(void* self)
+{
+    return guard<int32_t>(M_Common, 0, [&] { return image_of(self).type; });
+}
+
+EV_API void* new_Image__SWIG_4(void* other)
+{
+    return guard<void*>(M_Common, nullptr, [&] { return out(new ImageHandle(image_of(other, "other"))); });
+}
+
+// The bitmap's pixels become a new last frame.
+EV_API int32_t Image_AddFrame(void* self, void* bitmap)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        ImageHandle& img = image_of(self);
+        BitmapHandle* b = as<BitmapHandle>(bitmap, "bitmap");
+        if (!b->bmp || !b->bmp->data) fail_arg("bitmap", "the bitmap is empty");
+        img.frames.push_back(ImageHandle::Frame{b->bmp->width, b->bmp->height, bitmap_rgb(b->bmp)});
+        return 1;
+    });
+}
+
+// A 24-bit bitmap (B, G, R) of the frame.
+EV_API void* Image_GetFrameBitmap(void* self, int32_t index)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        const ImageHandle::Frame& f = frame_of(self, index, "index");
+        std::shared_ptr<BitmapData> b = make_bitmap(f.width, f.height, e_DIBRgb, nullptr, 0);
+        for (int y = 0; y < f.height; ++y)
+            for (int x = 0; x < f.width; ++x)
+                for (int k = 0; k < 3; ++k)
+                    b->data[size_t(y) * size_t(b->pitch) + size_t(x) * 3 + size_t(k)] = uint8_t(f.rgb[(size_t(y) * size_t(f.width) + size_t(x)) * 3 + size_t(2 - k)]);
+        return out(new BitmapHandle(b));
+    });
+}
+
+// The extension of the path names the format; false when the file cannot be written.
+EV_API int32_t Image_SaveAs__SWIG_0(void* self, const char16_t* file_path)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        std::string path = utf8(file_path);
+        size_t dot = path.rfind('.');
+        std::string b = encode_image(image_of(self), dot == std::string::npos ? "" : path.substr(dot));
+        std::ofstream f(path, std::ios::binary | std::ios::trunc);
+        f.write(b.data(), std::streamsize(b.size()));
+        f.close();
+        return f ? 1 : 0;
+    });
+}
+
+EV_API int32_t Image_SaveAs__SWIG_1(void* self, void* file, const char16_t* file_extension)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        std::string b = encode_image(image_of(self), utf8(file_extension));
+        return with_stream(file, [&](StreamFns& s) { write_stream(s, b); });
+    });
 }
 
 QPDFObjectHandle ev::image_stream(QPDF& q, void* image, int frame_index) { return image_xobject(q, image, frame_index); }

@@ -1,9 +1,9 @@
 // Stand-in for the Evviria SDK's native engine: the library object (evviria::common::Library)
-// and the host callbacks it holds: NotifierCallback, DocEventCallback (OnDocWillOpen when a
-// document load starts) and ActionCallback. The stand-in runs no JavaScript, and the other
-// document events and the action callback's members take a PDFDoc that the host cannot be
-// given here: of those two directors only Release and OnDocWillOpen are reached. The licence
-// check always refuses: Library_Initialize answers e_ErrInvalidLicense whatever the serial
+// and the host callbacks it holds: NotifierCallback, DocEventCallback (every document event,
+// the document lent to the host for the call as a PDFDoc handle it does not own) and
+// ActionCallback. The stand-in runs no JavaScript, and the action callback's members take a
+// PDFDoc that the host cannot be given here: of that director only Release is reached. The
+// licence check always refuses: Library_Initialize answers e_ErrInvalidLicense whatever the serial
 // and key; no key is made and nothing else in the stand-in depends on the answer.
 
 #include "engine.h"
@@ -20,6 +20,10 @@ namespace {
 struct DocEventFns {
     void (*release)() = nullptr;
     void (*on_doc_will_open)() = nullptr;
+    void (*on_doc_opened)(void* doc, int32_t error_code) = nullptr;
+    void (*on_doc_will_destroy)(void* doc) = nullptr;
+    void (*on_doc_will_save)(void* doc) = nullptr;
+    void (*on_doc_saved)(void* doc, int32_t error_code) = nullptr;
 };
 struct DocEventHandle : Handle {      // DocEventCallback
     std::shared_ptr<DocEventFns> fns = std::make_shared<DocEventFns>();
@@ -36,6 +40,7 @@ struct LibraryState {
     std::ofstream log;
     std::string log_path;
     int cache_size = 0;
+    float text_gamma = 1;
     std::shared_ptr<NotifierFns> notifier;
     std::shared_ptr<DocEventFns> doc_event;
     std::shared_ptr<ActionFns> action;
@@ -85,7 +90,7 @@ int32_t set_callback(void* p, std::shared_ptr<Fns> LibraryState::*slot, const ch
 
 }  // namespace
 
-void notify_doc_will_open()
+void notify_doc(DocEvent event, DocCore* doc, int error_code)
 {
     std::shared_ptr<DocEventFns> d;
     {
@@ -93,7 +98,24 @@ void notify_doc_will_open()
         std::lock_guard<std::mutex> lock(s.mutex);
         d = s.doc_event;
     }
-    if (d && d->on_doc_will_open) d->on_doc_will_open();
+    if (!d) return;
+    if (event == e_DocWillOpen) {
+        if (d->on_doc_will_open) d->on_doc_will_open();
+        return;
+    }
+    DocHandle lent(doc->shared_from_this(), false);
+    void* h = out(&lent);
+    if (event == e_DocOpened && d->on_doc_opened) d->on_doc_opened(h, error_code);
+    else if (event == e_DocWillSave && d->on_doc_will_save) d->on_doc_will_save(h);
+    else if (event == e_DocSaved && d->on_doc_saved) d->on_doc_saved(h, error_code);
+    else if (event == e_DocWillDestroy && d->on_doc_will_destroy) d->on_doc_will_destroy(h);
+}
+
+float text_gamma()
+{
+    LibraryState& s = lib();
+    std::lock_guard<std::mutex> lock(s.mutex);
+    return s.text_gamma;
 }
 
 void log(const std::string& line)
@@ -212,6 +234,15 @@ EV_API int32_t Library_SetActionCallback(void* action_callback)
     return set_callback<ActionHandle>(action_callback, &LibraryState::action, "action callback");
 }
 
+EV_API void Library_SetRenderTextGamma(float gamma)
+{
+    LibraryState& st = lib();
+    std::lock_guard<std::mutex> lock(st.mutex);
+    st.text_gamma = gamma;
+}
+
+EV_API void delete_Library(void* p) { destroy(p); }
+
 // The stand-in runs no JavaScript either way: the setting is taken and logged.
 EV_API int32_t Library_EnableJavaScript(int32_t enable_javascript)
 {
@@ -235,6 +266,19 @@ EV_API void NotifierCallback_director_connect(void* self, void (*release)(), voi
     });
 }
 
+EV_API void NotifierCallback_Release(void* self)
+{
+    guard_void(M_Common, [&] { release_callback(as<NotifierHandle>(self)->fns); });
+}
+
+EV_API void NotifierCallback_OnOutOfMemory(void* self)
+{
+    guard_void(M_Common, [&] {
+        NotifierFns& f = *as<NotifierHandle>(self)->fns;
+        if (f.on_out_of_memory) f.on_out_of_memory();
+    });
+}
+
 EV_API void delete_NotifierCallback(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- DocEventCallback director
@@ -244,12 +288,18 @@ EV_API void* new_DocEventCallback()
     return guard<void*>(M_Common, nullptr, [] { return out(new DocEventHandle); });
 }
 
-EV_API void DocEventCallback_director_connect(void* self, void (*release)(), void (*on_doc_will_open)())
+EV_API void DocEventCallback_director_connect(void* self, void (*release)(), void (*on_doc_will_open)(),
+                                              void (*on_doc_opened)(void*, int32_t), void (*on_doc_will_destroy)(void*),
+                                              void (*on_doc_will_save)(void*), void (*on_doc_saved)(void*, int32_t))
 {
     guard_void(M_Common, [&] {
-        DocEventHandle* h = as<DocEventHandle>(self);
-        h->fns->release = release;
-        h->fns->on_doc_will_open = on_doc_will_open;
+        DocEventFns& f = *as<DocEventHandle>(self)->fns;
+        f.release = release;
+        f.on_doc_will_open = on_doc_will_open;
+        f.on_doc_opened = on_doc_opened;
+        f.on_doc_will_destroy = on_doc_will_destroy;
+        f.on_doc_will_save = on_doc_will_save;
+        f.on_doc_saved = on_doc_saved;
     });
 }
 

@@ -79,5 +79,8 @@ std::vector<ContentItem> parse_content(QPDFObjectHandle page);
 bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg);     // false: not on the page
 void* marked_objects(void* page, QPDFObjectHandle ocg);                       // a GraphicsObjectArray
 bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg);  // false: not in the layer
+// The content of a parsed page before its graphics object and the object's own content as the
+// page's content holds it (Renderer::RenderGraphicsObject); false when the object is not on the page.
+bool object_content(void* page, void* graphics_object, std::string& before, std::string& object);
 
 }  // namespace ev

@@ -87,6 +87,34 @@ EV_API int32_t Progressive_GetRateOfProgress(void* self)
     }
 }
 
+// A copy continues the same operation: the operation moves out of `other` into one that both
+// handles run, each keeping its own state and rate.
+EV_API void* new_Progressive(void* other)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        Progressive* o = as<Progressive>(other, "other");
+        auto op = std::make_shared<Progressive>();
+        op->step = std::move(o->step);
+        op->on_done = std::move(o->on_done);
+        o->on_done = nullptr;
+        op->pause = o->pause;
+        op->state = o->state;
+        op->rate = o->rate;
+        o->step = [op](Progressive& self) {
+            int state = op->run();
+            self.rate = op->rate;
+            if (state == e_Error) fail(e_ErrUnknown, "the operation failed");
+            return state == e_Finished;
+        };
+        auto copy = std::make_unique<Progressive>();
+        copy->step = o->step;
+        copy->pause = o->pause;
+        copy->state = o->state;
+        copy->rate = o->rate;
+        return out(copy.release());
+    });
+}
+
 EV_API void delete_Progressive(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- Range

@@ -16,6 +16,7 @@
 #include "render.h"
 #include "annots.h"
 #include "geometry.h"
+#include "objects.h"
 
 #include <qpdf/QPDFPageObjectHelper.hh>
 
@@ -77,6 +78,26 @@ Matrix Matrix::then(const Matrix& m) const
                   e * m.a + f * m.c + m.e, e * m.b + f * m.d + m.f);
 }
 
+Matrix inverse(const Matrix& m)
+{
+    double det = m.a * m.d - m.b * m.c;
+    if (det == 0) return Matrix();
+    return Matrix(m.d / det, -m.b / det, -m.c / det, m.a / det, (m.c * m.f - m.d * m.e) / det,
+                  (m.b * m.e - m.a * m.f) / det);
+}
+
+void map_box(const double* box, const Matrix& m, double* out)
+{
+    for (int i = 0; i < 4; ++i) {
+        double x, y;
+        m.apply(box[i & 1 ? 2 : 0], box[i & 2 ? 3 : 1], x, y);
+        out[0] = i ? std::min(out[0], x) : x;
+        out[1] = i ? std::min(out[1], y) : y;
+        out[2] = i ? std::max(out[2], x) : x;
+        out[3] = i ? std::max(out[3], y) : y;
+    }
+}
+
 // ---------------------------------------------------------------- canvas
 
 namespace {
@@ -115,6 +136,40 @@ Rgba Canvas::pixel(int x, int y) const
         break;
     }
     return c;
+}
+
+std::string bitmap_rgb(const std::shared_ptr<BitmapData>& b, std::string* alpha)
+{
+    Canvas canvas;
+    canvas.bmp = b;
+    bool has_alpha = b->format == e_DIBArgb || b->format == e_DIB8bppMask;
+    std::string rgb;
+    for (int y = 0; y < b->height; ++y) {
+        for (int x = 0; x < b->width; ++x) {
+            Rgba c = canvas.pixel(x, y);
+            for (double v : {c.r, c.g, c.b}) rgb.push_back(char(byte_of(v)));
+            if (alpha && has_alpha) alpha->push_back(char(byte_of(c.a)));
+        }
+    }
+    return rgb;
+}
+
+QPDFObjectHandle rgb_image(QPDF& q, int w, int h, const std::string& rgb, const std::string& alpha)
+{
+    auto image = [&](const std::string& samples, const char* colour_space) {
+        QPDFObjectHandle x = q.newStream(samples);
+        QPDFObjectHandle d = x.getDict();
+        d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+        d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
+        d.replaceKey("/Width", QPDFObjectHandle::newInteger(w));
+        d.replaceKey("/Height", QPDFObjectHandle::newInteger(h));
+        d.replaceKey("/ColorSpace", QPDFObjectHandle::newName(colour_space));
+        d.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
+        return x;
+    };
+    QPDFObjectHandle x = image(rgb, "/DeviceRGB");
+    if (!alpha.empty()) x.getDict().replaceKey("/SMask", image(alpha, "/DeviceGray"));
+    return x;
 }
 
 void Canvas::blend(int x, int y, const Rgba& colour)
@@ -223,7 +278,7 @@ void Canvas::fill(const std::vector<std::vector<std::pair<double, double>>>& pol
         for (int x = left; x < right; ++x) {
             if (cover[size_t(x)] <= 0) continue;
             Rgba p = c;
-            p.a *= std::min(1.0, cover[size_t(x)]);
+            p.a *= std::pow(std::min(1.0, cover[size_t(x)]), 1 / gamma);
             blend(x, y, p);
         }
     }
@@ -395,8 +450,10 @@ struct Painter : QPDFObjectHandle::ParserCallbacks {
         if (!hidden && g.text_render != 3 && g.text_render != 7 && glyphs > 0) {
             Matrix m = tm.then(g.ctm);
             double top = g.rise + g.font_size;
+            canvas.gamma = text_gamma();
             canvas.fill({{dev(0, g.rise, m), dev(w, g.rise, m), dev(w, top, m), dev(0, top, m)}},
                         g.text_render == 1 ? g.stroke : g.fill, false, opt.text_aa);
+            canvas.gamma = 1;
         }
         tm = Matrix(1, 0, 0, 1, w, 0).then(tm);
     }
@@ -760,6 +817,12 @@ EV_API void* Bitmap_GetBuffer(void* self)
     }
 }
 
+// A copy shares the pixels.
+EV_API void* new_Bitmap__SWIG_1(void* other)
+{
+    return guard<void*>(M_Common, nullptr, [&] { return out(new BitmapHandle(as<BitmapHandle>(other, "other")->bmp)); });
+}
+
 EV_API void delete_Bitmap(void* p) { destroy(p); }
 
 // ---------------------------------------------------------------- Matrix2D
@@ -792,6 +855,186 @@ EV_MATRIX_FIELD(d)
 EV_MATRIX_FIELD(e)
 EV_MATRIX_FIELD(f)
 #undef EV_MATRIX_FIELD
+
+// The PDF matrix rules (row vectors): concatenating m after a matrix maps by it, then by m;
+// prepended, by m first.
+static Matrix& matrix_at(void* p, const char* param = "this") { return as<MatrixHandle>(p, param)->m; }
+
+static void concat(void* self, const Matrix& m, int32_t prepended)
+{
+    Matrix& t = matrix_at(self);
+    t = prepended ? m.then(t) : t.then(m);
+}
+
+static double unit(double p, double q) { return std::sqrt(p * p + q * q); }
+
+EV_API void Matrix2D_Set__SWIG_0(void* self, float a, float b, float c, float d, float e, float f)
+{
+    guard_void(M_FXCRT, [&] { matrix_at(self) = Matrix(a, b, c, d, e, f); });
+}
+
+EV_API void Matrix2D_Set__SWIG_1(void* self, const float* n)
+{
+    guard_void(M_FXCRT, [&] { matrix_at(self) = Matrix(n[0], n[1], n[2], n[3], n[4], n[5]); });
+}
+
+EV_API void Matrix2D_SetIdentity(void* self) { guard_void(M_FXCRT, [&] { matrix_at(self) = Matrix(); }); }
+
+EV_API void Matrix2D_Reset(void* self) { guard_void(M_FXCRT, [&] { matrix_at(self) = Matrix(); }); }
+
+EV_API void Matrix2D_Copy(void* self, void* m) { guard_void(M_FXCRT, [&] { matrix_at(self) = matrix_at(m, "m"); }); }
+
+// The inverse of m; a singular m leaves the matrix as it is.
+EV_API void Matrix2D_SetReverse(void* self, void* m)
+{
+    guard_void(M_FXCRT, [&] {
+        const Matrix& r = matrix_at(m, "m");
+        if (r.a * r.d - r.b * r.c != 0) matrix_at(self) = inverse(r);
+    });
+}
+
+EV_API void Matrix2D_Concat__SWIG_0(void* self, float a, float b, float c, float d, float e, float f, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, Matrix(a, b, c, d, e, f), prepended); });
+}
+
+EV_API void Matrix2D_Concat__SWIG_1(void* self, void* m, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, matrix_at(m, "m"), prepended); });
+}
+
+EV_API void Matrix2D_ConcatInverse(void* self, void* m, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, inverse(matrix_at(m, "m")), prepended); });
+}
+
+EV_API void Matrix2D_Translate(void* self, float x, float y, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, Matrix(1, 0, 0, 1, x, y), prepended); });
+}
+
+EV_API void Matrix2D_TranslateI(void* self, int32_t x, int32_t y, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, Matrix(1, 0, 0, 1, x, y), prepended); });
+}
+
+EV_API void Matrix2D_Scale(void* self, float sx, float sy, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, Matrix(sx, 0, 0, sy, 0, 0), prepended); });
+}
+
+// Counterclockwise by `radian` (about the origin; RotateAt: about (x, y)).
+EV_API void Matrix2D_Rotate(void* self, float radian, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, Matrix(std::cos(radian), std::sin(radian), -std::sin(radian), std::cos(radian), 0, 0), prepended); });
+}
+
+EV_API void Matrix2D_RotateAt(void* self, float radian, float x, float y, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] {
+        Matrix r = Matrix(1, 0, 0, 1, -x, -y).then(Matrix(std::cos(radian), std::sin(radian), -std::sin(radian), std::cos(radian), 0, 0));
+        concat(self, r.then(Matrix(1, 0, 0, 1, x, y)), prepended);
+    });
+}
+
+// The x axis skewed by `alpha` towards y, the y axis by `beta` towards x.
+EV_API void Matrix2D_Shear(void* self, float alpha, float beta, int32_t prepended)
+{
+    guard_void(M_FXCRT, [&] { concat(self, Matrix(1, std::tan(alpha), std::tan(beta), 1, 0, 0), prepended); });
+}
+
+// The matrix mapping rectangle src onto dest.
+EV_API void Matrix2D_MatchRect(void* self, void* dest, void* src)
+{
+    guard_void(M_FXCRT, [&] {
+        RectFHandle* d = as<RectFHandle>(dest, "dest");
+        RectFHandle* s = as<RectFHandle>(src, "src");
+        double sx = s->right != s->left ? double(d->right - d->left) / (s->right - s->left) : 1;
+        double sy = s->top != s->bottom ? double(d->top - d->bottom) / (s->top - s->bottom) : 1;
+        matrix_at(self) = Matrix(sx, 0, 0, sy, d->left - s->left * sx, d->bottom - s->bottom * sy);
+    });
+}
+
+#define EV_MATRIX_TEST(Name, expr)                                                                  \
+    EV_API int32_t Matrix2D_##Name(void* self)                                                      \
+    {                                                                                               \
+        return guard<int32_t>(M_FXCRT, 0, [&] { const Matrix& m = matrix_at(self); return int32_t(expr); }); \
+    }
+EV_MATRIX_TEST(IsIdentity, m.a == 1 && m.b == 0 && m.c == 0 && m.d == 1 && m.e == 0 && m.f == 0)
+EV_MATRIX_TEST(IsInvertible, std::fabs(m.a * m.d - m.b * m.c) >= 0.0001)
+EV_MATRIX_TEST(Is90Rotated, std::fabs(m.a * 1000) < std::fabs(m.b) && std::fabs(m.d * 1000) < std::fabs(m.c))
+EV_MATRIX_TEST(IsScaled, std::fabs(m.b * 1000) < std::fabs(m.a) && std::fabs(m.c * 1000) < std::fabs(m.d))
+#undef EV_MATRIX_TEST
+
+// Lengths: what the unit vectors (and the vector (dx, dy)) become; TransformDistance(distance)
+// scales it by the mean of the two units.
+#define EV_MATRIX_MEASURE(T, Name, params, expr)                                                     \
+    EV_API T Matrix2D_##Name params                                                                 \
+    {                                                                                               \
+        return guard<T>(M_FXCRT, 0, [&] { const Matrix& m = matrix_at(self); return T(expr); });    \
+    }
+EV_MATRIX_MEASURE(float, GetXUnit, (void* self), unit(m.a, m.b))
+EV_MATRIX_MEASURE(float, GetYUnit, (void* self), unit(m.c, m.d))
+EV_MATRIX_MEASURE(float, GetUnitArea, (void* self), std::fabs(m.a * m.d - m.b * m.c))
+EV_MATRIX_MEASURE(float, TransformXDistance__SWIG_0, (void* self, float dx), unit(m.a * dx, m.b * dx))
+EV_MATRIX_MEASURE(int32_t, TransformXDistance__SWIG_1, (void* self, int32_t dx), std::lround(unit(m.a * dx, m.b * dx)))
+EV_MATRIX_MEASURE(float, TransformYDistance__SWIG_0, (void* self, float dy), unit(m.c * dy, m.d * dy))
+EV_MATRIX_MEASURE(int32_t, TransformYDistance__SWIG_1, (void* self, int32_t dy), std::lround(unit(m.c * dy, m.d * dy)))
+EV_MATRIX_MEASURE(float, TransformDistance__SWIG_0, (void* self, float dx, float dy), unit(m.a * dx + m.c * dy, m.b * dx + m.d * dy))
+EV_MATRIX_MEASURE(int32_t, TransformDistance__SWIG_1, (void* self, int32_t dx, int32_t dy),
+                  std::lround(unit(m.a * dx + m.c * dy, m.b * dx + m.d * dy)))
+EV_MATRIX_MEASURE(float, TransformDistance__SWIG_2, (void* self, float distance), distance * (unit(m.a, m.b) + unit(m.c, m.d)) / 2)
+#undef EV_MATRIX_MEASURE
+
+EV_API void Matrix2D_TransformPoint__SWIG_0(void* self, void* point)
+{
+    guard_void(M_FXCRT, [&] {
+        PointFHandle* p = as<PointFHandle>(point, "x");
+        double x, y;
+        matrix_at(self).apply(p->x, p->y, x, y);
+        *p = PointFHandle(float(x), float(y));
+    });
+}
+
+EV_API void Matrix2D_TransformPoint__SWIG_1(void* self, void* point)
+{
+    guard_void(M_FXCRT, [&] {
+        PointHandle* p = as<PointHandle>(point, "x");
+        double x, y;
+        matrix_at(self).apply(p->x, p->y, x, y);
+        *p = PointHandle(int32_t(std::lround(x)), int32_t(std::lround(y)));
+    });
+}
+
+// A rectangle becomes the bounds of its mapped corners.
+EV_API void Matrix2D_TransformRect__SWIG_0(void* self, void* rect)
+{
+    guard_void(M_FXCRT, [&] {
+        RectFHandle* r = as<RectFHandle>(rect, "rect");
+        double box[4] = {r->left, r->bottom, r->right, r->top}, b[4];
+        map_box(box, matrix_at(self), b);
+        *r = RectFHandle(float(b[0]), float(b[1]), float(b[2]), float(b[3]));
+    });
+}
+
+EV_API void Matrix2D_TransformRect__SWIG_1(void* self, void* rect)
+{
+    guard_void(M_FXCRT, [&] {
+        RectIHandle* r = as<RectIHandle>(rect, "rect");
+        double box[4] = {double(r->left), double(r->top), double(r->right), double(r->bottom)}, b[4];
+        map_box(box, matrix_at(self), b);
+        *r = RectIHandle(int32_t(std::lround(b[0])), int32_t(std::lround(b[1])), int32_t(std::lround(b[2])), int32_t(std::lround(b[3])));
+    });
+}
+
+EV_API void* Matrix2D_GetUnitRect(void* self)
+{
+    return guard<void*>(M_FXCRT, nullptr, [&] {
+        double box[4] = {0, 0, 1, 1}, b[4];
+        map_box(box, matrix_at(self), b);
+        return out(new RectFHandle(float(b[0]), float(b[1]), float(b[2]), float(b[3])));
+    });
+}
 
 
 EV_API void* PDFPage_GetDisplayMatrix(void* self, int32_t left, int32_t top, int32_t width, int32_t height, int32_t rotate)
@@ -861,7 +1104,8 @@ EV_API void Renderer_SetLayerContext(void* self, void* layer_context)
     });
 }
 
-EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pause)
+// StartRender, and StartQuickRender (`quick`): the page's content without its annotations, with hard edges.
+static void* start_render(void* self, void* page, void* matrix, void* pause, bool quick)
 {
     return guard<void*>(M_Common, nullptr, [&] {
         RendererHandle* r = renderer_of(self);
@@ -876,7 +1120,8 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
         Matrix base = m->m;
         std::shared_ptr<Canvas> canvas = canvas_of(*r);
         RenderOptions opt = r->opt;
-        int flags = r->content_flags;
+        if (quick) opt.path_aa = opt.text_aa = false;
+        int flags = quick ? e_RenderPage : r->content_flags;
         void* context = r->layer_context;
         auto stage = std::make_shared<int>(0);
         job->step = [=](Progressive& pr) mutable {
@@ -911,6 +1156,50 @@ EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pa
     });
 }
 
+EV_API void* Renderer_StartRender(void* self, void* page, void* matrix, void* pause)
+{
+    return start_render(self, page, matrix, pause, false);
+}
+
+EV_API void* Renderer_StartQuickRender(void* self, void* page, void* matrix, void* pause)
+{
+    return start_render(self, page, matrix, pause, true);
+}
+
+// The bitmap drawn as an image whose unit square the matrix maps (first row at the top), within
+// the clip rectangle (NULL: the whole device); `interpolation` is taken: pixels are sampled nearest.
+EV_API void* Renderer_StartRenderBitmap(void* self, void* bitmap, void* matrix, void* clip_rect, int32_t interpolation, void* pause)
+{
+    return guard<void*>(M_Common, nullptr, [&] {
+        RendererHandle* r = renderer_of(self);
+        BitmapHandle* b = as<BitmapHandle>(bitmap, "bitmap");
+        if (!b->bmp || !b->bmp->data) fail_arg("bitmap", "the bitmap is empty");
+        Matrix m = as<MatrixHandle>(matrix, "matrix")->m;
+        RectIHandle* clip = as_opt<RectIHandle>(clip_rect, "clip_rect");
+        std::shared_ptr<Canvas> canvas = canvas_of(*r);
+        if (clip) {
+            auto mask = make_bitmap(r->bmp->width, r->bmp->height, e_DIB8bppMask, nullptr, 0);
+            for (int y = std::max(0, clip->top); y < std::min(mask->height, clip->bottom); ++y)
+                for (int x = std::max(0, clip->left); x < std::min(mask->width, clip->right); ++x)
+                    mask->data[size_t(y) * size_t(mask->pitch) + size_t(x)] = canvas->clip ? canvas->clip->data[size_t(y) * size_t(mask->pitch) + size_t(x)] : 255;
+            canvas->clip = mask;
+        }
+        std::shared_ptr<BitmapData> source = b->bmp;
+        RenderOptions opt = r->opt;
+        auto job = std::make_unique<Progressive>();
+        if (pause) job->pause = as<PauseHandle>(pause, "pause")->fns;
+        job->step = [=](Progressive&) {
+            QPDF q;
+            q.emptyPDF();
+            std::string alpha, rgb = bitmap_rgb(source, &alpha);
+            Painter painter(*canvas, q, nullptr, m, QPDFObjectHandle::newDictionary(), opt);
+            painter.draw_image(rgb_image(q, source->width, source->height, rgb, alpha));
+            return true;
+        };
+        return start_progressive(std::move(job));
+    });
+}
+
 // Without a bitmap (or a renderer) it is empty; the wrapper does not check for errors.
 EV_API int32_t Renderer_IsEmpty(void* self)
 {
@@ -925,6 +1214,26 @@ EV_API int32_t Renderer_RenderAnnot(void* self, void* annot, void* matrix)
         DocObject& a = annot_of(annot, "annot");
         MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
         return int32_t(draw_annot(*canvas_of(*r), a.doc->q(), r->layer_context, r->opt, m->m, a.obj));
+    });
+}
+
+// One graphics object of the page, in the graphics state the page's content gives it.
+EV_API int32_t Renderer_RenderGraphicsObject(void* self, void* graphics_object, void* page, void* matrix)
+{
+    return guard<int32_t>(M_Common, 0, [&] {
+        RendererHandle* r = renderer_of(self);
+        PageHandle* p = as<PageHandle>(page, "page");
+        MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
+        std::string before, object;
+        if (!object_content(page, graphics_object, before, object)) return 0;
+        Painter painter(*canvas_of(*r), p->doc->q(), r->layer_context, m->m, QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false), r->opt);
+        QPDF content;
+        content.emptyPDF();
+        ++painter.hidden;   // the content before it sets the state and paints nothing
+        content.newStream(before).parseAsContents(&painter);
+        --painter.hidden;
+        content.newStream(object).parseAsContents(&painter);
+        return 1;
     });
 }
 
@@ -1004,6 +1313,11 @@ EV_API void Renderer_SetClipPathStroke(void* self, void* clip_path, void* matrix
         MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
         set_clip(*r, *p, m->m, "S", as<GraphStateHandle>(graph_state, "graph_state")->line_width);
     });
+}
+
+EV_API void* new_Renderer__SWIG_1(void* other)
+{
+    return guard<void*>(M_Common, nullptr, [&] { return out(new RendererHandle(*as<RendererHandle>(other, "other"))); });
 }
 
 EV_API void delete_Renderer(void* p) { destroy(p); }

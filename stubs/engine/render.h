@@ -29,6 +29,12 @@ struct BitmapHandle : Handle {   // Bitmap
     explicit BitmapHandle(std::shared_ptr<BitmapData> b) : bmp(std::move(b)) {}
 };
 
+// The bitmap's pixels as 8-bit RGB samples, top row first; `alpha` (when not NULL) gets their
+// alpha samples if the format has alpha.
+std::string bitmap_rgb(const std::shared_ptr<BitmapData>& b, std::string* alpha = nullptr);
+// An image XObject of q of w x h 8-bit RGB samples, with an /SMask of the `alpha` samples unless empty.
+QPDFObjectHandle rgb_image(QPDF& q, int w, int h, const std::string& rgb, const std::string& alpha = "");
+
 // A new bitmap (throws e_ErrParam for a bad size, format or pitch). `buffer` NULL: the engine
 // allocates the pixels, zeroed; else they are the caller's `pitch` * `height` bytes.
 std::shared_ptr<BitmapData> make_bitmap(int width, int height, int format, void* buffer, int pitch);
@@ -48,6 +54,8 @@ struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d 
 
 // The matrix of a PDF array of six numbers (a form's /Matrix); the identity for anything else.
 Matrix matrix_of(QPDFObjectHandle array);
+Matrix inverse(const Matrix& m);                                // the identity for a singular matrix
+void map_box(const double* box, const Matrix& m, double* out);  // the bounds (left, bottom, right, top) of a box mapped by m
 
 struct MatrixHandle : Handle {   // Matrix2D
     Matrix m;
@@ -69,6 +77,7 @@ struct Canvas {
     int color_mode = 0;
     Rgba back{1, 1, 1, 1}, fore{0, 0, 0, 1};
     std::shared_ptr<BitmapData> clip = nullptr;   // an 8-bit mask of the bitmap's size: paints only where it is set (NULL: everywhere)
+    double gamma = 1;            // anti-aliased edges: a pixel covered c paints c^(1/gamma)
     void blend(int x, int y, const Rgba& colour);
     Rgba pixel(int x, int y) const;
     void fill(const std::vector<std::vector<std::pair<double, double>>>& polygons, const Rgba& c, bool even_odd = false,

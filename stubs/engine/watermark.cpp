@@ -419,8 +419,15 @@ EV_API void WatermarkSettings_Set(void* self, int32_t position, float offset_x, 
     });
 }
 
+EV_API void* new_WatermarkSettings__SWIG_2(void* settings)
+{
+    return guard<void*>(M_Watermark, nullptr, [&] { return out(new SettingsHandle(*as<SettingsHandle>(settings, "settings"))); });
+}
+
+// Fields are checked where a watermark is made with them (the wrappers look for no pending exception).
 #define EV_SETTINGS_GET(T, field) \
-    EV_API T WatermarkSettings_##field##_get(void* self) { return quiet<T>(T(), [&] { return T(as<SettingsHandle>(self)->field); }); }
+    EV_API T WatermarkSettings_##field##_get(void* self) { return quiet<T>(T(), [&] { return T(as<SettingsHandle>(self)->field); }); } \
+    EV_API void WatermarkSettings_##field##_set(void* self, T v) { quiet_void([&] { as<SettingsHandle>(self)->field = v; }); }
 EV_SETTINGS_GET(int32_t, position)
 EV_SETTINGS_GET(float, offset_x)
 EV_SETTINGS_GET(float, offset_y)
@@ -432,22 +439,41 @@ EV_SETTINGS_GET(int32_t, opacity)
 
 // ---------------------------------------------------------------- WatermarkTextProperties
 
+static void assign(TextPropertiesHandle& t, void* font, float font_size, int32_t color, int32_t style, float line_space,
+                   int32_t alignment)
+{
+    FontHandle* f = as<FontHandle>(font, "font");
+    if (!(font_size > 0)) fail_arg("font_size", "the font size must be positive");
+    if (style != e_FontStyleNormal && style != e_FontStyleUnderline) fail_range("style", "unknown font style " + std::to_string(style));
+    if (alignment < e_AlignmentLeft || alignment > e_AlignmentRight) fail_range("alignment", "unknown alignment " + std::to_string(alignment));
+    t.font = std::make_shared<FontHandle>(*f);
+    t.font_size = font_size;
+    t.color = color & 0xFFFFFF;
+    t.style = style;
+    t.line_space = line_space > 0 ? line_space : 1;
+    t.alignment = alignment;
+}
+
 EV_API void* new_WatermarkTextProperties__SWIG_0(void* font, float font_size, int32_t color, int32_t style,
                                                  float line_space, int32_t alignment)
 {
     return guard<void*>(M_Watermark, nullptr, [&] {
-        FontHandle* f = as<FontHandle>(font, "font");
-        if (!(font_size > 0)) fail_arg("font_size", "the font size must be positive");
-        if (style != e_FontStyleNormal && style != e_FontStyleUnderline) fail_range("style", "unknown font style " + std::to_string(style));
-        if (alignment < e_AlignmentLeft || alignment > e_AlignmentRight) fail_range("alignment", "unknown alignment " + std::to_string(alignment));
-        auto t = new TextPropertiesHandle;
-        t->font = std::make_shared<FontHandle>(*f);
-        t->font_size = font_size;
-        t->color = color & 0xFFFFFF;
-        t->style = style;
-        t->line_space = line_space > 0 ? line_space : 1;
-        t->alignment = alignment;
-        return out(t);
+        auto t = std::make_unique<TextPropertiesHandle>();
+        assign(*t, font, font_size, color, style, line_space, alignment);
+        return out(t.release());
+    });
+}
+
+EV_API void WatermarkTextProperties_Set(void* self, void* font, float font_size, int32_t color, int32_t style, float line_space,
+                                        int32_t alignment)
+{
+    guard_void(M_Watermark, [&] { assign(*as<TextPropertiesHandle>(self), font, font_size, color, style, line_space, alignment); });
+}
+
+EV_API void* new_WatermarkTextProperties__SWIG_2(void* properties)
+{
+    return guard<void*>(M_Watermark, nullptr, [&] {
+        return out(new TextPropertiesHandle(*as<TextPropertiesHandle>(properties, "properties")));
     });
 }
 
@@ -469,8 +495,15 @@ EV_API void* WatermarkTextProperties_font_get(void* self)
     return quiet<void*>(nullptr, [&] { return out(as<TextPropertiesHandle>(self)->font.get()); });
 }
 
+// The setters take the value as it is; a watermark made with the properties checks them.
+EV_API void WatermarkTextProperties_font_set(void* self, void* font)
+{
+    quiet_void([&] { as<TextPropertiesHandle>(self)->font = std::make_shared<FontHandle>(*as<FontHandle>(font, "font")); });
+}
+
 #define EV_TEXT_GET(T, name, field) \
-    EV_API T WatermarkTextProperties_##name##_get(void* self) { return quiet<T>(T(), [&] { return T(as<TextPropertiesHandle>(self)->field); }); }
+    EV_API T WatermarkTextProperties_##name##_get(void* self) { return quiet<T>(T(), [&] { return T(as<TextPropertiesHandle>(self)->field); }); } \
+    EV_API void WatermarkTextProperties_##name##_set(void* self, T v) { quiet_void([&] { as<TextPropertiesHandle>(self)->field = v; }); }
 EV_TEXT_GET(float, font_size, font_size)
 EV_TEXT_GET(int32_t, color, color)
 EV_TEXT_GET(int32_t, font_style, style)
@@ -532,35 +565,8 @@ EV_API void* new_Watermark__SWIG_1(void* document, void* bitmap, void* settings)
         check_settings(*s);
         if (!b->bmp || !b->bmp->data) fail_arg("bitmap", "the bitmap is empty");
         const BitmapData& bd = *b->bmp;
-        Canvas canvas;
-        canvas.bmp = b->bmp;
-        std::string pixels, alpha;
-        bool has_alpha = bd.format == e_DIBArgb || bd.format == e_DIB8bppMask;
-        for (int y = 0; y < bd.height; ++y) {
-            for (int x = 0; x < bd.width; ++x) {
-                Rgba c = canvas.pixel(x, y);
-                pixels.push_back(char(std::lround(c.r * 255)));
-                pixels.push_back(char(std::lround(c.g * 255)));
-                pixels.push_back(char(std::lround(c.b * 255)));
-                alpha.push_back(char(std::lround(c.a * 255)));
-            }
-        }
-        auto image_dict = [&](QPDFObjectHandle st, const char* cs) {
-            QPDFObjectHandle d = st.getDict();
-            d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-            d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
-            d.replaceKey("/Width", QPDFObjectHandle::newInteger(bd.width));
-            d.replaceKey("/Height", QPDFObjectHandle::newInteger(bd.height));
-            d.replaceKey("/ColorSpace", QPDFObjectHandle::newName(cs));
-            d.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
-        };
-        QPDFObjectHandle image = q.newStream(pixels);
-        image_dict(image, "/DeviceRGB");
-        if (has_alpha) {
-            QPDFObjectHandle smask = q.newStream(alpha);
-            image_dict(smask, "/DeviceGray");
-            image.getDict().replaceKey("/SMask", smask);
-        }
+        std::string alpha, pixels = bitmap_rgb(b->bmp, &alpha);
+        QPDFObjectHandle image = rgb_image(q, bd.width, bd.height, pixels, alpha);
         QPDFObjectHandle res = QPDFObjectHandle::newDictionary();
         res.replaceKey("/XObject", QPDFObjectHandle::newDictionary());
         res.getKey("/XObject").replaceKey("/Im0", image);
@@ -645,6 +651,17 @@ EV_API int32_t Watermark_InsertToPage(void* self, void* page)
         insert(w, page_in(w, page));
         return 1;
     });
+}
+
+// A copy shares the watermark's form.
+EV_API void* new_Watermark__SWIG_4(void* other)
+{
+    return guard<void*>(M_Watermark, nullptr, [&] { return out(new WatermarkHandle(*as<WatermarkHandle>(other, "other"))); });
+}
+
+EV_API int32_t Watermark_IsEmpty(void* self)
+{
+    return quiet<int32_t>(1, [&] { return as<WatermarkHandle>(self)->doc ? 0 : 1; });
 }
 
 EV_API void delete_Watermark(void* p) { destroy(p); }

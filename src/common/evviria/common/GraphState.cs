@@ -99,13 +99,13 @@ namespace evviria.common
 
     [Guid(1124917529u, 46155, 21769, 74, 97, 81, 115, 245, 70, 90, 6)]
     [Version(16777216u)]
-    public interface IDocEventCallback
+    internal interface IDocEventCallback
     {
-        void OnDocOpened(pdf.PDFDoc document, common.ErrorCode error_code);
-        void OnDocSaved(pdf.PDFDoc document, common.ErrorCode error_code);
-        void OnDocWillDestroy(pdf.PDFDoc document);
+        void OnDocOpened(pdf.PdfDocument document, common.ErrorCode error_code);
+        void OnDocSaved(pdf.PdfDocument document, common.ErrorCode error_code);
+        void OnDocWillDestroy(pdf.PdfDocument document);
         void OnDocWillOpen();
-        void OnDocWillSave(pdf.PDFDoc document);
+        void OnDocWillSave(pdf.PdfDocument document);
         bool Release();
     }
 

@@ -120,7 +120,7 @@ namespace evviria.common
                 return global::ABI.evviria.common.Library.SetCacheSize(size);
             }))();
         }
-        public static bool SetDocEventCallback(global::evviria.common.IDocEventCallback callback)
+        internal static bool SetDocEventCallback(global::evviria.common.IDocEventCallback callback)
         {
             return ((global::System.Func<bool>)(() =>
             {
