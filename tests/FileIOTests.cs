@@ -249,6 +249,49 @@ namespace Evviria.Tests
             Assert.Equal(1, exported.Flushes);
         }
 
+        static Windows.Storage.Streams.IBuffer Buffer(byte[] bytes)
+        {
+            var writer = new Windows.Storage.Streams.DataWriter();
+            writer.WriteBytes(bytes);
+            return writer.DetachBuffer();
+        }
+
+        // The directors' own members, called from C#, reach the host's objects; an image saved to a host stream reads back.
+        [Fact]
+        public void DirectorMembersReachTheHost()
+        {
+            var host = new HostStream(new byte[] { 1, 2, 3 });
+            var stream = new FileStreamCallback(host);
+            IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(2);
+            Assert.True(stream.ReadBlock(block, 1, 2));
+            Assert.Equal(3, System.Runtime.InteropServices.Marshal.ReadByte(block, 1));
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(block);
+            Assert.True(stream.WriteBlock(Buffer(new byte[] { 9 }), 3, 1));
+            Assert.Equal((4, 4, true, true), (stream.GetSize(), stream.GetPosition(), stream.IsEOF(), stream.Flush()));
+            stream.Release();
+            Assert.Equal((1, 1), (host.Flushes, host.Released));
+
+            var writer = new Writer();
+            var writerCallback = new FileWriterCallback(writer);
+            Assert.True(writerCallback.WriteBlock(Buffer(new byte[] { 7, 8 }), 0, 2));
+            Assert.Equal((2, true), (writerCallback.GetSize(), writerCallback.Flush()));
+            writerCallback.Release();
+            var reader = new Reader(new byte[1]);
+            new FileReaderCallback(reader).Release();
+            Assert.Equal((1, 1, 1), (writer.Flushes, writer.Released, reader.Released));
+            var pause = new PauseCallback(new Pause(1));
+            Assert.Equal((true, false), (pause.NeedToPauseNow(), pause.NeedToPauseNow()));
+
+            var saved = new HostStream(new byte[0]);
+            using (var image = new Image2(Buffer(Bmp()), (uint)Bmp().Length)) {
+                Assert.True(image.SaveAs(saved, ".bmp"));
+                Assert.Throws<ApplicationException>(() => image.SaveAs(new HostStream(new byte[0]), ".png"));
+            }
+            Assert.Equal(1, saved.Released);
+            using var reread = new Image2(Buffer(saved.Data.ToArray()), (uint)saved.Data.Length);
+            Assert.Equal((3, 2, 96, 150), (reread.GetWidth(), reread.GetHeight(), reread.GetXDPI(), reread.GetYDPI()));
+        }
+
         sealed class BrokenReader : IFileReaderCallback
         {
             public int GetSize() => 1000;

@@ -236,6 +236,53 @@ namespace Evviria.Tests
 
         static string Box(string rgb) => Stream("/Type /XObject /Subtype /Form /BBox [0 0 10 10]", rgb + " rg 0 0 10 10 re f");
 
+        sealed class AlwaysPause : IPauseCallback
+        {
+            public bool NeedToPauseNow() => true;
+        }
+
+        [Fact]
+        public void QuickRenderOneObjectAndABitmap()
+        {
+            // a blue square with edges at half pixels, a red square, a square annotation (green appearance)
+            string path = OnePagePdf(BlueSquare.Replace("10 10 50 50", "10.5 10.5 40 40") + "\n1 0 0 rg 70 70 20 20 re f", "<< >>", "", "/Annots [5 0 R]",
+                "<< /Type /Annot /Subtype /Square /Rect [60 10 90 40] /AP << /N 6 0 R >> >>", Box("0 1 0"));
+            using var doc = new PdfDocument(path);
+            PdfPage page = ParsedPage(doc);
+            Matrix2D2 matrix = page.GetDisplayMatrix(0, 0, 100, 100, Rotation.e_Rotation0);
+            using var bitmap = new Bitmap2(100, 100, DIBFormat.e_DIBRgb32, null, 0);
+            var renderer = new Renderer2(bitmap, false);
+
+            // one object: the red square alone, in the colour the content before it sets
+            long second = page.GetNextGraphicsObjectPosition(page.GetFirstGraphicsObjectPosition(evviria.pdf.graphics.GraphicsObjectType.e_TypeAll), evviria.pdf.graphics.GraphicsObjectType.e_TypeAll);
+            Assert.True(renderer.RenderGraphicsObject(page.GetGraphicsObject(second), page, matrix));
+            Assert.Equal((255, 0, 0), Bgra(bitmap.GetBuffer(), 400, 80, 20));
+            Assert.Equal((0, 0, 0), Bgra(bitmap.GetBuffer(), 400, 30, 70));
+
+            // a quick render through a copy of the renderer, paused each step and finished through a copy of
+            // its progress: hard edges, no annotations
+            using (Progressive2 quick = new Renderer2(renderer).StartQuickRender(page, matrix, new AlwaysPause()))
+            using (var copy = new Progressive2(quick)) {
+                while (copy.Continue() == State.e_ToBeContinued) { }
+                Assert.Equal((State.e_Finished, 100), (quick.Continue(), quick.GetRateOfProgress()));
+            }
+            byte[] shared = new Bitmap2(bitmap).GetBuffer();
+            Assert.Equal((0, 0, 255), Bgra(shared, 400, 10, 70));
+            Assert.Equal((255, 255, 255), Bgra(shared, 400, 75, 75));
+
+            // an image's frame made from a bitmap (blue, red), drawn over x 40..60, y 40..50, clipped at x 55
+            var pixels = new Windows.Storage.Streams.DataWriter();
+            pixels.WriteBytes(new byte[] { 255, 0, 0, 255, 0, 0, 255, 255 });
+            var image = new Image2();
+            Assert.True(image.AddFrame(new Bitmap2(2, 1, DIBFormat.e_DIBArgb, pixels.DetachBuffer(), 8)));
+            Assert.Equal((ImageType.e_None, 1, 2), (image.GetType(), image.GetFrameCount(), image.GetWidth()));
+            using (Progressive2 draw = renderer.StartRenderBitmap(image.GetFrameBitmap(0), new Matrix2D2(20, 0, 0, -10, 40, 50), new DeviceRect(0, 0, 55, 100), 0, null))
+                Assert.Equal(State.e_Finished, draw.Continue());
+            Assert.Equal((0, 0, 255), Bgra(bitmap.GetBuffer(), 400, 45, 45));
+            Assert.Equal((255, 0, 0), Bgra(bitmap.GetBuffer(), 400, 52, 45));
+            Assert.Equal((255, 255, 255), Bgra(bitmap.GetBuffer(), 400, 57, 45));
+        }
+
         [Fact]
         public void RenderErrors()
         {

@@ -134,6 +134,39 @@ namespace Evviria.Tests
             }
         }
 
+        // Settings and text properties set field by field and copied (a copy keeps its own fields);
+        // a copied watermark inserts the same watermark.
+        [Fact]
+        public void FieldsSetOneByOneAndCopies()
+        {
+            using var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 200, 200);
+            var settings = new WatermarkSettings2();
+            settings.put_position((InsertPosition)Position.e_PosTopLeft);
+            settings.put_offset_x(10);
+            settings.put_offset_y(-10);
+            settings.put_flags(OnTop);
+            settings.put_scale_x(2);
+            settings.put_scale_y(2);
+            settings.put_rotation(0);
+            settings.put_opacity(100);
+            var copy = new WatermarkSettings2(settings);
+            settings.put_scale_x(5);
+            var properties = new WatermarkTextProperties2();
+            properties.Set(new Font2(StandardID.e_StdIDHelvetica), 10, 0x0000FF, InternalFontStyle.e_FontStyleNormal, 1, Alignment.e_AlignmentLeft);
+            properties.put_font_size(20);
+            properties.put_color(0x00FF00);
+            var text = new Watermark2(doc, "AB", new WatermarkTextProperties2(properties), copy, 0, 0, 0);
+            Assert.Equal((40f, 40f), (text.GetWidth(), text.GetHeight()));     // two glyphs of 20 points, twice the size
+            var same = new Watermark2(text);
+            Assert.False(same.IsEmpty());
+            Assert.True(same.InsertToPage(page));
+            // in the top left corner moved 10 right and 10 down: x 10..50, y 150..190
+            Assert.Equal((0, 255, 0), PixelAt(page, 30, 170));
+            Assert.Equal((255, 255, 255), PixelAt(page, 30, 145));
+            Assert.Equal((255, 255, 255), PixelAt(page, 5, 170));
+        }
+
         [Fact]
         public void WatermarkErrors()
         {

@@ -1226,7 +1226,8 @@ EV_API int32_t Renderer_RenderGraphicsObject(void* self, void* graphics_object, 
         MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
         std::string before, object;
         if (!object_content(page, graphics_object, before, object)) return 0;
-        Painter painter(*canvas_of(*r), p->doc->q(), r->layer_context, m->m, QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false), r->opt);
+        std::shared_ptr<Canvas> canvas = canvas_of(*r);
+        Painter painter(*canvas, p->doc->q(), r->layer_context, m->m, QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false), r->opt);
         QPDF content;
         content.emptyPDF();
         ++painter.hidden;   // the content before it sets the state and paints nothing
