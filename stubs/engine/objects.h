@@ -97,5 +97,8 @@ std::string read_all(const std::shared_ptr<ReaderFns>& r);
 // an object of a parsed page of `doc`, outermost first ("" when it names none).
 QPDFObjectHandle graphics_xobject(void* graphics_object, DocPtr& doc);
 std::string marked_property(const DocPtr& doc, void* graphics_object, int index);
+// The content of a parsed page before its graphics object and the object's own content as the
+// page's content holds it (Renderer::RenderGraphicsObject); false when the object is not on the page.
+bool object_content(void* page, void* graphics_object, std::string& before, std::string& object);
 
 }  // namespace ev
