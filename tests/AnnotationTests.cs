@@ -6,6 +6,8 @@ using evviria.common.fxcrt;
 using evviria.pdf;
 using evviria.pdf.actions;
 using evviria.pdf.annots;
+using evviria.pdf.graphics;
+using Windows.Storage.Streams;
 using Xunit;
 using static Evviria.Tests.RenderHelpers;
 
@@ -21,6 +23,14 @@ namespace Evviria.Tests
             reopened = new PdfDocument(path);
             Assert.Equal(evviria.common.ErrorCode.e_ErrSuccess, reopened.LoadW(""));
             return reopened.GetPage(0);
+        }
+
+        // A bitmap of `width` x `height` pixels of one ARGB colour, given as its bytes B, G, R, A.
+        static Bitmap2 Pixels(int width, int height, params byte[] bgra)
+        {
+            var pixels = new DataWriter();
+            for (int i = 0; i < width * height; i++) pixels.WriteBytes(bgra);
+            return new Bitmap2(width, height, DIBFormat.e_DIBArgb, pixels.DetachBuffer(), width * 4);
         }
 
         static AnnotSubtype[] TypesOn(PdfPage page) =>
@@ -336,6 +346,159 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => square.SetBorderInfo(new BorderInfo2(1f, (BorderStyle)9, 0f, 0f, null)));
             Assert.Throws<ArgumentException>(() => square.SetModifiedDateTime(new PdfDateTime()));
             Assert.Throws<ArgumentException>(() => square.SetCreationDateTime(new PdfDateTime(2020, 13, 45, 30, 0, 0, 0, 0, 0)));
+        }
+
+        [Fact]
+        public void StampScreenAndRedactionKeepTheirPropertiesAfterSaveAndReopen()
+        {
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 300f, 300f);
+            var stamp = new Stamp2(page.AddAnnot(AnnotSubtype.e_Stamp, new Rect(20, 20, 120, 70)));
+            stamp.SetBitmap(Pixels(2, 2, 0, 255, 0, 255));
+            stamp.SetRotation(30);
+            stamp.Rotate(-60);
+            var screen = new ScreenAnnotation(page.AddAnnot(AnnotSubtype.e_Screen, new Rect(150, 150, 250, 250)));
+            screen.SetImage(new Image2(GraphicsTests.WriteBmp()), 0, 0);
+            screen.SetOpacity(0.5f);
+            screen.SetRotation(Rotation.e_Rotation180);
+            Action2 uri = Action2.Create(doc, Type2.e_TypeURI);
+            new URIAction2(uri).SetURI("https://example.org/screen");
+            screen.SetAction(uri);
+            screen.RemoveAction();
+            var redact = new RedactAnnot(page.AddAnnot(AnnotSubtype.e_Redact, new Rect(20, 200, 120, 220)));
+            redact.SetOverlayText("Withheld");
+            redact.SetOverlayTextAlignment(Alignment.e_AlignmentRight);
+            redact.SetDefaultAppearance(new DefaultAppearance2(7, new Font2(StandardID.e_StdIDCourier), 10f, 0xFFFFFF));
+            redact.SetApplyFillColor(0x000080);
+            redact.SetFillColor(0x808080);
+
+            page = SaveAndReopen(doc, out _);
+            Assert.Equal(330, new Stamp2(page.GetAnnot(0)).GetRotation());
+            Assert.Equal((0, 255, 0), PixelAt(page, 70, 45));                  // the bitmap, turned within the rectangle
+            screen = new ScreenAnnotation(page.GetAnnot(1));
+            Assert.Equal((0.5f, Rotation.e_Rotation180), (screen.GetOpacity(), screen.GetRotation()));
+            Assert.Equal(180, screen.GetMKDict().GetElement("R").GetInteger());
+            Assert.True(screen.GetAction().IsEmpty());
+            Assert.Equal((255, 0, 0), PixelAt(page, 170, 230));                // the image's top left pixel
+            redact = new RedactAnnot(page.GetAnnot(2));
+            Assert.Equal(("Withheld", Alignment.e_AlignmentRight, 0x000080, 0x808080),
+                         (redact.GetOverlayText(), redact.GetOverlayTextAlignment(), redact.GetApplyFillColor(), redact.GetFillColor()));
+            DefaultAppearance2 da = redact.GetDefaultAppearance();
+            Assert.Equal((10f, 0xFFFFFF), (da.text_size, da.text_color));
+        }
+
+        [Fact]
+        public void RedactionRemovesOnlyWhatLiesInsideItsAreas()
+        {
+            PdfDocument doc = TestPdf.Open(ContentPdf.WriteFile("redact.pdf",
+                "BT /F1 12 Tf 72 700 Td (Secret) Tj ET\nBT /F1 12 Tf 72 600 Td (Public) Tj ET\n0 0 1 rg 300 690 40 20 re f\n0 1 0 rg 300 500 40 20 re f"));
+            PdfPage page = doc.GetPage(0);
+            var redact = new RedactAnnot(page.AddAnnot(AnnotSubtype.e_Redact, new Rect(60, 680, 360, 720)));
+            var quads = new QuadPointsArray2();
+            quads.Add(Quad(70, 695, 120, 715));                                 // "Secret"
+            quads.Add(Quad(290, 680, 350, 720));                                // the blue square
+            redact.SetQuadPoints(quads);
+            redact.SetApplyFillColor(0xFF0000);
+            redact.SetOverlayText("X");
+            Assert.True(redact.Apply());
+            Assert.Equal(0, page.GetAnnotCount());
+
+            page = SaveAndReopen(doc, out _);
+            Assert.Equal((255, 0, 0), PixelAt(page, 345, 685));                // the areas filled
+            Assert.Equal((255, 255, 255), PixelAt(page, 200, 700));            // between the areas: nothing
+            using var text = new TextPage2(page, 0);
+            Assert.Contains("Public", text.GetChars(0, -1));
+            Assert.DoesNotContain("Secret", text.GetChars(0, -1));
+            long path = page.GetFirstGraphicsObjectPosition(GraphicsObjectType.e_TypePath);
+            Assert.Equal(0xFF00FF00u, page.GetGraphicsObject(path).GetFillColor());   // the green square, outside, stays
+            Assert.Equal(0, page.GetNextGraphicsObjectPosition(path, GraphicsObjectType.e_TypePath));
+        }
+
+        sealed class SealProvider : IIconProviderCallback
+        {
+            public PdfPage Icon;
+            public (AnnotType, string, int, int) Asked;
+            public bool HasIcon(AnnotType type, string name) => type == AnnotType.e_Stamp && name == "EvviriaSeal";
+            public bool CanChangeColor(AnnotType type, string name) => true;
+            public PdfPage GetIcon(AnnotType type, string name, uint color) => Icon;
+            public bool GetShadingColor(AnnotType type, string name, int referenced, int index, ShadingColor2 colors)
+            {
+                Asked = (type, name, referenced, index);
+                colors.Set(0xFFFF0000, 0xFF00FF00);
+                return true;
+            }
+            public float GetDisplayWidth(AnnotType type, string name) => 60;
+            public float GetDisplayHeight(AnnotType type, string name) => 30;
+            public string GetProviderID() => "seal";
+            public string GetProviderVersion() => "1";
+            public bool Release() => true;
+        }
+
+        [Fact]
+        public void AProvidersIconIsDrawnInAStampsAppearance()
+        {
+            var provider = new SealProvider { Icon = TestPdf.Open(HandWrittenPdf.Write(System.IO.Path.GetTempPath(),
+                "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 100 50] /Contents 4 0 R /Resources << /Shading << /Sh0 << /ShadingType 2 " +
+                "/ColorSpace /DeviceGray /Coords [0 0 100 0] /Function << /FunctionType 2 /Domain [0 1] /C0 [0] /C1 [1] /N 1 >> >> >> >> >>",
+                "<< /Length 24 >>\nstream\n0 0 1 rg 0 0 100 50 re f\nendstream")).GetPage(0) };
+            Assert.True(Library2.SetAnnotIconProviderCallback(provider));
+            var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 300f, 300f);
+            var stamp = new Stamp2(page.AddAnnot(AnnotSubtype.e_Stamp, new Rect(20, 100, 220, 200)));
+            stamp.SetIconName("EvviriaSeal");
+            stamp.SetBorderColor(0x800000);
+            Assert.True(stamp.ResetAppearanceStream());
+            Assert.Equal((AnnotType.e_Stamp, "EvviriaSeal", unchecked((int)0xFF800000), 0), provider.Asked);
+
+            page = SaveAndReopen(doc, out _);
+            Rect rect = page.GetAnnot(0).GetRect();
+            Assert.Equal(new[] { 20f, 170f, 80f, 200f }, new[] { rect.left, rect.bottom, rect.right, rect.top });   // the display size
+            Assert.Equal((0, 0, 255), PixelAt(page, 50, 185));                 // the icon page's content
+            Assert.Equal((255, 255, 255), PixelAt(page, 100, 150));
+        }
+
+        [Fact]
+        public void WidgetAppearanceCharacteristicsStayAfterSaveAndReopen()
+        {
+            PdfDocument doc = TestPdf.Open(HandWrittenPdf.Write(System.IO.Path.GetTempPath(),
+                "<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [4 0 R] >> >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 300 300] /Annots [4 0 R] >>",
+                "<< /FT /Btn /T (agree) /Type /Annot /Subtype /Widget /Rect [10 40 30 60] /P 3 0 R /AP << /N << /Yes 5 0 R /Off 5 0 R >> >> >>",
+                "<< /Type /XObject /Subtype /Form /BBox [0 0 20 20] /Length 0 >>\nstream\n\nendstream"));
+            var widget = new Widget2(doc.GetPage(0).GetAnnot(0));
+            widget.SetAppearanceState(widget.GetAppearanceOnStateName());
+            widget.SetMKBorderColor(0xFF0000);
+            widget.SetMKBackgroundColor(0x00FF00);
+            widget.SetMKNormalCaption("Agree");
+            widget.SetMKDownCaption("Agreed");
+            widget.RemoveMKEntry(AppearanceCharacteristic.e_MKEntryDownCaption);
+            widget.SetMKRotation(Rotation.e_Rotation90);
+            widget.SetMKNormalIconBitmap(Pixels(3, 2, 255, 0, 0, 255));
+            widget.SetMKIconFit(new IconFit2(IconScaleWay.e_ScaleWaySmaller, false, 0.25f, 1f, true));
+            widget.SetMKIconCaptionRelation(IconCaptionRelation.e_MKRelationCaptionBelowIcon);
+            widget.SetHighlightingMode(HighlightMode.e_HighlightingPush);
+            Action2 uri = Action2.Create(doc, Type2.e_TypeURI);
+            new URIAction2(uri).SetURI("https://example.org/widget");
+            widget.SetAction(uri);
+
+            widget = new Widget2(SaveAndReopen(doc, out _).GetAnnot(0));
+            Assert.Equal(("Yes", 0xFF0000, 0x00FF00, "Agree", ""), (widget.GetAppearanceState(), widget.GetMKBorderColor(),
+                         widget.GetMKBackgroundColor(), widget.GetMKNormalCaption(), widget.GetMKDownCaption()));
+            Assert.False(widget.HasMKEntry(AppearanceCharacteristic.e_MKEntryDownCaption));
+            Assert.Equal(Rotation.e_Rotation90, widget.GetMKRotation());
+            Bitmap2 icon = widget.GetMKNormalIconBitmap();
+            Assert.Equal((3, 2), (icon.GetWidth(), icon.GetHeight()));
+            Assert.Equal(new byte[] { 255, 0, 0, 255 }, icon.GetBuffer().Take(4));             // blue, opaque
+            Assert.True(widget.GetMKRolloverIconBitmap().IsEmpty());
+            IconFit2 fit = widget.GetMKIconFit();
+            Assert.Equal((IconScaleWay.e_ScaleWaySmaller, false, 0.25f, 1f, true), (fit.get_scale_way_type(), fit.get_is_proportional_scaling(),
+                         fit.get_horizontal_fraction(), fit.get_vertical_fraction(), fit.get_fit_bounds()));
+            Assert.Equal((IconCaptionRelation.e_MKRelationCaptionBelowIcon, HighlightMode.e_HighlightingPush),
+                         (widget.GetMKIconCaptionRelation(), widget.GetHighlightingMode()));
+            Assert.Equal("https://example.org/widget", new URIAction2(widget.GetAction()).GetURI());
+            widget.RemoveAction();
+            Assert.True(widget.GetAction().IsEmpty());
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Evviria.Tests
         // 2 x 2 pixels, 24-bit, rows bottom-up: top row red, green; bottom row blue, white.
         static readonly byte[] TopDownRgb = { 255, 0, 0, 0, 255, 0, 0, 0, 255, 255, 255, 255 };
 
-        static string WriteBmp()
+        internal static string WriteBmp()
         {
             var b = new MemoryStream();
             var w = new BinaryWriter(b);

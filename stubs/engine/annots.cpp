@@ -20,11 +20,13 @@
 #include "font.h"
 #include "geometry.h"
 #include "objects.h"
+#include "render.h"
 
 #include <qpdf/QUtil.hh>
 
 #include <array>
 #include <cmath>
+#include <cstdlib>
 #include <sstream>
 
 namespace ev {
@@ -252,6 +254,60 @@ template <int T>
 bool is(int t) { return t == T; }
 bool any_kind(int) { return true; }
 
+// The annotation `annot` leaves `annots` with its popup and the annotations that answer it
+// (replies and review states, with their popups); a popup leaves its parent.
+void remove_annot(QPDFObjectHandle annots, QPDFObjectHandle annot)
+{
+    std::vector<QPDFObjectHandle> gone{annot};
+    for (size_t k = 0; k < gone.size(); ++k) {
+        QPDFObjectHandle popup = gone[k].getKey("/Popup");
+        if (popup.isDictionary()) gone.push_back(popup);
+        for (auto& item : annots.aitems()) {
+            if (!item.isDictionary()) continue;
+            QPDFObjectHandle irt = item.getKey("/IRT");
+            if (irt.isDictionary() && same(irt, gone[k])) gone.push_back(item);
+        }
+    }
+    QPDFObjectHandle parent = annot.getKey("/Parent");
+    if (annot_subtype(annot) == e_Popup && parent.isDictionary() && same(parent.getKey("/Popup"), annot))
+        parent.removeKey("/Popup");
+    for (int i = annots.getArrayNItems() - 1; i >= 0; --i)
+        for (auto& g : gone)
+            if (same(annots.getArrayItem(i), g)) {
+                annots.eraseItem(i);
+                break;
+            }
+}
+
+// Opacity /CA (markups, screens).
+float opacity_of(QPDFObjectHandle d)
+{
+    QPDFObjectHandle ca = d.getKey("/CA");
+    return ca.isNumber() ? float(ca.getNumericValue()) : 1.0f;
+}
+
+void set_opacity(QPDFObjectHandle d, float opacity)
+{
+    if (!(opacity >= 0.0f && opacity <= 1.0f)) fail_range("opacity", "opacity must be within 0.0 and 1.0");
+    d.replaceKey("/CA", QPDFObjectHandle::newReal(double(opacity), 4));
+}
+
+// Highlighting mode /H (links, widgets): N, I, O, P, T.
+int32_t highlight_of(QPDFObjectHandle d)
+{
+    QPDFObjectHandle h = d.getKey("/H");
+    std::string modes = "NIOPT";
+    if (!h.isName() || h.getName().size() != 2) return 1;   // PDF's default: invert
+    size_t i = modes.find(h.getName()[1]);
+    return i == std::string::npos ? 1 : int32_t(i);
+}
+
+void set_highlight(QPDFObjectHandle d, int32_t mode)
+{
+    if (mode < 0 || mode > 4) fail_range("mode", "unknown highlighting mode " + std::to_string(mode));
+    d.replaceKey("/H", QPDFObjectHandle::newName(std::string("/") + "NIOPT"[mode]));
+}
+
 }  // namespace
 
 // ---------------------------------------------------------------- shared helpers
@@ -356,27 +412,7 @@ EV_API int32_t PDFPage_RemoveAnnot(void* self, void* annot)
         DocObject* a = as<DocObject>(annot, "annot");
         QPDFObjectHandle annots = annots_array(p->obj, false);
         if (is_empty(*a) || a->doc != p->doc || index_in(annots, a->obj) < 0) return 0;
-        // The annotation goes with its popup and the annotations that answer it
-        // (replies and review states, with their popups); a popup leaves its parent.
-        std::vector<QPDFObjectHandle> gone{a->obj};
-        for (size_t k = 0; k < gone.size(); ++k) {
-            QPDFObjectHandle popup = gone[k].getKey("/Popup");
-            if (popup.isDictionary()) gone.push_back(popup);
-            for (auto& item : annots.aitems()) {
-                if (!item.isDictionary()) continue;
-                QPDFObjectHandle irt = item.getKey("/IRT");
-                if (irt.isDictionary() && same(irt, gone[k])) gone.push_back(item);
-            }
-        }
-        QPDFObjectHandle parent = a->obj.getKey("/Parent");
-        if (annot_subtype(a->obj) == e_Popup && parent.isDictionary() && same(parent.getKey("/Popup"), a->obj))
-            parent.removeKey("/Popup");
-        for (int i = annots.getArrayNItems() - 1; i >= 0; --i)
-            for (auto& g : gone)
-                if (same(annots.getArrayItem(i), g)) {
-                    annots.eraseItem(i);
-                    break;
-                }
+        remove_annot(annots, a->obj);
         return 1;
     });
 }
@@ -562,19 +598,12 @@ EV_API void Markup_SetSubject(void* self, const char16_t* subject)
 
 EV_API float Markup_GetOpacity(void* self)
 {
-    return guard<float>(M_Annots, 1.0f, [&] {
-        QPDFObjectHandle ca = markup_of(self).obj.getKey("/CA");
-        return ca.isNumber() ? float(ca.getNumericValue()) : 1.0f;
-    });
+    return guard<float>(M_Annots, 1.0f, [&] { return opacity_of(markup_of(self).obj); });
 }
 
 EV_API void Markup_SetOpacity(void* self, float opacity)
 {
-    guard_void(M_Annots, [&] {
-        DocObject& a = markup_of(self);
-        if (!(opacity >= 0.0f && opacity <= 1.0f)) fail_range("opacity", "opacity must be within 0.0 and 1.0");
-        a.obj.replaceKey("/CA", QPDFObjectHandle::newReal(double(opacity), 4));
-    });
+    guard_void(M_Annots, [&] { set_opacity(markup_of(self).obj, opacity); });
 }
 
 EV_API int32_t Markup_GetReplyCount(void* self)
@@ -659,22 +688,12 @@ EV_API void Popup_SetOpenStatus(void* self, int32_t status)
 
 EV_API int32_t Link_GetHighlightingMode(void* self)
 {
-    return guard<int32_t>(M_Annots, 0, [&] {
-        QPDFObjectHandle h = kind_of(self, is<e_Link>, "link").obj.getKey("/H");
-        std::string modes = "NIOPT";
-        if (!h.isName() || h.getName().size() != 2) return 1;   // PDF's default: invert
-        size_t i = modes.find(h.getName()[1]);
-        return i == std::string::npos ? 1 : int32_t(i);
-    });
+    return guard<int32_t>(M_Annots, 0, [&] { return highlight_of(kind_of(self, is<e_Link>, "link").obj); });
 }
 
 EV_API void Link_SetHighlightingMode(void* self, int32_t mode)
 {
-    guard_void(M_Annots, [&] {
-        DocObject& a = kind_of(self, is<e_Link>, "link");
-        if (mode < 0 || mode > 4) fail_range("mode", "unknown highlighting mode " + std::to_string(mode));
-        a.obj.replaceKey("/H", QPDFObjectHandle::newName(std::string("/") + "NIOPT"[mode]));
-    });
+    guard_void(M_Annots, [&] { set_highlight(kind_of(self, is<e_Link>, "link").obj, mode); });
 }
 
 EV_API char16_t* Screen_GetTitle(void* self)
@@ -948,11 +967,10 @@ BorderInfoHandle border_of(QPDFObjectHandle d)
 // ---- default appearance
 
 // The font name, size and colour of a /DA string; flags say which it holds.
-DefaultAppearanceHandle appearance_of(QPDF& q, QPDFObjectHandle d)
+DefaultAppearanceHandle appearance_of(QPDF& q, const std::string& da_string)
 {
     DefaultAppearanceHandle da;
-    QPDFObjectHandle s = d.getKey("/DA");
-    std::istringstream in(s.isString() ? s.getUTF8Value() : "");
+    std::istringstream in(da_string);
     std::vector<std::string> ops;
     for (std::string t; in >> t;) {
         size_t n = ops.size();
@@ -1064,6 +1082,63 @@ std::string text_block(const std::string& text, double l, double b, double r, do
     return s + "ET\n";
 }
 
+// Alignment /Q (free texts, redactions' overlay text).
+int32_t alignment_of(QPDFObjectHandle d)
+{
+    QPDFObjectHandle q = d.getKey("/Q");
+    return q.isInteger() ? q.getIntValueAsInt() : 0;
+}
+
+void set_alignment(QPDFObjectHandle d, int32_t alignment)
+{
+    if (alignment < 0 || alignment > 2) fail_range("alignment", "unknown alignment " + std::to_string(alignment));
+    d.replaceKey("/Q", QPDFObjectHandle::newInteger(alignment));
+}
+
+// The default appearance /DA (free texts, redactions), its font in the AcroForm's /DR /Font.
+void* default_appearance(DocObject& a)
+{
+    return out(new DefaultAppearanceHandle(appearance_of(a.doc->q(), text_of(a.obj, "/DA"))));
+}
+
+int32_t set_default_appearance(DocObject& a, void* default_ap)
+{
+    DefaultAppearanceHandle* da = as<DefaultAppearanceHandle>(default_ap, "default_ap");
+    if (da->flags & ~(e_FlagFont | e_FlagTextColor | e_FlagFontSize)) fail_arg("default_ap", "unknown flags " + std::to_string(da->flags));
+    if ((da->flags & e_FlagFontSize) && !(da->text_size >= 0)) fail_arg("default_ap", "the text size must not be negative");
+    // what the flags leave out stays as the annotation had it
+    DefaultAppearanceHandle now = appearance_of(a.doc->q(), text_of(a.obj, "/DA"));
+    if (da->flags & e_FlagFont) now.font = da->font;
+    if (da->flags & e_FlagFontSize) now.text_size = da->text_size;
+    if (da->flags & e_FlagTextColor) now.text_color = da->text_color;
+    if (now.font.standard_id < 0) now.font.base_font = standard_font_name(now.font.standard_id = 4);   // Helvetica
+    QPDFObjectHandle acroform = a.doc->q().getRoot().getKey("/AcroForm");
+    if (!acroform.isDictionary()) {
+        acroform = a.doc->q().makeIndirectObject(QPDFObjectHandle::parse("<< /Fields [ ] >>"));
+        a.doc->q().getRoot().replaceKey("/AcroForm", acroform);
+    }
+    if (!acroform.getKey("/DR").isDictionary()) acroform.replaceKey("/DR", QPDFObjectHandle::newDictionary());
+    QPDFObjectHandle dr = acroform.getKey("/DR");
+    if (!dr.getKey("/Font").isDictionary()) dr.replaceKey("/Font", QPDFObjectHandle::newDictionary());
+    dr.getKey("/Font").replaceKey("/" + now.font.base_font, font_dictionary(now.font));
+    a.obj.replaceKey("/DA", QPDFObjectHandle::newString("/" + now.font.base_font + " " + num(now.text_size) + " Tf " + colour_op(now.text_color, "rg", "")));
+    return 1;
+}
+
+// An action /A (links, widgets) as an Action handle, empty when there is none.
+void* action_of(DocObject& a)
+{
+    QPDFObjectHandle action = a.obj.getKey("/A");
+    return out(new ActionHandle(a.doc, action.isDictionary() ? action : QPDFObjectHandle::newNull()));
+}
+
+// The font of a default appearance as the resource /F0 of `font_res` (Helvetica when it names none).
+void set_f0(QPDFObjectHandle font_res, FontHandle f)
+{
+    if (f.standard_id < 0) f.base_font = standard_font_name(f.standard_id = 4);   // Helvetica
+    font_res.replaceKey("/F0", font_dictionary(f));
+}
+
 // The content of the annotation's normal appearance; false for kinds it does not draw.
 bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHandle font_res)
 {
@@ -1147,25 +1222,257 @@ bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHand
         } else {
             // a stamp: its frame and icon name in its colour; free text: background /C, frame and
             // contents in the default appearance's colour and size
-            DefaultAppearanceHandle da = appearance_of(q, d);
+            DefaultAppearanceHandle da = appearance_of(q, text_of(d, "/DA"));
             int ink = t == e_Stamp ? (stroke ? c : 0xFF0000) : da.text_color;
             double size = t == e_Stamp ? std::max(1.0, std::min(tp - b - 2 * w - 4, (rt - l - 2 * w - 4) * 2 / std::max<size_t>(1, name_of(d, "/Name", "Draft").size())))
                                        : da.text_size > 0 ? da.text_size : 12;
             s = (t == e_FreeText && stroke ? colour_op(c, "rg") + num(l) + " " + num(b) + " " + num(rt - l) + " " + num(tp - b) + " re\nf\n" : "");
             if (w > 0) s += num(w) + " w\n" + dash + colour_op(ink, "RG") + num(l + h) + " " + num(b + h) + " " + num(rt - l - w) + " " + num(tp - b - w) + " re\nS\n";
             std::string text = t == e_Stamp ? name_of(d, "/Name", "Draft") : text_of(d, "/Contents");
-            int align = t == e_Stamp ? 1 : d.getKey("/Q").isInteger() ? d.getKey("/Q").getIntValueAsInt() : 0;
+            int align = t == e_Stamp ? 1 : alignment_of(d);
             double top = t == e_Stamp ? (b + tp + size) / 2 : tp - w;
             s += text_block(text, l + w, b + w, rt - w, top, size, align, ink);
-            FontHandle f = da.font;
-            if (f.standard_id < 0) f.base_font = standard_font_name(f.standard_id = 4);   // Helvetica
-            font_res.replaceKey("/F0", font_dictionary(f));
+            set_f0(font_res, da.font);
         }
         return true;
     }
     default:
         return false;
     }
+}
+
+
+// ---- widgets' and screens' appearance characteristics /MK (PDF 12.5.6.19)
+
+// AppearanceCharacteristic: rotation, border and background colours, normal, rollover and down
+// captions and icons, icon fit, icon-caption relation.
+const char* const kMKKeys[] = {"/R", "/BC", "/BG", "/CA", "/RC", "/AC", "/I", "/RI", "/IX", "/IF", "/TP"};
+const char kScaleWays[] = "ABSN";   // IconScaleWay 1..4: always, bigger, smaller, never
+
+struct IconFitHandle : Handle {            // IconFit (bools as int32)
+    int32_t scale_way_type = 0, is_proportional_scaling = 0, fit_bounds = 0;
+    float horizontal_fraction = 0, vertical_fraction = 0;
+    void set(int32_t type, int32_t proportional, float horizontal, float vertical, int32_t fit)
+    {
+        scale_way_type = type, is_proportional_scaling = proportional, fit_bounds = fit;
+        horizontal_fraction = horizontal, vertical_fraction = vertical;
+    }
+};
+
+struct ShadingColorHandle : Handle {       // ShadingColor (ARGB)
+    uint32_t first_color = 0, second_color = 0;
+    void set(uint32_t first, uint32_t second) { first_color = first, second_color = second; }
+};
+
+DocObject& widget_of(void* p) { return kind_of(p, is<e_Widget>, "widget"); }
+DocObject& screen_of(void* p) { return kind_of(p, is<e_Screen>, "screen"); }
+DocObject& stamp_of(void* p) { return kind_of(p, is<e_Stamp>, "stamp"); }
+DocObject& redact_of(void* p) { return kind_of(p, is<e_Redact>, "redaction"); }
+
+// The annotation's /MK, made when `create`; else a free empty one when it has none.
+QPDFObjectHandle mk_of(QPDFObjectHandle d, bool create = true)
+{
+    QPDFObjectHandle mk = d.getKey("/MK");
+    if (mk.isDictionary()) return mk;
+    if (!create) return QPDFObjectHandle::newDictionary();
+    d.replaceKey("/MK", QPDFObjectHandle::newDictionary());
+    return d.getKey("/MK");
+}
+
+// For the getters whose C# caller does not check for an exception.
+QPDFObjectHandle quiet_mk(void* self)
+{
+    DocObject* a = quiet(self);
+    return a ? mk_of(a->obj, false) : QPDFObjectHandle::newDictionary();
+}
+
+const char* mk_key(int32_t entry)
+{
+    if (entry < 0 || entry > 10) fail_range("mk_entry", "unknown appearance characteristic " + std::to_string(entry));
+    return kMKKeys[entry];
+}
+
+// /MK /R in degrees as evviria.common.Rotation (0..3).
+int32_t mk_rotation(QPDFObjectHandle d)
+{
+    QPDFObjectHandle r = mk_of(d, false).getKey("/R");
+    return r.isInteger() ? (r.getIntValueAsInt() / 90 % 4 + 4) % 4 : 0;
+}
+
+void set_mk_rotation(QPDFObjectHandle d, int32_t rotation)
+{
+    if (rotation < 0 || rotation > 3) fail_range("rotation", "unknown rotation " + std::to_string(rotation));
+    mk_of(d).replaceKey("/R", QPDFObjectHandle::newInteger(rotation * 90));
+}
+
+std::shared_ptr<BitmapData> bitmap_of(void* bitmap)
+{
+    BitmapHandle* b = as<BitmapHandle>(bitmap, "bitmap");
+    if (!b->bmp || !b->bmp->data) fail_arg("bitmap", "the bitmap is empty");
+    return b->bmp;
+}
+
+// A form drawing a bitmap, or an image's frame, a pixel per unit (widget icons, stamp and screen appearances).
+QPDFObjectHandle picture_form(QPDF& q, void* picture, bool is_bitmap, int32_t frame_index)
+{
+    return image_form(q, is_bitmap ? bitmap_image(q, bitmap_of(picture)) : image_stream(q, picture, frame_index));
+}
+
+// A widget's icon, read back as a bitmap of its form's box (empty when the widget has no such icon).
+void set_icon(void* self, const char* key, void* picture, bool is_bitmap, int32_t frame_index)
+{
+    DocObject& w = widget_of(self);
+    mk_of(w.obj).replaceKey(key, picture_form(w.doc->q(), picture, is_bitmap, frame_index));
+}
+
+void* icon_bitmap(void* self, const char* key)
+{
+    DocObject& w = widget_of(self);
+    QPDFObjectHandle icon = mk_of(w.obj, false).getKey(key);
+    return out(new BitmapHandle(icon.isStream() ? form_bitmap(w.doc->q(), icon) : std::make_shared<BitmapData>()));
+}
+
+// ---- appearances: stamps and screens, the host's icon provider
+
+// A stamp's /Rotate: degrees counter-clockwise (0..359), turning its normal appearance (the
+// appearance's /Matrix) within its /Rect.
+int32_t stamp_rotation(QPDFObjectHandle d)
+{
+    QPDFObjectHandle r = d.getKey("/Rotate");
+    return r.isInteger() ? r.getIntValueAsInt() : 0;
+}
+
+void set_stamp_rotation(QPDFObjectHandle d, int32_t angle)
+{
+    angle = (angle % 360 + 360) % 360;
+    d.replaceKey("/Rotate", QPDFObjectHandle::newInteger(angle));
+    QPDFObjectHandle ap = d.getKey("/AP"), n = ap.isDictionary() ? ap.getKey("/N") : QPDFObjectHandle();
+    double r = angle * M_PI / 180;
+    if (n.isStream()) n.getDict().replaceKey("/Matrix", QPDFObjectHandle::newArray(QPDFObjectHandle::Matrix(std::cos(r), std::sin(r), -std::sin(r), std::cos(r), 0, 0)));
+}
+
+void set_normal_appearance(QPDFObjectHandle d, QPDFObjectHandle form)
+{
+    QPDFObjectHandle ap = QPDFObjectHandle::newDictionary();
+    ap.replaceKey("/N", form);
+    d.replaceKey("/AP", ap);
+    if (annot_subtype(d) == e_Stamp) set_stamp_rotation(d, stamp_rotation(d));
+}
+
+void set_picture(DocObject& a, void* picture, bool is_bitmap, int32_t frame_index)
+{
+    set_normal_appearance(a.obj, picture_form(a.doc->q(), picture, is_bitmap, frame_index));
+}
+
+std::string take(char* s)   // a string the host returned
+{
+    std::string r = s ? s : "";
+    std::free(s);
+    return r;
+}
+
+// A note's, file attachment's or stamp's normal appearance from the host's icon provider when it
+// has the icon: the provider's page as a form XObject at the provider's display size, the /Rect
+// made that size from its top-left corner; when the icon can change colour, its shadings take
+// the colours the provider gives for the annotation's colour.
+bool provider_appearance(DocObject& a, std::string& content, QPDFObjectHandle res)
+{
+    std::shared_ptr<IconProviderFns> p = icon_provider();
+    int t = annot_subtype(a.obj);
+    if (!p || (t != e_Note && t != e_FileAttachment && t != e_Stamp)) return false;
+    std::string name = name_of(a.obj, "/Name", t == e_Note ? "Note" : t == e_Stamp ? "Draft" : "PushPin");
+    uint32_t colour = 0xFF000000u | uint32_t(rgb_of(a.obj, "/C"));
+    if (!p->has_icon(t, name.c_str())) return false;
+    PageHandle* page = as_opt<PageHandle>(p->get_icon(t, name.c_str(), colour), "icon");
+    if (!page) return false;
+    QPDFObjectHandle::Rectangle box, r = rect_of(a.obj);
+    QPDFObjectHandle icon = page_form(a.doc, *page, box);
+    double w = p->get_display_width(t, name.c_str()), h = p->get_display_height(t, name.c_str());
+    QPDFObjectHandle ires = icon.getDict().getKey("/Resources"), shadings = ires.isDictionary() ? ires.getKey("/Shading") : ires;
+    if (shadings.isDictionary() && p->can_change_color(t, name.c_str())) {
+        ires = ires.shallowCopy();
+        icon.getDict().replaceKey("/Resources", ires);
+        ires.replaceKey("/Shading", shadings = shadings.shallowCopy());
+        int index = 0;
+        for (const std::string& key : shadings.getKeys()) {
+            ShadingColorHandle sc;
+            if (!p->get_shading_color(t, name.c_str(), int32_t(colour), index++, out(&sc)) || !shadings.getKey(key).isDictionary()) continue;
+            QPDFObjectHandle sh = shadings.getKey(key).shallowCopy(), f = QPDFObjectHandle::parse("<< /FunctionType 2 /Domain [0 1] /N 1 >>");
+            set_rgb(f, "/C0", int(sc.first_color));
+            set_rgb(f, "/C1", int(sc.second_color));
+            sh.replaceKey("/ColorSpace", QPDFObjectHandle::newName("/DeviceRGB"));
+            sh.replaceKey("/Function", f);
+            shadings.replaceKey(key, sh);
+        }
+    }
+    a.obj.replaceKey("/Rect", QPDFObjectHandle::newArray(QPDFObjectHandle::Rectangle(r.llx, r.ury - h, r.llx + w, r.ury)));
+    res.replaceKey("/XObject", QPDFObjectHandle::newDictionary());
+    res.getKey("/XObject").replaceKey("/Icon", icon);
+    content = "q " + num(w / (box.urx - box.llx)) + " 0 0 " + num(h / (box.ury - box.lly)) + " " + num(r.llx) + " " + num(r.ury - h) + " cm /Icon Do Q\n";
+    return true;
+}
+
+// The base IconProviderCallback (its SwigExplicit members): the engine's own icons, PDF's
+// standard icon names of notes, file attachments and stamps, drawn as ResetAppearanceStream
+// draws them in the colour asked for, notes and file attachments 20 points square, stamps 150 by 50, flat.
+bool base_has_icon(int type, const std::string& name)
+{
+    static const char* const names[] = {
+        " Comment Key Note Help NewParagraph Paragraph Insert ", " Graph PushPin Paperclip Tag ",
+        " Approved Experimental NotApproved AsIs Expired NotForPublicRelease Confidential Final Sold Departmental ForComment "
+        "TopSecret Draft ForPublicRelease "};
+    int k = type == e_Note ? 0 : type == e_FileAttachment ? 1 : type == e_Stamp ? 2 : -1;
+    return k >= 0 && !name.empty() && std::string(names[k]).find(" " + name + " ") != std::string::npos;
+}
+
+float base_size(int type, bool width) { return type == e_Stamp ? (width ? 150.0f : 50.0f) : 20.0f; }
+
+void* base_icon(int type, const std::string& name, uint32_t color)
+{
+    if (!base_has_icon(type, name)) return nullptr;
+    auto doc = std::make_shared<DocCore>();
+    doc->pdf = std::make_shared<QPDF>();
+    doc->pdf->emptyPDF();
+    QPDF& q = *doc->pdf;
+    QPDFObjectHandle d = QPDFObjectHandle::newDictionary(), res = QPDFObjectHandle::parse("<< /Font << >> >>");
+    d.replaceKey("/Subtype", QPDFObjectHandle::newName(std::string("/") + kSubtypeNames[type]));
+    d.replaceKey("/Name", QPDFObjectHandle::newName("/" + name));
+    d.replaceKey("/Rect", QPDFObjectHandle::newArray(QPDFObjectHandle::Rectangle(0, 0, base_size(type, true), base_size(type, false))));
+    set_rgb(d, "/C", int(color & 0xFFFFFF));
+    std::string content;
+    draw_appearance(q, d, content, res.getKey("/Font"));
+    QPDFObjectHandle page = QPDFObjectHandle::parse("<< /Type /Page >>");
+    page.replaceKey("/MediaBox", d.getKey("/Rect"));
+    page.replaceKey("/Resources", res);
+    page.replaceKey("/Contents", q.newStream(content));
+    q.addPage(q.makeIndirectObject(page), false);
+    return out(new PageHandle(doc, q.getAllPages()[0]));
+}
+
+int32_t base_shading(int type, const std::string& name, int32_t referenced_color, void* out_shading_color)
+{
+    if (!base_has_icon(type, name)) return 0;
+    as<ShadingColorHandle>(out_shading_color, "out_shading_color")->set(uint32_t(referenced_color), uint32_t(referenced_color));
+    return 1;
+}
+
+// A page the host's GetIcon returned, as a handle of the caller's own.
+void* host_icon(void* page)
+{
+    PageHandle* p = as_opt<PageHandle>(page, "icon");
+    return p ? out(new PageHandle(p->doc, p->obj)) : nullptr;
+}
+
+// ---- redaction (PDF 12.5.6.23)
+
+// The apply fill colour: the colour filling the overlay appearance /RO; -1 when there is none.
+int apply_fill_of(QPDF& q, QPDFObjectHandle d)
+{
+    QPDFObjectHandle ro = d.getKey("/RO");
+    if (!ro.isStream()) return -1;
+    std::shared_ptr<Buffer> b = ro.getStreamData(qpdf_dl_generalized);
+    DefaultAppearanceHandle fill = appearance_of(q, std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize()));
+    return fill.flags & e_FlagTextColor ? fill.text_color : -1;   // its "rg"
 }
 
 }  // namespace
@@ -1279,19 +1586,11 @@ EV_API int32_t Annot_ResetAppearanceStream(void* self)
         QPDF& q = a.doc->q();
         QPDFObjectHandle res = QPDFObjectHandle::parse("<< /Font << >> /ExtGState << /GS0 << >> >> >>");
         std::string content;
-        if (!draw_appearance(q, a.obj, content, res.getKey("/Font"))) return 0;
-        QPDFObjectHandle ca = a.obj.getKey("/CA");
-        double opacity = ca.isNumber() ? ca.getNumericValue() : 1.0;
+        if (!provider_appearance(a, content, res) && !draw_appearance(q, a.obj, content, res.getKey("/Font"))) return 0;
+        double opacity = opacity_of(a.obj);
         res.getKey("/ExtGState").getKey("/GS0").replaceKey("/CA", QPDFObjectHandle::newReal(opacity, 3));
         res.getKey("/ExtGState").getKey("/GS0").replaceKey("/ca", QPDFObjectHandle::newReal(opacity, 3));
-        QPDFObjectHandle ap = q.newStream("/GS0 gs\n" + content);
-        ap.getDict().replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-        ap.getDict().replaceKey("/Subtype", QPDFObjectHandle::newName("/Form"));
-        ap.getDict().replaceKey("/BBox", QPDFObjectHandle::newArray(rect_of(a.obj)));
-        ap.getDict().replaceKey("/Resources", res);
-        QPDFObjectHandle apd = QPDFObjectHandle::newDictionary();
-        apd.replaceKey("/N", ap);
-        a.obj.replaceKey("/AP", apd);
+        set_normal_appearance(a.obj, new_form(q, "/GS0 gs\n" + content, rect_of(a.obj), res));
         return 1;
     });
 }
@@ -1536,54 +1835,22 @@ EV_API void Line_SetStyleFillColor(void* self, int32_t color)
 
 EV_API int32_t FreeText_GetAlignment(void* self)
 {
-    return guard<int32_t>(M_Annots, 0, [&] {
-        QPDFObjectHandle q = kind_of(self, is<e_FreeText>, "free text").obj.getKey("/Q");
-        return q.isInteger() ? q.getIntValueAsInt() : 0;
-    });
+    return guard<int32_t>(M_Annots, 0, [&] { return alignment_of(kind_of(self, is<e_FreeText>, "free text").obj); });
 }
 
 EV_API void FreeText_SetAlignment(void* self, int32_t alignment)
 {
-    guard_void(M_Annots, [&] {
-        DocObject& a = kind_of(self, is<e_FreeText>, "free text");
-        if (alignment < 0 || alignment > 2) fail_range("alignment", "unknown alignment " + std::to_string(alignment));
-        a.obj.replaceKey("/Q", QPDFObjectHandle::newInteger(alignment));
-    });
+    guard_void(M_Annots, [&] { set_alignment(kind_of(self, is<e_FreeText>, "free text").obj, alignment); });
 }
 
 EV_API void* FreeText_GetDefaultAppearance(void* self)
 {
-    return guard<void*>(M_Annots, nullptr, [&] {
-        DocObject& a = kind_of(self, is<e_FreeText>, "free text");
-        return out(new DefaultAppearanceHandle(appearance_of(a.doc->q(), a.obj)));
-    });
+    return guard<void*>(M_Annots, nullptr, [&] { return default_appearance(kind_of(self, is<e_FreeText>, "free text")); });
 }
 
 EV_API int32_t FreeText_SetDefaultAppearance(void* self, void* default_ap)
 {
-    return guard<int32_t>(M_Annots, 0, [&] {
-        DocObject& a = kind_of(self, is<e_FreeText>, "free text");
-        DefaultAppearanceHandle* da = as<DefaultAppearanceHandle>(default_ap, "default_ap");
-        if (da->flags & ~(e_FlagFont | e_FlagTextColor | e_FlagFontSize)) fail_arg("default_ap", "unknown flags " + std::to_string(da->flags));
-        if ((da->flags & e_FlagFontSize) && !(da->text_size >= 0)) fail_arg("default_ap", "the text size must not be negative");
-        // what the flags leave out stays as the annotation had it
-        DefaultAppearanceHandle now = appearance_of(a.doc->q(), a.obj);
-        if (da->flags & e_FlagFont) now.font = da->font;
-        if (da->flags & e_FlagFontSize) now.text_size = da->text_size;
-        if (da->flags & e_FlagTextColor) now.text_color = da->text_color;
-        if (now.font.standard_id < 0) now.font.base_font = standard_font_name(now.font.standard_id = 4);   // Helvetica
-        QPDFObjectHandle acroform = a.doc->q().getRoot().getKey("/AcroForm");
-        if (!acroform.isDictionary()) {
-            acroform = a.doc->q().makeIndirectObject(QPDFObjectHandle::parse("<< /Fields [ ] >>"));
-            a.doc->q().getRoot().replaceKey("/AcroForm", acroform);
-        }
-        if (!acroform.getKey("/DR").isDictionary()) acroform.replaceKey("/DR", QPDFObjectHandle::newDictionary());
-        QPDFObjectHandle dr = acroform.getKey("/DR");
-        if (!dr.getKey("/Font").isDictionary()) dr.replaceKey("/Font", QPDFObjectHandle::newDictionary());
-        dr.getKey("/Font").replaceKey("/" + now.font.base_font, font_dictionary(now.font));
-        a.obj.replaceKey("/DA", QPDFObjectHandle::newString("/" + now.font.base_font + " " + num(now.text_size) + " Tf " + colour_op(now.text_color, "rg", "")));
-        return 1;
-    });
+    return guard<int32_t>(M_Annots, 0, [&] { return set_default_appearance(kind_of(self, is<e_FreeText>, "free text"), default_ap); });
 }
 
 EV_API void* new_DefaultAppearance__SWIG_0(int32_t flags, void* font, float text_size, int32_t text_color)
@@ -1681,21 +1948,14 @@ EV_API void Caret_SetInnerRect(void* self, void* inner_rect)
 
 EV_API void* Link_GetAction(void* self)
 {
-    return guard<void*>(M_Annots, nullptr, [&] {
-        DocObject& a = kind_of(self, is<e_Link>, "link");
-        QPDFObjectHandle action = a.obj.getKey("/A");
-        return out(new ActionHandle(a.doc, action.isDictionary() ? action : QPDFObjectHandle::newNull()));
-    });
+    return guard<void*>(M_Annots, nullptr, [&] { return action_of(kind_of(self, is<e_Link>, "link")); });
 }
 
 EV_API void Link_SetAction(void* self, void* action)
 {
     guard_void(M_Annots, [&] {
         DocObject& a = kind_of(self, is<e_Link>, "link");
-        ActionHandle* act = as<ActionHandle>(action, "action");
-        if (!act->obj.isDictionary()) fail_arg("action", "the action is empty");
-        if (act->doc != a.doc) fail_arg("action", "the action belongs to another document");
-        a.obj.replaceKey("/A", act->obj);
+        a.obj.replaceKey("/A", action_for(a.doc, action, "action"));
         a.obj.removeKey("/Dest");   // a link has an action or a destination
     });
 }
@@ -1799,3 +2059,482 @@ EV_API void Ink_SetInkList(void* self, void* ink_list)
         a.obj.replaceKey("/InkList", ink);
     });
 }
+
+// ---------------------------------------------------------------- Widget, Screen, Stamp, Redact: empty objects
+
+#define EV_ANNOT_EMPTY(Native) \
+    EV_API void* new_##Native##__SWIG_0() { return guard<void*>(M_Annots, nullptr, [] { return out(new AnnotHandle); }); }
+EV_ANNOT_EMPTY(Widget)
+EV_ANNOT_EMPTY(Screen)
+EV_ANNOT_EMPTY(Stamp)
+EV_ANNOT_EMPTY(Redact)
+#undef EV_ANNOT_EMPTY
+
+// ---------------------------------------------------------------- Widget
+
+EV_API int32_t Widget_GetHighlightingMode(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return highlight_of(widget_of(self).obj); });
+}
+
+EV_API void Widget_SetHighlightingMode(void* self, int32_t mode)
+{
+    guard_void(M_Annots, [&] { set_highlight(widget_of(self).obj, mode); });
+}
+
+EV_API void* Widget_GetAction(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return action_of(widget_of(self)); });
+}
+
+EV_API void Widget_SetAction(void* self, void* action)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& w = widget_of(self);
+        w.obj.replaceKey("/A", action_for(w.doc, action, "action"));
+    });
+}
+
+EV_API void Widget_RemoveAction(void* self)
+{
+    guard_void(M_Annots, [&] { widget_of(self).obj.removeKey("/A"); });
+}
+
+EV_API int32_t Widget_HasMKEntry(void* self, int32_t mk_entry)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return mk_of(widget_of(self).obj, false).hasKey(mk_key(mk_entry)) ? 1 : 0; });
+}
+
+EV_API void Widget_RemoveMKEntry(void* self, int32_t mk_entry)
+{
+    guard_void(M_Annots, [&] { mk_of(widget_of(self).obj, false).removeKey(mk_key(mk_entry)); });
+}
+
+EV_API int32_t Widget_GetMKRotation(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return mk_rotation(widget_of(self).obj); });
+}
+
+EV_API void Widget_SetMKRotation(void* self, int32_t rotation)
+{
+    guard_void(M_Annots, [&] { set_mk_rotation(widget_of(self).obj, rotation); });
+}
+
+// Colours and captions: their getters' callers do not check for an exception.
+#define EV_WIDGET_MK(Member, Key)                                                                                   \
+    EV_API int32_t Widget_GetMK##Member##Color(void* self)                                                          \
+    {                                                                                                               \
+        return guard<int32_t>(M_Annots, 0, [&] { return rgb_of(quiet_mk(self), Key); });                           \
+    }                                                                                                               \
+    EV_API void Widget_SetMK##Member##Color(void* self, int32_t color)                                              \
+    {                                                                                                               \
+        guard_void(M_Annots, [&] { set_rgb(mk_of(widget_of(self).obj), Key, color); });                            \
+    }
+EV_WIDGET_MK(Border, "/BC")
+EV_WIDGET_MK(Background, "/BG")
+#undef EV_WIDGET_MK
+
+#define EV_WIDGET_MK(Member, CaptionKey, IconKey)                                                                   \
+    EV_API char16_t* Widget_GetMK##Member##Caption(void* self)                                                      \
+    {                                                                                                               \
+        return guard<char16_t*>(M_Annots, nullptr, [&] { return dup_utf16(text_of(quiet_mk(self), CaptionKey)); });  \
+    }                                                                                                               \
+    EV_API void Widget_SetMK##Member##Caption(void* self, const char16_t* caption)                                  \
+    {                                                                                                               \
+        guard_void(M_Annots, [&] { set_text(mk_of(widget_of(self).obj), CaptionKey, caption); });                  \
+    }                                                                                                               \
+    EV_API void* Widget_GetMK##Member##IconBitmap(void* self)                                                       \
+    {                                                                                                               \
+        return guard<void*>(M_Annots, nullptr, [&] { return icon_bitmap(self, IconKey); });                         \
+    }                                                                                                               \
+    EV_API void Widget_SetMK##Member##IconBitmap(void* self, void* bitmap)                                          \
+    {                                                                                                               \
+        guard_void(M_Annots, [&] { set_icon(self, IconKey, bitmap, true, 0); });                                    \
+    }                                                                                                               \
+    EV_API void Widget_SetMK##Member##IconImage(void* self, void* image, int32_t frame_index)                      \
+    {                                                                                                               \
+        guard_void(M_Annots, [&] { set_icon(self, IconKey, image, false, frame_index); });                          \
+    }
+EV_WIDGET_MK(Normal, "/CA", "/I")
+EV_WIDGET_MK(Rollover, "/RC", "/RI")
+EV_WIDGET_MK(Down, "/AC", "/IX")
+#undef EV_WIDGET_MK
+
+// The icon fit /IF: /SW, /S (P proportional, A anamorphic), /A and /FB, PDF's defaults for what it leaves out.
+EV_API void* Widget_GetMKIconFit(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        QPDFObjectHandle f = mk_of(widget_of(self).obj, false).getKey("/IF");
+        if (!f.isDictionary()) f = QPDFObjectHandle::newDictionary();
+        size_t way = std::string(kScaleWays).find(name_of(f, "/SW", "A")[0]);
+        std::vector<double> a = numbers(f.getKey("/A"));
+        a.resize(2, 0.5);
+        auto fit = std::make_unique<IconFitHandle>();
+        fit->set(way == std::string::npos ? 1 : int32_t(way) + 1, name_of(f, "/S", "P") != "A", float(a[0]), float(a[1]),
+                 f.getKey("/FB").isBool() && f.getKey("/FB").getBoolValue());
+        return out(fit.release());
+    });
+}
+
+EV_API void Widget_SetMKIconFit(void* self, void* icon_fit)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& w = widget_of(self);
+        IconFitHandle* fit = as<IconFitHandle>(icon_fit, "icon_fit");
+        if (fit->scale_way_type < 1 || fit->scale_way_type > 4)
+            fail_range("icon_fit", "unknown scale way " + std::to_string(fit->scale_way_type));
+        QPDFObjectHandle f = QPDFObjectHandle::newDictionary();
+        f.replaceKey("/SW", QPDFObjectHandle::newName(std::string("/") + kScaleWays[fit->scale_way_type - 1]));
+        f.replaceKey("/S", QPDFObjectHandle::newName(fit->is_proportional_scaling ? "/P" : "/A"));
+        f.replaceKey("/A", numbers_of({PointFHandle(fit->horizontal_fraction, fit->vertical_fraction)}));
+        f.replaceKey("/FB", QPDFObjectHandle::newBool(fit->fit_bounds != 0));
+        mk_of(w.obj).replaceKey("/IF", f);
+    });
+}
+
+EV_API int32_t Widget_GetMKIconCaptionRelation(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        QPDFObjectHandle tp = mk_of(widget_of(self).obj, false).getKey("/TP");
+        return tp.isInteger() ? tp.getIntValueAsInt() : 0;
+    });
+}
+
+EV_API void Widget_SetMKIconCaptionRelation(void* self, int32_t relation)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& w = widget_of(self);
+        if (relation < 0 || relation > 6) fail_range("relation", "unknown icon-caption relation " + std::to_string(relation));
+        mk_of(w.obj).replaceKey("/TP", QPDFObjectHandle::newInteger(relation));
+    });
+}
+
+// The appearance state /AS; the on state: the name beside /Off in the normal appearances /AP /N.
+EV_API void Widget_SetAppearanceState(void* self, const char16_t* appearance_state)
+{
+    guard_void(M_Annots, [&] { widget_of(self).obj.replaceKey("/AS", QPDFObjectHandle::newName("/" + utf8(appearance_state))); });
+}
+
+EV_API char16_t* Widget_GetAppearanceState(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        return dup_utf16(a ? name_of(a->obj, "/AS", "") : "");
+    });
+}
+
+EV_API char16_t* Widget_GetAppearanceOnStateName(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        QPDFObjectHandle ap = a ? a->obj.getKey("/AP") : QPDFObjectHandle(), n = ap.isDictionary() ? ap.getKey("/N") : ap;
+        if (n.isDictionary())
+            for (const std::string& state : n.getKeys())
+                if (state != "/Off") return dup_utf16(state.substr(1));
+        return dup_utf16("");
+    });
+}
+
+// ---------------------------------------------------------------- IconFit, ShadingColor
+
+EV_API void* new_IconFit__SWIG_0()
+{
+    return guard<void*>(M_Annots, nullptr, [] { return out(new IconFitHandle); });
+}
+
+EV_API void* new_IconFit__SWIG_1(int32_t type, int32_t is_proportional_scaling, float horizontal_fraction, float vertical_fraction,
+                                 int32_t fit_bounds)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        auto* fit = new IconFitHandle;
+        fit->set(type, is_proportional_scaling, horizontal_fraction, vertical_fraction, fit_bounds);
+        return out(fit);
+    });
+}
+
+EV_API void* new_IconFit__SWIG_2(void* icon_fit)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return out(new IconFitHandle(*as<IconFitHandle>(icon_fit, "icon_fit"))); });
+}
+
+EV_API void IconFit_Set(void* self, int32_t type, int32_t is_proportional_scaling, float horizontal_fraction, float vertical_fraction,
+                        int32_t fit_bounds)
+{
+    guard_void(M_Annots, [&] { as<IconFitHandle>(self)->set(type, is_proportional_scaling, horizontal_fraction, vertical_fraction, fit_bounds); });
+}
+
+EV_API void delete_IconFit(void* p) { destroy(p); }
+
+EV_API void* new_ShadingColor__SWIG_0(uint32_t first_color, uint32_t second_color)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        auto* c = new ShadingColorHandle;
+        c->set(first_color, second_color);
+        return out(c);
+    });
+}
+
+EV_API void* new_ShadingColor__SWIG_1()
+{
+    return guard<void*>(M_Annots, nullptr, [] { return out(new ShadingColorHandle); });
+}
+
+EV_API void* new_ShadingColor__SWIG_2(void* shading_color)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return out(new ShadingColorHandle(*as<ShadingColorHandle>(shading_color, "shading_color"))); });
+}
+
+EV_API void ShadingColor_Set(void* self, uint32_t first_color, uint32_t second_color)
+{
+    guard_void(M_Annots, [&] { as<ShadingColorHandle>(self)->set(first_color, second_color); });
+}
+
+EV_API void delete_ShadingColor(void* p) { destroy(p); }
+
+#define EV_FIELD(Native, H, T, field)                                                                             \
+    EV_API T Native##_##field##_get(void* self)                                                                    \
+    {                                                                                                              \
+        return guard<T>(M_Annots, T(), [&] { return as<H>(self)->field; });                                        \
+    }                                                                                                              \
+    EV_API void Native##_##field##_set(void* self, T value)                                                        \
+    {                                                                                                              \
+        guard_void(M_Annots, [&] { as<H>(self)->field = value; });                                                 \
+    }
+EV_FIELD(IconFit, IconFitHandle, int32_t, scale_way_type)
+EV_FIELD(IconFit, IconFitHandle, int32_t, is_proportional_scaling)
+EV_FIELD(IconFit, IconFitHandle, float, horizontal_fraction)
+EV_FIELD(IconFit, IconFitHandle, float, vertical_fraction)
+EV_FIELD(IconFit, IconFitHandle, int32_t, fit_bounds)
+EV_FIELD(ShadingColor, ShadingColorHandle, uint32_t, first_color)
+EV_FIELD(ShadingColor, ShadingColorHandle, uint32_t, second_color)
+#undef EV_FIELD
+
+// ---------------------------------------------------------------- Screen
+
+EV_API void Screen_SetImage(void* self, void* image, int32_t frame_index, int32_t compress)
+{
+    guard_void(M_Annots, [&] { set_picture(screen_of(self), image, false, frame_index); });
+}
+
+// The screen's /MK; a free empty dictionary when it has none.
+EV_API void* Screen_GetMKDict(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] {
+        DocObject& a = screen_of(self);
+        return object_handle(a.doc, mk_of(a.obj, false));
+    });
+}
+
+EV_API void Screen_SetMKDict(void* self, void* dict)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = screen_of(self);
+        QPDFObjectHandle mk = object_of(dict, "dict").obj;
+        if (!mk.isDictionary()) fail_arg("dict", "the object is not a dictionary");
+        a.obj.replaceKey("/MK", adopt(a.doc->q(), mk));
+    });
+}
+
+EV_API int32_t Screen_GetRotation(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return mk_rotation(screen_of(self).obj); });
+}
+
+EV_API void Screen_SetRotation(void* self, int32_t rotate)
+{
+    guard_void(M_Annots, [&] { set_mk_rotation(screen_of(self).obj, rotate); });
+}
+
+EV_API float Screen_GetOpacity(void* self)
+{
+    return guard<float>(M_Annots, 1.0f, [&] { return opacity_of(screen_of(self).obj); });
+}
+
+EV_API void Screen_SetOpacity(void* self, float opacity)
+{
+    guard_void(M_Annots, [&] { set_opacity(screen_of(self).obj, opacity); });
+}
+
+EV_API void Screen_RemoveAction(void* self)
+{
+    guard_void(M_Annots, [&] { screen_of(self).obj.removeKey("/A"); });
+}
+
+// ---------------------------------------------------------------- Stamp
+
+EV_API void Stamp_SetBitmap(void* self, void* bitmap)
+{
+    guard_void(M_Annots, [&] { set_picture(stamp_of(self), bitmap, true, 0); });
+}
+
+EV_API void Stamp_SetImage(void* self, void* image, int32_t frame_index, int32_t compress)
+{
+    guard_void(M_Annots, [&] { set_picture(stamp_of(self), image, false, frame_index); });
+}
+
+EV_API int32_t Stamp_GetRotation(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return stamp_rotation(stamp_of(self).obj); });
+}
+
+EV_API void Stamp_SetRotation(void* self, int32_t angle)
+{
+    guard_void(M_Annots, [&] { set_stamp_rotation(stamp_of(self).obj, angle); });
+}
+
+EV_API void Stamp_Rotate(void* self, int32_t angle)
+{
+    guard_void(M_Annots, [&] {
+        QPDFObjectHandle d = stamp_of(self).obj;
+        set_stamp_rotation(d, stamp_rotation(d) + angle);
+    });
+}
+
+// ---------------------------------------------------------------- Redact: overlay text, apply fill colour, Apply
+
+EV_API char16_t* Redact_GetOverlayText(void* self)
+{
+    return guard<char16_t*>(M_Annots, nullptr, [&] {
+        DocObject* a = quiet(self);
+        return dup_utf16(a ? text_of(a->obj, "/OverlayText") : "");
+    });
+}
+
+EV_API void Redact_SetOverlayText(void* self, const char16_t* overlay_text)
+{
+    guard_void(M_Annots, [&] { set_text(redact_of(self).obj, "/OverlayText", overlay_text); });
+}
+
+EV_API int32_t Redact_GetOverlayTextAlignment(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return alignment_of(redact_of(self).obj); });
+}
+
+EV_API void Redact_SetOverlayTextAlignment(void* self, int32_t alignment)
+{
+    guard_void(M_Annots, [&] { set_alignment(redact_of(self).obj, alignment); });
+}
+
+EV_API void* Redact_GetDefaultAppearance(void* self)
+{
+    return guard<void*>(M_Annots, nullptr, [&] { return default_appearance(redact_of(self)); });
+}
+
+EV_API int32_t Redact_SetDefaultAppearance(void* self, void* default_ap)
+{
+    return guard<int32_t>(M_Annots, 0, [&] { return set_default_appearance(redact_of(self), default_ap); });
+}
+
+EV_API int32_t Redact_GetApplyFillColor(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject* a = quiet(self);
+        return a ? std::max(0, apply_fill_of(a->doc->q(), a->obj)) : 0;
+    });
+}
+
+// The overlay appearance /RO: the annotation's box filled with the colour.
+EV_API void Redact_SetApplyFillColor(void* self, int32_t fill_color)
+{
+    guard_void(M_Annots, [&] {
+        DocObject& a = redact_of(self);
+        QPDFObjectHandle::Rectangle r = rect_of(a.obj);
+        std::string box = "0 0 " + num(r.urx - r.llx) + " " + num(r.ury - r.lly) + " re\nf\n";
+        a.obj.replaceKey("/RO", new_form(a.doc->q(), colour_op(fill_color, "rg") + box, {0, 0, r.urx - r.llx, r.ury - r.lly},
+                                         QPDFObjectHandle::newDictionary()));
+    });
+}
+
+// The page's text objects, paths and images meeting the redaction's areas (its quadrilaterals'
+// bounds, else its /Rect) leave its content; the areas are filled with the apply fill colour and
+// show the overlay text in the default appearance, aligned; the annotation leaves the page.
+EV_API int32_t Redact_Apply(void* self)
+{
+    return guard<int32_t>(M_Annots, 0, [&] {
+        DocObject& a = redact_of(self);
+        QPDF& q = a.doc->q();
+        PageHandle page(a.doc, page_or_fail(a));
+        QPDFObjectHandle d = a.obj;
+        QPDFObjectHandle::Rectangle r = rect_of(d);
+        std::vector<double> v = numbers(d.getKey("/QuadPoints"));
+        if (v.size() < 8) v = {r.llx, r.ury, r.urx, r.ury, r.llx, r.lly, r.urx, r.lly};
+        DefaultAppearanceHandle da = appearance_of(q, text_of(d, "/DA"));
+        std::string text = text_of(d, "/OverlayText"), overlay;
+        int fill = apply_fill_of(q, d);
+        std::vector<std::array<double, 4>> areas;
+        for (size_t i = 0; i + 7 < v.size(); i += 8) {
+            auto [x0, x1] = std::minmax({v[i], v[i + 2], v[i + 4], v[i + 6]});
+            auto [y0, y1] = std::minmax({v[i + 1], v[i + 3], v[i + 5], v[i + 7]});
+            areas.push_back({x0, y0, x1, y1});
+            if (fill >= 0) overlay += colour_op(fill, "rg") + num(x0) + " " + num(y0) + " " + num(x1 - x0) + " " + num(y1 - y0) + " re\nf\n";
+            if (!text.empty()) overlay += text_block(text, x0, y0, x1, y1, da.text_size > 0 ? da.text_size : 12, alignment_of(d), da.text_color);
+        }
+        QPDFObjectHandle res = QPDFObjectHandle::parse("<< /Font << >> >>");
+        set_f0(res.getKey("/Font"), da.font);
+        redact_content(page, areas, new_form(q, overlay, QPDFPageObjectHelper(page.obj).getMediaBox(true).getArrayAsRectangle(), res));
+        remove_annot(page.obj.getKey("/Annots"), d);
+        return 1;
+    });
+}
+
+// ---------------------------------------------------------------- IconProviderCallback director
+
+EV_API void* new_IconProviderCallback()
+{
+    return guard<void*>(M_Annots, nullptr, [] { return out(new IconProviderHandle); });
+}
+
+EV_API void IconProviderCallback_director_connect(void* self, decltype(IconProviderFns::release) release,
+                                                  decltype(IconProviderFns::get_provider_id) get_provider_id,
+                                                  decltype(IconProviderFns::get_provider_version) get_provider_version,
+                                                  decltype(IconProviderFns::has_icon) has_icon,
+                                                  decltype(IconProviderFns::can_change_color) can_change_color,
+                                                  decltype(IconProviderFns::get_icon) get_icon,
+                                                  decltype(IconProviderFns::get_shading_color) get_shading_color,
+                                                  decltype(IconProviderFns::get_display_width) get_display_width,
+                                                  decltype(IconProviderFns::get_display_height) get_display_height)
+{
+    guard_void(M_Annots, [&] {
+        *as<IconProviderHandle>(self)->fns = IconProviderFns{release, get_provider_id, get_provider_version, has_icon, can_change_color,
+                                                             get_icon, get_shading_color, get_display_width, get_display_height};
+    });
+}
+
+EV_API void delete_IconProviderCallback(void* p) { destroy(p); }
+
+EV_API void IconProviderCallback_Release(void* self)
+{
+    guard_void(M_Annots, [&] { as<IconProviderHandle>(self)->fns->release(); });
+}
+
+// Each member reaches the host's object (the director's delegate `f`); its SwigExplicit twin runs
+// the base class: the engine's own icons.
+#define EV_ICON_PROVIDER(R, Member, Params, Host, Base)                                                            \
+    EV_API R IconProviderCallback_##Member Params                                                                  \
+    {                                                                                                              \
+        return guard<R>(M_Annots, {}, [&] {                                                                       \
+            IconProviderFns& f = *as<IconProviderHandle>(self)->fns;                                               \
+            return Host;                                                                                           \
+        });                                                                                                        \
+    }                                                                                                              \
+    EV_API R IconProviderCallback_##Member##SwigExplicitIconProviderCallback Params                                \
+    {                                                                                                              \
+        return guard<R>(M_Annots, {}, [&]() -> R { return Base; });                                               \
+    }
+#define EV_ICON (void* self, int32_t annot_type, const char16_t* icon_name)
+#define EV_NAME annot_type, utf8(icon_name).c_str()
+EV_ICON_PROVIDER(char16_t*, GetProviderID, (void* self), dup_utf16(take(f.get_provider_id())), dup_utf16("Evviria"))
+EV_ICON_PROVIDER(char16_t*, GetProviderVersion, (void* self), dup_utf16(take(f.get_provider_version())), dup_utf16("1.0"))
+EV_ICON_PROVIDER(int32_t, HasIcon, EV_ICON, f.has_icon(EV_NAME), base_has_icon(annot_type, utf8(icon_name)))
+EV_ICON_PROVIDER(int32_t, CanChangeColor, EV_ICON, f.can_change_color(EV_NAME), base_has_icon(annot_type, utf8(icon_name)))
+EV_ICON_PROVIDER(void*, GetIcon, (void* self, int32_t annot_type, const char16_t* icon_name, uint32_t color),
+                 host_icon(f.get_icon(EV_NAME, color)), base_icon(annot_type, utf8(icon_name), color))
+EV_ICON_PROVIDER(int32_t, GetShadingColor,
+                 (void* self, int32_t annot_type, const char16_t* icon_name, int32_t referenced_color, int32_t shading_index, void* out_shading_color),
+                 f.get_shading_color(EV_NAME, referenced_color, shading_index, out_shading_color),
+                 base_shading(annot_type, utf8(icon_name), referenced_color, out_shading_color))
+EV_ICON_PROVIDER(float, GetDisplayWidth, EV_ICON, f.get_display_width(EV_NAME), base_size(annot_type, true))
+EV_ICON_PROVIDER(float, GetDisplayHeight, EV_ICON, f.get_display_height(EV_NAME), base_size(annot_type, false))
+#undef EV_NAME
+#undef EV_ICON
+#undef EV_ICON_PROVIDER

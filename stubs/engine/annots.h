@@ -41,4 +41,25 @@ void set_rgb(QPDFObjectHandle d, const char* key, int color);
 // The page whose /Annots lists the annotation (its /P first), else a null handle.
 QPDFObjectHandle page_of_annot(DocObject& a);
 
+// The host's icon provider (IconProviderCallback director): asked for the icons of notes, file
+// attachments and stamps when their appearance is built. Names cross as UTF-8; the strings it
+// returns are malloc'd; bools as int32.
+struct IconProviderFns {
+    void (*release)() = nullptr;
+    char* (*get_provider_id)() = nullptr;
+    char* (*get_provider_version)() = nullptr;
+    int32_t (*has_icon)(int32_t annot_type, const char* icon_name) = nullptr;
+    int32_t (*can_change_color)(int32_t annot_type, const char* icon_name) = nullptr;
+    void* (*get_icon)(int32_t annot_type, const char* icon_name, uint32_t color) = nullptr;   // a PDFPage the host owns
+    int32_t (*get_shading_color)(int32_t annot_type, const char* icon_name, int32_t referenced_color, int32_t shading_index,
+                                 void* out_shading_color) = nullptr;
+    float (*get_display_width)(int32_t annot_type, const char* icon_name) = nullptr;
+    float (*get_display_height)(int32_t annot_type, const char* icon_name) = nullptr;
+};
+struct IconProviderHandle : Handle {
+    std::shared_ptr<IconProviderFns> fns = std::make_shared<IconProviderFns>();
+};
+// The provider Library.SetAnnotIconProviderCallback set (library.cpp), or null.
+std::shared_ptr<IconProviderFns> icon_provider();
+
 }  // namespace ev

@@ -614,16 +614,20 @@ std::string make_content(GfxHandle& g, QPDF& q, QPDFObjectHandle resources, cons
            colour_ops(g.stroke, "RG") + "\n" + body + "\nQ";
 }
 
+// The page's own resource dictionary (made when it has none).
+QPDFObjectHandle page_resources(QPDFObjectHandle page)
+{
+    QPDFObjectHandle resources = QPDFPageObjectHelper(page).getAttribute("/Resources", true);
+    if (resources.isDictionary()) return resources;
+    page.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
+    return page.getKey("/Resources");
+}
+
 // The content of the page made from its list.
 void generate(PageHandle& p, PageList& l)
 {
     QPDF& q = p.doc->q();
-    QPDFPageObjectHelper ph(p.obj);
-    QPDFObjectHandle resources = ph.getAttribute("/Resources", true);
-    if (!resources.isDictionary()) {
-        resources = QPDFObjectHandle::newDictionary();
-        p.obj.replaceKey("/Resources", resources);
-    }
+    QPDFObjectHandle resources = page_resources(p.obj);
     std::string content;
     Matrix ctm;
     for (Seg& s : l.segs) {
@@ -847,12 +851,7 @@ bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg)
     std::vector<std::vector<std::string>> marks = open_marks(*l);
     for (const std::string& name : marks[size_t(i)])
         if (names_layer(p->obj, name, ocg)) return true;  // already in the layer
-    QPDFObjectHandle resources = QPDFPageObjectHelper(p->obj).getAttribute("/Resources", true);
-    if (!resources.isDictionary()) {
-        p->obj.replaceKey("/Resources", QPDFObjectHandle::newDictionary());
-        resources = p->obj.getKey("/Resources");
-    }
-    std::string name = resource_name(resources, "/Properties", "OC", ocg, same_object);
+    std::string name = resource_name(page_resources(p->obj), "/Properties", "OC", ocg, same_object);
     wrap(*l, i, "/OC " + name + " BDC", "EMC");
     return true;
 }
@@ -887,6 +886,32 @@ bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle oc
         return true;
     }
     return false;
+}
+
+void redact_content(PageHandle& p, const std::vector<std::array<double, 4>>& areas, QPDFObjectHandle overlay)
+{
+    std::vector<GfxHandle> objs;
+    std::vector<ContentItem> items = collect(p.obj, &objs, nullptr);
+    std::string content = "q\n";
+    for (size_t i = 0; i < items.size(); ++i) {
+        double r[4];
+        if (items[i].type == g_Text || items[i].type == g_Path || items[i].type == g_Image) {
+            objs[i].type = items[i].type;
+            page_rect(objs[i], r);
+            auto meets = [&](const std::array<double, 4>& a) { return r[0] < a[2] && a[0] < r[2] && r[1] < a[3] && a[1] < r[3]; };
+            if (std::any_of(areas.begin(), areas.end(), meets)) continue;
+        }
+        content += items[i].raw + "\n";
+    }
+    QPDFObjectHandle resources = page_resources(p.obj);
+    resources.mergeResources(QPDFObjectHandle::parse("<< /XObject << >> >>"));
+    int next = 0;
+    std::string name = resources.getUniqueResourceName("/Fxr", next);
+    resources.getKey("/XObject").replaceKey(name, overlay);
+    p.obj.replaceKey("/Contents", p.doc->q().newStream(content + "Q\n" + name + " Do\n"));
+    GfxStore& store = doc_extra<GfxStore>(p.doc, "graphics");
+    std::lock_guard<std::mutex> lock(g_gfx_mu);
+    store.pages.erase(p.obj.getObjGen());   // parsed again on next use
 }
 
 }  // namespace ev

@@ -6,7 +6,7 @@
 // check always refuses: Library_Initialize answers e_ErrInvalidLicense whatever the serial
 // and key; no key is made and nothing else in the stand-in depends on the answer.
 
-#include "engine.h"
+#include "annots.h"
 
 #include <fstream>
 #include <mutex>
@@ -39,6 +39,7 @@ struct LibraryState {
     std::shared_ptr<NotifierFns> notifier;
     std::shared_ptr<DocEventFns> doc_event;
     std::shared_ptr<ActionFns> action;
+    std::shared_ptr<IconProviderFns> icon_provider;
     std::string sn, key;  // as given to Initialize, checked again by Reinitialize
     bool released = false;
 };
@@ -94,6 +95,13 @@ void notify_doc_will_open()
         d = s.doc_event;
     }
     if (d && d->on_doc_will_open) d->on_doc_will_open();
+}
+
+std::shared_ptr<IconProviderFns> icon_provider()
+{
+    LibraryState& s = lib();
+    std::lock_guard<std::mutex> lock(s.mutex);
+    return s.icon_provider;
 }
 
 void log(const std::string& line)
@@ -210,6 +218,11 @@ EV_API int32_t Library_SetDocEventCallback(void* callback)
 EV_API int32_t Library_SetActionCallback(void* action_callback)
 {
     return set_callback<ActionHandle>(action_callback, &LibraryState::action, "action callback");
+}
+
+EV_API int32_t Library_SetAnnotIconProviderCallback(void* annot_icon_provider)
+{
+    return set_callback<IconProviderHandle>(annot_icon_provider, &LibraryState::icon_provider, "annotation icon provider");
 }
 
 // The stand-in runs no JavaScript either way: the setting is taken and logged.

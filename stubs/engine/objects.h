@@ -17,6 +17,7 @@
 
 #include "engine.h"
 
+#include <array>
 #include <map>
 #include <memory>
 #include <string>
@@ -43,6 +44,12 @@ DocPtr object_doc(PdfObjHandle& h);
 QPDFObjectHandle adopt(QPDF& q, QPDFObjectHandle obj);
 // Frame `frame_index` of an Image handle as an image XObject of q (watermarks draw it).
 QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
+// Form XObjects of q (watermark.cpp; watermarks and annotation appearances draw them): one
+// with `content` in `box`; one drawing an image XObject a pixel per unit; one drawing a page of
+// any loaded document (copied into `doc` when foreign), its trim box, returned in `box`, moved to the origin.
+QPDFObjectHandle new_form(QPDF& q, const std::string& content, QPDFObjectHandle::Rectangle box, QPDFObjectHandle resources);
+QPDFObjectHandle image_form(QPDF& q, QPDFObjectHandle image);
+QPDFObjectHandle page_form(const DocPtr& doc, PageHandle& page, QPDFObjectHandle::Rectangle& box);
 
 struct DocExtra {
     virtual ~DocExtra() = default;
@@ -79,5 +86,9 @@ std::vector<ContentItem> parse_content(QPDFObjectHandle page);
 bool mark_object(void* page, void* graphics_object, QPDFObjectHandle ocg);     // false: not on the page
 void* marked_objects(void* page, QPDFObjectHandle ocg);                       // a GraphicsObjectArray
 bool unmark_object(const DocPtr& doc, void* graphics_object, QPDFObjectHandle ocg);  // false: not in the layer
+
+// Redaction (annots.cpp): the page's content without the text objects, paths and images whose
+// bounds meet one of `areas` (left, bottom, right, top in page space), then the form `overlay` drawn.
+void redact_content(PageHandle& page, const std::vector<std::array<double, 4>>& areas, QPDFObjectHandle overlay);
 
 }  // namespace ev

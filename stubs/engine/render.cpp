@@ -713,6 +713,15 @@ PageGeometry page_box(QPDFObjectHandle page, double& x0, double& y0)
 
 }  // namespace
 
+std::shared_ptr<BitmapData> form_bitmap(QPDF& q, QPDFObjectHandle form)
+{
+    QPDFObjectHandle b = form.getDict().getKey("/BBox");
+    QPDFObjectHandle::Rectangle r = b.isRectangle() ? b.getArrayAsRectangle() : QPDFObjectHandle::Rectangle(0, 0, 1, 1);
+    Canvas canvas{make_bitmap(std::max(1, int(std::lround(r.urx - r.llx))), std::max(1, int(std::lround(r.ury - r.lly))), e_DIBArgb, nullptr, 0)};
+    Painter(canvas, q, nullptr, Matrix(1, 0, 0, -1, -r.llx, r.ury), QPDFObjectHandle::newDictionary(), RenderOptions()).draw_form(form, Matrix());
+    return canvas.bmp;
+}
+
 }  // namespace ev
 
 using namespace ev;

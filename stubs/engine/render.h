@@ -33,6 +33,11 @@ struct BitmapHandle : Handle {   // Bitmap
 // allocates the pixels, zeroed; else they are the caller's `pitch` * `height` bytes.
 std::shared_ptr<BitmapData> make_bitmap(int width, int height, int format, void* buffer, int pitch);
 
+// The bitmap's pixels as an 8-bit DeviceRGB image XObject of q, with an /SMask when it has alpha
+// (watermark.cpp); and a form XObject drawn into a new ARGB bitmap of its /BBox's size, a pixel per unit.
+QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp);
+std::shared_ptr<BitmapData> form_bitmap(QPDF& q, QPDFObjectHandle form);
+
 struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d y + f
     double a = 1, b = 0, c = 0, d = 1, e = 0, f = 0;
     Matrix() = default;

@@ -50,6 +50,74 @@ QPDFObjectHandle font_dictionary(const FontHandle& font)
     return f;
 }
 
+// ---------------------------------------------------------------- forms and images (shared with the annotations)
+
+QPDFObjectHandle new_form(QPDF& q, const std::string& content, QPDFObjectHandle::Rectangle box, QPDFObjectHandle resources)
+{
+    QPDFObjectHandle form = q.newStream(content);
+    QPDFObjectHandle d = form.getDict();
+    d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+    d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Form"));
+    d.replaceKey("/BBox", QPDFObjectHandle::newArray(box));
+    d.replaceKey("/Resources", resources);
+    return form;
+}
+
+QPDFObjectHandle image_form(QPDF& q, QPDFObjectHandle image)
+{
+    double w = image.getDict().getKey("/Width").getNumericValue(), h = image.getDict().getKey("/Height").getNumericValue();
+    QPDFObjectHandle res = QPDFObjectHandle::newDictionary();
+    res.replaceKey("/XObject", QPDFObjectHandle::newDictionary());
+    res.getKey("/XObject").replaceKey("/Im0", image);
+    return new_form(q, "q " + pdf_number(w, 4) + " 0 0 " + pdf_number(h, 4) + " 0 0 cm /Im0 Do Q\n", {0, 0, w, h}, res);
+}
+
+QPDFObjectHandle page_form(const DocPtr& doc, PageHandle& page, QPDFObjectHandle::Rectangle& box)
+{
+    QPDFPageObjectHelper helper(page.obj);
+    box = helper.getTrimBox().getArrayAsRectangle();
+    QPDFObjectHandle form = helper.getFormXObjectForPage(false);
+    form.getDict().replaceKey("/Matrix", QPDFObjectHandle::newArray(QPDFObjectHandle::Matrix(1, 0, 0, 1, -box.llx, -box.lly)));
+    if (page.doc == doc) return form;
+    doc->foreign.push_back(page.doc->pdf);
+    return doc->q().copyForeignObject(form);
+}
+
+QPDFObjectHandle bitmap_image(QPDF& q, const std::shared_ptr<BitmapData>& bmp)
+{
+    const BitmapData& bd = *bmp;
+    Canvas canvas;
+    canvas.bmp = bmp;
+    std::string pixels, alpha;
+    bool has_alpha = bd.format == e_DIBArgb || bd.format == e_DIB8bppMask;
+    for (int y = 0; y < bd.height; ++y) {
+        for (int x = 0; x < bd.width; ++x) {
+            Rgba c = canvas.pixel(x, y);
+            pixels.push_back(char(std::lround(c.r * 255)));
+            pixels.push_back(char(std::lround(c.g * 255)));
+            pixels.push_back(char(std::lround(c.b * 255)));
+            alpha.push_back(char(std::lround(c.a * 255)));
+        }
+    }
+    auto image_dict = [&](QPDFObjectHandle st, const char* cs) {
+        QPDFObjectHandle d = st.getDict();
+        d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
+        d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
+        d.replaceKey("/Width", QPDFObjectHandle::newInteger(bd.width));
+        d.replaceKey("/Height", QPDFObjectHandle::newInteger(bd.height));
+        d.replaceKey("/ColorSpace", QPDFObjectHandle::newName(cs));
+        d.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
+    };
+    QPDFObjectHandle image = q.newStream(pixels);
+    image_dict(image, "/DeviceRGB");
+    if (has_alpha) {
+        QPDFObjectHandle smask = q.newStream(alpha);
+        image_dict(smask, "/DeviceGray");
+        image.getDict().replaceKey("/SMask", smask);
+    }
+    return image;
+}
+
 namespace {
 
 // WatermarkSettings::Flags
@@ -104,17 +172,6 @@ std::string latin1(const std::string& u)
         i += n;
     }
     return r;
-}
-
-QPDFObjectHandle new_form(QPDF& q, double w, double h, const std::string& content, QPDFObjectHandle resources)
-{
-    QPDFObjectHandle form = q.newStream(content);
-    QPDFObjectHandle d = form.getDict();
-    d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-    d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Form"));
-    d.replaceKey("/BBox", QPDFObjectHandle::newArray(QPDFObjectHandle::Rectangle(0, 0, w, h)));
-    d.replaceKey("/Resources", resources);
-    return form;
 }
 
 void assign(SettingsHandle& s, int32_t position, float offset_x, float offset_y, int32_t flags, float scale_x, float scale_y,
@@ -311,7 +368,7 @@ void insert(WatermarkHandle* w, PageHandle* p)
         res.getKey("/XObject").replaceKey("/Fm0", w->form);
         res.replaceKey("/ExtGState", QPDFObjectHandle::newDictionary());
         res.getKey("/ExtGState").replaceKey("/GS0", gs);
-        QPDFObjectHandle ap = new_form(q, w->width, w->height, "/GS0 gs /Fm0 Do\n", res);
+        QPDFObjectHandle ap = new_form(q, "/GS0 gs /Fm0 Do\n", {0, 0, w->width, w->height}, res);
         ap.getDict().replaceKey("/Matrix", QPDFObjectHandle::newArray(QPDFObjectHandle::Matrix(m.a, m.b, m.c, m.d, 0, 0)));
         double xs[4], ys[4];
         m.apply(0, 0, xs[0], ys[0]);
@@ -515,7 +572,7 @@ EV_API void* new_Watermark__SWIG_0(void* document, const char16_t* text, void* p
         res.getKey("/Font").replaceKey("/F0", font_dictionary(*t->font));
         auto w = new WatermarkHandle;
         w->doc = as<DocHandle>(document, "document")->doc;
-        w->form = new_form(q, width, height, content, res);
+        w->form = new_form(q, content, {0, 0, width, height}, res);
         w->width = float(width);
         w->height = float(height);
         w->settings = *s;
@@ -531,44 +588,12 @@ EV_API void* new_Watermark__SWIG_1(void* document, void* bitmap, void* settings)
         SettingsHandle* s = as<SettingsHandle>(settings, "settings");
         check_settings(*s);
         if (!b->bmp || !b->bmp->data) fail_arg("bitmap", "the bitmap is empty");
-        const BitmapData& bd = *b->bmp;
-        Canvas canvas;
-        canvas.bmp = b->bmp;
-        std::string pixels, alpha;
-        bool has_alpha = bd.format == e_DIBArgb || bd.format == e_DIB8bppMask;
-        for (int y = 0; y < bd.height; ++y) {
-            for (int x = 0; x < bd.width; ++x) {
-                Rgba c = canvas.pixel(x, y);
-                pixels.push_back(char(std::lround(c.r * 255)));
-                pixels.push_back(char(std::lround(c.g * 255)));
-                pixels.push_back(char(std::lround(c.b * 255)));
-                alpha.push_back(char(std::lround(c.a * 255)));
-            }
-        }
-        auto image_dict = [&](QPDFObjectHandle st, const char* cs) {
-            QPDFObjectHandle d = st.getDict();
-            d.replaceKey("/Type", QPDFObjectHandle::newName("/XObject"));
-            d.replaceKey("/Subtype", QPDFObjectHandle::newName("/Image"));
-            d.replaceKey("/Width", QPDFObjectHandle::newInteger(bd.width));
-            d.replaceKey("/Height", QPDFObjectHandle::newInteger(bd.height));
-            d.replaceKey("/ColorSpace", QPDFObjectHandle::newName(cs));
-            d.replaceKey("/BitsPerComponent", QPDFObjectHandle::newInteger(8));
-        };
-        QPDFObjectHandle image = q.newStream(pixels);
-        image_dict(image, "/DeviceRGB");
-        if (has_alpha) {
-            QPDFObjectHandle smask = q.newStream(alpha);
-            image_dict(smask, "/DeviceGray");
-            image.getDict().replaceKey("/SMask", smask);
-        }
-        QPDFObjectHandle res = QPDFObjectHandle::newDictionary();
-        res.replaceKey("/XObject", QPDFObjectHandle::newDictionary());
-        res.getKey("/XObject").replaceKey("/Im0", image);
+        QPDFObjectHandle form = image_form(q, bitmap_image(q, b->bmp));   // a pixel per point
         auto w = new WatermarkHandle;
         w->doc = as<DocHandle>(document, "document")->doc;
-        w->width = float(bd.width);    // a pixel per point
-        w->height = float(bd.height);
-        w->form = new_form(q, w->width, w->height, "q " + num(w->width) + " 0 0 " + num(w->height) + " 0 0 cm /Im0 Do Q\n", res);
+        w->form = form;
+        w->width = float(b->bmp->width);
+        w->height = float(b->bmp->height);
         w->settings = *s;
         return out(w);
     });
@@ -582,14 +607,11 @@ EV_API void* new_Watermark__SWIG_2(void* document, void* image, int32_t frame_in
         SettingsHandle* s = as<SettingsHandle>(settings, "settings");
         check_settings(*s);
         QPDFObjectHandle x = image_stream(q, image, frame_index);
-        QPDFObjectHandle res = QPDFObjectHandle::newDictionary();
-        res.replaceKey("/XObject", QPDFObjectHandle::newDictionary());
-        res.getKey("/XObject").replaceKey("/Im0", x);
         auto w = new WatermarkHandle;
         w->doc = as<DocHandle>(document, "document")->doc;
         w->width = float(x.getDict().getKey("/Width").getIntValue());
         w->height = float(x.getDict().getKey("/Height").getIntValue());
-        w->form = new_form(q, w->width, w->height, "q " + num(w->width) + " 0 0 " + num(w->height) + " 0 0 cm /Im0 Do Q\n", res);
+        w->form = image_form(q, x);
         w->settings = *s;
         return out(w);
     });
@@ -599,19 +621,13 @@ EV_API void* new_Watermark__SWIG_2(void* document, void* image, int32_t frame_in
 EV_API void* new_Watermark__SWIG_3(void* document, void* page, void* settings)
 {
     return guard<void*>(M_Watermark, nullptr, [&] {
-        QPDF& q = loaded(document);
+        loaded(document);
         PageHandle* p = as<PageHandle>(page, "page");
         SettingsHandle* s = as<SettingsHandle>(settings, "settings");
         check_settings(*s);
-        QPDFPageObjectHelper helper(p->obj);
-        QPDFObjectHandle::Rectangle box = helper.getTrimBox().getArrayAsRectangle();
-        QPDFObjectHandle form = helper.getFormXObjectForPage(false);
-        form.getDict().replaceKey("/Matrix", QPDFObjectHandle::newArray(QPDFObjectHandle::Matrix(1, 0, 0, 1, -box.llx, -box.lly)));
         DocPtr doc = as<DocHandle>(document, "document")->doc;
-        if (p->doc != doc) {
-            form = q.copyForeignObject(form);
-            doc->foreign.push_back(p->doc->pdf);
-        }
+        QPDFObjectHandle::Rectangle box;
+        QPDFObjectHandle form = page_form(doc, *p, box);
         auto w = new WatermarkHandle;
         w->doc = doc;
         w->form = form;
