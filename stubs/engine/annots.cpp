@@ -150,6 +150,12 @@ DocObject* quiet(void* p)
     return a && !is_empty(*a) ? a : nullptr;
 }
 
+char16_t* quiet_text(void* p, const char* key)
+{
+    DocObject* a = quiet(p);
+    return dup_utf16(a ? text_of(a->obj, key) : "");
+}
+
 QPDFObjectHandle page_or_fail(DocObject& a)
 {
     QPDFObjectHandle page = page_of_annot(a);
@@ -501,10 +507,7 @@ EV_API int32_t Annot_GetIndex(void* self)
 
 EV_API char16_t* Annot_GetContent(void* self)
 {
-    return guard<char16_t*>(M_Annots, nullptr, [&] {
-        DocObject* a = quiet(self);
-        return dup_utf16(a ? text_of(a->obj, "/Contents") : "");
-    });
+    return guard<char16_t*>(M_Annots, nullptr, [&] { return quiet_text(self, "/Contents"); });
 }
 
 EV_API void Annot_SetContent(void* self, const char16_t* content)
@@ -572,10 +575,7 @@ EV_API void Markup_SetPopup(void* self, void* popup)
 
 EV_API char16_t* Markup_GetTitle(void* self)
 {
-    return guard<char16_t*>(M_Annots, nullptr, [&] {
-        DocObject* a = quiet(self);
-        return dup_utf16(a ? text_of(a->obj, "/T") : "");
-    });
+    return guard<char16_t*>(M_Annots, nullptr, [&] { return quiet_text(self, "/T"); });
 }
 
 EV_API void Markup_SetTitle(void* self, const char16_t* title)
@@ -585,10 +585,7 @@ EV_API void Markup_SetTitle(void* self, const char16_t* title)
 
 EV_API char16_t* Markup_GetSubject(void* self)
 {
-    return guard<char16_t*>(M_Annots, nullptr, [&] {
-        DocObject* a = quiet(self);
-        return dup_utf16(a ? text_of(a->obj, "/Subj") : "");
-    });
+    return guard<char16_t*>(M_Annots, nullptr, [&] { return quiet_text(self, "/Subj"); });
 }
 
 EV_API void Markup_SetSubject(void* self, const char16_t* subject)
@@ -698,10 +695,7 @@ EV_API void Link_SetHighlightingMode(void* self, int32_t mode)
 
 EV_API char16_t* Screen_GetTitle(void* self)
 {
-    return guard<char16_t*>(M_Annots, nullptr, [&] {
-        DocObject* a = quiet(self);
-        return dup_utf16(a ? text_of(a->obj, "/T") : "");
-    });
+    return guard<char16_t*>(M_Annots, nullptr, [&] { return quiet_text(self, "/T"); });
 }
 
 // ---------------------------------------------------------------- TextMarkup quadrilaterals
@@ -1505,10 +1499,7 @@ EV_ANNOT_KIND(Redact, is<e_Redact>)
 
 EV_API char16_t* Annot_GetUniqueID(void* self)
 {
-    return guard<char16_t*>(M_Annots, nullptr, [&] {
-        DocObject* a = quiet(self);
-        return dup_utf16(a ? text_of(a->obj, "/NM") : "");
-    });
+    return guard<char16_t*>(M_Annots, nullptr, [&] { return quiet_text(self, "/NM"); });
 }
 
 EV_API void Annot_SetUniqueID(void* self, const char16_t* unique_id)
@@ -2394,10 +2385,7 @@ EV_API void Stamp_Rotate(void* self, int32_t angle)
 
 EV_API char16_t* Redact_GetOverlayText(void* self)
 {
-    return guard<char16_t*>(M_Annots, nullptr, [&] {
-        DocObject* a = quiet(self);
-        return dup_utf16(a ? text_of(a->obj, "/OverlayText") : "");
-    });
+    return guard<char16_t*>(M_Annots, nullptr, [&] { return quiet_text(self, "/OverlayText"); });
 }
 
 EV_API void Redact_SetOverlayText(void* self, const char16_t* overlay_text)
