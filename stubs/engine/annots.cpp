@@ -961,7 +961,7 @@ BorderInfoHandle border_of(QPDFObjectHandle d)
 // ---- default appearance
 
 // The font name, size and colour of a /DA string; flags say which it holds.
-DefaultAppearanceHandle appearance_of(QPDF& q, const std::string& da_string)
+DefaultAppearanceHandle appearance_in(QPDF& q, const std::string& da_string)
 {
     DefaultAppearanceHandle da;
     std::istringstream in(da_string);
@@ -988,6 +988,8 @@ DefaultAppearanceHandle appearance_of(QPDF& q, const std::string& da_string)
     }
     return da;
 }
+
+DefaultAppearanceHandle appearance_of(QPDF& q, QPDFObjectHandle d) { return appearance_in(q, text_of(d, "/DA")); }
 
 // ---- review states
 
@@ -1092,7 +1094,7 @@ void set_alignment(QPDFObjectHandle d, int32_t alignment)
 // The default appearance /DA (free texts, redactions), its font in the AcroForm's /DR /Font.
 void* default_appearance(DocObject& a)
 {
-    return out(new DefaultAppearanceHandle(appearance_of(a.doc->q(), text_of(a.obj, "/DA"))));
+    return out(new DefaultAppearanceHandle(appearance_of(a.doc->q(), a.obj)));
 }
 
 int32_t set_default_appearance(DocObject& a, void* default_ap)
@@ -1101,7 +1103,7 @@ int32_t set_default_appearance(DocObject& a, void* default_ap)
     if (da->flags & ~(e_FlagFont | e_FlagTextColor | e_FlagFontSize)) fail_arg("default_ap", "unknown flags " + std::to_string(da->flags));
     if ((da->flags & e_FlagFontSize) && !(da->text_size >= 0)) fail_arg("default_ap", "the text size must not be negative");
     // what the flags leave out stays as the annotation had it
-    DefaultAppearanceHandle now = appearance_of(a.doc->q(), text_of(a.obj, "/DA"));
+    DefaultAppearanceHandle now = appearance_of(a.doc->q(), a.obj);
     if (da->flags & e_FlagFont) now.font = da->font;
     if (da->flags & e_FlagFontSize) now.text_size = da->text_size;
     if (da->flags & e_FlagTextColor) now.text_color = da->text_color;
@@ -1216,7 +1218,7 @@ bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHand
         } else {
             // a stamp: its frame and icon name in its colour; free text: background /C, frame and
             // contents in the default appearance's colour and size
-            DefaultAppearanceHandle da = appearance_of(q, text_of(d, "/DA"));
+            DefaultAppearanceHandle da = appearance_of(q, d);
             int ink = t == e_Stamp ? (stroke ? c : 0xFF0000) : da.text_color;
             double size = t == e_Stamp ? std::max(1.0, std::min(tp - b - 2 * w - 4, (rt - l - 2 * w - 4) * 2 / std::max<size_t>(1, name_of(d, "/Name", "Draft").size())))
                                        : da.text_size > 0 ? da.text_size : 12;
@@ -1234,7 +1236,6 @@ bool draw_appearance(QPDF& q, QPDFObjectHandle d, std::string& s, QPDFObjectHand
         return false;
     }
 }
-
 
 // ---- widgets' and screens' appearance characteristics /MK (PDF 12.5.6.19)
 
@@ -1465,7 +1466,7 @@ int apply_fill_of(QPDF& q, QPDFObjectHandle d)
     QPDFObjectHandle ro = d.getKey("/RO");
     if (!ro.isStream()) return -1;
     std::shared_ptr<Buffer> b = ro.getStreamData(qpdf_dl_generalized);
-    DefaultAppearanceHandle fill = appearance_of(q, std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize()));
+    DefaultAppearanceHandle fill = appearance_in(q, std::string(reinterpret_cast<const char*>(b->getBuffer()), b->getSize()));
     return fill.flags & e_FlagTextColor ? fill.text_color : -1;   // its "rg"
 }
 
@@ -2446,7 +2447,7 @@ EV_API int32_t Redact_Apply(void* self)
         QPDFObjectHandle::Rectangle r = rect_of(d);
         std::vector<double> v = numbers(d.getKey("/QuadPoints"));
         if (v.size() < 8) v = {r.llx, r.ury, r.urx, r.ury, r.llx, r.lly, r.urx, r.lly};
-        DefaultAppearanceHandle da = appearance_of(q, text_of(d, "/DA"));
+        DefaultAppearanceHandle da = appearance_of(q, d);
         std::string text = text_of(d, "/OverlayText"), overlay;
         int fill = apply_fill_of(q, d);
         std::vector<std::array<double, 4>> areas;
