@@ -1171,6 +1171,32 @@ std::string marked_property(const DocPtr& doc, void* graphics_object, int index)
     fail(e_ErrNotFound, "the graphics object is on no parsed page of the document");
 }
 
+void redact_content(PageHandle& p, const std::vector<std::array<double, 4>>& areas, QPDFObjectHandle overlay)
+{
+    std::vector<GfxHandle> objs;
+    std::vector<ContentItem> items = collect(p.obj, &objs, nullptr);
+    std::string content = "q\n";
+    for (size_t i = 0; i < items.size(); ++i) {
+        double r[4];
+        if (items[i].type == g_Text || items[i].type == g_Path || items[i].type == g_Image) {
+            objs[i].type = items[i].type;
+            page_rect(objs[i], r);
+            auto meets = [&](const std::array<double, 4>& a) { return r[0] < a[2] && a[0] < r[2] && r[1] < a[3] && a[1] < r[3]; };
+            if (std::any_of(areas.begin(), areas.end(), meets)) continue;
+        }
+        content += items[i].raw + "\n";
+    }
+    QPDFObjectHandle resources = own_resources(p.obj);
+    resources.mergeResources(QPDFObjectHandle::parse("<< /XObject << >> >>"));
+    int next = 0;
+    std::string name = resources.getUniqueResourceName("/Fxr", next);
+    resources.getKey("/XObject").replaceKey(name, overlay);
+    p.obj.replaceKey("/Contents", p.doc->q().newStream(content + "Q\n" + name + " Do\n"));
+    GfxStore& store = doc_extra<GfxStore>(p.doc, "graphics");
+    std::lock_guard<std::mutex> lock(g_gfx_mu);
+    store.pages.erase(p.obj.getObjGen());   // parsed again on next use
+}
+
 }  // namespace ev
 
 using namespace ev;

@@ -6,7 +6,7 @@
 // licence check always refuses: Library_Initialize answers e_ErrInvalidLicense whatever the serial
 // and key; no key is made and nothing else in the stand-in depends on the answer.
 
-#include "engine.h"
+#include "annots.h"
 
 #include <fstream>
 #include <mutex>
@@ -44,6 +44,7 @@ struct LibraryState {
     std::shared_ptr<NotifierFns> notifier;
     std::shared_ptr<DocEventFns> doc_event;
     std::shared_ptr<ActionFns> action;
+    std::shared_ptr<IconProviderFns> icon_provider;
     std::string sn, key;  // as given to Initialize, checked again by Reinitialize
     bool released = false;
 };
@@ -116,6 +117,13 @@ float text_gamma()
     LibraryState& s = lib();
     std::lock_guard<std::mutex> lock(s.mutex);
     return s.text_gamma;
+}
+
+std::shared_ptr<IconProviderFns> icon_provider()
+{
+    LibraryState& s = lib();
+    std::lock_guard<std::mutex> lock(s.mutex);
+    return s.icon_provider;
 }
 
 void log(const std::string& line)
@@ -242,6 +250,11 @@ EV_API void Library_SetRenderTextGamma(float gamma)
 }
 
 EV_API void delete_Library(void* p) { destroy(p); }
+
+EV_API int32_t Library_SetAnnotIconProviderCallback(void* annot_icon_provider)
+{
+    return set_callback<IconProviderHandle>(annot_icon_provider, &LibraryState::icon_provider, "annotation icon provider");
+}
 
 // The stand-in runs no JavaScript either way: the setting is taken and logged.
 EV_API int32_t Library_EnableJavaScript(int32_t enable_javascript)

@@ -16,6 +16,7 @@
 
 #include "engine.h"
 
+#include <array>
 #include <map>
 #include <memory>
 #include <string>
@@ -50,6 +51,12 @@ void* tree_handle(const DocPtr& doc, int type, bool number);
 QPDFObjectHandle image_stream(QPDF& q, void* image, int frame_index);
 // An Image handle of the image file at `path` (new_Image from a path).
 void* image_file(const std::string& path);
+// Form XObjects of q (watermark.cpp; watermarks and annotation appearances draw them): one
+// with `content` in `box`; one drawing an image XObject a pixel per unit; one drawing a page of
+// any loaded document (copied into `doc` when foreign), its trim box, returned in `box`, moved to the origin.
+QPDFObjectHandle new_form(QPDF& q, const std::string& content, QPDFObjectHandle::Rectangle box, QPDFObjectHandle resources);
+QPDFObjectHandle image_form(QPDF& q, QPDFObjectHandle image);
+QPDFObjectHandle page_form(const DocPtr& doc, PageHandle& page, QPDFObjectHandle::Rectangle& box);
 
 struct DocExtra {
     virtual ~DocExtra() = default;
@@ -100,5 +107,9 @@ std::string marked_property(const DocPtr& doc, void* graphics_object, int index)
 // The content of a parsed page before its graphics object and the object's own content as the
 // page's content holds it (Renderer::RenderGraphicsObject); false when the object is not on the page.
 bool object_content(void* page, void* graphics_object, std::string& before, std::string& object);
+
+// Redaction (annots.cpp): the page's content without the text objects, paths and images whose
+// bounds meet one of `areas` (left, bottom, right, top in page space), then the form `overlay` drawn.
+void redact_content(PageHandle& page, const std::vector<std::array<double, 4>>& areas, QPDFObjectHandle overlay);
 
 }  // namespace ev

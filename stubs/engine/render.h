@@ -39,6 +39,9 @@ QPDFObjectHandle rgb_image(QPDF& q, int w, int h, const std::string& rgb, const 
 // allocates the pixels, zeroed; else they are the caller's `pitch` * `height` bytes.
 std::shared_ptr<BitmapData> make_bitmap(int width, int height, int format, void* buffer, int pitch);
 
+// A form XObject drawn into a new ARGB bitmap of its /BBox's size, a pixel per unit.
+std::shared_ptr<BitmapData> form_bitmap(QPDF& q, QPDFObjectHandle form);
+
 struct Matrix {                  // PDF order: x' = a x + c y + e, y' = b x + d y + f
     double a = 1, b = 0, c = 0, d = 1, e = 0, f = 0;
     Matrix() = default;
