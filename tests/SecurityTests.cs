@@ -48,6 +48,7 @@ namespace Evviria.Tests
                 Assert.Equal(PasswordKind.e_PwdUser, doc.CheckPassword("user"));
                 Assert.Equal(PasswordKind.e_PwdOwner, doc.CheckPassword("owner"));
                 Assert.Equal(PasswordKind.e_PwdInvalid, doc.CheckPassword("wrong"));
+                Assert.Equal("", doc.GetUserPassword(Encoding.ASCII.GetBytes("owner")));   // AES-256 keeps it
                 Assert.Equal(ErrorCode.e_ErrPassword, doc.LoadW("wrong"));
                 Assert.Equal(ErrorCode.e_ErrSuccess, doc.LoadW("owner"));
                 Assert.Equal(PasswordKind.e_PwdOwner, doc.GetPasswordType());
@@ -105,6 +106,9 @@ namespace Evviria.Tests
             using var reopened = new PdfDocument(saved);
             Assert.Equal(PasswordKind.e_PwdOwner, reopened.CheckPassword("owner"));
             Assert.Equal(PasswordKind.e_PwdInvalid, reopened.CheckPassword("other"));
+            Assert.Equal(PasswordKind.e_PwdUser, reopened.CheckPassword(Encoding.ASCII.GetBytes("user")));
+            // AES-128 (revision 4): the owner password recovers the user password, another recovers none
+            Assert.Equal(("user", ""), (reopened.GetUserPassword(Encoding.ASCII.GetBytes("owner")), reopened.GetUserPassword(Encoding.ASCII.GetBytes("other"))));
         }
 
         [Fact]

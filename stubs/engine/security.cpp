@@ -1358,15 +1358,34 @@ EV_API int32_t PDFDoc_GetPasswordType(void* self)
     });
 }
 
-EV_API int32_t PDFDoc_CheckPassword__SWIG_1(void* self, const char16_t* password)
+namespace {
+int32_t check_password(void* self, const std::string& password)
 {
     return guard<int32_t>(M_PDF, e_PwdInvalid, [&]() -> int32_t {
-        std::shared_ptr<QPDF> q = with_password(doc_of(self), utf8(password));
+        std::shared_ptr<QPDF> q = with_password(doc_of(self), password);
         if (!q) return e_PwdInvalid;
         if (method_of(*q) != e_EncryptPassword) return e_PwdNoPassword;
         if (q->ownerPasswordMatched()) return e_PwdOwner;
         return q->userPasswordMatched() ? e_PwdUser : e_PwdInvalid;
     });
+}
+}  // namespace
+
+EV_API int32_t PDFDoc_CheckPassword__SWIG_0(void* self, const char* password) { return check_password(self, narrow(password)); }
+EV_API int32_t PDFDoc_CheckPassword__SWIG_1(void* self, const char16_t* password) { return check_password(self, utf8(password)); }
+
+// The user password that the owner password recovers (revisions 2 to 4); "" for a wrong owner
+// password and for AES-256, whose user password cannot be recovered. The wrapper checks no errors.
+EV_API char16_t* PDFDoc_GetUserPassword(void* self, const char* owner_password)
+{
+    try {
+        std::shared_ptr<QPDF> q = with_password(doc_of(self), narrow(owner_password));
+        int r = 0, p = 0;
+        bool recovered = q && method_of(*q) == e_EncryptPassword && q->ownerPasswordMatched() && q->isEncrypted(r, p) && r <= 4;
+        return dup_utf16(recovered ? q->getTrimmedUserPassword() : "");
+    } catch (...) {
+        return dup_utf16("");
+    }
 }
 
 EV_API void* PDFDoc_GetStdEncryptData(void* self)
