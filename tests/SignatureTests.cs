@@ -235,6 +235,7 @@ namespace Evviria.Tests
             Assert.Equal(1, reopened.GetSignatureCount());
             Signature2 field = reopened.GetSignature(0);
             Assert.False(field.IsSigned());
+            Assert.Equal((evviria.pdf.interform.FormFieldType.e_TypeSignature, 1), (field.GetType(), field.GetControlCount()));   // a form field too
             Assert.Equal("0 0 1 rg 0 0 100 50 re f", Appearance(reopened));
             Assert.False(field.GetByteRangeArray(new int[4]));
             Assert.Equal("", field.GetCertificateInfo("Issuer"));

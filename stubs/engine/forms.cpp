@@ -649,7 +649,7 @@ EV_API void delete_Field(void* p) { destroy(p); }
 
 EV_API int32_t Field_GetType(void* self)
 {
-    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(field_type(as<FieldHandle>(self)->obj)); });
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(field_type(as<DocObject>(self)->obj)); });
 }
 
 EV_API char16_t* Field_GetName(void* self)
@@ -662,29 +662,29 @@ EV_API char16_t* Field_GetName(void* self)
 EV_API char16_t* Field_GetValue(void* self)
 {
     return guard<char16_t*>(M_InterForm, nullptr, [&] {
-        return dup_utf16(value_string(QPDFFormFieldObjectHelper(as<FieldHandle>(self)->obj).getValue()));
+        return dup_utf16(value_string(QPDFFormFieldObjectHelper(as<DocObject>(self)->obj).getValue()));
     });
 }
 
 EV_API void Field_SetValue(void* self, const char16_t* value)
 {
-    guard_void(M_InterForm, [&] { set_value(as<FieldHandle>(self)->obj, utf8(value)); });
+    guard_void(M_InterForm, [&] { set_value(as<DocObject>(self)->obj, utf8(value)); });
 }
 
 EV_API int32_t Field_Reset(void* self)
 {
-    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(reset(as<FieldHandle>(self)->obj)); });
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(reset(as<DocObject>(self)->obj)); });
 }
 
 EV_API int32_t Field_GetControlCount__SWIG_0(void* self)
 {
-    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(widgets_of(as<FieldHandle>(self)->obj).size()); });
+    return guard<int32_t>(M_InterForm, 0, [&] { return int32_t(widgets_of(as<DocObject>(self)->obj).size()); });
 }
 
 EV_API int32_t Field_GetControlCount__SWIG_1(void* self, void* page)
 {
     return guard<int32_t>(M_InterForm, 0, [&] {
-        FieldHandle* f = as<FieldHandle>(self);
+        DocObject* f = as<DocObject>(self);
         PageHandle* p = as<PageHandle>(page, "page");
         int32_t n = 0;
         for (auto& w : widgets_of(f->obj))
