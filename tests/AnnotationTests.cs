@@ -353,6 +353,7 @@ namespace Evviria.Tests
             link.SetQuadPoints(quads);
             link.SetAction(Action2.Create(doc, Type2.e_TypeURI));
             Assert.True(link.RemoveAction());
+            Assert.False(link.RemoveAction());
 
             var annots = new AnnotArray2();
             annots.Add(lineAnnot);
@@ -544,6 +545,9 @@ namespace Evviria.Tests
             Assert.Equal("100,750 100,150 300,750 ", Order(tabs));
             Assert.Equal(150f, tabs.GetPrevAnnot(tabs.GetLastAnnot()).GetRect().top);
             Assert.True(tabs.GetPrevAnnot(tabs.GetFirstAnnot()).IsEmpty());
+            Annot2 elsewhere = reopened.InsertPage(1, 100f, 100f).AddAnnot(AnnotSubtype.e_Square, new Rect(10, 10, 50, 50));
+            Assert.True(tabs.GetPrevAnnot(elsewhere).IsEmpty());
+            Assert.True(tabs.GetNextAnnot(elsewhere).IsEmpty());
         }
 
         [Fact]

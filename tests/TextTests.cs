@@ -131,12 +131,14 @@ namespace Evviria.Tests
         {
             using PdfDocument doc = Open();
             using TextSearch2 cased = Search(doc, "Fox", 1);
+            Assert.False(cased.IsEmpty());
             Assert.True(cased.FindNext());
             Assert.Equal(1, cased.GetMatchPageIndex());
             Assert.False(cased.FindNext());
             using TextSearch2 whole = Search(doc, "fo", 2);
             Assert.False(whole.FindNext());
             using var empty = new TextSearch2(doc, null);
+            Assert.True(empty.IsEmpty());
             Assert.False(empty.SetPattern(""));
             Assert.False(empty.FindNext());
         }

@@ -605,7 +605,7 @@ void* neighbour(void* self, void* annot, int step)
     DocObject& a = annot_of(annot, "annot");
     long i = 0, n = long(t.order.size());
     while (i < n && !same(t.order[size_t(i)], a.obj)) ++i;
-    i += step;
+    if (i < n) i += step;
     return new_annot(t.doc, i < n && i >= 0 ? t.order[size_t(i)] : QPDFObjectHandle());
 }
 
@@ -3018,7 +3018,9 @@ EV_API void Link_SetQuadPoints(void* self, void* quad_points_array)
 EV_API int32_t Link_RemoveAction(void* self)
 {
     return guard<int32_t>(M_Annots, 0, [&] {
-        kind_of(self, is<e_Link>, "link").obj.removeKey("/A");
+        QPDFObjectHandle link = kind_of(self, is<e_Link>, "link").obj;
+        if (!link.hasKey("/A")) return 0;
+        link.removeKey("/A");
         return 1;
     });
 }

@@ -907,7 +907,7 @@ EV_API void* TextLink_GetRects(void* self)
 
 EV_API int32_t TextSearch_IsEmpty(void* self)
 {
-    return quiet<int32_t>(1, [&] { return search_of(self).doc ? 0 : 1; });
+    return quiet<int32_t>(1, [&] { return search_of(self).pattern.empty() ? 1 : 0; });
 }
 
 namespace {
