@@ -553,6 +553,7 @@ namespace Evviria.Tests
             PdfPage page = doc.InsertPage(0, 300f, 300f);
             var stamp = new Stamp2(page.AddAnnot(AnnotSubtype.e_Stamp, new Rect(20, 20, 120, 70)));
             stamp.SetBitmap(Pixels(2, 2, 0, 255, 0, 255));
+            stamp.SetOpacity(0.5f);
             stamp.SetRotation(30);
             stamp.Rotate(-60);
             var screen = new ScreenAnnotation(page.AddAnnot(AnnotSubtype.e_Screen, new Rect(150, 150, 250, 250)));
@@ -572,12 +573,12 @@ namespace Evviria.Tests
 
             page = SaveAndReopen(doc, out _);
             Assert.Equal(330, new Stamp2(page.GetAnnot(0)).GetRotation());
-            Assert.Equal((0, 255, 0), PixelAt(page, 70, 45));                  // the bitmap, turned within the rectangle
+            Assert.Equal((128, 255, 128), PixelAt(page, 70, 45));              // the bitmap, turned within the rectangle, half opaque
             screen = new ScreenAnnotation(page.GetAnnot(1));
             Assert.Equal((0.5f, Rotation.e_Rotation180), (screen.GetOpacity(), screen.GetRotation()));
             Assert.Equal(180, screen.GetMKDict().GetElement("R").GetInteger());
             Assert.True(screen.GetAction().IsEmpty());
-            Assert.Equal((255, 0, 0), PixelAt(page, 170, 230));                // the image's top left pixel
+            Assert.Equal((255, 128, 128), PixelAt(page, 170, 230));            // the image's top left pixel, half opaque
             redact = new RedactAnnot(page.GetAnnot(2));
             Assert.Equal(("Withheld", Alignment.e_AlignmentRight, 0x000080, 0x808080),
                          (redact.GetOverlayText(), redact.GetOverlayTextAlignment(), redact.GetApplyFillColor(), redact.GetFillColor()));

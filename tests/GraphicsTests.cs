@@ -298,8 +298,8 @@ namespace Evviria.Tests
             using (var doc = TestPdf.Open(ContentPdf.WriteFile("content.pdf", Content))) {
                 PdfPage page = ParsedPage(doc, 0);
                 ImageObject2 image = ImageObject2.Create(doc);
-                var pixels = new Bitmap2(2, 1, DIBFormat.e_DIBRgb, Buffer(new byte[] { 0, 0, 255, 255, 0, 0, 0, 0 }), 8);   // red, blue
-                image.SetBitmap(pixels, new Bitmap2(2, 1, DIBFormat.e_DIB8bppMask, Buffer(new byte[] { 255, 51, 0, 0 }), 4));
+                var pixels = new Bitmap2(3, 1, DIBFormat.e_DIBRgb, Buffer(new byte[] { 0, 0, 255, 255, 0, 0, 255, 0, 0, 0, 0, 0 }), 12);   // red, blue, blue
+                image.SetBitmap(pixels, new Bitmap2(3, 1, DIBFormat.e_DIB8bppMask, Buffer(new byte[] { 255, 51, 0, 0 }), 4));
                 Assert.Equal(ColorSpaceType.e_ColorSpaceDeviceRGB, image.GetColorSpace());
                 Assert.True(image.HasTransparency());
                 var array = new GraphicsObjectArray2();
@@ -316,8 +316,8 @@ namespace Evviria.Tests
             Assert.False(read.IsImageMask());
             Assert.Equal(PdfValueKind.e_Stream, read.GetMask().GetType());
             Bitmap2 bitmap = read.CloneBitmap(null);
-            Assert.Equal((2, 1, 32), (bitmap.GetWidth(), bitmap.GetHeight(), bitmap.GetBpp()));
-            Assert.Equal(new byte[] { 0, 0, 255, 255, 255, 0, 0, 51 }, bitmap.GetBuffer()[..8]);   // B, G, R, A
+            Assert.Equal((3, 1, 32), (bitmap.GetWidth(), bitmap.GetHeight(), bitmap.GetBpp()));
+            Assert.Equal(new byte[] { 0, 0, 255, 255, 255, 0, 0, 51, 255, 0, 0, 0 }, bitmap.GetBuffer()[..12]);   // B, G, R, A; a pixel of alpha 0 keeps its colour
         }
 
         static Windows.Storage.Streams.IBuffer Buffer(byte[] bytes)

@@ -208,6 +208,14 @@ namespace Evviria.Tests
             Assert.True(view.IsVisible(art));
             Assert.True(view.CopyStates(new LayerContext2(doc, LayerUsageKind.e_UsageView)));
             Assert.False(view.IsVisible(art));
+            // a design context copies, or merges, the states a view context shows: art's by its usage, frame's by the host
+            var shown = new LayerContext2(doc, LayerUsageKind.e_UsageView);
+            Assert.True(shown.SetVisible(frame, false));
+            foreach (bool copy in new[] { true, false }) {
+                var design = new LayerContext2(doc, LayerUsageKind.e_UsageDesign);
+                Assert.True(copy ? design.CopyStates(shown) : design.MergeStates(shown));
+                Assert.Equal((false, false), (design.IsVisible(art), design.IsVisible(frame)));
+            }
             Assert.True(art.RemoveUsage(LayerUsageKind.e_UsageView));
             Assert.True(tree.SetBaseState(LayerState.e_StateOFF));
             string file = Path.Combine(dir, "states.pdf");

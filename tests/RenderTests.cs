@@ -117,10 +117,11 @@ namespace Evviria.Tests
             // default configuration turns off is not painted; an annotation's appearance is,
             // its 10 x 10 box stretched over its rectangle (60, 10)..(90, 40)
             string path = OnePagePdf(BlueSquare + "\n/OC /L BDC 1 0 0 rg 60 60 30 30 re f EMC",
-                "<< /Properties << /L 5 0 R >> >>", "/OCProperties << /OCGs [5 0 R] /D << /OFF [5 0 R] >> >>", "/Annots [6 0 R]",
+                "<< /Properties << /L 5 0 R >> >>", "/OCProperties << /OCGs [5 0 R 8 0 R] /D << /OFF [5 0 R] >> >>", "/Annots [6 0 R]",
                 "<< /Type /OCG /Name (Hidden) >>",
-                "<< /Type /Annot /Subtype /Square /Rect [60 10 90 40] /AP << /N 7 0 R >> >>",
-                Stream("/Type /XObject /Subtype /Form /BBox [0 0 10 10]", "0 1 0 rg 0 0 10 10 re f"));
+                "<< /Type /Annot /Subtype /Square /Rect [60 10 90 40] /AP << /N 7 0 R >> /OC 8 0 R >>",
+                Stream("/Type /XObject /Subtype /Form /BBox [0 0 10 10]", "0 1 0 rg 0 0 10 10 re f"),
+                "<< /Type /OCG /Name (Stamp) >>");
             using var doc = new PdfDocument(path);
             PdfPage page = ParsedPage(doc);
             using var bitmap = new Bitmap2(100, 100, DIBFormat.e_DIBArgb, null, 0);
@@ -139,6 +140,26 @@ namespace Evviria.Tests
             Assert.True(context.SetVisible(new LayerTree2(doc).GetRootNode().GetChild(0), true));
             Render(renderer, page, 100, Rotation.e_Rotation90);
             Assert.Equal((255, 0, 0), Bgra(bitmap.GetBuffer(), 400, 75, 75));
+            // the annotation's own layer (/OC) hidden: neither the page's render nor RenderAnnot draws it
+            Assert.True(context.SetVisible(new LayerTree2(doc).GetRootNode().GetChild(1), false));
+            Render(renderer, page, 100, Rotation.e_Rotation90);
+            Assert.Equal((255, 255, 255), Bgra(bitmap.GetBuffer(), 400, 25, 75));
+            Assert.False(renderer.RenderAnnot(page.GetAnnot(0), page.GetDisplayMatrix(0, 0, 100, 100, Rotation.e_Rotation90)));
+            Assert.Equal((255, 255, 255), Bgra(bitmap.GetBuffer(), 400, 25, 75));
+            // a context the host keeps no reference to, collected: the renderer still draws with its states
+            SetContextShowingFirstLayer(renderer, doc);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Render(new Renderer2(renderer), page, 100, Rotation.e_Rotation90);
+            Assert.Equal((255, 0, 0), Bgra(bitmap.GetBuffer(), 400, 75, 75));
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void SetContextShowingFirstLayer(Renderer2 renderer, PdfDocument doc)
+        {
+            var context = new LayerContext2(doc, LayerUsageKind.e_UsageView);
+            Assert.True(context.SetVisible(new LayerTree2(doc).GetRootNode().GetChild(0), true));
+            renderer.SetLayerContext(context);
         }
 
         [Fact]

@@ -131,7 +131,8 @@ struct ZoomDataHandle : Handle {         // LayerZoomData (max_factor 0 or less:
 struct ContextHandle : Handle {          // LayerContext
     DocPtr doc;
     int usage;
-    std::map<QPDFObjGen, bool> states;   // visibility set by the host, by OCG
+    // visibility set by the host, by OCG; shared with the renderers the context is set on
+    std::shared_ptr<std::map<QPDFObjGen, bool>> states = std::make_shared<std::map<QPDFObjGen, bool>>();
     ContextHandle(DocPtr d, int u) : doc(std::move(d)), usage(u) {}
 };
 
@@ -262,8 +263,9 @@ int set_usage(void* self, int32_t state, const char* category, const char* key, 
     return 1;
 }
 
-// The visibility of `ocg` in a context of this usage before the host sets any.
-bool initial_visibility(QPDF& q, QPDFObjectHandle ocg, int usage, double zoom = 1)
+// The visibility of `ocg` in a context of this usage before the host sets any; `by_usage` (when
+// not NULL) tells whether the usage gives it (the OCG's /Usage for it, a zoom context's /Zoom).
+bool initial_visibility(QPDF& q, QPDFObjectHandle ocg, int usage, double zoom = 1, bool* by_usage = nullptr)
 {
     QPDFObjectHandle config = config_of(q);
     bool visible = !(config.isDictionary() && config.getKey("/BaseState").isNameAndEquals("/OFF"));
@@ -281,6 +283,7 @@ bool initial_visibility(QPDF& q, QPDFObjectHandle ocg, int usage, double zoom = 
         QPDFObjectHandle min = range.getKey("/min"), max = range.getKey("/max");
         visible = zoom >= (min.isNumber() ? min.getNumericValue() : 0) && (!max.isNumber() || zoom < max.getNumericValue());
     }
+    if (by_usage) *by_usage = state != e_StateUndefined || (usage == e_UsageZoom && range.isDictionary());
     return visible;
 }
 
@@ -325,11 +328,19 @@ QPDFObjectHandle holder_of(QPDFObjectHandle order, QPDFObjectHandle ocg, int dep
     return null();
 }
 
-ContextHandle* source_of(ContextHandle* c, void* source)
+// The states of `source` (a context of c's document): those the host set, and those its usage gives.
+std::map<QPDFObjGen, bool> source_states(ContextHandle* c, void* source)
 {
     ContextHandle* s = as<ContextHandle>(source, "source_context");
     if (s->doc != c->doc) fail_arg("source_context", "the layer context belongs to another document");
-    return s;
+    std::map<QPDFObjGen, bool> states = *s->states;
+    std::vector<QPDFObjectHandle> layers;
+    collect_layers(s->doc->q().getRoot().getKey("/OCProperties").getKeyIfDict("/OCGs"), layers);
+    for (QPDFObjectHandle ocg : layers) {
+        bool by_usage = false, visible = initial_visibility(s->doc->q(), ocg, s->usage, 1, &by_usage);
+        if (by_usage && ocg.isIndirect()) states.emplace(ocg.getObjGen(), visible);
+    }
+    return states;
 }
 
 // The OCG of a node handed to a context: of the context's document; null for a node without layer.
@@ -346,9 +357,14 @@ bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback, d
 {
     ContextHandle* c = as_opt<ContextHandle>(context, "layer_context");
     if (!c || !ocg.isIndirect()) return fallback;
-    auto set = c->states.find(ocg.getObjGen());
-    if (set != c->states.end()) return set->second;
+    auto set = c->states->find(ocg.getObjGen());
+    if (set != c->states->end()) return set->second;
     return initial_visibility(c->doc->q(), ocg, c->usage, zoom);
+}
+
+std::shared_ptr<Handle> share_layer_context(void* context)
+{
+    return std::make_shared<ContextHandle>(*as<ContextHandle>(context, "layer_context"));
 }
 
 }  // namespace ev
@@ -924,7 +940,11 @@ EV_API void* new_LayerContext__SWIG_0(void* document, int32_t usage_type)
 
 EV_API void* new_LayerContext__SWIG_1(void* other)
 {
-    return guard<void*>(M_Layer, nullptr, [&] { return out(new ContextHandle(*as<ContextHandle>(other, "other"))); });
+    return guard<void*>(M_Layer, nullptr, [&] {
+        auto c = new ContextHandle(*as<ContextHandle>(other, "other"));
+        c->states = std::make_shared<std::map<QPDFObjGen, bool>>(*c->states);   // its own states
+        return out(c);
+    });
 }
 
 EV_API int32_t LayerContext_IsEmpty(void* self)
@@ -937,22 +957,23 @@ EV_API void* LayerContext_GetDocument(void* self)
     return guard<void*>(M_Layer, nullptr, [&] { return out(new DocHandle(as<ContextHandle>(self)->doc)); });
 }
 
-// The source's states replace all this context has set.
+// The source's states (set by the host or given by its usage) replace all this context has set.
 EV_API int32_t LayerContext_CopyStates(void* self, void* source_context)
 {
     return guard<int32_t>(M_Layer, 0, [&] {
         ContextHandle* c = as<ContextHandle>(self);
-        c->states = source_of(c, source_context)->states;
+        *c->states = source_states(c, source_context);
         return 1;
     });
 }
 
-// The states the source has set replace this context's for those layers; its others stay.
+// The states the source has (set by the host or given by its usage) replace this context's for
+// those layers; its others stay.
 EV_API int32_t LayerContext_MergeStates(void* self, void* source_context)
 {
     return guard<int32_t>(M_Layer, 0, [&] {
         ContextHandle* c = as<ContextHandle>(self);
-        for (const auto& [ocg, visible] : source_of(c, source_context)->states) c->states[ocg] = visible;
+        for (const auto& [ocg, visible] : source_states(c, source_context)) (*c->states)[ocg] = visible;
         return 1;
     });
 }
@@ -965,7 +986,7 @@ EV_API int32_t LayerContext_GetUsageType(void* self)
 EV_API int32_t LayerContext_Reset(void* self)
 {
     return guard<int32_t>(M_Layer, 0, [&] {
-        as<ContextHandle>(self)->states.clear();
+        as<ContextHandle>(self)->states->clear();
         return 1;
     });
 }
@@ -976,8 +997,8 @@ EV_API int32_t LayerContext_IsVisible(void* self, void* layer)
         ContextHandle* c = as<ContextHandle>(self);
         QPDFObjectHandle ocg = context_layer(c, layer);
         if (ocg.isNull()) return 0;  // a node without a layer shows nothing of its own
-        auto set = c->states.find(ocg.getObjGen());
-        if (set != c->states.end()) return set->second ? 1 : 0;
+        auto set = c->states->find(ocg.getObjGen());
+        if (set != c->states->end()) return set->second ? 1 : 0;
         return initial_visibility(c->doc->q(), ocg, c->usage) ? 1 : 0;
     });
 }
@@ -988,7 +1009,7 @@ EV_API int32_t LayerContext_SetVisible(void* self, void* layer, int32_t is_visib
         ContextHandle* c = as<ContextHandle>(self);
         QPDFObjectHandle ocg = context_layer(c, layer);
         if (ocg.isNull()) return 0;
-        c->states[ocg.getObjGen()] = is_visible != 0;
+        (*c->states)[ocg.getObjGen()] = is_visible != 0;
         return 1;
     });
 }

@@ -334,9 +334,10 @@ std::shared_ptr<BitmapData> image_bitmap(QPDFObjectHandle image)
     Canvas canvas{make_bitmap(w, h, alpha ? e_DIBArgb : e_DIBRgb, nullptr, 0)};
     const unsigned char* px = data->getBuffer();
     for (int y = 0; y < h; ++y)
-        for (int x = 0; x < w; ++x, px += comps)
-            canvas.blend(x, y, Rgba{px[0] / 255.0, px[comps / 2] / 255.0, px[comps - 1] / 255.0,
-                                    alpha ? alpha->getBuffer()[size_t(y) * size_t(w) + size_t(x)] / 255.0 : 1});
+        for (int x = 0; x < w; ++x, px += comps) {   // the colour as it is (blending at alpha 0 paints nothing), then its alpha
+            canvas.blend(x, y, Rgba{px[0] / 255.0, px[comps / 2] / 255.0, px[comps - 1] / 255.0, 1});
+            if (alpha) canvas.bmp->data[size_t(y) * size_t(canvas.bmp->pitch) + size_t(x) * 4 + 3] = alpha->getBuffer()[size_t(y) * size_t(w) + size_t(x)];
+        }
     return canvas.bmp;
 }
 
@@ -721,7 +722,7 @@ struct RendererHandle : Handle {   // Renderer
     std::shared_ptr<BitmapData> bmp;
     bool rgb_order = false;
     int content_flags = e_RenderPage | e_RenderAnnot;
-    void* layer_context = nullptr;   // the host's LayerContext (SetLayerContext)
+    std::shared_ptr<Handle> layer_context;   // the host's LayerContext's states (SetLayerContext)
     RenderOptions opt;
     std::shared_ptr<BitmapData> clip;   // the clip's mask (SetClipRect, SetClipPathFill, SetClipPathStroke)
 };
@@ -779,9 +780,9 @@ void set_clip(RendererHandle& r, const PathHandle& path, const Matrix& m, const 
 }
 
 // Draws annotation `a`'s appearance (the renderer's appearance type, else the normal one)
-// under `base`; false when it has none or the options hide it: Hidden or NoView, a popup,
-// a widget of a signature field without SetRenderSignature, of another field without
-// SetRenderFormField.
+// under `base`, at its opacity /CA; false when it has none or the options hide it: Hidden or
+// NoView, a popup, a widget of a signature field without SetRenderSignature, of another field
+// without SetRenderFormField, a layer (/OC) the layer context hides.
 bool draw_annot(Canvas& canvas, QPDF& q, void* context, const RenderOptions& opt, const Matrix& base, QPDFObjectHandle a)
 {
     if (!a.isDictionary()) return false;
@@ -799,6 +800,11 @@ bool draw_annot(Canvas& canvas, QPDF& q, void* context, const RenderOptions& opt
     Matrix am;
     if (!ap.isStream() || !appearance_matrix(a, ap, am)) return false;
     Painter painter(canvas, q, context, base, QPDFObjectHandle::newDictionary(), opt);
+    QPDFObjectHandle oc = a.getKey("/OC");
+    if (oc.isDictionary() && oc.getKey("/Type").isNameAndEquals("/OCG") &&
+        !context_layer_visible(context, oc, default_visible(q, oc), painter.zoom))
+        return false;
+    if (a.getKey("/CA").isNumber()) painter.gs().fill.a = painter.gs().stroke.a = a.getKey("/CA").getNumericValue();
     painter.draw_form(ap, am);
     return true;
 }
@@ -1146,7 +1152,7 @@ EV_API void Renderer_SetLayerContext(void* self, void* layer_context)
     guard_void(M_Common, [&] {
         RendererHandle* r = renderer_of(self);
         if (!layer_context) fail_null("layer_context");
-        r->layer_context = layer_context;
+        r->layer_context = share_layer_context(layer_context);
     });
 }
 
@@ -1168,7 +1174,7 @@ static void* start_render(void* self, void* page, void* matrix, void* pause, boo
         RenderOptions opt = r->opt;
         if (quick) opt.path_aa = opt.text_aa = false;
         int flags = quick ? e_RenderPage : r->content_flags;
-        void* context = r->layer_context;
+        std::shared_ptr<Handle> context = r->layer_context;
         auto stage = std::make_shared<int>(0);
         job->step = [=](Progressive& pr) mutable {
             QPDF& q = doc->q();
@@ -1179,14 +1185,14 @@ static void* start_render(void* self, void* page, void* matrix, void* pause, boo
                 pr.rate = 30;
             } else if (*stage == 1) {      // the content stream
                 if (flags & e_RenderPage) {
-                    Painter painter(*canvas, q, context, base, QPDFPageObjectHelper(page_dict).getAttribute("/Resources", false), opt);
+                    Painter painter(*canvas, q, context.get(), base, QPDFPageObjectHelper(page_dict).getAttribute("/Resources", false), opt);
                     QPDFPageObjectHelper(page_dict).parseContents(&painter);
                 }
                 pr.rate = 70;
             } else {                       // the annotations' normal appearances
                 QPDFObjectHandle annots = page_dict.getKey("/Annots");
                 if ((flags & e_RenderAnnot) && annots.isArray())
-                    for (QPDFObjectHandle a : annots.aitems()) draw_annot(*canvas, q, context, opt, base, a);
+                    for (QPDFObjectHandle a : annots.aitems()) draw_annot(*canvas, q, context.get(), opt, base, a);
                 return true;
             }
             ++*stage;
@@ -1305,7 +1311,7 @@ EV_API int32_t Renderer_RenderAnnot(void* self, void* annot, void* matrix)
         RendererHandle* r = renderer_of(self);
         DocObject& a = annot_of(annot, "annot");
         MatrixHandle* m = as<MatrixHandle>(matrix, "matrix");
-        return int32_t(draw_annot(*canvas_of(*r), a.doc->q(), r->layer_context, r->opt, m->m, a.obj));
+        return int32_t(draw_annot(*canvas_of(*r), a.doc->q(), r->layer_context.get(), r->opt, m->m, a.obj));
     });
 }
 
@@ -1319,7 +1325,7 @@ EV_API int32_t Renderer_RenderGraphicsObject(void* self, void* graphics_object, 
         std::string before, object;
         if (!object_content(page, graphics_object, before, object)) return 0;
         std::shared_ptr<Canvas> canvas = canvas_of(*r);
-        Painter painter(*canvas, p->doc->q(), r->layer_context, m->m, QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false), r->opt);
+        Painter painter(*canvas, p->doc->q(), r->layer_context.get(), m->m, QPDFPageObjectHelper(p->obj).getAttribute("/Resources", false), r->opt);
         QPDF content;
         content.emptyPDF();
         ++painter.hidden;   // the content before it sets the state and paints nothing

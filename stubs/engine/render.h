@@ -137,5 +137,8 @@ struct ReflowHandle : Handle {
 // document's default configuration); layers.cpp answers from the context's states. `zoom` is
 // the magnification drawn at (1: 100%), which a zoom-usage context compares with /Zoom.
 bool context_layer_visible(void* context, QPDFObjectHandle ocg, bool fallback, double zoom = 1);
+// A LayerContext handle for a renderer to keep (SetLayerContext): the context's document and
+// usage, its states shared with `context`, so that what the host sets in it later shows too.
+std::shared_ptr<Handle> share_layer_context(void* context);
 
 }  // namespace ev
