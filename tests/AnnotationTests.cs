@@ -598,12 +598,15 @@ namespace Evviria.Tests
             redact.SetQuadPoints(quads);
             redact.SetApplyFillColor(0xFF0000);
             redact.SetOverlayText("X");
+            redact.SetDefaultAppearance(new DefaultAppearance2(7, new Font2(StandardID.e_StdIDHelvetica), 6f, 0xFFFFFF));
             Assert.True(redact.Apply());
             Assert.Equal(0, page.GetAnnotCount());
 
             page = SaveAndReopen(doc, out _);
             Assert.Equal((255, 0, 0), PixelAt(page, 345, 685));                // the areas filled
             Assert.Equal((255, 255, 255), PixelAt(page, 200, 700));            // between the areas: nothing
+            // its overlay "X" in white, 6 points (a glyph box 3 wide from (292, 714)), on the fill
+            Assert.Equal(((255, 255, 255), (255, 0, 0)), (PixelAt(page, 293, 716), PixelAt(page, 296, 710)));
             using var text = new TextPage2(page, 0);
             Assert.Contains("Public", text.GetChars(0, -1));
             Assert.DoesNotContain("Secret", text.GetChars(0, -1));

@@ -3424,7 +3424,7 @@ EV_API int32_t Redact_Apply(void* self)
         QPDFObjectHandle::Rectangle r = rect_of(d);
         std::vector<double> v = numbers(d.getKey("/QuadPoints"));
         if (v.size() < 8) v = {r.llx, r.ury, r.urx, r.ury, r.llx, r.lly, r.urx, r.lly};
-        DefaultAppearanceHandle da = appearance_of(q, d);
+        DefaultAppearanceHandle da = appearance_of(q, d.getKey("/DA"));
         std::string text = text_of(d, "/OverlayText"), overlay;
         int fill = apply_fill_of(q, d);
         std::vector<std::array<double, 4>> areas;
