@@ -86,6 +86,24 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void ContentsRectangleGrowsEachPointByItsOwnPen()
+        {
+            using var doc = new PdfDocument();
+            PdfPage page = doc.InsertPage(0, 300, 200);
+            var psi = new PSI2(200, 100, false);
+            foreach (var (diameter, x0, y0, x1, y1) in new[] { (6, 10, 10, 40, 20), (2, 20, 30, 60, 40), (10, 80, 50, 115, 75) }) {
+                psi.SetDiameter(diameter);
+                psi.AddPoint(new PointF2(x0, y0), PathPointType.e_TypeMoveTo, 0.5f);
+                psi.AddPoint(new PointF2(x1, y1), PathPointType.e_TypeLineTo, 0.5f);
+            }
+            Rect c = psi.GetContentsRect();
+            Assert.Equal((7f, 7f, 120f, 80f), (c.left, c.bottom, c.right, c.top));
+            // mapped one to one onto the same rectangle (canvas y down): canvas (10, 10) is page (10, 77)
+            PdfArray stroke = psi.ConvertToPDFAnnot(page, c, Rotation.e_Rotation0).GetDict().GetElement("InkList").GetArray().GetElement(0).GetArray();
+            Assert.Equal((10f, 77f), (stroke.GetElement(0).GetFloat(), stroke.GetElement(1).GetFloat()));
+        }
+
+        [Fact]
         public void InkPaintedIntoTheCanvasBitmapAndTheCallbackReachedFromTheHost()
         {
             using var bitmap = new Bitmap2(100, 60, DIBFormat.e_DIBArgb, null, 0);

@@ -4,7 +4,7 @@
 // or one the PSI makes, ARGB) with the pen's colour and opacity: a disc of the pen's diameter at
 // each point, a band as wide between a point and the one before; the host's callback is told
 // (Refresh) the canvas rectangle each point changes. The contents rectangle is the bounding box
-// of the points grown by half the pen diameter. Converted to a PDF annotation, the contents
+// of the points grown by half their pen's diameter. Converted to a PDF annotation, the contents
 // rectangle is mapped onto the annotation's rectangle (the canvas's y axis points down, the
 // page's up; the ink turned by the rotation, quarter turns counter-clockwise): a /PSInk
 // annotation with the strokes as its /InkList, its colour, opacity, pen width and a normal
@@ -40,6 +40,7 @@ struct PSICallbackHandle : Handle {   // PSICallback
 struct InkPoint {
     float x, y, pressure;
     int type;
+    int diameter;   // the pen's when the point was added
 };
 
 struct PSIData {
@@ -73,12 +74,12 @@ struct Box {
     float left, bottom, right, top;
 };
 
-// The points' bounding box grown by the pen's radius.
+// The points' bounding box, each grown by the radius of its pen.
 Box contents_box(const PSIData& d, size_t from = 0)
 {
-    float r = d.diameter / 2.0f;
     Box b{1e30f, 1e30f, -1e30f, -1e30f};
     for (size_t i = from; i < d.points.size(); ++i) {
+        float r = d.points[i].diameter / 2.0f;
         b.left = std::min(b.left, d.points[i].x - r);
         b.right = std::max(b.right, d.points[i].x + r);
         b.bottom = std::min(b.bottom, d.points[i].y - r);
@@ -225,7 +226,7 @@ EV_API void PSI_AddPoint(void* self, void* point, int32_t type, float pressure)
         if (type < e_TypeMoveTo || type > e_TypeBezierToCloseFigure) fail_range("type", "unknown point type " + std::to_string(type));
         if (!(pressure >= 0 && pressure <= 1)) fail_range("pressure", "the pressure must be within 0..1");
         if (d.points.empty() && type != e_TypeMoveTo) fail_arg("type", "the first point of the ink must be a move-to point");
-        d.points.push_back(InkPoint{p->x, p->y, pressure, type});
+        d.points.push_back(InkPoint{p->x, p->y, pressure, type, d.diameter});
         paint_ink(d);
         if (!d.callback || !d.callback->refresh || d.callback->released) return;
         // the area the new point changes: it, and the segment from the previous point
