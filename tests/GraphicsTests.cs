@@ -347,6 +347,15 @@ namespace Evviria.Tests
         }
 
         [Fact]
+        public void APointOnAThickLinesStrokeFindsTheLine()
+        {
+            using var doc = TestPdf.Open(ContentPdf.WriteFile("line.pdf", "4 w 200 300 m 300 300 l S"));
+            PdfPage page = ParsedPage(doc, 0);
+            Assert.NotNull(page.GetGraphicsObjectAtPoint(new PointF2(250, 301.5f), 0, GraphicsObjectType.e_TypePath));   // within half its width
+            Assert.Null(page.GetGraphicsObjectAtPoint(new PointF2(250, 302.5f), 0, GraphicsObjectType.e_TypePath));
+        }
+
+        [Fact]
         public void UnparsedPageHasNoObjectsAndCannotGenerate()
         {
             using var doc = new PdfDocument(ContentPdf.WriteFile("content.pdf", Content));

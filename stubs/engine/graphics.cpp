@@ -1047,6 +1047,11 @@ std::vector<GfxHandle*> objects_at(void* self, void* point, float tolerance, con
         double b[4], d[4];
         if (!matches(*s, filter)) continue;
         page_rect(*s->obj, b);
+        if (s->obj->type == g_Path && s->obj->stroked) {   // its stroke paints half its width on each side
+            const Matrix& pm = s->obj->m;
+            double half = s->obj->graph.line_width * std::sqrt(std::fabs(pm.a * pm.d - pm.b * pm.c)) / 2;
+            b[0] -= half, b[1] -= half, b[2] += half, b[3] += half;
+        }
         map_box(b, m, d);
         if (near_box(d, pt->x, pt->y, tolerance)) found.push_back(s->obj.get());
     }
