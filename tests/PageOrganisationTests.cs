@@ -161,6 +161,10 @@ namespace Evviria.Tests
                 Assert.NotNull(page.GetGraphicsObjectAtPoint(new PointF2(112, 122), 0, evviria.pdf.graphics.GraphicsObjectType.e_TypePath));
                 Assert.Null(page.GetGraphicsObjectAtPoint(new PointF2(105, 122), 0, evviria.pdf.graphics.GraphicsObjectType.e_TypeAll));
                 page.SetClipRect(new Rect(0, 0, 130, 792));
+                Finish(page.StartParse(0, null, true));                            // a reparse reads the clipped content
+                var clipped = page.GetGraphicsObjectAtPoint(new PointF2(112, 122), 0, evviria.pdf.graphics.GraphicsObjectType.e_TypePath);
+                Assert.Equal(1, clipped.GetClipPathCount());
+                Assert.Equal(new[] { 0f, 0f, 130f, 792f }, Box(clipped.GetClipRect()));
 
                 var square = page.AddAnnot(evviria.pdf.annots.AnnotSubtype.e_Square, new Rect(300, 300, 350, 350));
                 var note = page.AddAnnot(evviria.pdf.annots.AnnotSubtype.e_Note, new Rect(400, 400, 420, 420));

@@ -117,6 +117,7 @@ struct PageList {
 
 struct GfxStore : DocExtra {
     std::map<QPDFObjGen, PageList> pages;
+    std::vector<PageList> dropped;     // lists built again: the host may still hold their objects
 };
 
 std::mutex g_gfx_mu;
@@ -1197,9 +1198,17 @@ void redact_content(PageHandle& p, const std::vector<std::array<double, 4>>& are
     std::string name = resources.getUniqueResourceName("/Fxr", next);
     resources.getKey("/XObject").replaceKey(name, overlay);
     p.obj.replaceKey("/Contents", p.doc->q().newStream(content + "Q\n" + name + " Do\n"));
+    drop_list(p);
+}
+
+void drop_list(PageHandle& p)
+{
     GfxStore& store = doc_extra<GfxStore>(p.doc, "graphics");
     std::lock_guard<std::mutex> lock(g_gfx_mu);
-    store.pages.erase(p.obj.getObjGen());   // parsed again on next use
+    auto it = store.pages.find(p.obj.getObjGen());
+    if (it == store.pages.end()) return;
+    store.dropped.push_back(std::move(it->second));
+    store.pages.erase(it);   // parsed again on next use
 }
 
 }  // namespace ev

@@ -111,5 +111,8 @@ bool object_content(void* page, void* graphics_object, std::string& before, std:
 // Redaction (annots.cpp): the page's content without the text objects, paths and images whose
 // bounds meet one of `areas` (left, bottom, right, top in page space), then the form `overlay` drawn.
 void redact_content(PageHandle& page, const std::vector<std::array<double, 4>>& areas, QPDFObjectHandle overlay);
+// Forgets the page's list of graphics objects (those the host holds stay valid): built again from
+// its content on next use.
+void drop_list(PageHandle& page);
 
 }  // namespace ev

@@ -392,6 +392,7 @@ EV_API void* PDFPage_StartParse(void* self, int32_t flags, void* pause, int32_t 
         job->skip = !is_reparse && p->doc->parsed_pages.count(p->obj.getObjGen());
         if (!job->skip) {
             job->doc->parsed_pages.erase(p->obj.getObjGen());
+            drop_list(*p);
             job->contents = QPDFPageObjectHelper(p->obj).getPageContents();
         }
         auto prog = std::make_unique<Progressive>();
