@@ -117,6 +117,7 @@ struct PageList {
 
 struct GfxStore : DocExtra {
     std::map<QPDFObjGen, PageList> pages;
+    std::vector<PageList> dropped;     // lists built again: the host may still hold their objects
 };
 
 std::mutex g_gfx_mu;
@@ -1047,6 +1048,11 @@ std::vector<GfxHandle*> objects_at(void* self, void* point, float tolerance, con
         double b[4], d[4];
         if (!matches(*s, filter)) continue;
         page_rect(*s->obj, b);
+        if (s->obj->type == g_Path && s->obj->stroked) {   // its stroke paints half its width on each side
+            const Matrix& pm = s->obj->m;
+            double half = s->obj->graph.line_width * std::sqrt(std::fabs(pm.a * pm.d - pm.b * pm.c)) / 2;
+            b[0] -= half, b[1] -= half, b[2] += half, b[3] += half;
+        }
         map_box(b, m, d);
         if (near_box(d, pt->x, pt->y, tolerance)) found.push_back(s->obj.get());
     }
@@ -1192,9 +1198,17 @@ void redact_content(PageHandle& p, const std::vector<std::array<double, 4>>& are
     std::string name = resources.getUniqueResourceName("/Fxr", next);
     resources.getKey("/XObject").replaceKey(name, overlay);
     p.obj.replaceKey("/Contents", p.doc->q().newStream(content + "Q\n" + name + " Do\n"));
+    drop_list(p);
+}
+
+void drop_list(PageHandle& p)
+{
     GfxStore& store = doc_extra<GfxStore>(p.doc, "graphics");
     std::lock_guard<std::mutex> lock(g_gfx_mu);
-    store.pages.erase(p.obj.getObjGen());   // parsed again on next use
+    auto it = store.pages.find(p.obj.getObjGen());
+    if (it == store.pages.end()) return;
+    store.dropped.push_back(std::move(it->second));
+    store.pages.erase(it);   // parsed again on next use
 }
 
 }  // namespace ev
