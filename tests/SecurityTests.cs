@@ -111,6 +111,25 @@ namespace Evviria.Tests
             Assert.Equal(("user", ""), (reopened.GetUserPassword(Encoding.ASCII.GetBytes("owner")), reopened.GetUserPassword(Encoding.ASCII.GetBytes("other"))));
         }
 
+        // A document's own handler, set on another document, keeps the owner password it was
+        // opened with; AES-128 recovers the user password from it, AES-256 cannot.
+        [Theory]
+        [InlineData(16, true)]
+        [InlineData(32, false)]
+        public void ADocumentsOwnHandlerKeepsItsPasswordsOnAnotherDocument(int keyLength, bool userRecovered)
+        {
+            string copy = TestPdf.TempPath("copy.pdf");
+            using (var source = new PdfDocument(EncryptNewDocument(InternalCipherType.e_CipherAES, keyLength, Print)))
+            using (PdfDocument doc = TestPdf.NewDocument(1)) {
+                Assert.Equal(ErrorCode.e_ErrSuccess, source.LoadW("owner"));
+                Assert.True(doc.SetSecurityHandler(new StdSecurityHandler2(source.GetSecurityHandler())));
+                Assert.True(doc.SaveAs(copy, 0));
+            }
+            using var reopened = new PdfDocument(copy);
+            Assert.Equal((userRecovered ? PasswordKind.e_PwdUser : PasswordKind.e_PwdInvalid, PasswordKind.e_PwdOwner, PasswordKind.e_PwdInvalid),
+                         (reopened.CheckPassword("user"), reopened.CheckPassword("owner"), reopened.CheckPassword("")));
+        }
+
         [Fact]
         public void HandlerRefusesUnsupportedCipherKeysAndAnUninitializedHandlerIsRejected()
         {

@@ -99,6 +99,7 @@ int load_document(DocCore& d, const std::string& password)
         q->getAllPages();
         if (d.reader && d.reader->data_not_ready) fail(e_ErrDataNotReady, "the host reader has data still to download");
         d.pdf = q;
+        d.password = password;
         log("document loaded: " + std::to_string(q->getAllPages().size()) + " page(s)");
     } catch (...) {
         std::string message;

@@ -265,6 +265,7 @@ struct DocCore : std::enable_shared_from_this<DocCore> {
     std::shared_ptr<std::string> memory;   // Source::Memory (copied from the caller)
     std::shared_ptr<ReaderFns> reader;     // Source::Reader
     std::shared_ptr<QPDF> pdf;             // set once loaded
+    std::string password;                  // the password it was loaded with
     std::vector<std::shared_ptr<QPDF>> foreign;  // documents pages were copied from
     std::set<QPDFObjGen> parsed_pages;     // pages StartParse has finished
     std::atomic<int> handles{0};           // its PDFDoc handles

@@ -623,7 +623,7 @@ void put_handler_entries(QPDFObjectHandle e, const HandlerCore& h)
 }
 
 // The handler a loaded document is encrypted with, read from its /Encrypt dictionary.
-HandlerCore handler_of(QPDF& q)
+HandlerCore handler_of(QPDF& q, const std::string& password = "")
 {
     HandlerCore h;
     QPDFObjectHandle e = encrypt_dict(q);
@@ -632,6 +632,10 @@ HandlerCore handler_of(QPDF& q)
     if (!h.initialized) return h;
     h.std = std_data_of(e);
     h.user = h.owner = q.getTrimmedUserPassword();  // DRM: the initial key it was opened with
+    if (h.method == e_EncryptPassword && q.ownerPasswordMatched()) {  // opened as owner; AES-256 recovers no user password
+        h.owner = password;
+        if (h.std.key_length == 32) h.user = password;
+    }
     h.filter = name_of(e.getKey("/Filter"));
     h.sub_filter = name_of(e.getKey("/SubFilter"));
     h.info = encrypt_info_of(e);
@@ -1454,7 +1458,7 @@ EV_API void* PDFDoc_GetSecurityHandler(void* self)
         if (get_pending(q, p) && !p.remove)
             h->h = p.h;
         else if (!p.remove)
-            h->h = handler_of(q);
+            h->h = handler_of(q, doc_of(self).password);
         return out(h);
     });
 }
