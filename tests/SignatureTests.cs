@@ -272,6 +272,17 @@ namespace Evviria.Tests
             Assert.False(sig.IsSigned());
         }
 
+        // A contents placeholder too short for the default handler's digest refuses the signing.
+        [Fact]
+        public void AContentsLengthTooShortForTheDigestRefusesTheSigning()
+        {
+            string target = TestPdf.TempPath("out.pdf");
+            using PdfDocument doc = NewDocumentWithSignatureField(out Signature2 sig);
+            sig.SetDefaultContentsLength(8);
+            Assert.Throws<ApplicationException>(() => sig.StartSign(RealCertificateFile(), Encoding.ASCII.GetBytes("pw"), InternalDigestAlgorithm.e_DigestSHA256, target, null, null));
+            Assert.False(File.Exists(target));
+        }
+
         // Signing a file that holds a signature appends an incremental update: the first signature
         // stays valid (changed after it) and its signed version is the file it signed; an edit of
         // the update is an invalid second signature and a change for the first.

@@ -410,11 +410,11 @@ std::string signed_bytes(SignatureHandle& s, int bits, const std::string& cert,
     if (host) {
         const int32_t r[4] = {0, int32_t(cs), int32_t(ce), int32_t(bytes.size() - ce)};
         contents = QUtil::hex_encode(host(bytes, r));
-        if (contents.size() > 2 * length) fail(e_ErrUnknown, "the signed data does not fit the signature contents");
     } else {
         std::string digest = digest_of(bits, bytes.substr(0, cs), bytes.substr(ce));
         contents = QUtil::hex_encode(std::string(1, char(digest.size())) + digest);
     }
+    if (contents.size() > 2 * length) fail(e_ErrUnknown, "the signed data does not fit the signature contents");
     bytes.replace(cs + 1, contents.size(), contents);
     return bytes;
 }
