@@ -196,6 +196,25 @@ namespace Evviria.Tests
             Assert.Equal(1, encrypted.GetPageCount());
         }
 
+        // Page data that has not arrived after the load is not ready, not a broken file: it is
+        // asked of the host, and the call made again once it has arrived reads it.
+        [Fact]
+        public void AsyncReaderAsksForPageDataNotYetArrived()
+        {
+            // 260 KB, of which the load reads the first and the last 64 KiB block
+            string content = string.Concat(System.Linq.Enumerable.Repeat("0 0 1 rg 10 10 50 50 re f\n", 10000));
+            var reader = new AsyncReader(File.ReadAllBytes(ContentPdf.WriteFile("long.pdf", content)));
+            using var doc = new PdfDocument(reader, true, 0);
+            while (doc.LoadW("") == ErrorCode.e_ErrDataNotReady) { }
+            PdfPage page = doc.GetPage(0);
+            int hints = reader.Hints;
+            Assert.Contains("e_ErrDataNotReady", Assert.Throws<ApplicationException>(() => page.StartParse(0, null, false)).Message);
+            var stream = page.GetDict().GetElement("Contents").GetDirectObject().GetStream();
+            Assert.Contains("e_ErrDataNotReady", Assert.Throws<ApplicationException>(() => stream.ExportData(false)).Message);
+            Assert.Equal(hints + 2, reader.Hints);
+            Assert.Equal(content.Length, stream.ExportData(false).GetSize());   // its two 64 KiB blocks have arrived
+        }
+
         sealed class HostStream : IFileStreamCallback
         {
             public readonly MemoryStream Data;

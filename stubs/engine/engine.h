@@ -87,6 +87,11 @@ struct Error : std::exception {
     Error(int code, Exc exc, std::string detail, std::string param = "");
     const char* what() const noexcept override { return message.c_str(); }
 };
+// A host reader's data that has not arrived (e_ErrDataNotReady): no std::exception, so that
+// qpdf, which turns those into its own errors, lets it through to the entry point.
+struct DataNotReady {
+    std::string detail;
+};
 
 // Throw an Error. fail() picks the exception kind from the code:
 // e_ErrFile -> IOException, e_ErrNotLoaded/e_ErrInvalidState -> InvalidOperation,

@@ -89,6 +89,9 @@ int current_error_code(std::string* message)
     } catch (const Error& e) {
         set(e.message);
         return e.code;
+    } catch (const DataNotReady& e) {
+        set(e.detail);
+        return e_ErrDataNotReady;
     } catch (const QPDFExc& e) {
         set(e.getMessageDetail());
         switch (e.getErrorCode()) {

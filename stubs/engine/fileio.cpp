@@ -123,8 +123,8 @@ class ReaderInput : public InputSource {
         if (reader_->is_data_avail && !reader_->is_data_avail(start, uint32_t(n))) {
             reader_->data_not_ready = true;
             if (reader_->add_download_hint) reader_->add_download_hint(start, uint32_t(n));
-            fail(e_ErrDataNotReady, "the host has not yet downloaded " + std::to_string(n) + " bytes at offset " +
-                                        std::to_string(start));
+            throw DataNotReady{"the host has not yet downloaded " + std::to_string(n) + " bytes at offset " +
+                               std::to_string(start)};
         }
         std::vector<char> data(n);
         if (!reader_->read_block(data.data(), int32_t(start), uint32_t(n)))
