@@ -111,22 +111,24 @@ namespace Evviria.Tests
             Assert.Equal(("user", ""), (reopened.GetUserPassword(Encoding.ASCII.GetBytes("owner")), reopened.GetUserPassword(Encoding.ASCII.GetBytes("other"))));
         }
 
-        // A document's own handler, set on another document, keeps the owner password it was
-        // opened with; AES-128 recovers the user password from it, AES-256 cannot.
+        // A document's own handler, set on another document, keeps the password it was opened with as
+        // what it is; AES-128 recovers the user password from the owner's, AES-256 cannot, and none
+        // recovers the owner password from the user's.
         [Theory]
-        [InlineData(16, true)]
-        [InlineData(32, false)]
-        public void ADocumentsOwnHandlerKeepsItsPasswordsOnAnotherDocument(int keyLength, bool userRecovered)
+        [InlineData(16, "owner", (int)PasswordKind.e_PwdUser, (int)PasswordKind.e_PwdOwner)]
+        [InlineData(32, "owner", (int)PasswordKind.e_PwdInvalid, (int)PasswordKind.e_PwdOwner)]
+        [InlineData(16, "user", (int)PasswordKind.e_PwdUser, (int)PasswordKind.e_PwdInvalid)]
+        public void ADocumentsOwnHandlerKeepsItsPasswordsOnAnotherDocument(int keyLength, string openedWith, int user, int owner)
         {
             string copy = TestPdf.TempPath("copy.pdf");
             using (var source = new PdfDocument(EncryptNewDocument(InternalCipherType.e_CipherAES, keyLength, Print)))
             using (PdfDocument doc = TestPdf.NewDocument(1)) {
-                Assert.Equal(ErrorCode.e_ErrSuccess, source.LoadW("owner"));
+                Assert.Equal(ErrorCode.e_ErrSuccess, source.LoadW(openedWith));
                 Assert.True(doc.SetSecurityHandler(new StdSecurityHandler2(source.GetSecurityHandler())));
                 Assert.True(doc.SaveAs(copy, 0));
             }
             using var reopened = new PdfDocument(copy);
-            Assert.Equal((userRecovered ? PasswordKind.e_PwdUser : PasswordKind.e_PwdInvalid, PasswordKind.e_PwdOwner, PasswordKind.e_PwdInvalid),
+            Assert.Equal(((PasswordKind)user, (PasswordKind)owner, PasswordKind.e_PwdInvalid),
                          (reopened.CheckPassword("user"), reopened.CheckPassword("owner"), reopened.CheckPassword("")));
         }
 

@@ -635,6 +635,10 @@ HandlerCore handler_of(QPDF& q, const std::string& password = "")
     if (h.method == e_EncryptPassword && q.ownerPasswordMatched()) {  // opened as owner; AES-256 recovers no user password
         h.owner = password;
         if (h.std.key_length == 32) h.user = password;
+    } else if (h.method == e_EncryptPassword) {  // opened as user: no owner password is recovered, none opens it as owner
+        unsigned char r[16];
+        QUtil::initializeWithRandomBytes(r, sizeof r);
+        h.owner = QUtil::hex_encode(std::string(reinterpret_cast<char*>(r), sizeof r));
     }
     h.filter = name_of(e.getKey("/Filter"));
     h.sub_filter = name_of(e.getKey("/SubFilter"));
