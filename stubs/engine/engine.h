@@ -87,6 +87,11 @@ struct Error : std::exception {
     Error(int code, Exc exc, std::string detail, std::string param = "");
     const char* what() const noexcept override { return message.c_str(); }
 };
+// A host reader's data that has not arrived (e_ErrDataNotReady): no std::exception, so that
+// qpdf, which turns those into its own errors, lets it through to the entry point.
+struct DataNotReady {
+    std::string detail;
+};
 
 // Throw an Error. fail() picks the exception kind from the code:
 // e_ErrFile -> IOException, e_ErrNotLoaded/e_ErrInvalidState -> InvalidOperation,
@@ -265,6 +270,7 @@ struct DocCore : std::enable_shared_from_this<DocCore> {
     std::shared_ptr<std::string> memory;   // Source::Memory (copied from the caller)
     std::shared_ptr<ReaderFns> reader;     // Source::Reader
     std::shared_ptr<QPDF> pdf;             // set once loaded
+    std::string password;                  // the password it was loaded with
     std::vector<std::shared_ptr<QPDF>> foreign;  // documents pages were copied from
     std::set<QPDFObjGen> parsed_pages;     // pages StartParse has finished
     std::atomic<int> handles{0};           // its PDFDoc handles
