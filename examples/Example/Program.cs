@@ -67,12 +67,19 @@ namespace Example
                 + ", avatar=" + (userInfo.avatar == null ? "none" : userInfo.avatar.Width + "x" + userInfo.avatar.Height));
         }
 
+        [DllImport("user32.dll")]
+        private static extern int GetMessage(IntPtr lpMsg, IntPtr hWnd, uint wMsgFilterMin, uint wMsgFilterMax);
+
         // The host's message loop, bounded: hands each message to the account module until a status change arrives.
         private static bool PumpUntilArrived(IntPtr msg)
         {
             arrived = null;
             for (int i = 0; i < 100 && arrived == null; i++)
             {
+                if (OperatingSystem.IsWindows() && GetMessage(msg, IntPtr.Zero, 0, 0) <= 0)
+                {
+                    break;
+                }
                 EvviriaDLL.PreTranslateMessage(msg);
             }
             return arrived != null;
