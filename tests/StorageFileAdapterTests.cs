@@ -36,6 +36,18 @@ namespace Evviria.Tests
             Assert.True(writer.Flush());
             Assert.True(writer.Release());
             Assert.StartsWith("%PDF-2.0 the adapters", File.ReadAllText(path));
+            Assert.True(new CFileReaderCallback(fileOp.GetResults(), 0ul).Release());   // released before any read
+
+            // a stream reads back what it wrote over its cached bytes, and the file keeps its size
+            var stream = new CFileStreamCallback(fileOp.GetResults(), (ulong)content.Length);
+            Assert.True(stream.ReadBlock(block, 1, 4));
+            Assert.True(stream.WriteBlock(Encoding.ASCII.GetBytes("1.4"), 5, 3));
+            Assert.True(stream.ReadBlock(block, 4, 4));
+            Assert.Equal(("-1.4", content.Length), (Encoding.ASCII.GetString(block), stream.GetSize()));
+            stream.Release();
+
+            File.Delete(path);   // a file that no longer opens reads nothing
+            Assert.False(new CFileReaderCallback(fileOp.GetResults(), 0ul).ReadBlock(block, 0, 4));
         }
 
         [Fact]

@@ -80,7 +80,7 @@ internal class CFileReaderCallback:IFileReaderCallback
 			LoadSpecifyFileCache();
 		}
 
-		if (m_pFileCacheBuffer != null && offset + size <= MAX_FILECHACHE)
+		if (m_pFileCacheBuffer != null && offset + size <= m_pFileCacheBuffer.Length)
 		{
 			System.Array.Copy(m_pFileCacheBuffer, (int)offset, buffer, 0, (int)size);
 			return true;
@@ -103,9 +103,15 @@ internal class CFileReaderCallback:IFileReaderCallback
 
 	public  bool Release()
 	{
-		m_dataReader.DetachStream();
-		m_dataReader.Dispose();
-		m_readStream.Dispose();
+		if (m_callback != null)
+			m_callback.Release();
+		if (m_dataReader != null)
+		{
+			m_dataReader.DetachStream();
+			m_dataReader.Dispose();
+		}
+		if (m_readStream != null)
+			m_readStream.Dispose();
 		m_dataReader = null;
 		m_file = null;
 		m_callback = null;
@@ -175,7 +181,7 @@ internal class CFileReaderCallback:IFileReaderCallback
 		autoEvent.Reset();
 		m_file.OpenAsync(FileAccessMode.Read).Completed = new AsyncOperationCompletedHandler<IRandomAccessStream>(ReadStreamCompleted);
 		autoEvent.WaitOne();
-		return true;
+		return m_readStream != null;
 	}
 
 	private void ReadStreamCompleted(IAsyncOperation<IRandomAccessStream> info, AsyncStatus status)
@@ -275,7 +281,7 @@ internal class CFileStreamCallback : IFileStreamCallback
 			LoadSpecifyFileCache();
 		}
 
-		if (m_pFileCacheBuffer != null && offset + size <= MAX_FILECHACHE)
+		if (m_pFileCacheBuffer != null && offset + size <= m_pFileCacheBuffer.Length)
 		{
 			System.Array.Copy(m_pFileCacheBuffer, (int)offset, buffer, 0, (int)size);
 			return true;
@@ -310,7 +316,9 @@ internal class CFileStreamCallback : IFileStreamCallback
 		}
 		m_readWriteStream.Seek((ulong)offset);
 		m_dataWriter.WriteBytes(buffer);
-		m_size += size;
+		if (m_pFileCacheBuffer != null && offset < m_pFileCacheBuffer.Length)
+			System.Array.Copy(buffer, 0, m_pFileCacheBuffer, offset, Math.Min((int)size, m_pFileCacheBuffer.Length - offset));
+		m_size = Math.Max(m_size, (UInt64)offset + size);
 		autoEvent.Reset();
 		DataWriterStoreOperation StoreOp = m_dataWriter.StoreAsync();
 		StoreOp.Completed = new AsyncOperationCompletedHandler<UInt32>(this.CompletedReceive);
@@ -323,6 +331,8 @@ internal class CFileStreamCallback : IFileStreamCallback
 
 	public void Release()
 	{
+		if (m_callback != null)
+			m_callback.Release();
 		if (m_dataReader != null)
 		{
 			m_dataReader.DetachStream();
@@ -335,7 +345,8 @@ internal class CFileStreamCallback : IFileStreamCallback
 			m_dataWriter.Dispose();
 			m_dataWriter = null;
 		}
-		m_readWriteStream.Dispose();
+		if (m_readWriteStream != null)
+			m_readWriteStream.Dispose();
 
 		m_file = null;
 		m_callback = null;
@@ -406,7 +417,7 @@ internal class CFileStreamCallback : IFileStreamCallback
 		autoEvent.Reset();
 		m_file.OpenAsync(FileAccessMode.ReadWrite).Completed = new AsyncOperationCompletedHandler<IRandomAccessStream>(WriteStreamCompleted);
 		autoEvent.WaitOne();
-		return true;
+		return m_readWriteStream != null;
 	}
 
 	private void WriteStreamCompleted(IAsyncOperation<IRandomAccessStream> info, AsyncStatus status)
@@ -499,10 +510,16 @@ internal class CFileWriterCallback:IFileWriterCallback
 
 	public bool Release()
 	{
-		m_dataWriter.DetachStream();
-		m_dataWriter.Dispose();
+		if (m_callback != null)
+			m_callback.Release();
+		if (m_dataWriter != null)
+		{
+			m_dataWriter.DetachStream();
+			m_dataWriter.Dispose();
+		}
 		m_dataWriter = null;
-		m_writeStream.Dispose();
+		if (m_writeStream != null)
+			m_writeStream.Dispose();
 
 		m_file = null;
 		m_callback = null;
@@ -551,7 +568,7 @@ internal class CFileWriterCallback:IFileWriterCallback
 		autoEvent.Reset();
 		m_file.OpenAsync(FileAccessMode.ReadWrite).Completed = new AsyncOperationCompletedHandler<IRandomAccessStream>(WriteStreamCompleted);
 		autoEvent.WaitOne();
-		return true;
+		return m_writeStream != null;
 	}
 
 	private void WriteStreamCompleted(IAsyncOperation<IRandomAccessStream> info, AsyncStatus status)
