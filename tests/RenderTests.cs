@@ -107,6 +107,8 @@ namespace Evviria.Tests
             using (Progressive2 render = new Renderer2(wide, false).StartRender(rotated, rotated.GetDisplayMatrix(0, 0, 400, 300, Rotation.e_Rotation0), null))
                 while (render.Continue() == State.e_ToBeContinued) { }
             Assert.Equal((255, 255, 255), Bgra(wide.GetBuffer(), 1600, 399, 299));
+            using (Progressive2 paused = new Renderer2(wide, false).StartRender(rotated, rotated.GetDisplayMatrix(0, 0, 400, 300, Rotation.e_Rotation0), new AlwaysPause()))
+                Assert.Equal(State.e_ToBeContinued, paused.Continue());   // the host's pause holds the render
             Assert.Equal((0, 0, 255), Bgra(wide.GetBuffer(), 1600, 35, 35));   // its square (10..60) at the top left
         }
 

@@ -123,7 +123,7 @@ namespace evviria.common
         /// 
         /// <returns>Whether the call was successful.</returns>
         public evviria.common.Progressive2 StartRender(evviria.pdf.PdfPage page, evviria.common.fxcrt.Matrix2D2 matrix, evviria.common.fxcrt.IPauseCallback pause) {
-            evviria.common.Progressive2 ret = new evviria.common.Progressive2(CommonModulePINVOKE.Renderer_StartRender(swigCPtr, evviria.pdf.PdfPage.getCPtr(page), evviria.common.fxcrt.Matrix2D2.getCPtr(matrix), IntPtr.Zero), true);
+            evviria.common.Progressive2 ret = new evviria.common.Progressive2(CommonModulePINVOKE.Renderer_StartRender(swigCPtr, evviria.pdf.PdfPage.getCPtr(page), evviria.common.fxcrt.Matrix2D2.getCPtr(matrix), evviria.common.fxcrt.PauseCallback.getCPtr(new evviria.common.fxcrt.PauseCallback(pause))), true);
             if (CommonModulePINVOKE.SWIGPendingException.Pending) throw CommonModulePINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
