@@ -284,6 +284,11 @@ namespace Evviria.Tests
             IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(2);
             Assert.True(stream.ReadBlock(block, 1, 2));
             Assert.Equal(3, System.Runtime.InteropServices.Marshal.ReadByte(block, 1));
+            host.Data.Position = 1;                           // a read at the position, and a failed one reads nothing
+            Assert.Equal((2u, 2), (stream.ReadBlock(block, 2u), System.Runtime.InteropServices.Marshal.ReadByte(block)));
+            host.FailReads = true;
+            Assert.Equal(0u, stream.ReadBlock(block, 2u));
+            host.FailReads = false;
             System.Runtime.InteropServices.Marshal.FreeHGlobal(block);
             Assert.True(stream.WriteBlock(Buffer(new byte[] { 9 }), 3, 1));
             Assert.Equal((4, 4, true, true), (stream.GetSize(), stream.GetPosition(), stream.IsEOF(), stream.Flush()));

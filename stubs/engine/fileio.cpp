@@ -346,7 +346,7 @@ EV_API void FileStreamCallback_director_connect(void* self, void* (*retain)(), v
 }
 
 // The engine keeps one reference per stream: Retain answers the same stream (the SDK allows it)
-// without asking the host, whose director Retain (FileStreamCallback.SwigDirectorRetain) comes back here.
+// without asking the host.
 EV_API void* FileStreamCallback_Retain(void* self)
 {
     return guard<void*>(M_FXCRT, nullptr, [&] { return out(as<StreamHandle>(self)); });

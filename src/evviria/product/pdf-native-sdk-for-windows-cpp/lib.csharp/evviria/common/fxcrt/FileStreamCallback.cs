@@ -172,7 +172,7 @@ namespace evviria.common.fxcrt {
   }
 
   private IntPtr SwigDirectorRetain() {
-    return getCPtr(this.Retain());
+    return swigCPtr;
   }
 
   private void SwigDirectorRelease() {
@@ -204,12 +204,12 @@ namespace evviria.common.fxcrt {
 
   private uint SwigDirectorReadBlock__SWIG_1(IntPtr buffer, uint size) {
     byte[] buf = new byte[size];
-    bool ret = derivedObj.ReadBlock(buf, 0, size);
+    bool ret = derivedObj.ReadBlock(buf, derivedObj.GetPosition(), size);
     if(ret)
     {
       Marshal.Copy(buf, 0, buffer, (int)size);
     }
-    return size;
+    return ret ? size : 0;
   }
 
   private bool SwigDirectorWriteBlock(IntPtr buffer, int offset, uint size) {
