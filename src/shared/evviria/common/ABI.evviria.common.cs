@@ -37,6 +37,7 @@ namespace ABI.evviria.common
             if (thisPtr == IntPtr.Zero) return;
             GCHandle handle = GCHandle.FromIntPtr(thisPtr);
             if (handle.Target is IDisposable implementation) implementation.Dispose();
+            handle.Free();
         }
 
         public static string ToString(IntPtr thisPtr) => thisPtr == IntPtr.Zero ? null : GCHandle.FromIntPtr(thisPtr).Target.ToString();
