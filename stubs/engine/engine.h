@@ -56,7 +56,7 @@ enum Module : int {
 };
 
 // ---------------------------------------------------------------- codes
-// Values of the C# enum evviria.common.ErrorCode (src/common/evviria/common/Codec.cs).
+// Values of the C# enum evviria.common.ErrorCode (src/evviria/common/Codec.cs).
 enum ErrorCode : int {
     e_ErrSuccess = 0, e_ErrFile = 1, e_ErrFormat = 2, e_ErrPassword = 3,
     e_ErrHandle = 4, e_ErrCertificate = 5, e_ErrUnknown = 6,

@@ -1,6 +1,6 @@
 /*
  * Stand-in for UserSystemSDK.dll, the native sign-in and billing service under Zenvitor.Evviria.EvviriaDLL
- * (src/build/evviria/Evviria/Evviria.cs, UserSystem.cs). A plain stand-in: no window, no network, no payment.
+ * (src/Zenvitor/Evviria/Evviria.cs, UserSystem.cs). A plain stand-in: no window, no network, no payment.
  *
  * - DllOnInit(productid, hwnd, mainpath) reads the account that the login dialog logs in from the setting file
  *   <mainpath>/usersystem.ini (lines key=value: userid, nickname, headIcon; headIcon is a file URL, an absolute
