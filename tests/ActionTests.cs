@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 5: actions and destinations — the document's open action, page triggers (AdditionalAction2)
+    // Actions and destinations — the document's open action, page triggers (AdditionalAction2)
     // with JavaScript and URI actions, read back after save and reopen.
     public class ActionTests : IDisposable
     {

@@ -13,7 +13,7 @@ using static Evviria.Tests.RenderHelpers;
 
 namespace Evviria.Tests
 {
-    // Job 4: annotations added, edited, listed, saved, reopened and removed through PdfPage and the annotation wrappers.
+    // Annotations added, edited, listed, saved, reopened and removed through PdfPage and the annotation wrappers.
     public class AnnotationTests
     {
         static PdfPage SaveAndReopen(PdfDocument doc, out PdfDocument reopened)

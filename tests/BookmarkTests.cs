@@ -8,7 +8,7 @@ using ErrorCode = evviria.common.ErrorCode;
 
 namespace Evviria.Tests
 {
-    // Job 6: bookmarks (the outline) and reading bookmarks — inserted, walked, counted and read
+    // Bookmarks (the outline) and reading bookmarks — inserted, walked, counted and read
     // after save and reopen.
     public class BookmarkTests : IDisposable
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 2: open a document (path, buffer, host reader, password), read pages and page info, save.
+    // Open a document (path, buffer, host reader, password), read pages and page info, save.
     public class DocumentTests
     {
         static readonly TestPdf.Page[] TwoPages = {

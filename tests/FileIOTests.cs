@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 18: host I/O: a host reader the engine reads through (also asynchronously), a host
+    // Host I/O: a host reader the engine reads through (also asynchronously), a host
     // writer it saves to, a host stream it embeds from and exports to, and a pause callback
     // it asks between progressive steps.
     public class FileIOTests

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 15: a file embedded as an attachment and through a file specification on a
+    // A file embedded as an attachment and through a file specification on a
     // file-attachment annotation, read back and extracted; an associated file.
     public class FileSpecTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 10: a page's graphics objects enumerated by position, an image and a text object
+    // A page's graphics objects enumerated by position, an image and a text object
     // added, the content generated, saved and found again.
     public class GraphicsTests
     {
@@ -270,7 +270,7 @@ namespace Evviria.Tests
             Assert.Contains("3 w 0 J 1 j 10 M [] 0 d", System.Text.Encoding.Latin1.GetString(bytes));
         }
 
-        // Issue 25: a text object inserted into a form's list is written into the form's stream.
+        // A text object inserted into a form's list is written into the form's stream.
         [Fact]
         public void GenerateContentWritesTheFormsOwnList()
         {

@@ -8,7 +8,7 @@ using ErrorCode = evviria.common.ErrorCode;
 
 namespace Evviria.Tests
 {
-    // Job 8: layers (optional content) — a layer tree with nodes added, named and their usage
+    // Layers (optional content) — a layer tree with nodes added, named and their usage
     // states set, saved and reopened; a layer context's visibility set and read.
     public class LayerTests : IDisposable
     {

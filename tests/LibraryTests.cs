@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 1: library start, licence, settings and the host callbacks.
+    // Library start, licence, settings and the host callbacks.
     public class LibraryTests
     {
         sealed class Notifier : INotifierCallback

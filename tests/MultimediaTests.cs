@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 20: a screen annotation's rendition action, its renditions and their media players.
+    // A screen annotation's rendition action, its renditions and their media players.
     public class MultimediaTests
     {
         const string Player = "<< /Type /MediaPlayerInfo /PID << /Type /SoftwareIdentifier /U ({0}) >> >>";

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 9: low-level PDF objects — dictionaries, arrays, streams, indirect objects, the info
+    // Low-level PDF objects — dictionaries, arrays, streams, indirect objects, the info
     // dictionary, name and number trees — written, saved and read back.
     public class ObjectTests
     {

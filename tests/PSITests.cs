@@ -11,7 +11,7 @@ using static Evviria.Tests.RenderHelpers;
 
 namespace Evviria.Tests
 {
-    // Job 17: pressure-sensitive ink: points added with the host's callback refreshed, the
+    // Pressure-sensitive ink: points added with the host's callback refreshed, the
     // contents rectangle, and the ink converted into a PSInk annotation on a page.
     public class PSITests
     {

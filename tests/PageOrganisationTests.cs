@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 3: organise pages: insert, rotate, resize, move, remove, import; saved and reopened.
+    // Organise pages: insert, rotate, resize, move, remove, import; saved and reopened.
     public class PageOrganisationTests
     {
         static State Finish(Progressive2 progressive)

@@ -3,7 +3,7 @@ using evviria.pdf;
 
 namespace Evviria.Tests
 {
-    // Renders a page to look at what it shows (jobs 14 and 17 check their marks on the page this way).
+    // Renders a page to look at what it shows (watermarks and ink check their marks on the page this way).
     internal static class RenderHelpers
     {
         // (r, g, b) at page point (x, y) of the page rendered at a pixel per point (and then drawn

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 16: a page rendered by Renderer2 into a Bitmap2, and through the projection classes
+    // A page rendered by Renderer2 into a Bitmap2, and through the projection classes
     // Renderer and Bitmap; the renderer paints what the page holds.
     public class RenderTests
     {

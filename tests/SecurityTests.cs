@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 12: password encryption with permissions, opened, checked and removed; a certificate
+    // Password encryption with permissions, opened, checked and removed; a certificate
     // handler run through the host's registered security callback.
     public class SecurityTests
     {

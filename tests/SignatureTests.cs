@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 13: a signature field signed to a new file, found and verified there; time-stamp servers.
+    // A signature field signed to a new file, found and verified there; time-stamp servers.
     public class SignatureTests
     {
         // Signature states (flags) as the engine gives them.
@@ -260,7 +260,7 @@ namespace Evviria.Tests
             Assert.Throws<ArgumentException>(() => doc.GetPage(0).AddSignature(rect, "Sig1"));
         }
 
-        // Issue 25: a certificate file that is no PKCS#12 refuses the signing, as a wrong password does.
+        // A certificate file that is no PKCS#12 refuses the signing, as a wrong password does.
         [Fact]
         public void ACertificateFileThatIsNoPkcs12RefusesTheSigning()
         {

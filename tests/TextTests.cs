@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Evviria.Tests
 {
-    // Job 11: a page's text, text search over the document, URLs found in page text.
+    // A page's text, text search over the document, URLs found in page text.
     public class TextTests
     {
         const string Page0 = "BT /F1 12 Tf 72 720 Td (The quick brown fox.) Tj 0 -14 Td (Visit https://example.org/docs, then rest.) Tj ET";

@@ -7,7 +7,7 @@ using Zenvitor.Evviria;
 
 namespace Evviria.Tests
 {
-    // Job 21: the user-account module Zenvitor.Evviria as a host runs it, over the UserSystemSDK.dll stand-in
+    // The user-account module Zenvitor.Evviria as a host runs it, over the UserSystemSDK.dll stand-in
     // (stubs/usersystem) and the example's account setting (examples/Example/usersystem.ini, copied beside the tests).
     // EvviriaDLL is static, so every test of it is in this one class (xunit runs one class's tests one at a time).
     public class UserAccountTests : IDisposable

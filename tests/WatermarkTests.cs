@@ -9,7 +9,7 @@ using static Evviria.Tests.RenderHelpers;
 
 namespace Evviria.Tests
 {
-    // Job 14: text and image watermarks inserted on a page, found there, saved, reopened and removed.
+    // Text and image watermarks inserted on a page, found there, saved, reopened and removed.
     public class WatermarkTests
     {
         const int AsAnnot = 1, OnTop = 2;      // WatermarkSettings flags
