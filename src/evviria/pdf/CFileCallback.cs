@@ -283,7 +283,7 @@ internal class CFileStreamCallback : IFileStreamCallback
 
 		if (m_pFileCacheBuffer != null && offset + size <= m_pFileCacheBuffer.Length)
 		{
-			System.Array.Copy(m_pFileCacheBuffer, (int)offset, buffer, 0, (int)size);
+			System.Array.Copy(m_pFileCacheBuffer, offset, buffer, 0, (int)size);
 			return true;
 		}
 
